@@ -1,0 +1,10 @@
+namespace Hcl.Actor.Shape
+{
+    /// <summary>
+    /// All behaviour comes from the parameter actor base class.
+    /// </summary>
+    class MoveUpActor
+        : HclParamActor
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Hcl.Actor.Tool
+{
+    class UploadFacebookDlgActor
+        : HclParamActor
+    {
+    }
+}

@@ -1,0 +1,69 @@
+using Hcl.Actor;
+using Hcl.Widgets;
+using Hcl.Controls;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
+using Hnc.Office.Controls;
+
+namespace Hcl
+{
+    /// <summary>
+    /// Frame engine for the dialog module. Both Init methods must run before Init, because Init
+    /// uses ControlEngine.ContextMenuManager.
+    /// </summary>
+    public class HclDlgFrameEngine : FrameEngine
+    {
+        public HclDlgFrameEngine()
+            : base(false)
+        {
+        }
+
+        public void InitHclDlgFrameEngine()
+        {
+            base.CommandManager.CommandFactory = new HclCommandFactory();
+            base.CommandManager.AppCommandManager = new HclCommandManager();
+
+            // The context menu manager and actor factory are attached to this new control engine,
+            // so they must be set after it is created.
+            base.ControlEngine = new OfficeDlgControlEngine(new HclOfficeFramework(), false, false, false);
+            base.ControlEngine.ContextMenuManager = new HclContextMenuManager(base.ControlEngine);
+            base.ControlEngine.ActorManager.ActorFactory = new Hcl.Actor.HclActorFactory();
+        }
+
+        public void InitHclDlgFrameEngineEx()
+        {
+            // Needs ControlEngine to exist, so it is called after InitHclDlgFrameEngine.
+            base.ControlEngine.RecentManager = new OfficeRecentManager();
+            base.ControlEngine.ActorManager.MarkerSetter = new HclDlgMarkerSetter();
+        }
+
+        public override FrameEngine Create()
+        {
+            return new HclDlgFrameEngine();
+        }
+
+        public override bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null)
+        {
+            // The base result is ignored and true is always returned. The registrations below rely
+            // on the UxXmlLoader set up by the base Init.
+            base.Init(productName, versionName, appName, uxXmlName, skinName, cultureName, helpMainUrl);
+
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "PickRangePanel", new PickRangePanelLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "MarginPreview", new MarginPreviewLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "CellBorderPreview", new CellBorderPreviewLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "HclFontPreview", new HclFontPreviewLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "PatternPreview", new PatternPreviewLoader(this));
+
+            // The Hcl factory is registered after the manager exists, so the filter menu ids
+            // resolve to the Hcl widgets.
+            base.ControlEngine.ContextMenuManager.RegisterFactory( new Controls.HclContextMenuFactory( base.ControlEngine ) );
+            Hnc.Office.Controls.LoaderRegister.Register(this);
+
+            return true;
+        }
+    }
+}

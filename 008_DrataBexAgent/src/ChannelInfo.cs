@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+namespace DrataBex.Agent
+{
+    /// <summary>
+    /// Describes one application endpoint: its URL, its name, whether it takes background requests,
+    /// and the function keys it serves.
+    /// </summary>
+    internal class ChannelInfo
+    {
+        public String mHostUrl;
+        public String mApplicationName;
+        public bool mSupportBackground;
+        public List<String> mFunctions = new List<String>();
+
+        public ChannelInfo()
+        {
+            ;
+        }
+
+        public ChannelInfo(String AppName, String HostUrl, bool supportBackground)
+        {
+            mApplicationName = AppName;
+            mHostUrl = HostUrl;
+            mSupportBackground = supportBackground;
+        }
+
+        public String getAppName()
+        {
+            if (mApplicationName == null && mHostUrl != null)
+            {
+                mApplicationName = mHostUrl.Split('/').Last();
+            }
+
+            return mApplicationName;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncParameterSetModule;
+using Hsl.Define;
+
+namespace Hsl.Actor.Background
+{
+    class BackgroundHatchBackgroundColorListActor : HslColorPickerActor
+    {
+        public BackgroundHatchBackgroundColorListActor()
+            : base(HslDef.HslFrameProperty.HSL_PROPERTY_NONE)
+        {
+        }
+
+        /// <summary>
+        /// Sets the hatch background colour under 40963; the foreground colour uses 40962.
+        /// </summary>
+        protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
+        {
+            if (colorInfo == null)
+            {
+                return null;
+            }
+            HncParameterSet set = new HncParameterSet(SetId);
+            if (set == null)
+            {
+                return null;
+            }
+
+            HncParameterSet set1 = new HncParameterSet(32804);
+            if (set1 == null)
+            {
+                return null;
+            }
+
+            HncParameterSet set2 = new HncParameterSet(32788);
+            if (set2 == null)
+            {
+                return null;
+            }
+
+            HncParameterSet set3 = new HncParameterSet(32786);
+            if (set3 == null)
+            {
+                return null;
+            }
+
+            HncParameterSet set4 = ParameterSetUtil.ToColorParameterSet(colorInfo);
+            if (set4 == null)
+            {
+                return null;
+            }
+
+            set3.SetItemSet(40963, set4);
+            
+            set2.SetUInt(40962, (int)BaseType.BASE_TYPE_ENUM, 4);
+            set2.SetItemSet(40965, set3);
+            set1.SetItemSet(40962, set2);
+            set.SetItemSet(28672, set1);
+            return set;
+        }
+    }
+}

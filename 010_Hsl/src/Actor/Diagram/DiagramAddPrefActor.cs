@@ -1,0 +1,14 @@
+using HncParameterSetModule;
+using Hsl.Define;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+namespace Hsl.Actor.Diagram
+{
+    /// <summary>
+    /// No members of its own; behaviour is entirely HslActor's.
+    /// </summary>
+    internal class DiagramAddPrefActor : HslActor
+    {
+
+    }
+}

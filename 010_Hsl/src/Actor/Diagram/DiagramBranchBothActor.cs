@@ -1,0 +1,19 @@
+using AlbumMaker.Define;
+using HncParameterSetModule;
+using Hsl.Define;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+using Hnc.Foundation.Manager;
+
+
+namespace Hsl.Actor.Diagram
+{
+    /// <summary>
+    /// No members of its own; behaviour is inherited from HslActor.
+    /// </summary>
+    internal class DiagramBranchBothActor : HslActor
+    {
+
+    }
+}

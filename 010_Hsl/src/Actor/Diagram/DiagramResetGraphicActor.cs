@@ -1,0 +1,13 @@
+using Hsl.Define;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+
+namespace Hsl.Actor.Diagram
+{
+    /// <summary>
+    /// No members of its own; behaviour comes from HslActor.
+    /// </summary>
+    internal class DiagramResetGraphicActor : HslActor
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using HitemModule;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hsl.Define;
+
+namespace Hsl.Actor.Diagram
+{
+    /// <summary>
+    /// Adds nothing to HslActor.
+    /// </summary>
+    class DiagramToShapeActor : HslActor
+    {
+    }
+}

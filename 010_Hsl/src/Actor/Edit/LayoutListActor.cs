@@ -1,0 +1,31 @@
+namespace Hsl.Actor.Edit
+{
+    using global::HncParameterSetModule;
+    using Hsl;
+    using Hsl.Actor;
+    using HslAppModule;
+
+    /// <summary>
+    /// A list actor whose parameters travel as a set.
+    /// </summary>
+    internal class LayoutListActor : HslSelectEditableActor
+    {
+        public LayoutListActor()
+        {
+            base.ParameterType = HslAppModule.ParameterType.SET;
+        }
+
+        /// <summary>
+        /// Unparsable ids give -1.
+        /// </summary>
+        protected override int OnGetGroupIndex(string id)
+        {
+            int index = 0;
+            if (!int.TryParse(id, out index))
+            {
+                return -1;
+            }
+            return index;
+        }
+    }
+}

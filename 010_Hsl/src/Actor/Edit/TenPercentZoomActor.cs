@@ -1,0 +1,12 @@
+namespace Hsl.Actor.Edit
+{
+    using global::HncParameterSetModule;
+    using Hsl;
+
+    /// <summary>
+    /// Adds nothing to HslActor; all behaviour comes from the base class.
+    /// </summary>
+    internal class TenPercentZoomActor : HslActor
+    {
+    }
+}

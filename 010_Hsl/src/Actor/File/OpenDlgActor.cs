@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+
+using Talretec.Controls;
+using TalretecOfficeModule;
+using TalretecParameterSetModule;
+using DocFoundModule;
+using Talretec.Office.Resource;
+using Talretec.Office.Dlg;
+using Talretec.Model;
+using Talretec.Svgs;
+using Hsl.Util;
+using HslAppModule;
+using Hsl;
+using Hsl.Dlg;
+using Talretec.TypePicture;
+
+namespace Hsl.Actor.File
+{
+    class OpenDlgActor : HslDlgActor
+    {
+        /// <summary>
+        /// Stores every chosen file name in the set as an array and the read-only choice as 1 or 0.
+        /// It then closes the launcher and clears the user catalog before closing. On cancel the
+        /// set is left unchanged.
+        /// </summary>
+        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        {
+            HslFileDialogManager.HslFileDialogInfo openDialogInfo = null;
+            if (HslFileDialogManager.Instance.OnPopupDialog(HslFileDialogManager.Type.FileOpen, "", out openDialogInfo, true))
+            {
+                if (openDialogInfo == null) return (int)HslActor.ActorState.NONE;
+
+                // Array slots follow the dialog's file order.
+                TalretecParameterArray pfileName = new TalretecParameterArray(openDialogInfo.FileNames.Length);
+                int i = 0;
+                foreach (string fileName in openDialogInfo.FileNames)
+                    pfileName.SetString(i++, fileName);
+
+                engineSet.SetItemArray(28672, pfileName);
+                engineSet.SetUInt(28673, 6, (openDialogInfo.ReadOnlyChecked ? 1u : 0u));
+
+                if (HslApp.FrameManager.CurrentFrame.Launcher != null)
+                {
+                    HslApp.FrameManager.CurrentFrame.Launcher.Close();
+                }
+
+                Talretec.Controls.Panels.Linear uc = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Talretec.Controls.Panels.Linear;
+                if (uc != null)
+                {
+                    HslFrame frame = HslApp.Instance.Current;
+                    if (frame != null)
+                    {
+                        HslAppModule.HslUIHelper uiHelper = frame.GetUIHelper();
+                        if (uiHelper != null)
+                        {
+                            // The panel is passed to the helper by its hash code.
+                            uiHelper.UserCatalogClear(uc.GetHashCode());
+                        }
+                    }
+                }
+                return (int)ActorState.CLOSE;
+            }
+            return (int)ActorState.NONE;
+        }
+    }
+}

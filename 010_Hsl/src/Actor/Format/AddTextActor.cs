@@ -1,0 +1,10 @@
+namespace Hsl.Actor.Format
+{
+    #region 增加文字
+
+    class AddTextActor : HslActor
+    {
+    }
+
+    #endregion
+}

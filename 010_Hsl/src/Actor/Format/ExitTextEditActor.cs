@@ -1,0 +1,6 @@
+namespace Hsl.Actor.Format
+{
+    class ExitTextEditActor : HslActor
+    {
+    }
+}

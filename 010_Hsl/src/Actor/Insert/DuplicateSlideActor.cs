@@ -1,0 +1,11 @@
+using Hnc.Office.Dlg;
+
+namespace Hsl.Actor.Insert {
+
+	/// <summary>
+	/// 复制幻灯片
+	/// </summary>
+	internal class DuplicateSlideActor : HslActor {	
+
+	}
+}

@@ -1,0 +1,16 @@
+using HncParameterSetModule;
+using HncOfficeModule;
+using HncShapeModule;
+using HslAppModule;
+using HncDrawingModule;
+
+namespace Hsl.Actor.Insert
+{
+    /// <summary>
+    /// All behavior comes from InsertVideoDlgActor. The flash filter and LinkType 1 follow from
+    /// ActionId.
+    /// </summary>
+    class InsertFlashDlgActor : InsertVideoDlgActor
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using HncParameterSetModule;
+using HncOfficeModule;
+using HncShapeModule;
+using HslAppModule;
+using HncDrawingModule;
+
+namespace Hsl.Actor.Insert
+{
+    /// <summary>
+    /// All behavior comes from InsertVideoDlgActor. ModifyFlashPath opens the flash filter and
+    /// always gets LinkType 1.
+    /// </summary>
+    class ModifyFlashPathDlgActor : InsertVideoDlgActor
+    {
+     }
+}

@@ -1,0 +1,16 @@
+using HslAppModule;
+using HncParameterSetModule;
+using HncOfficeModule;
+using HncShapeModule;
+using HslAppModule.Effect;
+using Hsl.Define;
+
+namespace Hsl.Actor.Insert
+{
+    /// <summary>
+    /// Has no behavior of its own beyond HslActor.
+    /// </summary>
+    class RemoveHyperlinkActor : HslActor
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Hnc.Office.Dlg;
+using HslAppModule;
+using Hnc.Controls;
+using HncParameterSetModule;
+
+using Hsl.AppModule;
+using Hsl.Define;
+
+
+namespace Hsl.Actor.Master
+{
+    /// <summary>
+    /// 讲义版式横版方向
+    /// </summary>
+    internal class HandoutDirectionHorizActor : HslActor
+    {
+        
+    }
+}

@@ -1,0 +1,21 @@
+using Hnc.Office.Dlg;
+using HslAppModule;
+using Hnc.Controls;
+using HncParameterSetModule;
+
+using Hsl.AppModule;
+using Hsl.Define;
+
+
+namespace Hsl.Actor.Master
+{
+    /// <summary>
+    /// 讲义版式竖版方向
+    /// </summary>
+    internal class HandoutDirectionVertActor : HslActor
+    {
+        
+
+        
+    }
+}

@@ -1,0 +1,32 @@
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using Hsl.Define;
+
+namespace Hsl.Actor.Master {
+
+	/// <summary>
+	/// 插入图表对话框
+	/// </summary>
+	internal class InsertChartPlaceholderActor : HslDlgActor {
+		
+
+        #region Override Method
+
+		/// <summary>
+		/// 创建将界面上使用的参数(Dialog可用参数)和引擎需要的参数(引擎设置参数)予以相互转换的
+		/// parameterSetConverter
+		/// </summary>
+		protected override IParameterSetConverter OnCreateParameterSetConverter() {
+			ParameterSetConverter.ConvertDir bi = ParameterSetConverter.ConvertDir.Both;
+			// Slots 0 and 1 map to chart item 28672 and smart graphic item 28673, both ways.
+			ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
+			/// 对argSet 来说，paramId就是：转换后的ParameId。
+			/// 对engineSet 来说，paramId就是：原来的paramId。
+			converter.Add(0, 7, 28672, 7, false, bi);			// 图表
+			converter.Add(1, 7, 28673, 7, false, bi);			// 智能图形
+			return converter;
+		}
+		#endregion Override Method
+
+	}
+}

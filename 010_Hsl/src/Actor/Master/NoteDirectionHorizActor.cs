@@ -1,0 +1,19 @@
+using Hnc.Office.Dlg;
+using HslAppModule;
+using Hnc.Controls;
+using HncParameterSetModule;
+
+using Hsl.AppModule;
+using Hsl.Define;
+
+
+namespace Hsl.Actor.Master
+{
+    /// <summary>
+    /// 笔记横版方向动作类
+    /// </summary>
+    internal class NoteDirectionHorizActor : HslActor
+    {
+        
+    }
+}

@@ -1,0 +1,24 @@
+using Hnc.Controls;
+using HslAppModule;
+using Hsl.Action;
+
+namespace Hsl.Actor.Master {
+
+	/// <summary>
+	/// 重置幻灯片母版
+	/// </summary>
+	internal class ResetMasterActor : HslActor {
+
+        #region Override Method
+
+		/// <summary>
+		/// 动作执行后的更新，如菜单或者按钮等
+		/// </summary>
+		protected override void OnUpdate() {
+
+			// 这里重新绘制图层
+			HslApp.Framework.Update(64, false);
+		}
+		#endregion Override Method
+	}
+}

@@ -1,0 +1,19 @@
+using Hnc.Controls;
+using HslAppModule;
+using HncParameterSetModule;
+
+using Hsl.AppModule;
+using Hsl.Document;
+using Hsl.Define;
+
+
+namespace Hsl.Actor.Master
+{
+    /// <summary>
+    /// 日期动作类
+    /// </summary>
+    internal class ToggleDateActor : HslActor
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hsl.Actor.Media {
+	
+	/// <summary>
+	/// CheckBox Mute动作
+	/// </summary>
+	internal class VolumeMuteActor : HslActor {
+
+	}		
+}

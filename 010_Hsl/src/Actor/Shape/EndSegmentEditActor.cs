@@ -1,0 +1,11 @@
+namespace Hsl.Actor.Shape
+{
+    using HslAppModule;
+
+    internal class EndSegmentEditActor : HslActor
+    {
+        public EndSegmentEditActor()
+        {
+        }
+    }
+}

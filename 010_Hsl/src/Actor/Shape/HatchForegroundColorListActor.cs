@@ -1,0 +1,45 @@
+using TalretecParameterSetModule;
+using Talretec.Office.Util;
+using Hsl.Define.Properties;
+using Hsl.Define.Shape;
+using Hsl.Define.Shape.Blocks;
+using HslActorProperty = Hsl.Define.Shape.ActorProperty;
+
+namespace Hsl.Actor.Shape
+{
+    class HatchForegroundColorListActor : HslColorPickerActor
+    {
+        public HatchForegroundColorListActor()
+            :base(Hsl.Define.HslDef.HslFrameProperty.HSL_PROPERTY_NONE)
+        {
+         
+        }
+
+        /// <summary>
+        /// Builds a hatch fill that sets only the foreground color. A null color returns null, so
+        /// nothing is applied.
+        /// </summary>
+        protected override TalretecParameterSet OnToParameterSet(Talretec.Controls.Widgets.ColorInfo colorInfo)
+        {
+            if(colorInfo == null)
+            {
+                return null;
+            }
+            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            TalretecParameterSet patternParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HATCH_BRUSH);
+            TalretecParameterSet colrParamSet = Talretec.Office.Util.ParameterSetUtil.ToColorParameterSet(colorInfo);
+            patternParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_BRUSH_HATCH_FORE_COLOR, colrParamSet);
+
+            // The hatch brush is sent under the texture brush type; the fill tab maps index 3 to
+            // this same type.
+            fillParamSet.SetUInt((int)SkDef.HSL_PROPERTY_FILL_BRUSH_TYPE, 6, (int)SkDef.HSLENUM_BRUSH_TEXTURE);
+            fillParamSet.SetItemSet(40965, patternParamSet);
+
+            // The color and pattern sets are disposed after being copied into the fill set.
+            colrParamSet.Dispose(); colrParamSet = null;
+            patternParamSet.Dispose(); patternParamSet = null;
+
+            return fillParamSet;
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using TalretecParameterSetModule;
+using Talretec.Controls;
+using Talretec.Controls.Widgets;
+using Talretec.Controls.Panels;
+using Talretec.Office.Util;
+using Hsl.Define.Shape;
+using Talretec.Office.UI.Resource;
+using Hsl.Define.Properties;
+
+namespace Hsl.Actor.Shape
+{
+    /// <summary>
+    /// 渐变停止点编辑
+    /// </summary>
+    class OutlineGradientStopActor : HslFrameActor
+    {
+
+        /// <summary>
+        /// Same as the fill gradient stops, but the gradient fill is nested as the pen content of a
+        /// line set and applied through ActionId.
+        /// </summary>
+        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        {
+            if (args == null)
+            {
+                return false;
+            }
+
+            Hsl.HslFrame frame = Hsl.HslApp.Instance.Current;
+            if (frame == null)
+            {
+                return false;
+            }
+
+            GradationSlider slider = args.Sender as GradationSlider;
+            if (slider == null)
+            {
+                return false;
+            }
+
+            TalretecParameterSet penParamSet = new TalretecParameterSet(SetId);
+            TalretecParameterSet gradientSet = new TalretecParameterSet((int)SkDef.HSL_SET_FILL);
+            TalretecParameterSet outlineParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
+
+            GradientStopData[] data = slider.GetGradientStops();
+
+            // The array holds one entry per slider stop, in slider order. An empty slider sends an
+            // empty stop list.
+            TalretecParameterArray paramArray = new TalretecParameterArray(data.Length);
+            for (int i = 0; i < data.Length; i++)
+            {
+                double offset = data[i].Offset;
+                // The slider alpha is a percentage; 25 becomes 0.25.
+                float alpha = data[i].Alpha / 100.0f;
+                ColorInfo color = data[i].ColorInfo;
+
+                TalretecParameterSet colorParamSet = Talretec.Office.Util.ParameterSetUtil.ToColorParameterSet(color);
+
+                TalretecParameterSet infoParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HSL_GRADIENT_INFO);
+
+                infoParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_COLOR, colorParamSet);
+                infoParamSet.SetFloat((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_ALPHA, 10, alpha);
+                infoParamSet.SetFloat((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_POSITION, 10, (float)offset);
+
+                paramArray.SetItemSet(i, infoParamSet);
+                // Each color and info set is disposed after it has been copied into the array.
+                colorParamSet.Dispose(); colorParamSet = null;
+                infoParamSet.Dispose(); infoParamSet = null;
+            }
+
+            outlineParamSet.SetItemArray((int)SkDef.HSL_PROPERTY_BRUSH_GRADIENT_STOP_INFO, paramArray);
+            gradientSet.SetItemSet(40964, outlineParamSet);
+            gradientSet.SetUInt((int)SkDef.HSL_PROPERTY_FILL_BRUSH_TYPE, 6, (int)SkDef.HSLENUM_BRUSH_VARY);
+            // The fill goes into the pen content, so only the outline brush changes.
+            penParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_LINE_PEN_CONTENT, gradientSet);
+
+            bool succ = frame.ExecuteSetAction(ActionId, penParamSet);
+
+            paramArray.Dispose(); paramArray = null;
+            outlineParamSet.Dispose(); outlineParamSet = null;
+            gradientSet.Dispose(); gradientSet = null;
+            penParamSet.Dispose(); penParamSet = null;
+
+            return succ;
+        }
+    }
+}

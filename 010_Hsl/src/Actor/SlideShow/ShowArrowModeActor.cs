@@ -1,0 +1,9 @@
+namespace Hsl.Actor.SlideShow
+{
+    /// <summary>
+    /// All behaviour comes from the HslActor base class.
+    /// </summary>
+    class ShowArrowModeActor : HslActor
+    {
+    }
+}

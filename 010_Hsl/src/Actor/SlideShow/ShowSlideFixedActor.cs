@@ -1,0 +1,28 @@
+using System;
+using HncParameterSetModule;
+using HslEventManagerModule;
+using VelvaTro;
+using Hnc.Controls;
+using HMath = Hnc.Controls.Widgets.Math;
+
+namespace Hsl.Actor.SlideShow
+{
+    class ShowSlideFixedActor : HslSelectEditableActor
+    {
+        #region HSlMenuSelectEditableActor重载
+
+        /// <summary>
+        /// Sends the chosen item index as the slide number; the group index is not used.
+        /// </summary>
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        {
+            HncParameterSetModule.HncParameterSet customIndexSet = new HncParameterSetModule.HncParameterSet(SetId);
+
+            customIndexSet.SetUInt((int)EConvertField.SlideIndex, 9, itemIndex);
+
+            return customIndexSet;
+        }
+
+        #endregion
+    }
+}

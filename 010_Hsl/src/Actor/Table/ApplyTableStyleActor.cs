@@ -1,0 +1,9 @@
+namespace Hsl.Actor.Table
+{
+    /// <summary>
+    /// All behaviour comes from the selectable list base class.
+    /// </summary>
+    class ApplyTableStyleActor : HslSelectEditableActor
+    {
+    }
+}

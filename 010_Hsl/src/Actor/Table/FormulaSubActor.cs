@@ -1,0 +1,9 @@
+namespace Hsl.Actor.Table
+{
+    /// <summary>
+    /// All behaviour comes from the HslActor base class.
+    /// </summary>
+    class FormulaSubActor : HslActor
+    {
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+using TalretecParameterSetModule;
+
+using Hsl.Define.HslDef;
+using Hsl.Define.HslDef.HslParSetDef;
+
+using Talretec.Office.Dlg;
+
+namespace Hsl.Actor.Table
+{
+    /// <summary>
+    /// Split cell dialog. The column count, row count and the two merge options are mapped one to
+    /// one in both directions.
+    /// </summary>
+    class SplitCellDlgActor : HslDlgActor
+    {
+        protected override IParameterSetConverter OnCreateParameterSetConverter()
+        {
+            // The dialog set id is 0. The dialog and engine sides share the same value types:
+            // Int16 for the counts and Bool for the merge flags.
+            var converter = new ParameterSetConverter(0, SetId);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgColCount, (int)TalretecParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITCOLCOUNT, (int)TalretecParameterSet.ValueType.Int16, false, ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgRowCount, (int)TalretecParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITROWCOUNT, (int)TalretecParameterSet.ValueType.Int16, false, ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeBefore, (int)TalretecParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEBEFORE, (int)TalretecParameterSet.ValueType.Bool, false, ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeAfter, (int)TalretecParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEAFTER, (int)TalretecParameterSet.ValueType.Bool, false, ParameterSetConverter.ConvertDir.BiDir);
+            return converter;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Hsl.Actor.Shape;
+
+namespace Hsl.Actor.Table
+{
+    /// <summary>
+    /// All behaviour comes from FillColorListActor.
+    /// </summary>
+    class TableFillBackgroundColorListActor : FillColorListActor 
+    {
+    }
+}

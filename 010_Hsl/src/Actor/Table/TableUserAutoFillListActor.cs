@@ -1,0 +1,28 @@
+using Talretec.Controls.Widgets;
+using Hsl.Define.HslDef;
+using Hsl.Define.HslDef.HslParSetDef;
+using TalretecParameterSetModule;
+using TalretecCoreModule;
+
+namespace Hsl.Actor.Table
+{
+    class TableUserAutoFillListActor : HslSelectEditableActor
+    {
+        /// <summary>
+        /// Always uses autofill group 1, with the list position as the item id. A position of -1
+        /// sends no set.
+        /// </summary>
+        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        {
+            if (-1 == itemIndex)
+            {
+                return null;
+            }
+
+            var set = new TalretecParameterSet(SetId);
+            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_GROUPID, (int)TalretecParameterSet.ValueType.UInt16, 1);
+            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_ITEMID, (int)TalretecParameterSet.ValueType.UInt16, itemIndex);
+            return set;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Hsl.Actor.Tool
+{
+    using Hnc.Controls;
+    using Hnc.Controls.Widgets;
+    using Hnc.Controls.Panels;
+    using Hnc.Controls.Data;
+    using Hnc.Controls.Data.Tree;
+    using HncParameterSetModule;
+    using HslAppModule;
+    using HncOfficeModule;
+
+    /// <summary>
+    /// Dialog actor for printing 3D text, with no members of its own.
+    /// </summary>
+    class Print3DTextDlgActor : HslActor
+    {
+    }
+}

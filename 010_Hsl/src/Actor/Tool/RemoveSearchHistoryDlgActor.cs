@@ -1,0 +1,153 @@
+using HwpControls;
+using Talretec.Controls;
+using Talretec.Controls.Framework;
+using Talretec.Office.Dlg;
+using System.Text;
+using System.Windows;
+using Hsl.Actor;
+
+namespace Hsl.Actor.Tool
+{
+    class RemoveSearchHistoryDlgActor : HslDlgActor
+    {
+        /// <summary>
+        /// 생성자
+        /// </summary>
+        public RemoveSearchHistoryDlgActor()
+        {
+        }
+
+        /// <summary>
+        /// Builds the converter for the search-history list. Entries go in both directions as a
+        /// search word plus a direction.
+        /// </summary>
+        protected override IParameterSetConverter OnCreateParameterSetConverter()
+        {
+            return new RemoveSearchHistoryDlgParameterSetConvert(0, this.SetId);
+        }
+
+        /// <summary>
+        /// RemoveSearchHistoryDlg의 ParameterSetConvert 역할.
+        /// </summary>
+        private class RemoveSearchHistoryDlgParameterSetConvert : IParameterSetConverter
+        {
+            private int dlgSetId;
+
+            private int engineSetId;
+
+
+            public RemoveSearchHistoryDlgParameterSetConvert(int dlgSetId, int engineSetId)
+            {
+                this.dlgSetId = dlgSetId;
+                this.engineSetId = engineSetId;
+            }
+
+            public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+            {
+                TalretecParameterSetModule.TalretecParameterSet dlgSet = new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+
+                // If the engine has no history list, the dialog set stays empty, and the selected
+                // direction is not copied either.
+                TalretecParameterSetModule.TalretecParameterArray array = engineSet.GetItemArray((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_HISTORY_LIST);
+                if( null != array )
+                {
+                    int nCount = array.GetCount();
+                    TalretecParameterSetModule.TalretecParameterArray arrayAfter = 
+                        new TalretecParameterSetModule.TalretecParameterArray(nCount); 
+
+                    //타오피스일경우는 표시안함
+                    if ( HslApp.Framework.IsOption("TFOffice"))
+                    {
+                        // With TFOffice, the array is one slot shorter because the entry at index
+                        // 5 is skipped below. nAfterCount then keeps the remaining entries packed
+                        // with no gaps. A list of 0 entries would make the size -1.
+                        arrayAfter = new TalretecParameterSetModule.TalretecParameterArray(nCount - 1);
+                    }
+
+                    TalretecParameterSetModule.TalretecParameterSet item = null;
+                    int nAfterCount = 0;
+                    for ( int i = 0 ; i < nCount ; ++i )
+                    {
+                        //타오피스일경우는 표시안함
+                        if (HslApp.Framework.IsOption("TFOffice") && ( 5 == i) )
+                        {
+                            continue; 
+                        }
+
+                        // Each dialog entry is a new set with id 1. A field that the engine entry
+                        // lacks is left out, not given a default.
+                        TalretecParameterSetModule.TalretecParameterSet itemAfter =
+                            new TalretecParameterSetModule.TalretecParameterSet(1);
+                        item = array.GetItemSet(i);
+
+                        //찾은 문자열
+                        if( item.ItemExist((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_WORD) )
+                        {
+                            string strSearchWord = item.GetString((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_WORD);
+                            itemAfter.SetString((int)HslDlgModule.SPARM.HDCA_SEARCH_WORD, strSearchWord);
+                        }
+
+                        //방향
+                        if ( item.ItemExist((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_DIRECTION_DOWN) )
+                        {
+                            int temp2 = item.GetInt((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_DIRECTION_DOWN);
+                            itemAfter.SetInt((int)HslDlgModule.SPARM.HDCA_SEARCH_DIRECTION_DOWN, 5, temp2);
+                        }
+
+                        arrayAfter.SetItemSet(nAfterCount, itemAfter);
+                        nAfterCount++;
+                    }
+
+                    dlgSet.SetItemArray((int)HslDlgModule.SPARM.HDCA_SEARCH_HISTORY_ARRAY, arrayAfter);
+
+                    //방향선택 
+                    dlgSet.SetInt((int)HslDlgModule.SPARM.HDCA_SELECT_SEARCH_DIERECTION, 5, engineSet.GetInt((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_SELECT_SEARCH_DIRECTION));
+                }
+                
+                return dlgSet;
+            }
+
+            public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            {
+                // Rebuilds the result list in dialog order. A missing dialog array leaves out the
+                // result list, but the direction and count are always written.
+                TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+
+                TalretecParameterSetModule.TalretecParameterArray dlgSetArray = dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCA_SEARCH_HISTORY_ARRAY);
+
+                if( null != dlgSetArray)
+                {
+                    TalretecParameterSetModule.TalretecParameterArray engineSetArray = new TalretecParameterSetModule.TalretecParameterArray( dlgSetArray.GetCount() );
+
+                    TalretecParameterSetModule.TalretecParameterSet dlgSetTemp = null;
+                    
+                    for( int i = 0 ; i < dlgSetArray.GetCount() ; ++i )
+                    {
+                        TalretecParameterSetModule.TalretecParameterSet engineSetTemp = new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_REMOVE_SEARCH_HISTORY_ITEM);
+                        
+                        dlgSetTemp = dlgSetArray.GetItemSet( i ) ;
+
+                        if( dlgSetTemp.ItemExist((int)HslDlgModule.SPARM.HDCA_SEARCH_WORD))
+                        {
+                            string temp1 = dlgSetTemp.GetString((int)HslDlgModule.SPARM.HDCA_SEARCH_WORD);
+                            engineSetTemp.SetString((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_WORD , temp1);
+                        }
+                        if(  dlgSetTemp.ItemExist((int)HslDlgModule.SPARM.HDCA_SEARCH_DIRECTION_DOWN))
+                        {
+
+                            int temp2 = dlgSetTemp.GetInt((int)HslDlgModule.SPARM.HDCA_SEARCH_DIRECTION_DOWN);
+                            engineSetTemp.SetInt((int)HslActionModule.SPARM.HACT_ITEM_SEARCH_DIRECTION_DOWN , 5 , temp2); 
+                        }
+
+                        engineSetArray.SetItemSet( i , engineSetTemp ); 
+                    }
+                    engineSet.SetItemArray((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_HISTORY_RESULT_LIST, engineSetArray);
+                }
+                engineSet.SetInt((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_SELECT_SEARCH_DIRECTION, 5, dlgSet.GetInt((int)HslDlgModule.SPARM.HDCA_SELECT_SEARCH_DIERECTION));
+                engineSet.SetInt((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_COUNT, 5, dlgSet.GetInt((int)HslDlgModule.SPARM.HDCA_COUNT));
+
+                return engineSet;
+            }
+        }
+    }
+}

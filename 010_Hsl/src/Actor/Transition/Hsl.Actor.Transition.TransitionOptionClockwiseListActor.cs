@@ -1,0 +1,20 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncParameterSetModule;
+using Hsl.Define;
+using Hsl.Util;
+
+namespace Hsl.Actor.Transition
+{
+	/// <summary>
+	/// Fixes the transition id at 22, so the row becomes the direction.
+	/// </summary>
+	class TransitionOptionClockwiseListActor : TransitionOptionClockBaseActor
+	{
+		public TransitionOptionClockwiseListActor()
+			: base(22)
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncParameterSetModule;
+using Hsl.Define;
+using Hsl.Util;
+
+namespace Hsl.Actor.View
+{
+	/// <summary>
+	/// All behavior comes from HslActor.
+	/// </summary>
+	class ViewSortActor : HslActor
+	{
+	}
+}

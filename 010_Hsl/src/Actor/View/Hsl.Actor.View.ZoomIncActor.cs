@@ -1,0 +1,14 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hsl.Util;
+
+namespace Hsl.Actor.View
+{
+	/// <summary>
+	/// All behavior comes from HslActor.
+	/// </summary>
+	class ZoomIncActor : HslActor
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using Hnc.Foundation.Util;
+using Hsl.Define;
+using Hsl.Util;
+
+namespace Hsl.Actor.Workspace
+{
+	/// <summary>
+	/// Moves the selected animation up.
+	/// </summary>
+	class AnimationWorkspaceOrderUpActor : AnimationWorkspaceOrderBaseActor
+	{
+		public AnimationWorkspaceOrderUpActor()
+			: base(true)
+		{
+		}
+	}
+}

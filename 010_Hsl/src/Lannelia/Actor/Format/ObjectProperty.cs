@@ -1,0 +1,237 @@
+using Talretec.Office.Dlg;
+using TalretecParameterSetModule;
+using Lannelia.Define;
+using Talretec.Controls.Views;
+
+
+namespace Lannelia.Actor.Format
+{
+    /// <summary>
+    /// Background gallery; unlike the theme galleries, masters and layouts get separate commands
+    /// here.
+    /// </summary>
+    class ThemeBackgroundListActor : LanneliaSelectEditableActor
+    {
+        public ThemeBackgroundListActor()
+        {
+            this.ParameterType = (LanneliaAppModule.ParameterType)38;
+        }
+        protected override int OnGetActionId(int groupIndex, int itemIndex)
+        {
+            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            if (frame == null)
+                return -1;
+            int actionId = 0;
+            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            switch (type)
+            {
+                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                    {
+                        if(frame.GetSlideMasterCount() > 1)
+                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDESET;
+                        else
+                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDE;
+                    }
+                    break;
+                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
+                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_MASTER;
+                    break;
+                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
+                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_LAYOUT;
+                    break;
+                case LanneliaDef.LanneliaSlideType.LanneliaSlideNote:
+                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE;
+                    break;
+                case LanneliaDef.LanneliaSlideType.LanneliaNoteMaster:
+                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE_MASTER;
+                    break;
+                case LanneliaDef.LanneliaSlideType.LanneliaHandoutMaster:
+                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_HANDOUT_MASTER;
+                    break;
+                default:
+                    return -1;
+            }
+
+            return actionId;
+        }
+    }
+
+    /// <summary>
+    /// Opens the object property pane; clearing the selection first makes the pane show slide
+    /// background settings, not a selected object's.
+    /// </summary>
+    class BackgroundDlgActor : LanneliaWorkspaceViewActor
+    {
+        public BackgroundDlgActor()
+        {
+            this.WorkspaceId = "IDC_ObjectProperty";
+        }
+
+        protected override void OnVisibleWorkSpaceItem(WorkspaceItem workspaceitem)
+        {
+            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            if (frame != null)
+            {
+                LanneliaAppModule.LanneliaMarker marker = frame.GetMarker();
+                if (marker != null)
+                    marker.UnselectAll(true);
+            }
+            base.OnVisibleWorkSpaceItem(workspaceitem);
+        }
+
+    }
+
+    class OriginSlideBackgroundActor : LanneliaActor
+    {
+        public OriginSlideBackgroundActor()
+        {
+
+        }
+    }
+
+    class HideBackgroundGraphicsActor : LanneliaActor
+    {
+        public HideBackgroundGraphicsActor()
+        {
+
+        }
+    }
+
+
+    /// <summary>
+    /// Slide size change. Sizes are in EMU, at 914400 per inch, so 9144000 x 6858000 is 10 x 7.5
+    /// in, a 4:3 page.
+    /// </summary>
+    class SlideSizeBaseActor : LanneliaDlgActor
+    {
+        public SlideSizeBaseActor()
+        {
+            SizeType = 0;
+            SizeWidth = 9144000;
+            SizeHeight = 6858000;
+        }
+        public SlideSizeBaseActor(int type, int width, int height)
+        {
+            SizeType = type;
+            SizeWidth = width;
+            SizeHeight = height;
+        }
+
+        protected int SizeType { get; set; }
+        protected int SizeWidth { get; set; }
+        protected int SizeHeight { get; set; }
+        protected override bool OnGetDefault(ref TalretecParameterSet set)
+        {
+            if (!base.OnGetDefault(ref set))
+                return false;
+
+            set.SetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG, Type.UInt, SizeType);
+            // Width and height are passed as item type 8, not Type.UInt, to match the converter
+            // entries.
+            set.SetUInt(DialogItemID.ID_SLIDE_WIDTH, 8, SizeWidth);
+            set.SetUInt(DialogItemID.ID_SLIDE_HEIGHT, 8, SizeHeight);
+
+            return true;
+        }
+
+        /// <summary>
+        /// Returns 1 without running the base modify when the new size needs no content scaling,
+        /// and 0 when the current size cannot be read.
+        /// </summary>
+        protected override int OnModify(ref TalretecParameterSet set)
+        {
+            Lannelia.LanneliaFrame lanneliaFrame = Lannelia.LanneliaApp.Instance.Current;
+            if (lanneliaFrame == null)
+                return 0;
+
+            LanneliaAppModule.LanneliaMarker marker = lanneliaFrame.GetMarker();
+            if (marker == null)
+                return 0;
+
+            TalretecParameterSet send = new TalretecParameterSet((int)CommonCtrlID.ID_SET_GET_SLIDE_SIZE);
+            if (!marker.GetSlideSize(send))
+                return 0;
+
+            int orgType = send.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
+            int orgWidth = send.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
+            int orgHeight = send.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
+
+            send.Dispose();
+
+            int newType = set.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
+            int newWidth = set.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
+            int newHeight = set.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
+
+            // Going from 4:3 (10 x 7.5 in) to widescreen (13.333 x 7.5 in) keeps the height, so it
+            // is let through directly.
+            if (IsScreen43(orgType, orgWidth, orgHeight) && IsWideScreen(newType, newWidth, newHeight))
+                return 1;
+
+            // A zero height gives an infinite or NaN ratio; since NaN never equals itself, such a
+            // size always goes on to the base modify.
+            float orgRatio = (float)orgWidth / (float)orgHeight;
+            float newRatio = (float)newWidth / (float)newHeight;
+
+
+            // 원본과 모드가 동일한지 체크
+            if (orgRatio == newRatio)
+                return 1;
+
+            return base.OnModify(ref set);
+        }
+
+        protected override IParameterSetConverter OnCreateParameterSetConverter()
+        {
+            // Only the page scale item goes from the dialog into the engine set, and it comes from
+            // dialog item 0.
+            ParameterSetConverter converter = new ParameterSetConverter(0, this.SetId);
+
+            converter.Add(0, Type.UInt, LanneliaDef.ID_PAGE_SCALE, (NetType)Type.UInt,
+                false, ParameterSetConverter.ConvertDir.DIR_D2E);
+            return converter;
+        }
+
+        private bool IsScreen43(int type, int width, int height)
+        {
+            if (type == (int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3 && width == 9144000 && height == 6858000)
+                return true;
+
+            return false;
+        }
+        private bool IsWideScreen(int type, int width, int height)
+        {
+            if (type == (int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_custom && width == 12192000 && height == 6858000)
+                return true;
+
+            return false;
+        }
+    }
+    class SlideSize43Actor : SlideSizeBaseActor
+    {
+        public SlideSize43Actor()
+            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3, 9144000, 6858000)
+        {
+        }
+    }
+    class SlideSize169Actor : SlideSizeBaseActor
+    {
+        /// <summary>
+        /// 9144000 x 5143500 EMU is 10 x 5.625 in, which is 16:9.
+        /// </summary>
+        public SlideSize169Actor()
+            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen16x9, 9144000, 5143500)
+        {
+        }
+    }
+    class SlideSizeWideScreenActor : SlideSizeBaseActor
+    {
+        /// <summary>
+        /// Widescreen has no type of its own; it is custom at 12192000 x 6858000 EMU, or 13.333 x
+        /// 7.5 in.
+        /// </summary>
+        public SlideSizeWideScreenActor()
+            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_custom, 12192000, 6858000)
+        {
+        }
+    }
+}

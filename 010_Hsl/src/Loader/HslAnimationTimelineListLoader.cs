@@ -1,0 +1,41 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// Builds the animation timeline list from its XML node and binds the node's command.
+    /// </summary>
+    public class HslAnimationTimelineListLoader : ViewLoader
+    {
+        public HslAnimationTimelineListLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslAnimationTimelineList" != node.Name)
+            {
+                return null;
+            }
+            HslAnimationTimelineList cHslAnimationTimelineList = new HslAnimationTimelineList(base.FrameEngine.ControlEngine);
+            base.SetWidgetAttrs(cHslAnimationTimelineList, node);
+
+            string strCommandName = Talretec.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
+            // The command is looked up by the name from the node's Command attribute.
+            Command command = base.FrameEngine.CommandManager.GetCommand(strCommandName);
+            cHslAnimationTimelineList.CommandRef = command;
+
+            return cHslAnimationTimelineList;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// Builds the memo tree view control from its XML node and binds the node's command.
+    /// </summary>
+    public class HslMemoTreeViewCtrlLoader : ViewLoader
+    {
+        public HslMemoTreeViewCtrlLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslMemoTreeViewCtrl" != node.Name)
+            {
+                return null;
+            }
+            HslMemoTreeViewCtrl cHslMemoTreeViewCtrl = new HslMemoTreeViewCtrl(base.FrameEngine.ControlEngine);
+            base.SetWidgetAttrs(cHslMemoTreeViewCtrl, node);
+
+            // The command is looked up by the name from the node's Command attribute.
+            string strCommandName = Talretec.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
+            Command command = base.FrameEngine.CommandManager.GetCommand(strCommandName);
+            cHslMemoTreeViewCtrl.CommandRef = command;
+
+            return cHslMemoTreeViewCtrl;
+        }
+    }
+}

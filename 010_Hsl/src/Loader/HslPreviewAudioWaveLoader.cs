@@ -1,0 +1,45 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// 音频设置
+    /// </summary>
+    public class HslPreviewAudioWaveLoader : ViewLoader
+    {
+        public HslPreviewAudioWaveLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslPreviewAudioWave" != node.Name)
+            {
+                return null;
+            }
+            HslPreviewAudioWave cHslPreviewAudioWave = new HslPreviewAudioWave(base.FrameEngine.ControlEngine);
+
+            bool? bTemp = Talretec.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            base.SetWidgetAttrs(cHslPreviewAudioWave, node);
+
+            // The border is set only when the node gives HasBorder, and after the common
+            // attributes, so it takes precedence.
+            if (bTemp.HasValue)
+            {
+                cHslPreviewAudioWave.BorderVisibility = (bool)bTemp;
+            }
+
+            return cHslPreviewAudioWave;
+        }
+    }
+}

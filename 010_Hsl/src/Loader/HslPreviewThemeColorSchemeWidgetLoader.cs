@@ -1,0 +1,45 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// 矩形设置
+    /// </summary>
+    public class HslPreviewThemeColorSchemeWidgetLoader : ViewLoader
+    {
+        public HslPreviewThemeColorSchemeWidgetLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslPreviewThemeColorSchemeWidget" != node.Name)
+            {
+                return null;
+            }
+            HslPreviewThemeColorSchemeWidget cPreviewThemeColorSchemeWidget = new HslPreviewThemeColorSchemeWidget(base.FrameEngine.ControlEngine);
+
+            bool? bTemp = Talretec.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            base.SetWidgetAttrs(cPreviewThemeColorSchemeWidget, node);
+
+            // The border is set only when the node gives HasBorder, and after the common
+            // attributes, so it takes precedence.
+            if (bTemp.HasValue)
+            {
+                cPreviewThemeColorSchemeWidget.BorderVisibility = (bool)bTemp;
+            }
+
+            return cPreviewThemeColorSchemeWidget;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// 效果展示
+    /// </summary>
+    public class HslPreviewThemeShowLoader : ViewLoader
+    {
+        public HslPreviewThemeShowLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslPreviewThemeShow" != node.Name)
+            {
+                return null;
+            }
+            HslPreviewThemeShow cHslShapePreviewWidget = new HslPreviewThemeShow(base.FrameEngine.ControlEngine);
+
+            bool? bTemp = Talretec.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            base.SetWidgetAttrs(cHslShapePreviewWidget, node);
+
+            // The border is set only when the node gives HasBorder, and after the common
+            // attributes, so it takes precedence.
+            if (bTemp.HasValue)
+            {
+                cHslShapePreviewWidget.BorderVisibility = (bool)bTemp;
+            }
+
+            return cHslShapePreviewWidget;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// Builds the timeline context button from its XML node and binds the node's command.
+    /// </summary>
+    public class HslTimeLineContextButtonLoader : ViewLoader
+    {
+        public HslTimeLineContextButtonLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslTimeLineContextButton" != node.Name)
+            {
+                return null;
+            }
+            HslTimeLineContextButton cHslTimeLineContextButton = new HslTimeLineContextButton(base.FrameEngine.ControlEngine);
+            base.SetWidgetAttrs(cHslTimeLineContextButton, node);
+
+            // The command is looked up by the name from the node's Command attribute.
+            string strCommandName = Talretec.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
+            Command command = base.FrameEngine.CommandManager.GetCommand(strCommandName);
+            cHslTimeLineContextButton.CommandRef = command;
+
+            return cHslTimeLineContextButton;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Xml;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+using Talretec.Frame;
+using Talretec.Frame.Loader;
+using Talretec.Frame.UxXml;
+using Hsl.Controls.Widget;
+
+namespace Hsl.Loader
+{
+    /// <summary>
+    /// Builds the timeline left scroll button from its XML node and binds the node's command.
+    /// </summary>
+    public class HslTimeLineLeftScrollButtonLoader : ViewLoader
+    {
+        public HslTimeLineLeftScrollButtonLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        {
+            // Returns null for a missing node or one with a different element name, so callers can
+            // try other loaders.
+            if (null == node || "HslTimeLineLeftScrollButton" != node.Name)
+            {
+                return null;
+            }
+            HslTimeLineLeftScrollButton cHslTimeLineLeftScrollButton = new HslTimeLineLeftScrollButton(base.FrameEngine.ControlEngine);
+            base.SetWidgetAttrs(cHslTimeLineLeftScrollButton, node);
+
+            // The command is looked up by the name from the node's Command attribute.
+            string strCommandName = Talretec.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
+            Command command = base.FrameEngine.CommandManager.GetCommand(strCommandName);
+            cHslTimeLineLeftScrollButton.CommandRef = command;
+
+            return cHslTimeLineLeftScrollButton;
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using Hnc.Office;
+using Hnc.Office.FrameManager;
+using Hnc.Office.UI;
+using Hnc.Office.Util;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Text;
+using Hnc.Controls.Support.Enums;
+using Hnc.Controls.Support.Markup;
+using Hnc.Controls.Core;
+using Hnc.Controls.Views;
+using Hnc.Controls.Manager;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Panels;
+using Hsl.Define;
+using Hsl.Util;
+using HslAppModule;
+using HncParameterSetModule;
+
+namespace Hsl.Updater.Animation
+{
+    /// <summary>
+    /// Selects the font size list entry from the nested set, but only when flag 28682 is nonzero
+    /// and item 28683 exists.
+    /// </summary>
+    class AnimationOptionFontSizeListUpdater : HslUpdater
+    {
+
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            if (widget == null)
+                return;
+            List optionList = widget as List;
+            if (optionList == null || optionList.Id == null)
+                return;
+            HslFrame frame = HslApp.Instance.Current;
+            if (frame == null)
+                return;
+
+            HncParameterSet animationset = new HncParameterSet((int)FrameParamID.FRMID_COM_SHAPEANIMATION_PROPERTY);
+            int ret = frame.GetSelectShapeAnimationProperty(animationset);
+            if (animationset == null)
+                return;
+            if (ret == 0)
+            {
+                animationset.Dispose();
+                return;
+            }
+            if (!animationset.ItemExist(28672))
+            {
+                animationset.Dispose();
+                return;
+            }
+
+            if (!animationset.ItemExist(28676))
+            {
+                animationset.Dispose();
+                return;
+            }
+
+            HncParameterSet animationadditionset = animationset.GetItemSet(28676);
+            if (animationadditionset == null)
+            {
+                animationset.Dispose();
+                return;
+            }
+
+            if (animationadditionset.ItemExist(28682))
+            {
+                int num = animationadditionset.GetUInt(28682);
+                if (num != 0 && animationadditionset.ItemExist(28683))
+                {
+                    optionList.SelectedIndex = HslAnimationUtil.GetFontSizeSelectIndex(animationadditionset);
+                }
+            }
+            // Only the outer set is disposed here, on every path that reaches it.
+            animationset.Dispose();
+        }
+    }
+}

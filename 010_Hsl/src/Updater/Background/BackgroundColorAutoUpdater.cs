@@ -1,0 +1,10 @@
+namespace Hsl.Updater.Background
+{
+    /// <summary>
+    /// Adds nothing to HslCheckableUpdater.
+    /// </summary>
+    class BackgroundColorAutoUpdater : HslCheckableUpdater
+    {
+
+    }
+}

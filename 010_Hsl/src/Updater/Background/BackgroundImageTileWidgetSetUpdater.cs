@@ -1,0 +1,11 @@
+using Talretec.Controls.Widgets;
+
+namespace Hsl.Updater.Background
+{
+    /// <summary>
+    /// Adds nothing to HslUpdater.
+    /// </summary>
+    class BackgroundImageTileWidgetSetUpdater : HslUpdater
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Talretec.Controls.Widgets;
+using TalretecParameterSetModule;
+using HslAppModule;
+
+namespace Hsl.Updater.Background
+{
+    class BackgroundPictureBrightnessUpdater : HslNumberEditableUpdater
+    {
+        /// <summary>
+        /// A missing property set reports a valid 0, but a missing brightness item reports no
+        /// value.
+        /// </summary>
+        protected override KeyValuePair<bool, float> OnGetValue()
+        {
+            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            if (frame == null)
+                return new KeyValuePair<bool, float>(false, 0.0f);
+
+            TalretecParameterSetModule.TalretecParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
+            if (image_effect_set == null)
+                return new KeyValuePair<bool, float>(false, 0.0f);
+
+            if (!image_effect_set.ItemExist((int)BackgroundImageParaItemID.AttrBackgroundImageProperty))
+            {
+                return new KeyValuePair<bool, float>(true, 0f);
+            }
+
+            TalretecParameterSetModule.TalretecParameterSet image_property_set = image_effect_set.GetItemSet((int)BackgroundImageParaItemID.AttrBackgroundImageProperty);
+            if (null == image_property_set)
+            {
+                return new KeyValuePair<bool, float>(true, 0f);
+            }
+
+            if (!image_property_set.ItemExist((int)BackgroundImageParaItemID.AttrBackgroundImageBrightness))
+            {
+                return new KeyValuePair<bool, float>(false, 0f);
+            }
+            // Stored as a fraction, so 0.3 shows as 30.
+            float value = image_property_set.GetFloat(
+                (int)BackgroundImageParaItemID.AttrBackgroundImageBrightness) * 100;
+            return new KeyValuePair<bool, float>(true, value);
+        }
+    }
+
+}

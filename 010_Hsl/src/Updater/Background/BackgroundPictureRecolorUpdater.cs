@@ -1,0 +1,9 @@
+using Hslcomm.Color;
+using Talretec.Office.Util;
+
+namespace Hsl.Updater.Background
+{
+    class BackgroundPictureRecolorUpdater : HslUpdater
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using Hsl.UpdaterModule;
+using Hsl.Updater;
+using Talretec.Controls.Widgets;
+using HslAppModule;
+using Talretec.Foundation.Interface;
+
+namespace Hsl.Updater.Diagram
+{
+    class DiagramLayoutListUpdater : HslSelectEditableUpdater
+	{
+		/// <summary>
+		/// Returns -1, meaning no selection, when there is no frame or UI helper.
+		/// </summary>
+		protected override int OnGetSelectedIndex(string id)
+		{
+			HslFrame diagramFrame = HslApp.Instance.Current;
+			if (diagramFrame == null)
+				return -1;
+
+			HslUIHelper diagramHelper = diagramFrame.GetUIHelper();
+			if (diagramHelper == null)
+				return -1;
+
+			return diagramHelper.GetDiagramLayoutIndex();
+		}
+	}
+}

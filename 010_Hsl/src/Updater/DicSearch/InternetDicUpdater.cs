@@ -1,0 +1,28 @@
+using Talretec.Controls.Widgets;
+using Talretec.Office.AppModule;
+namespace Hsl.Updater.DicSearch
+{
+    using Talretec.Controls.AttrType;
+
+    class InternetDicUpdater : HslUpdater
+    {
+        /// <summary>
+        /// The button is always enabled here.
+        /// </summary>
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            if (!(widget is Button))
+            {
+                return;
+            }
+
+            Button button = widget as Button;
+            if (button == null)
+            {
+                return;
+            }
+
+            button.IsEnabled = true;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Hsl.UpdaterModule;
+using Hsl.Updater;
+using TalretecParameterSetModule;
+using Talretec.Controls.Widgets;
+using HslAppModule;
+using Talretec.Foundation.Interface;
+using Talretec.Controls;
+using Talretec.Controls.Views;
+
+namespace Hsl.Updater.Edit
+{
+    /// <summary>
+    /// Adds no behaviour of its own; checked and enabled state come from HslCheckableUpdater.
+    /// </summary>
+    class CopyPropertySingleUpdater : HslCheckableUpdater
+    {
+    }
+}

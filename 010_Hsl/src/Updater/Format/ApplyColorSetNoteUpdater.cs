@@ -1,0 +1,18 @@
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hsl.Define.HslDef;
+using HslAppModule;
+using Hsl.Updater;
+using Hnc.Foundation.Document.Info;
+
+namespace Hsl.Updater.Format
+{
+    /// <summary>
+    /// Uses HslUpdater behaviour unchanged.
+    /// </summary>
+    class ApplyColorSetNoteUpdater : HslUpdater
+    {
+    }
+}

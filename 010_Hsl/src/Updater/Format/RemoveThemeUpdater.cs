@@ -1,0 +1,18 @@
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using HslAppModule;
+using Hsl.Updater;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+
+namespace Hsl.Updater.Format
+{   
+    /// <summary>
+    /// Uses HslUpdater behaviour unchanged.
+    /// </summary>
+    class RemoveThemeUpdater : HslUpdater
+    {
+      
+    }
+}

@@ -1,0 +1,23 @@
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Widgets.Contract.Data;
+
+using HslAppModule;
+using Hsl.Define.HslDef;
+using Hsl.Updater;
+ 
+namespace Hsl.Updater.Format
+{
+    /// <summary>
+    /// Highlight colour picker bound to text parameters.
+    /// </summary>
+    class TextHighlightListUpdater : HslColorPickerUpdater
+    {
+        public TextHighlightListUpdater()
+            : base(ParameterType.Text)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,260 @@
+using System;
+using Talretec.Controls;
+using Talretec.Controls.Widgets;
+using Talretec.Controls.Panels;
+using Hsl.Controls.Images;
+using Hsl.Define;
+using HslAppModule;
+
+namespace Hsl.Updater.Format
+{
+    //======================================================================
+    // 主题字体的线性布局的更新器:
+    //======================================================================
+    internal class ThemeFontLinearUpdater : HslOwnerDrawUpdater
+    {
+        //
+        // 定义列表类型
+        //
+        private const int m_ColCount = 1;
+
+        //------------------------------------------------------------
+        // 构造函数: 
+        //------------------------------------------------------------
+        public ThemeFontLinearUpdater() : base()
+        {
+            // Fixed size in pixels of each owner-drawn font preview image.
+            this.ImageWidth = 228;
+            this.ImageHeight = 58;
+        }
+        
+        //------------------------------------------------------------
+        // OnUpdate: 更新控件。
+        //------------------------------------------------------------
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            if (null == widget)
+                return;
+
+            Linear linear = widget as Linear;
+            if (null == linear)
+                return;
+
+            // 此处需将选中项清空
+            foreach (Widget subwidget in linear.Children)
+            {
+                // The hard cast assumes every child of the linear is an Expander.
+                Expander expander = (Expander)subwidget;
+                List list = expander.Child as List;
+                if(list != null)
+                    list.SelectedIndex = -1;
+            }
+
+            HslFrame frame = HslApp.Instance.Current;
+            if (null == frame)
+                return;
+
+            HslUIHelper uihelper = frame.GetUIHelper();
+            if (null == uihelper)
+                return;
+
+            // The font list is created on every update, before font schemes are loaded.
+            frame.CreateFontList();
+
+            bool needUpdate = false;
+            // A true result from loading means the schemes changed, so the manager's record is
+            // cleared and the groups are rebuilt.
+            if (uihelper.LoadFontSchemes())
+            {
+                HslUpdateWidgetManager.Instance.ClearCtrl(HslUpdateWidgetManager.CtrlType.ThemeFont);
+                needUpdate = true;
+            }
+            else
+            {
+                if (false == HslUpdateWidgetManager.Instance.IsContainCtrl(widget, HslUpdateWidgetManager.CtrlType.ThemeFont))
+                    needUpdate = true;
+            }
+                
+            if (needUpdate)
+                RearrangeControl(linear);
+
+            // 再设置选中的字体
+            int group = -1;
+            int index = -1;
+            // Selection runs after any rebuild, so the group index refers to the current
+            // expanders.
+            if (uihelper.GetThemeFontIndex(ref group, ref index))
+            {
+                Expander expander = linear.GetAt(group) as Expander;
+                if (null == expander)
+                    return;
+                
+                List list = expander.Child as List;
+                if (null == list)
+                    return;
+
+                list.SelectedIndex = index;
+            }
+        }
+
+        //------------------------------------------------------------
+        // RearrangeControl: 重新组织控件的结构。
+        //------------------------------------------------------------
+        private void RearrangeControl(Linear linear)
+        {
+            // 先清除列表
+            linear.Clear();
+      
+            HslFrame frame = HslApp.Instance.Current;
+            if (null == frame)
+                return;
+
+            HslUIHelper uihelper = frame.GetUIHelper();
+            if (null == uihelper)
+                return;
+            
+            int typeCount = uihelper.GetFontSchemeCount((int)HslDef.SourceFolderType.UserFolder);
+            int defaultTypeCount = uihelper.GetFontSchemeCount((int)HslDef.SourceFolderType.BaseFolder);
+
+            // 当前分组的索引初始化为0
+            int group = 0;
+            
+            // 添加用户设置的字体类型
+            if (typeCount > 0)
+            {
+                Expander expander = new Expander(HslApp.ControlEngine);
+                expander.Caption = HslApp.StringManager.GetString("IDS_UserDesignFile");
+                expander.ContainerType = ContainerType.StatusHorzModel;
+
+                List list1 = new List(HslApp.ControlEngine, null);
+                list1.Id = group.ToString();
+                list1.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
+                list1.ColCount = (int)m_ColCount;
+                list1.Style = ListItemStyle.IconText;
+                list1.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
+                list1.ContainerType = ContainerType.StatusHorzModel;
+
+                for (int i = 0; i < typeCount; ++i)
+                {
+                    Data data = new Data(null, null, null);
+                    data.Caption = "";
+                    data.Image = Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
+                    // Each blank image carries its group and linear so the draw callback can
+                    // render the matching scheme on demand.
+                    data.Image.Tag = new HslOwnerDrawingInfo(group, data, 0, linear);
+
+                    //添加自画注册回调函数
+                    data.Image.RequestSource += new System.Windows.RoutedEventHandler(Image_RequestSource);
+                    list1.AddItem(data);
+                }
+
+                expander.Child = list1;
+                linear.Add(expander);
+                ++group;
+            }
+
+            // 添加内嵌字体类型
+            Expander expander2 = new Expander(HslApp.ControlEngine);
+            expander2.Caption = HslApp.StringManager.GetString("IDS_DefaultDesignFile");
+            expander2.ContainerType = ContainerType.StatusHorzModel;
+
+            List list2 = new List(HslApp.ControlEngine, null);
+            // Gets id 0 when there are no user schemes, otherwise id 1.
+            list2.Id = group.ToString();
+            list2.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
+            list2.ColCount = (int)m_ColCount;
+            list2.Style = ListItemStyle.IconText;            
+            list2.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
+            list2.ContainerType = ContainerType.StatusHorzModel;
+
+            for (int i = 0; i < defaultTypeCount; ++i)
+            {
+                Data data = new Data(null, null, null);
+                data.Caption = "";
+                data.Image = Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
+
+                data.Image.Tag = new HslOwnerDrawingInfo(group, data, 0, linear);
+
+                //添加自画注册回调函数
+                data.Image.RequestSource += new System.Windows.RoutedEventHandler(Image_RequestSource);
+                list2.AddItem(data);
+            }
+
+            expander2.Child = list2;
+            linear.Add(expander2);
+        }
+
+        private void ThemeFontList_ExecuteContextMenu(object sender, EventArgs e)
+        {
+            Widget widget = sender as Widget;
+
+            HslFrame frame = HslApp.Instance.Current;
+            if (null == frame)
+                return;
+
+            List list = widget as List;
+            if (null == list)
+                return;
+
+            // 设置当前的上下文菜单名
+            string strContextMenuName;
+            HslDef.HslSlideType slideType = frame.GetWorkPageSlideType();
+            switch (slideType)
+            {
+                case HslDef.HslSlideType.HslSlidePage:
+                    if (frame.GetSlideMasterCount() > 1)
+                        strContextMenuName = "IDC_DesignFontMasterPageMenu";
+                    else
+                        strContextMenuName = "IDC_DesignFontPageMenu";
+                    break;
+                
+                case HslDef.HslSlideType.HslSlideLayout:
+                case HslDef.HslSlideType.HslSlideMaster:
+                    if (frame.GetSlideMasterCount() > 1)
+                        strContextMenuName = "IDC_DesignFontMasterLayoutMenu";
+                    else
+                        strContextMenuName = "IDC_DesignFontMasterMenu";
+                    break;
+
+                case HslDef.HslSlideType.HslSlideNote:
+                    strContextMenuName = "IDC_DesignFontNoteMenu";
+                    break;
+                
+                case HslDef.HslSlideType.HslNoteMaster:
+                    strContextMenuName = "IDC_DesignFontNoteMasterMenu";
+                    break;
+                
+                case HslDef.HslSlideType.HslHandoutMaster:
+                    strContextMenuName = "IDC_DesignFontHandoutMenu";
+                    break;
+
+                default:
+                    return;
+            }
+
+            // Id 0 is the user group only when there is more than one group; a lone group with id
+            // 0 is the built-in one and gets the plain menu.
+            if (list.Id == "0")
+            {
+                Linear linear = list.Parent.Parent as Linear;
+                if (null != linear && linear.Count > 1)
+                {
+                    string strEdit = HslApp.StringManager.GetString("IDS_Edit");
+                    string strDel = HslApp.StringManager.GetString("IDS_Remove");
+
+                    Talretec.Controls.Views.ContextMenu contextMenu = HslApp.ContextMenuManager.Load(strContextMenuName, false);
+                    if (false == string.IsNullOrEmpty(strEdit))
+                        contextMenu.Add(strEdit, "EditFont", null);
+
+                    if (false == string.IsNullOrEmpty(strDel))
+                        contextMenu.Add(strDel, "RemoveFont", null);
+
+                    HslApp.ContextMenuManager.Open(contextMenu, widget, widget);
+                    return;
+                }
+            }
+
+            HslApp.ContextMenuManager.Open(strContextMenuName, widget, widget, false);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Windows;
+
+using Talretec.Controls;
+using Talretec.Controls.AttrType;
+using Talretec.Controls.Widgets;
+using Talretec.Controls.Widgets.Ribbon;
+using Talretec.Controls.Core;
+using HParameterSetModule;
+using Talretec.Controls.Graphics.Themes;
+using Talretec.Controls.Structs;
+
+using HslAppModule;
+using TalretecParameterSetModule;
+using TalretecKernelApi32;
+
+using Talretec.Office.Proxies.Ids;
+using Talretec.Office.Util;
+
+namespace Hsl.Updater.Ink
+{
+    /// <summary>
+    /// Checks the lock-aspect-ratio toggle from the ink parameter set of the current frame.
+    /// </summary>
+    class InkLockAspectRatioUpdater : HslCheckableUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            HslFrame frame = HslApp.Instance.Current;
+            if (frame == null)
+            {
+                return;
+            }
+
+
+            HslUIHelper hslUIHelper = frame.GetUIHelper();
+            if (hslUIHelper == null)
+            {
+                return;
+            }
+
+
+            // Stays null when the parameter set cannot be read. The widget is then set to the
+            // indeterminate state, not to unchecked.
+            bool? isAspectRatio = null;
+            // The parameter set is disposed when the block ends, so it is read only inside this
+            // block.
+            using (TalretecParameterSet parameterSet = hslUIHelper.GetInkNvprSet())
+            {
+                if (parameterSet != null)
+                {
+                    isAspectRatio = NvPrUtil.GetCheck(parameterSet, 40963);
+                }
+            }
+
+            (widget as ICheckable).IsChecked = isAspectRatio;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Office.Document;
+
+using Hsl.Updater;
+using HslAppModule;
+using HslContentModule.Controls.Widgets;
+
+using HncParameterSetModule;
+
+using InkBrushType = HslAppModule.InkBrushType;
+using PopupInkOption = HslAppModule.PopupInkOption;
+using PopupInkButton = HslContentModule.Controls.Widgets.PopupInkButton;
+using PopupInkButtonBackstageUpdater = HslContentModule.Updater.PopupInkButtonBackstageUpdater;
+using PopupInkButtonRecentUpdater = HslContentModule.Updater.PopupInkButtonRecentUpdater;
+
+namespace Hsl.Updater.Ink
+{
+    class InkObjectPositionYUpdater : HslNumberEditableUpdater
+    {
+		int m_Type; // 0 : Margin, 1 : Paper
+        /// <summary>
+        /// m_Type is set from the combo before the base update, which reads it through OnGetValue.
+        /// </summary>
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+			m_Type = 0; // margin
+			// The combo must exist in the parent, or the SelectedIndex read throws.
+			Combo pvertMeasureFromCombo = widget.Parent.Find("IDC_VertMeasureFrom", true) as Combo;
+			if (pvertMeasureFromCombo.SelectedIndex == 1)
+				m_Type = 1; // paper
+			
+			base.OnUpdate(widget, flag);
+        }
+
+		protected override KeyValuePair<bool, float> OnGetValue()
+		{
+			KeyValuePair<bool, float> returnValue = base.OnGetValue();
+
+			if (m_Type == 1)
+			{
+				HslFrame pFrame = HslApp.Instance.Current;
+				if (pFrame != null)
+				{
+					HslAppModule.HslUIHelper pHslUIHelper = pFrame.GetUIHelper();
+					if (pHslUIHelper != null)
+					{
+						System.Windows.Size pageSize = pHslUIHelper.GetPageSize();
+						// Measured from the paper, the value is shifted by half the page height.
+						// On a page 800 high, 500 becomes 100.
+						returnValue = new KeyValuePair<bool, float>(returnValue.Key, (float)(returnValue.Value - Convert.ToSingle(pageSize.Height / 2.0)));
+					}
+				}
+			}
+
+			return returnValue;
+		}
+    }
+}

@@ -1,0 +1,16 @@
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Document;
+using HslAppModule;
+using Hsl.Updater;
+
+namespace Hsl.Updater.Ink
+{
+	/// <summary>
+	/// All behaviour comes from HslUpdater.
+	/// </summary>
+	class InkObjectSetTwoThirdSizeUpdater : HslUpdater
+	{
+	}
+}

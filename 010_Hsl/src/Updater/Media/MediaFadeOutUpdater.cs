@@ -1,0 +1,53 @@
+using Talretec.Controls.Widgets;
+using Hsl.UpdaterModule;
+using Hsl.Updater;
+using HslAppModule;
+using System.Collections.Generic;
+
+namespace Hsl.Updater.Media
+{
+    /// <summary>
+    /// Fade-out spinner whose maximum leaves room for the current fade-in within the media length.
+    /// </summary>
+    class MediaFadeOutUpdater : HslNumberEditableUpdater
+    {
+		protected override void OnUpdate(Widget widget, int flag)
+		{
+			// Base update runs first so the limit set below is not overwritten by it.
+			base.OnUpdate(widget, flag);
+
+			HslFrame frame = HslApp.Instance.Current;
+			if (frame == null)
+				return;
+
+			HslUIHelper uiHelper = frame.GetUIHelper();
+			if (uiHelper == null)
+				return;
+
+			Spin spin = widget as Spin;
+			if (spin == null)
+				return;
+
+			float totalDuration = uiHelper.GetSelectMediaTotalDuration();
+			KeyValuePair<bool, float> fadeInValue = uiHelper.GetValue((int)TalretecParameterSetModule.CommandItem.MediaFadeIn);
+			// Example: total 10 and fade-in 4 give a fade-out maximum of 6. If fade-in is unset or
+			// not shorter than the total, Max stays as it was.
+			if (fadeInValue.Key && totalDuration > fadeInValue.Value)
+				spin.Max = totalDuration - fadeInValue.Value;
+		}
+
+		/// <summary>
+		/// Disabled when a web video is selected, as well as whenever the base check fails.
+		/// </summary>
+		protected override bool OnIsEnabled()
+		{
+			if (!base.OnIsEnabled())
+				return false;
+
+			HslFrame hslFrame = HslApp.Instance.Current;
+			if (hslFrame == null)
+				return false;
+			return !HslEnableUtilHelper.IsWebVideoSelected(hslFrame.FrameProxy);
+		}
+	}
+}

@@ -1,0 +1,111 @@
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls;
+using HncEvent;
+using HslCommunication;
+
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Shapes;
+
+using Hnc.Controls.Containers;
+using Hnc.Controls.Drawing.Shapes;
+using Hnc.Controls.Drawing;
+using Hnc.Controls.Shapes;
+using Hnc.Controls.Data;
+using Hnc.Controls.Advanced;
+using Hnc.Controls.Media;
+using Hnc.Controls.Utils;
+
+using Hnc.Office.Util;
+using Hnc.Office.Controls;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Util.Media;
+
+using System.Windows.Controls.Primitives;
+
+using Hnc.Office.Data;
+using HncDocModule;
+// 图表
+using HncGraphDataModule;
+using HncGraphViewModule;
+// 动作
+using HncActionModule;
+using HncElementAttributeModule;
+using HncElementModule;
+using HncParameterSetModule;
+using HncParaSetTypeActionModule;
+using HncParameterConvert;
+using HncDataAccessModule;
+
+using HslAppModule;
+
+using Hnc.Controls.Themes;
+using System.Runtime.InteropServices.ComTypes;
+
+using Hnc.Controls.Themes.Office;
+using Hnc.Controls.Themes.Primary;
+
+using Hnc.Controls.Win32;
+
+using Hnc.Office.Menus;
+using WPFShowTransition;
+
+namespace Hsl.Updater.Shape
+{
+    /// <summary>
+    /// No overrides; all behaviour comes from HslUpdater.
+    /// </summary>
+    class AttributePropertyWorkspaceUpdater : HslUpdater
+    {
+        public AttributePropertyWorkspaceUpdater()
+        {
+
+        }
+    }
+
+    //HShow中PPT大纲形状--形状样式--形状更改下拉菜单可选项
+    class GradientPresetListUpdater : HslSelectEditableUpdater
+    {
+        /// <summary>
+        /// Always -1, so no preset is ever shown as selected.
+        /// </summary>
+        protected override int OnGetSelectedIndex(string id)
+        {
+            return -1;
+        }
+    }
+    //HShow中PPT大纲形状--形状轮廓--形状轮廓更改下拉菜单可选项
+    class OutlineGradientPresetListUpdater : HslSelectEditableUpdater
+    {
+        /// <summary>
+        /// Always -1, so no preset is ever shown as selected.
+        /// </summary>
+        protected override int OnGetSelectedIndex(string id)
+        {
+            return -1;
+        }
+    }   
+    //HShow中PPT大纲形-主页状效果--文字填充--文字填充下拉菜单选项
+    class TextGradientPresetListUpdater : HslSelectEditableUpdater
+    {
+        /// <summary>
+        /// Always -1, so no preset is ever shown as selected.
+        /// </summary>
+        protected override int OnGetSelectedIndex(string id)
+        {
+            return -1;
+        }
+    }
+    //HShow中PPT大纲形-主页状效果--文字轮廓--文字轮廓下拉菜单选项
+    class TextOutlineGradientPresetListUpdater : HslSelectEditableUpdater
+    {
+        /// <summary>
+        /// Always -1, so no preset is ever shown as selected.
+        /// </summary>
+        protected override int OnGetSelectedIndex(string id)
+        {
+            return -1;
+        }
+    }
+}

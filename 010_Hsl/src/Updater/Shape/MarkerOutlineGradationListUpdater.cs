@@ -1,0 +1,84 @@
+// 用于PPT大纲形状--动画--画笔色--渐变
+
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Shapes;
+
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Containers;
+using Hnc.Controls.Drawing.Shapes;
+using Hnc.Controls.Drawing;
+using Hnc.Controls.Shapes;
+using Hnc.Controls.Data;
+using Hnc.Controls.Advanced;
+using Hnc.Controls.Media;
+using Hnc.Controls.Utils;
+
+using Hnc.Office.Util;
+using Hnc.Office.Controls;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Util.Media;
+using HncEvent;
+using System.Windows.Controls.Primitives;
+using HslCommunication;
+
+using Hnc.Office.Data;
+using HncDocModule;
+// 图表
+using HncGraphDataModule;
+using HncGraphViewModule;
+// 动作
+using HncActionModule;
+using HncElementAttributeModule;
+using HncElementModule;
+using HncParameterSetModule;
+using HncParaSetTypeActionModule;
+using HncParameterConvert;
+using HncDataAccessModule;
+using HslAppModule;
+using Hnc.Controls.Themes;
+using System.Runtime.InteropServices.ComTypes;
+using Hnc.Controls.Themes.Office;
+using Hnc.Controls.Win32;
+using HncHost.Contract;
+using Hnc.Controls.Media.Imaging;
+using Hnc.Controls.Themes.Primary;
+using Hnc.Office.Util;
+using WPFShowTransition;
+using DrataBex.Host.Contract;
+using System.Windows.Threading;
+
+namespace Hsl.Updater.Shape
+{
+    /// <summary>
+    /// Gradient list for the pen outline; it only selects an item when the entry's group matches
+    /// the current gradient's kind.
+    /// </summary>
+    class MarkerOutlineGradationListUpdater : FillGradationListUpdater
+    {
+        protected override int OnGetSelectedIndex(string id)
+        {
+            // A null id can't be mapped to a group, so nothing is selected.
+            if (id == null) return -1;
+            var frame = HslApp.Instance.Current;
+            if (frame == null) return -1;
+            var helper = frame.GetUIHelper();
+            if (helper == null) return -1;
+            KeyValuePair<int, bool> temp = helper.GetGradientBrushIndex(ParameterType.Outline);
+            // A true flag maps to group 0 and false to group 1; for example, (5, true) selects
+            // index 5 only in group 0.
+            var attribute = temp.Value ? 0 : 1;
+            var index = temp.Key;
+            var groupIndex = OnGetGroupIndex(id);
+            // Entries from the other group report no selection, so two groups never both show a
+            // tick.
+            if (attribute != groupIndex) return -1;
+            return index;
+        }
+
+    }
+}

@@ -1,0 +1,15 @@
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hsl.Updater.Position;
+using HncParameterSetModule;
+
+
+namespace Hsl.Updater.Shape
+{
+	/// <summary>
+	/// Relies entirely on HslNumberEditableUpdater, with no overrides of its own.
+	/// </summary>
+	internal class ObjectRotationUpdater : HslNumberEditableUpdater
+	{
+    }
+}

@@ -1,0 +1,12 @@
+using Hnc.Controls.Widgets;
+using System.Windows;
+
+namespace Hsl.Updater.Shape
+{
+	/// <summary>
+	/// Relies entirely on HslUpdater, with no overrides of its own.
+	/// </summary>
+	internal class ObjectSetOneHalfSizeUpdater : HslUpdater
+	{
+	}
+}

@@ -1,0 +1,20 @@
+namespace Hsl.Updater.SlideShow
+{
+    class SettingPenButtonUpdater : HslUpdater
+    {
+        /// <summary>
+        /// Disabled when the base check fails or the frame disables ToolEditingPen.
+        /// </summary>
+        protected override bool OnIsEnabled()
+        {
+            if (base.OnIsEnabled() == false)
+                return false;
+
+            var frm = HslApp.Instance.Current;
+            if (frm == null)
+                return false;
+
+            return frm.IsEnabledAction(HslActionList.ToolEditingPen, true);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows;
+
+using Talretec.Controls;
+using Talretec.Controls.AttrType;
+using Talretec.Controls.Widgets;
+using Talretec.Controls.Graphics;
+using Talretec.Controls.Structs;
+using Talretec.Controls.Widgets.Ribbon;
+
+namespace Hsl.Updater.StatusBar
+{
+    /// <summary>
+    /// Checked state of the toggle shared by the zoom buttons and the slider.
+    /// </summary>
+    class StatusBarZoomInOutSliderMenuUpdater : HslCheckableUpdater
+    {
+
+        protected override bool OnIsChecked()
+        {
+            HslFrame frame = HslApp.Instance.Current;
+            if (frame == null)
+            {
+                return false;
+            }
+
+
+            return frame.StatusBarState.IsStatusBarZoomInOutSliderMenu;
+        }
+    }
+}

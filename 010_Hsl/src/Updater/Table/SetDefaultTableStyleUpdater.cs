@@ -1,0 +1,18 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using HslAppModule;
+
+namespace Hsl.Updater.Table
+{
+    /// <summary>
+    /// Adds no behaviour of its own; the command uses the HslUpdater defaults.
+    /// </summary>
+    class SetDefaultTableStyleUpdater : HslUpdater
+    {
+        public SetDefaultTableStyleUpdater()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Hnc.Controls.Widgets;
+
+namespace Hsl.Updater.Tool
+{
+    /// <summary>
+    /// Plain updater with no overrides; its state comes from HslUpdater alone.
+    /// </summary>
+    class InputRuleDlgUpdater : HslUpdater
+    {
+        #region 생성자, 소멸자 입니다.
+        /// <summary>
+        /// 기본 생성자
+        /// </summary>
+        public InputRuleDlgUpdater()
+            : base()
+        {
+        }
+
+        #endregion
+    }
+}

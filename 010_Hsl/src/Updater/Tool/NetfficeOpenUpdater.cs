@@ -1,0 +1,14 @@
+using Hnc.Controls.Widgets;
+using HslAppModule;
+using SbDataType;
+using Hnc.Office.Util.MDocInfo;
+
+namespace Hsl.Updater.Tool
+{
+    /// <summary>
+    /// 공용공간 파일열기 버튼에 대한 Updater 입니다.
+    /// </summary>
+    class NetfficeOpenUpdater : HslUpdater
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Hnc.Controls.Widgets;
+
+namespace Hsl.Updater.Tool
+{
+    /// <summary>
+    /// 공용공간 저장 버튼에 대한 Updater 입니다.
+    /// </summary>
+    class NetfficeSaveUpdater : HslUpdater
+    {
+    }
+}

@@ -1,0 +1,34 @@
+namespace Hsl.Updater.Tool
+{
+    class RunHcmSetUIUpdater : HslUpdater
+    {
+        /// <summary>
+        /// Hidden only when LightSize and TFOffice are both set; either option alone keeps it
+        /// shown.
+        /// </summary>
+        public bool IsVisible(Hnc.Controls.Widgets.Widget widget)
+        {
+            if (widget == null)
+                return false;
+
+            // 경량HE, TF버전에서는 표시 제한
+            if (widget.Engine.Framework.IsOption(HslApp.Option.LightSize) &&
+                widget.Engine.Framework.IsOption(HslApp.Option.TFOffice))
+                return false;
+
+            return true;
+        }
+
+        protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
+        {
+            // A null widget is left untouched rather than hidden.
+            if (widget == null)
+                return;
+
+            if (!IsVisible(widget))
+                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Hide;
+            else
+                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Show;
+        }
+    }
+}

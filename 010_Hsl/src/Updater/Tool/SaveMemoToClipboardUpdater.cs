@@ -1,0 +1,20 @@
+using Hnc.Controls.Widgets;
+
+namespace Hsl.Updater.Tool
+{
+    /// <summary>
+    /// 메모 클립보드로 저장에 대한 Updater 입니다.
+    /// </summary>
+    internal class SaveMemoToClipboardUpdater : HslUpdater
+    {
+        #region 생성자, 소멸자 입니다.
+        /// <summary>
+        /// 기본 생성자
+        /// </summary>
+        public SaveMemoToClipboardUpdater()
+            : base()
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,75 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Talretec.Controls;
+using Talretec.Controls.AttrType;
+using Talretec.Controls.Widgets;
+using Talretec.Controls.Structs;
+using Talretec.Controls.Widgets.Ribbon;
+
+namespace Hsl.Updater.Translate
+{
+    /// <summary>
+    /// Target-language combo of the translation pane. It follows the same rules as the
+    /// source-language combo.
+    /// </summary>
+    class TranslateWSTranslateLangChangeUpdater : HslUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            Combo combo = widget as Combo;
+            if (combo == null)
+            {
+                return;
+            }
+
+            // This is reset to true on every update, so filling the combo later enables it again.
+            combo.IsEnabled = true;
+            if (combo.ItemsCount == 0)
+            {
+                combo.IsEnabled = false;
+            }
+        }
+
+        protected override bool OnIsEnabled()
+        {
+            if (base.OnIsEnabled() == false)
+            {
+                return false;
+            }
+
+            HslFrame frame = HslApp.Instance.Current;
+            if (frame == null)
+            {
+                return false;
+            }
+
+
+            if (!frame.IsLoaded)
+            {
+                return false;
+            }
+
+
+            if (frame.LayoutManager == null)
+            {
+                return false;
+            }
+
+
+            // These are the same six layouts as for the source-language combo. Keep the two lists
+            // matched.
+            switch (frame.LayoutManager.GetActiveLayoutType())
+            {
+                case (int)HslLayoutType.Slide:
+                case (int)HslLayoutType.Print:
+                case (int)HslLayoutType.Web:
+                case (int)HslLayoutType.Notes_Text:
+                case (int)HslLayoutType.Notes:
+                case (int)HslLayoutType.Slide_Picture:
+                    return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Talretec.Controls.Widgets;
+
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Uses the base updater behaviour with no overrides.
+    /// </summary>
+    class EditCurrentSlideUpdater : HslUpdater
+    {}
+}

@@ -1,0 +1,11 @@
+using Talretec.Controls.Widgets;
+
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Uses the base updater behaviour with no overrides.
+    /// </summary>
+    class GotoFirstPageUpdater : HslUpdater
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Uses the base updater behaviour with no overrides.
+    /// </summary>
+    class GridGuidelineDlgUpdater : HslUpdater
+    {
+
+    }
+}

@@ -1,0 +1,17 @@
+using HslAppModule;
+using Hnc.Controls;
+
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Adds no behaviour of its own; the command uses the HslUpdater defaults.
+    /// </summary>
+    class PreviewZoomInShotcutUpdater : HslUpdater
+    {
+        public PreviewZoomInShotcutUpdater()
+        {
+        }
+
+    }
+
+}

@@ -1,0 +1,11 @@
+using Talretec.Controls.Widgets;
+
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Uses the base checkable behaviour with no overrides.
+    /// </summary>
+    class ToggleRulerUpdater : HslCheckableUpdater
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hsl.Updater.View
+{
+    /// <summary>
+    /// Uses the base checkable behaviour with no overrides.
+    /// </summary>
+    class ToggleShapeGuidelineUpdater : HslCheckableUpdater
+    {
+    }
+}

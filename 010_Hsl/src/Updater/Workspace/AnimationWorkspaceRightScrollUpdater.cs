@@ -1,0 +1,12 @@
+namespace Hsl.Updater.Workspace
+{
+    /// <summary>
+    /// Adds only an empty constructor; behaviour comes from AnimationWorkspaceButtonBase.
+    /// </summary>
+    class AnimationWorkspaceRightScrollUpdater : AnimationWorkspaceButtonBase
+    {
+        public AnimationWorkspaceRightScrollUpdater() : base()
+        {
+        }
+    }
+}
