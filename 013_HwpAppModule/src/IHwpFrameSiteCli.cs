@@ -54,7 +54,7 @@ namespace HwpAppModule
 		[return: MarshalAs(UnmanagedType.U1)]
 		bool IsShowPopupMenu();
 
-		void OnStartPreviewFrameMode(TalretecParameterSetModule.TalretecParameterSet set, [MarshalAs(UnmanagedType.U1)] bool isMailMerge, HwpEngineWrapper.HwpDocProxy docProxy);
+		void OnStartPreviewFrameMode(HncParameterSetModule.HncParameterSet set, [MarshalAs(UnmanagedType.U1)] bool isMailMerge, HwpEngineWrapper.HwpDocProxy docProxy);
 		/// <summary>
 		/// This return attribute belongs to OnIsShowWorkspaceItem on the next line, not to the
 		/// method above.

@@ -1,0 +1,7 @@
+// Stand-in for the native word-processor app module's HwpAppViewProxy (a handle the module hands out; no caller reads a member).
+namespace HwpAppModule
+{
+    public class HwpAppViewProxy
+    {
+    }
+}
