@@ -1,8 +1,6 @@
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Web;
-using CloudClipboardLib.Services.Dropbox;
-using Ionic.Zip;
 namespace CloudClipboardLib.Services
 {
     /// <summary>

@@ -277,6 +277,10 @@ namespace CloudClipboardLib.clipboard
             {
                 ret += "<name>";
                 string name = data.name;
+                if (name.Contains("&"))
+                {
+                    name = name.Replace("&", "&amp;");
+                }
                 if (name.Contains("<"))
                 {
                     name = name.Replace("<", "&lt;");
@@ -284,10 +288,6 @@ namespace CloudClipboardLib.clipboard
                 if (name.Contains(">"))
                 {
                     name = name.Replace(">", "&gt;");
-                }
-                if (name.Contains("&"))
-                {
-                    name = name.Replace("&", "&amp;");
                 }
                 if (name.Contains("'"))
                 {
@@ -322,6 +322,10 @@ namespace CloudClipboardLib.clipboard
             {
                 ret += "<description>";
                 string dc = data.description;
+                if (dc.Contains("&"))
+                {
+                    dc = dc.Replace("&", "&amp;");
+                }
                 if (dc.Contains("<"))
                 {
                     dc = dc.Replace("<", "&lt;");
@@ -329,10 +333,6 @@ namespace CloudClipboardLib.clipboard
                 if (dc.Contains(">"))
                 {
                     dc = dc.Replace(">", "&gt;");
-                }
-                if (dc.Contains("&"))
-                {
-                    dc = dc.Replace("&", "&amp;");
                 }
                 if (dc.Contains("'"))
                 {

@@ -392,7 +392,7 @@ namespace CloudClipboardLib.Services.Netffice
             try
             {
                 u = u + "?path=" + codeStr + "&name=" + targetName;
-                request = WebRequest.Create(u);
+                request = WebRequest.Create(toServerUrl(u));
                 // Timeout covers GetRequestStream and GetResponse, not the body writes, so a large
                 // upload is not cut off by this 5-second limit.
                 request.Timeout = 5000;
@@ -528,13 +528,12 @@ namespace CloudClipboardLib.Services.Netffice
             try
             {
                 checkResponseCode(code, 16);
+                return true;
             }
             catch
             {
             }
-            // true is returned whenever a response arrives, even when checkResponseCode throws for
-            // an error code.
-            return true;
+            return false;
         }
     }
 }
