@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using PelreRo.Dlg;
+using Hnc.Controls;
+using EvraRix.Dlg;
 
 namespace EvraRix
 {

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Frame;
-using Talretec.Util;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Frame;
+using Hnc.Util;
 using System.Diagnostics;
 using System.Threading;
-using Talretec.Controls.Native;
+using Hnc.Controls.Native;
 using System;
 
 namespace EvraRix
@@ -168,7 +168,7 @@ namespace EvraRix
             catch (System.IO.FileNotFoundException)
             {
                 string sMessage = EvraRixApp.StringManager.GetString("IDS_HYPERLINK_ERR_DLL_NOT_FOUND", false);
-                Talretec.Controls.MessageBox.Show(EvraRixApp.ControlEngine, sMessage, string.Empty, Talretec.Controls.MessageBox.ButtonStyle.OK, Talretec.Controls.MessageBox.IconStyle.Warning);
+                Hnc.Controls.MessageBox.Show(EvraRixApp.ControlEngine, sMessage, string.Empty, Hnc.Controls.MessageBox.ButtonStyle.OK, Hnc.Controls.MessageBox.IconStyle.Warning);
                 this.application.Shutdown();
             }
             EvraRixApp.Instance.FrameEngine.FrameManager.AllFrameClosed += new EventHandler(FrameManager_AllFrameClosed);

@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using Talretec.Frame;
-using Talretec.Office.Controls;
+using Hnc.Controls;
+using Hnc.Frame;
+using Hnc.Office.Controls;
 
 namespace EvraRix
 {

@@ -1,10 +1,6 @@
 using Hnc.Controls.Widgets;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using Hnc.Office.Pres.Dlg;
-using Hnc.Office.Sheets.Dlg;
-using Hnc.Office.Word;
-using Hnc.Office.Word.Dlg;
 
 namespace EvraRix
 {

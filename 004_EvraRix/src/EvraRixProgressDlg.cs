@@ -1,9 +1,9 @@
 using System;
 using System.Threading;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using System.Windows.Threading;
 
 namespace EvraRix
@@ -209,7 +209,7 @@ namespace EvraRix
 
             string message = string.Format(errorMessage, totalFileCount);
 
-            Talretec.Controls.MessageBox.Show(EvraRixApp.ControlEngine,
+            Hnc.Controls.MessageBox.Show(EvraRixApp.ControlEngine,
                 message, statusMessage, MessageBox.ButtonStyle.OK, MessageBox.IconStyle.Info);
         }
 

@@ -710,19 +710,20 @@ namespace EvraRix
 				{
 					var dataRow = curListView.dataTable.Rows[curSelectedIndex];
 					string fileName = this.GetColumnData(dataRow, ColType.FileName);
-					File.Delete(this.GetColumnData(dataRow, ColType.FilePath) + fileName);
+					string filePath = this.GetColumnData(dataRow, ColType.FilePath) + fileName;
+					int totalIndex = this.GetIndexOfFilePath(this.listViewList[(int)ViewType.Total], filePath);
+					File.Delete(filePath);
 										
 					//삭제한 항목 리스트에서 지우기
 					//파일명으로 일괄 삭제
 					foreach (var listView in this.listViewList)
 					{
-						// Rows are matched by file name alone, and only the first match in each
-						// tab is deleted. Two files with the same name in different folders are
-						// both affected.
+						// Rows are matched by folder and file name, and only the first match in
+						// each tab is deleted.
 						foreach (DataRow curRow in listView.dataTable.Rows)
 						{
 							string curFileName = this.GetColumnData(curRow, ColType.FileName);
-							if (curFileName == fileName)
+							if (this.GetColumnData(curRow, ColType.FilePath) + curFileName == filePath)
 							{
 								curRow.Delete();
 								break;
@@ -730,9 +731,8 @@ namespace EvraRix
 						}
 					}
 
-					// The proxy is called with the index from the current tab, not from the Total
-					// tab.
-					EvraRixApp.Instance.PrivacyManagerProxy.DeletePIFileData(curSelectedIndex, true);
+					// The proxy is called with the file's index in the Total tab.
+					EvraRixApp.Instance.PrivacyManagerProxy.DeletePIFileData(totalIndex, true);
 					cnt++;
 				}
 
@@ -865,9 +865,8 @@ namespace EvraRix
 				return selectedIndex;
 
             DataTable dt = curListView.dataTable;
-            // Select() with no arguments returns rows in table order, so this mapping is only
-            // right while that matches the order on screen.
-            DataRow[] rows = dt.Select();
+            // Rows in the order on screen, so a click after a header sort maps to the clicked row.
+            DataRow[] rows = dt.Select("", dt.DefaultView.Sort);
             if (rows == null)
                 return -1;
 

@@ -4,14 +4,14 @@ namespace EvraRix.Dlg
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
-    using Talretec.Controls;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
     using System.Windows.Forms;
     using EvraRix;
     using EvraRix.AppModule;
     using System.IO;
-    using Button = Talretec.Controls.Widgets.Button;
+    using Button = Hnc.Controls.Widgets.Button;
 
     internal class ConfigDlg : Dialog
     {
@@ -147,7 +147,7 @@ namespace EvraRix.Dlg
                 this.pathList.Commanding += new EventHandler(pathList_Commanding);
 
             if (EvraRixApp.ControlEngine.PathManager.CultureName.Equals("ko-KR") == false && personalIDCheck != null)
-                personalIDCheck.Visibility = AttrType.Visibility.Hidden;
+                personalIDCheck.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 
             this.InitWithConfigData();
 
@@ -175,7 +175,7 @@ namespace EvraRix.Dlg
             dlg.ShowNewFolderButton = false;
             dlg.Description = EvraRixApp.StringManager.GetString("IDS_SelectFolderToIndex", false);
 
-            if (dlg.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 String sel_path = dlg.SelectedPath;
                 if (sel_path.LastIndexOf(Path.DirectorySeparatorChar) != (sel_path.Length - 1))
@@ -206,7 +206,8 @@ namespace EvraRix.Dlg
                         {
                             if (EvraRixApp.ControlEngine.Framework.WarningMessageUsingKey("IDS_IncludedParentFolder", "IDS_AppName") == 6)
                             {
-                                this.pathList.RemoveItemAt(row);
+                                this.pathList.RemoveItemAt(row--);
+                                continue;
                             }
                             else
                             {

@@ -1,9 +1,9 @@
 namespace EvraRix.Dlg
 {
     using System;
-    using Talretec.Controls;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
     using EvraRix;
     using System.Security.Cryptography;
     using EvraRix.AppModule;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 using EvraRix.AppModule;
 
@@ -197,7 +197,7 @@ namespace EvraRix.Dlg
 
                     if((MessageBox.ButtonName)result == MessageBox.ButtonName.Yes)
                     {
-                        pathList.RemoveItemAt(i);
+                        pathList.RemoveItemAt(i--);
                     }
                     else
                     {

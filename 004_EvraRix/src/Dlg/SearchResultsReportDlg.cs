@@ -3,14 +3,14 @@ using System.Linq;
 using System.IO;
 using System.Collections.Generic;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 using EvraRix.AppModule;
 
-using ContextMessageBox = Talretec.Controls.MessageBox;
+using ContextMessageBox = Hnc.Controls.MessageBox;
 
 namespace EvraRix.Dlg
 {
@@ -108,12 +108,13 @@ namespace EvraRix.Dlg
             if(di.Exists)
             {
                 string[] files = Directory.GetFiles(path, pattern, SearchOption.TopDirectoryOnly);
+                Array.Sort(files, StringComparer.Ordinal);
                 int historyListCount = files.Length;
                 if(historyListCount > 0)
                 {
-                    // At most 50 records are kept: the first files returned beyond that count are
-                    // deleted from disk, and only the remaining 50 are shown. This depends on
-                    // GetFiles order, which is not guaranteed to be by age.
+                    // At most 50 records are kept: the oldest files beyond that count are deleted
+                    // from disk, and only the newest 50 are shown. The names begin with the
+                    // record's date and time, so name order is age order.
                     if(historyListCount > 50)
                     {
                         for(int i = 0; i < historyListCount - 50; ++i)

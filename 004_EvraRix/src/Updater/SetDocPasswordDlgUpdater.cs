@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace EvraRix.Updater
 {

@@ -1,10 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using EvraRix;
 using System.Text;
 
-namespace PelreRo.Dlg
+namespace EvraRix.Dlg
 {
     /// <summary>
     /// Shows the module's data folders and its version, laid out from evrarix_about_dlg.xml.

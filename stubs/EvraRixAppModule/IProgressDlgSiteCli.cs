@@ -1,0 +1,13 @@
+// Stand-in for the native module's progress site interface (EvraRix.AppModule.IProgressDlgSiteCli).
+namespace EvraRix.AppModule
+{
+    public interface IProgressDlgSiteCli
+    {
+        void SetStartSearchTime();
+        void SetEndSearchTime();
+        void ShowProgressDlg();
+        void CloseProgressDlg();
+        void ShowSearchResultMessageBox();
+        void ShowNoSettingDirMessageBox();
+    }
+}

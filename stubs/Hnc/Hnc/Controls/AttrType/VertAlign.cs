@@ -1,0 +1,10 @@
+// Stand-in for the vendor framework's VertAlign.
+namespace Hnc.Controls.AttrType
+{
+    public enum VertAlign
+    {
+        Top,
+        Center,
+        Bottom
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the vendor framework's Visibility.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.AttrType
+{
+    public enum Visibility
+    {
+        Visible,
+        Hidden,
+        Collapsed,
+        Show = Visible,
+        Hide = Hidden,
+        Gone = Collapsed,
+    }
+}

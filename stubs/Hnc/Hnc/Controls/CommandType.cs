@@ -1,0 +1,12 @@
+// Stand-in for the vendor framework's CommandType.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls
+{
+    public enum CommandType
+    {
+        Invoke,
+        exFromControl,
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the vendor framework's HelpUtil; opens the help page the frame engine was started with, if any.
+using System.Diagnostics;
+
+namespace Hnc.Controls
+{
+    public static class HelpUtil
+    {
+        public static string HelpMainUrl { get; set; }
+
+        public static void DoHelp(Engine engine, string topic, string param)
+        {
+            if (!string.IsNullOrEmpty(HelpMainUrl))
+                Process.Start(HelpMainUrl);
+        }
+    }
+}

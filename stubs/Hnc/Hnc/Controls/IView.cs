@@ -1,0 +1,9 @@
+// Stand-in for the vendor framework's IView (what Find returns).
+namespace Hnc.Controls
+{
+    public interface IView
+    {
+        bool IsEnabled { get; set; }
+        Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+    }
+}

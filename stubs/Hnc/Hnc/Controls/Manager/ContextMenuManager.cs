@@ -1,0 +1,25 @@
+// Stand-in for the vendor framework's ContextMenuManager.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Manager
+{
+    public class ContextMenuManager
+    {
+        public ContextMenuManager(Hnc.Controls.Engine engine) { Engine = engine; }
+        public Hnc.Controls.Engine Engine { get; private set; }
+        private readonly List<Hnc.Controls.Views.ContextMenuFactory> factories = new List<Hnc.Controls.Views.ContextMenuFactory>();
+        private IDictionary<int, string> menuMap;
+        private Hnc.Controls.Views.ContextMenu openedMenu;
+        public void RegisterFactory(Hnc.Controls.Views.ContextMenuFactory factory) { factories.Add(factory); }
+        protected virtual void OnInit(IDictionary<int, string> menuMap) { }
+        protected virtual void OnModify(Hnc.Controls.Views.ContextMenu menu, int id, ulong style) { }
+        public string GetMenuName(int id) { if (menuMap == null) { menuMap = new Dictionary<int, string>(); OnInit(menuMap); } string name; return menuMap.TryGetValue(id, out name) ? name : null; }
+        public Hnc.Controls.Views.ContextMenu Load(string name, bool isCache = true) { foreach (Hnc.Controls.Views.ContextMenuFactory factory in factories) { Hnc.Controls.Views.ContextMenu menu = factory.Create(name); if (menu != null) return menu; } return new Hnc.Controls.Views.ContextMenu(Engine) { Id = name }; }
+        public Hnc.Controls.Views.ContextMenu LazyLoad(string name) { return Load(name); }
+        public void Open(string name, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target) { Open(Load(name), owner, target); }
+        public void Open(Hnc.Controls.Views.ContextMenu menu, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target) { openedMenu = menu; }
+        public void Open(Hnc.Controls.Views.ContextMenu menu) { Open(menu, null, null); }
+        public bool IsOpenedContextMenu() { return openedMenu != null; }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the vendor framework's DlgManager.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Manager
+{
+    public class DlgManager
+    {
+        /// <summary>The modeless dialogs open now.</summary>
+        public List<Hnc.Controls.Views.Dialog> ModelessDlgs { get; } = new List<Hnc.Controls.Views.Dialog>();
+
+        /// <summary>Closes every modeless dialog and forgets it.</summary>
+        public void ClearModeless()
+        {
+            foreach (Hnc.Controls.Views.Dialog dlg in ModelessDlgs.ToArray())
+                dlg.Close();
+            ModelessDlgs.Clear();
+        }
+        private readonly Dictionary<string, Hnc.Controls.Views.Dialog> modeless = new Dictionary<string, Hnc.Controls.Views.Dialog>();
+        public void AddModeless(string name, Hnc.Controls.Views.Dialog dialog) { modeless[name] = dialog; }
+        public Hnc.Controls.Views.Dialog GetModeless(string name) { Hnc.Controls.Views.Dialog dialog; return modeless.TryGetValue(name, out dialog) ? dialog : null; }
+        public List<Hnc.Controls.Views.Dialog> Modals { get; } = new List<Hnc.Controls.Views.Dialog>();
+        public void ClearModal() { Modals.Clear(); }
+    }
+}

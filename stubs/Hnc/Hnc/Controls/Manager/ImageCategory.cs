@@ -1,0 +1,10 @@
+// Stand-in for the vendor framework's ImageCategory.
+namespace Hnc.Controls.Manager
+{
+    public enum ImageCategory
+    {
+        Default,
+        Etc,
+        Images,
+    }
+}

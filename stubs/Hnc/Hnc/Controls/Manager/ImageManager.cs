@@ -1,0 +1,27 @@
+// Stand-in for the vendor framework's ImageManager.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Manager
+{
+    public class ImageManager
+    {
+        // The images loaded so far, by category and name (the image files themselves are absent).
+        private readonly Dictionary<string, Hnc.Controls.Image> images = new Dictionary<string, Hnc.Controls.Image>();
+
+        public Hnc.Controls.Image GetImage(string name, ImageCategory category)
+        {
+            Hnc.Controls.Image image;
+            if (!images.TryGetValue(category + "/" + name, out image))
+                images[category + "/" + name] = image = new Hnc.Controls.Image();
+            return image;
+        }
+
+        /// <summary>The image file's path under Images\&lt;category&gt; beside the program, or null when it is not there.</summary>
+        public string GetFullPath(string name, ImageCategory category)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", category.ToString(), name);
+            return System.IO.File.Exists(path) ? path : null;
+        }
+    }
+}

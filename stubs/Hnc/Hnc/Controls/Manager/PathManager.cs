@@ -1,0 +1,21 @@
+// Stand-in for the vendor framework's PathManager.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Manager
+{
+    public class PathManager
+    {
+        public string AppName { get; set; }
+        public string CultureName { get; set; } = System.Globalization.CultureInfo.CurrentUICulture.Name;
+        public string AppDataUserAppDir { get; set; } = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+        // The theme's culture when one was chosen, else the given one, else the system's.
+        public static string GetRealCultureName(string cultureName, ThemeInfo theme, string appName, string versionName)
+        {
+            if (theme != null && !string.IsNullOrEmpty(theme.CultureName))
+                return theme.CultureName;
+            return string.IsNullOrEmpty(cultureName) ? System.Globalization.CultureInfo.CurrentUICulture.Name : cultureName;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the vendor framework's SkinManager.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Manager
+{
+    public class SkinManager
+    {
+        public bool IsInitialized { get; private set; }
+        public void InitInternal_NoFrame() { IsInitialized = true; }
+    }
+}

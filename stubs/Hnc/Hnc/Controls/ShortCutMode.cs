@@ -1,0 +1,9 @@
+// Stand-in for the vendor framework's ShortCutMode.
+namespace Hnc.Controls
+{
+    public enum ShortCutMode
+    {
+        Accel,
+        Menu
+    }
+}

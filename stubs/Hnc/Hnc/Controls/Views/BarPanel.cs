@@ -1,0 +1,16 @@
+// Stand-in for the vendor framework's BarPanel.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Views
+{
+    public class BarPanel : View
+    {
+        public BarPanel() { }
+        public bool IsAutoLoad { get; set; } = true;
+        public ContextMenu ContextMenu { get; private set; }
+        public void SetContextMenu(ContextMenu contextMenu) { ContextMenu = contextMenu; }
+        public bool IsLoaded { get; private set; }
+        public void LoadCurrent() { IsLoaded = true; }
+    }
+}

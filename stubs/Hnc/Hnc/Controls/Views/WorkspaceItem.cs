@@ -1,0 +1,14 @@
+// Stand-in for the vendor framework's WorkspaceItem.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Views
+{
+    public class WorkspaceItem : View
+    {
+        public WorkspaceItem() { }
+        public WorkspaceItem(Hnc.Controls.Engine engine) : base(engine) { }
+        public bool IsDisabled { get; set; }
+        public virtual bool IsUsable() { return true; }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the vendor framework's Tab; Commanding is raised when the selected tab changes.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Widgets
+{
+    public class Tab : Widget
+    {
+        private readonly List<Label> items = new List<Label>();
+        private int selectedIndex;
+
+        public Tab() { }
+        public Tab(Hnc.Controls.Engine engine) : base(engine) { }
+
+        public event EventHandler Commanding;
+
+        public int Count { get { return items.Count; } }
+
+        public void Add(Label item) { items.Add(item); }
+
+        public Label GetAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                selectedIndex = value;
+                if (Commanding != null)
+                    Commanding(this, EventArgs.Empty);
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the vendor parameter-set module's HncAction.
+using System;
+using System.Collections.Generic;
+
+namespace HncParameterSetModule
+{
+    public class HncAction : IDisposable
+    {
+        public HncAction() { }
+        public HncAction(int actionId) { ActionId = actionId; }
+        public int ActionId { get; private set; }
+
+        // The engine's own dialog for the action is absent: nothing is shown and nothing is confirmed.
+        public int PopupDlg(HncParameterSet set) { return 0; }
+
+        public void Dispose() { }
+    }
+}
