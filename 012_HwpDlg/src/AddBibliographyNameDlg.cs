@@ -8,11 +8,8 @@ namespace Hwp.Dlg
     using System.Data;
     using System.Resources;
     using Hnc.Controls;
-    using Hnc.Controls.Dlg;
-    using Hnc.Controls.Commanding;
     using Hnc.Controls.Widgets;
     using Hnc.Office.Dlg;
-    using Hnc.Utils;
     // Parameters
     using HncParameterSetModule;
     using HwpDialogModule;
@@ -188,7 +185,7 @@ namespace Hwp.Dlg
                 return;
             }
             int listCount = NameList.ItemsCount;
-            int arrayCount = array.GetCount() - 1;
+            int arrayCount = array.GetCount();
             if (arrayCount < 0)
             {
                 return;

@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using HncParameterSetModule;
 using HwpEngineWrapper;
-using Hnc.Controls.Windows;
 namespace Hwp.Dlg
 {
     #region PresentRangeDlg
@@ -184,7 +183,7 @@ namespace Hwp.Dlg
             hncAction.Dispose();
 
             // Editing a section also adds it to the selection; a duplicate index is possible if it
-            // was already selected.
+            // was already selected, and UpdateData takes each index once.
             if (selectedIndex != -1)
             {
                 List<int> arrSelected = new List<int>();
@@ -246,9 +245,9 @@ namespace Hwp.Dlg
             }
             else
             {
-                // Assumes ascending selected indexes. For 5 rows with 1 and 3 selected the flags
-                // become 0,1,0,1, and rows after the last selection are never written.
-                foreach (int index in SectionList.SelectedIndexes)
+                // Selected indexes are taken in ascending order, each once. For 5 rows with 1 and 3
+                // selected the flags become 0,1,0,1, and rows after the last selection are never written.
+                foreach (int index in new SortedSet<int>(SectionList.SelectedIndexes))
                 {
                     for (; index > i; ++i)
                     {

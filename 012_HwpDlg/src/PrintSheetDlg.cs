@@ -5,7 +5,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HwpEngineWrapper;
 using Hwp.XControl;
-using Hwp.XControl.General;
 using HncBaseModule;
 using Hnc.Frame;
 

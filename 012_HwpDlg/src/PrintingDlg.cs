@@ -5,11 +5,9 @@ using Hnc.Controls.Widgets;
 using HncBaseModule;
 using HncParameterSetModule;
 using HncOfficeModule;
-using Hwp.XControl.General;
 using Hwp.XControl;
 using HwpEngineWrapper;
 using Hnc.Frame;
-using Hnc.Controls.Windows;
 
 namespace Hwp.Dlg
 {

@@ -7,7 +7,7 @@ namespace Hwp.Dlg
 {
 	#region XmlTemplateDlg
 
-	internal sealed class XmlTemplateDlg : Dialog
+	internal sealed class XmlTemplateDlg : XControl.Dialog
 	{
 		public XmlTemplateDlg(Engine engine) : base(engine, "hwp_xml_template_dlg.xml", "XmlTemplateDlg")
 		{

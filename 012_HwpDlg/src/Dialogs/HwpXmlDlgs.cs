@@ -480,9 +480,9 @@ namespace Hwp.Dlg.Dialogs
         {
             String strXmlName = this.xmlFileName.Text;
             // Keeps the stylesheet name beside the XML name: "d.xml" gives "d.xsl", "d" gives
-            // "d.xsl". The last dot may sit in a folder name, e.g. "a.b\d" gives "a.xsl".
+            // "d.xsl". A dot in a folder name is not taken, e.g. "a.b\d" gives "a.b\d.xsl".
             int index = strXmlName.LastIndexOf(".", StringComparison.Ordinal);
-            if (index == -1)
+            if (index == -1 || index < strXmlName.LastIndexOfAny(new[] { '\\', '/' }))
             {
                 index = this.xmlFileName.Text.Length;
             }
@@ -508,7 +508,7 @@ namespace Hwp.Dlg.Dialogs
                 // Same name rule as the TextChanged handler; setting the text above already runs
                 // it.
                 int nIndex = strPathName.LastIndexOf(".", StringComparison.Ordinal);
-                if (nIndex == -1)
+                if (nIndex == -1 || nIndex < strPathName.LastIndexOfAny(new[] { '\\', '/' }))
                 {
                     nIndex = this.xmlFileName.Text.Length;
                 }

@@ -39,5 +39,19 @@ namespace Hnc.Frame
                 if (frame.View is Hnc.Controls.Views.View)
                     ((Hnc.Controls.Views.View)frame.View).Update(flag);
         }
+        public event EventHandler SkinChanged;
+        public event EventHandler CultureChanged;
+        public event EventHandler UxXmlChanged;
+        public event EventHandler FirstFrameLoaded;
+        private readonly Dictionary<string, List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>> eventHandlers = new Dictionary<string, List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>>();
+        public void RegisterEventHandler(string id, string eventName, Hnc.Controls.Views.ViewEventHandler handler) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (!eventHandlers.TryGetValue(id, out list)) eventHandlers[id] = list = new List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>(); list.Add(new KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>(eventName, handler)); }
+        public void RaiseViewEvent(string id, string eventName, object sender, EventArgs e) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (eventHandlers.TryGetValue(id, out list)) foreach (KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler> pair in list) if (pair.Key == eventName) pair.Value(sender, e); }
+        public int GetCount() { return frames.Count; }
+        public List<Hnc.Controls.Views.FrameWindow> GetFrames() { return new List<Hnc.Controls.Views.FrameWindow>(frames); }
+        public bool isAsyncAllClose { get; set; }
+        public bool ActivateSubModalFrame() { return false; }
+        public void DisableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = false; }
+        public void EnableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = true; }
+        public static IntPtr FindFirstFrameWindowImplHandle(System.Diagnostics.Process process, string appName) { return process == null ? IntPtr.Zero : process.MainWindowHandle; }
     }
 }

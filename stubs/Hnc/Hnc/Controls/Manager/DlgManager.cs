@@ -6,15 +6,12 @@ namespace Hnc.Controls.Manager
 {
     public class DlgManager
     {
-        /// <summary>The modeless dialogs open now.</summary>
-        public List<Hnc.Controls.Views.Dialog> ModelessDlgs { get; } = new List<Hnc.Controls.Views.Dialog>();
-
-        /// <summary>Closes every modeless dialog and forgets it.</summary>
+        /// <summary>Closes every modeless dialog added and forgets it.</summary>
         public void ClearModeless()
         {
-            foreach (Hnc.Controls.Views.Dialog dlg in ModelessDlgs.ToArray())
-                dlg.Close();
-            ModelessDlgs.Clear();
+            foreach (Hnc.Controls.Views.Dialog dialog in new List<Hnc.Controls.Views.Dialog>(modeless.Values))
+                dialog.Close();
+            modeless.Clear();
         }
         private readonly Dictionary<string, Hnc.Controls.Views.Dialog> modeless = new Dictionary<string, Hnc.Controls.Views.Dialog>();
         public void AddModeless(string name, Hnc.Controls.Views.Dialog dialog) { modeless[name] = dialog; }

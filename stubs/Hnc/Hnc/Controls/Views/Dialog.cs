@@ -32,5 +32,7 @@ namespace Hnc.Controls.Views
         protected virtual void OnCancel() { DialogResult = false; Close(); }
         protected virtual void OnInitFocus() { }
         public IntPtr GetHandle() { return window == null ? IntPtr.Zero : new System.Windows.Interop.WindowInteropHelper(window).Handle; }
+        protected virtual void OnClosing() { }
+        protected virtual void OnLoaded() { }
     }
 }

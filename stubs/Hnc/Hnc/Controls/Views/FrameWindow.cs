@@ -62,10 +62,48 @@ namespace Hnc.Controls.Views
         public enum UpdateFlag { Apply = 1 }
         public enum UpdatePriority { Normal, High }
         public View ToolBoxPanel { get; } = new View();
-        public View MenuBar { get; } = new View();
+        public MenuBar MenuBar { get; } = new MenuBar();
         public System.Windows.WindowState GetWindowState() { return WindowState; }
         public void Maximize() { WindowState = System.Windows.WindowState.Maximized; }
         public void Minimize() { WindowState = System.Windows.WindowState.Minimized; }
         public void Normalize() { WindowState = System.Windows.WindowState.Normal; }
+        public new event FrameEventHandler Deactivated;
+        public event System.Windows.RoutedEventHandler DocumentClosing;
+        public event EventHandler<MenuTabClosingEventArgs> MenuTabClosed;
+        public event EventHandler MenuTabChanged;
+        public event System.Windows.RoutedEventHandler FocusedOnEditingView;
+        public event EventHandler<string> SearchTextChanged;
+        public event Action<bool> ActiveOleInPlaceChanged;
+        public event System.Windows.Input.PreProcessInputEventHandler FramePreProcessInput;
+        public event EventHandler<System.Windows.Input.InputEventArgs> FramePostProcessInput;
+        public event Func<IntPtr, bool> IsPostProcessInputWnd;
+        public Hnc.Controls.Engine Engine { get; set; }
+        public string Id { get; set; }
+        public new bool IsVisible() { return base.IsVisible; }
+        public bool IsUpdateLock { get; set; }
+        public string AppTitle { get { return Title; } set { Title = value; } }
+        public string OleClientAppIconPath { get; set; }
+        public bool IsOleInPlace { get; set; }
+        public System.Windows.UIElement OleInPlaceUIElement { get; private set; }
+        public void SetOleInPlaceUIElement(bool active, System.Windows.UIElement element) { OleInPlaceUIElement = active ? element : null; if (ActiveOleInPlaceChanged != null) ActiveOleInPlaceChanged(active); }
+        public Launcher Launcher { get; set; } = new Launcher();
+        public TitleBar TitleBar { get; } = new TitleBar();
+        public BarPanel StatusBarPanel { get; } = new BarPanel();
+        public BarPanel ToolBarPanel { get; } = new BarPanel();
+        public Hnc.Controls.Manager.WorkspaceManager WorkspaceManager { get; } = new Hnc.Controls.Manager.WorkspaceManager();
+        public View CurrentToolBox { get; set; }
+        public bool ToolAreaExpanded { get; private set; } = true;
+        public void ToggleToolArea() { ToolAreaExpanded = !ToolAreaExpanded; }
+        public bool IsToolBarPanelShown { get; private set; } = true;
+        public void ShowToolBarPanel(bool isShow) { IsToolBarPanelShown = isShow; }
+        public string SelectedMenuTabId { get; private set; }
+        public string LastMenuTabId { get; set; }
+        public MainMenuItem FindMenuItem(string id) { foreach (Hnc.Controls.Widgets.MenuItemBase item in MenuBar.MenuItems) if (item is MainMenuItem && item.Id == id) return (MainMenuItem)item; return null; }
+        public void SelectMenuTab(string id, bool isSelect, bool isSaveLast) { if (isSaveLast) LastMenuTabId = SelectedMenuTabId; SelectedMenuTabId = id; if (MenuTabChanged != null) MenuTabChanged(this, EventArgs.Empty); }
+        public void SelectMenuTab(MainMenuItemStyle style, bool isSelect) { foreach (Hnc.Controls.Widgets.MenuItemBase item in MenuBar.MenuItems) if (item is MainMenuItem && ((MainMenuItem)item).ItemStyle == style) { SelectMenuTab(item.Id, isSelect, false); return; } }
+        public List<string> ShownMenuTabs { get; } = new List<string>();
+        public void ShowMenuTabs(string[] ids, bool isShow) { foreach (string id in ids) { ShownMenuTabs.Remove(id); if (isShow) ShownMenuTabs.Add(id); } }
+        public bool ContainsObjectMainMenuItem(List<string> ids) { foreach (string id in ids) if (FindMenuItem(id) == null) return false; return true; }
+        public System.Windows.FrameworkElement GetNativeImpl() { return this; }
     }
 }

@@ -12,6 +12,8 @@ namespace Hnc.Office.Dlg
             Both,
             Engine,
             Dlg,
+            DlgSetToEngineSet = Engine,
+            EngineSetToDlgSet = Dlg,
         }
 
         private class Link

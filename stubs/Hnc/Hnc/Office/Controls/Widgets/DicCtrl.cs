@@ -23,7 +23,7 @@ namespace Hnc.Office.Controls.Widgets
         public DicCtrl(Hnc.Controls.Engine engine) : this() { ControlEngine = engine; }
 
         public event MouseButtonEventHandler DoubleClicked;
-        public new event RoutedEventHandler SelectionChanged;
+        public event RoutedEventHandler SelectionChanged;
         public event EventHandler ExecuteContextMenu;
         public new event RoutedEventHandler SizeChanged;
 

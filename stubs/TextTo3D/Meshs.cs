@@ -1,0 +1,9 @@
+// Stand-in for the text modeler's mesh set: num outlines in mesh.
+namespace Talretec.TextTo3DModeler
+{
+    public class Meshs
+    {
+        public Outline[] mesh;
+        public int num;
+    }
+}
