@@ -4,10 +4,9 @@ using System.Windows;
 
 using System.Windows.Automation;
 using Hnc.Frame;
-using Hnc.Frame.FrameEngine;
+using static Hnc.Frame.FrameEngine;
 using Microsoft.VisualBasic.ApplicationServices;
-using SmartInput.Core;
-using SmartInput.View.BluetoothControl;
+using static SmartInput.View.BluetoothControl;
 
 namespace SmartInput
 {

@@ -70,10 +70,15 @@ namespace SmartInput {
 
 
     /// <summary>
-    /// Returns the folder from Utility and does not read the SavePath value written by SetSavePath.
+    /// The folder stored by SetSavePath, ending with a separator, or the default folder from
+    /// Utility when none is stored.
     /// </summary>
     public static string GetSavePath() {
-      return Utility.getSmartInputFolder();
+      var key = Registry.CurrentUser.OpenSubKey(registryKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
+      var path = key == null ? null : key.GetValue(savePath, null) as string;
+      if (string.IsNullOrEmpty(path))
+        return Utility.getSmartInputFolder();
+      return path.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
     }
     public static void SetSavePath(string set) {
       var key = Registry.CurrentUser.OpenSubKey(registryKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);

@@ -3,7 +3,6 @@ using System.Windows;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.X;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 
@@ -38,8 +37,8 @@ namespace SmartInput.Dlg {
       disposed = true;
     }
     private void UnregisterEvent() {
-      configChangeEvent.Dispose();
-      closing.Dispose();
+      configChangeEvent = null;
+      closing = null;
     }
     #region base dialog implement
     protected override void OnClosed() {
@@ -57,7 +56,7 @@ namespace SmartInput.Dlg {
 
     void InitDefaultValues() {
 
-      // Shows the folder from GetSavePath, so a stored custom path is not displayed here.
+      // Shows the folder from GetSavePath: the stored one, or the default folder.
       var savePath = this.Find("IDC_SAVE_PATH") as Edit;
       if (savePath != null)
         savePath.Text = ConfigData.GetSavePath();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 
 using Hnc.Controls;
-using Hnc.Controls.X;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
@@ -30,7 +29,7 @@ namespace SmartInput.Dlg {
       disposed = true;
     }
     private void UnregisterEvent() {
-      closing.Dispose();
+      closing = null;
     }
     #region base dialog implement
     protected override void OnClosed() {

@@ -225,6 +225,13 @@ namespace SmartInput.View
 
                     movedPath = null;
                 }
+
+                // The counters are reset once the whole batch is saved; the save is then reported
+                // when the notification setting is on.
+                if (receiveFile == 0 && ConfigData.GetSaveNotification())
+                {
+                    showSaveMsg();
+                }
             }
 
         }

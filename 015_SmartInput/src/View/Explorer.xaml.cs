@@ -1,5 +1,3 @@
-using SmartInput.Log;
-using SmartInput.Util;
 using System.Collections;
 using System.Windows;
 using System.Windows.Controls;

@@ -12,9 +12,9 @@ namespace Hnc.Controls.Manager
         private readonly HashSet<string> launcherDontShowAgain = new HashSet<string>();
         public bool GetLauncherDontShowAgain(string appName) { return launcherDontShowAgain.Contains(appName); }
         public void SetLauncherDontShowAgain(string appName, bool value) { if (value) launcherDontShowAgain.Add(appName); else launcherDontShowAgain.Remove(appName); }
-        private readonly Dictionary<string, System.Windows.Rect> framePositions = new Dictionary<string, System.Windows.Rect>();
-        public void SetFramePositionInfo(string appName, System.Windows.Point location, System.Windows.Size size) { framePositions[appName] = new System.Windows.Rect(location, size); }
-        public bool GetFramePositionInfo(string appName, string versionName, ref System.Windows.Point location, ref System.Windows.Size size) { System.Windows.Rect rect; if (!framePositions.TryGetValue(appName, out rect)) return false; location = rect.Location; size = rect.Size; return true; }
+        private static readonly Dictionary<string, System.Windows.Rect> framePositions = new Dictionary<string, System.Windows.Rect>();
+        public static void SetFramePositionInfo(string appName, System.Windows.Point location, System.Windows.Size size) { framePositions[appName] = new System.Windows.Rect(location, size); }
+        public static bool GetFramePositionInfo(string appName, string versionName, ref System.Windows.Point location, ref System.Windows.Size size) { System.Windows.Rect rect; if (!framePositions.TryGetValue(appName, out rect)) return false; location = rect.Location; size = rect.Size; return true; }
         public void ClearFramePosition(string appName) { framePositions.Remove(appName); }
         public void ClearRecentFileList(string appName) { if (IniManager != null) IniManager.Clear(appName, null, null); }
     }

@@ -1,0 +1,10 @@
+namespace DrataBex.Contract
+{
+    /// <summary>
+    /// Network status codes sent to application hosts; a host ends itself on CLOSE.
+    /// </summary>
+    public enum HNET_NETWORK_STATUS
+    {
+        HNET_NETWORK_EVENT_CLOSE = 4
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the vendor framework's HncWebBrowserUtil.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Office.Util
+{
+    public static class HncWebBrowserUtil
+    {
+        public static bool IsShutdown { get; private set; }
+        public static void Shutdown() { IsShutdown = true; }
+        public static void Close() { }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the vendor framework's UnitConverter.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Office.Util
+{
+    public static class UnitConverter
+    {
+        public static float LogicalToRender(float logical, float dpi) { return logical * dpi / 7200.0f; }
+        public static float RenderToLogical(float render, float dpi) { return render * 7200.0f / dpi; }
+    }
+}
