@@ -55,7 +55,7 @@ namespace CydaTix
 							var result = WaitNotify();
 							var notifyData = (UpdateNotifyData)result.TaskResult;
 							DebugWriter.WriteLine("notifyData: " + notifyData);
-							if (FlagUtil.HasFlag(notifyData, UpdateNotifyData.Alert))
+							if (FlagUtil.HasFlag(notifyData, UpdateNotifyData.Update))
 							{
 								// Controls belong to the UI thread, so changes from the worker
 								// must go through the dispatcher.
@@ -219,7 +219,7 @@ namespace CydaTix
 			{
 				result = taskItem.Execute();
 				DebugWriter.WriteLine("result: " + result.Status);
-				if (result.HasFlag(TaskStatus.Abort) || result.Exception != null)
+				if (result.HasFlag(TaskStatus.Error) || result.Exception != null)
 				{
 					if (result.Exception != null)
 					{

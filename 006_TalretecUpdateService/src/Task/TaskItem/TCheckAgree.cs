@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Win32;
 
 namespace Talretec.UpdateService.Task.TaskItem
@@ -17,9 +18,9 @@ namespace Talretec.UpdateService.Task.TaskItem
 
             if (updateKey != null)
             {
-                // A missing value counts as not agreed; a value that is not a boolean throws an
-                // invalid cast.
-                isAgree = (bool)updateKey.GetValue("EnableBgDownload", false);
+                // A missing value counts as not agreed; a number counts as agreed when not 0, a
+                // string when it reads True.
+                isAgree = Convert.ToBoolean(updateKey.GetValue("EnableBgDownload", false));
                 updateKey.Close();
             }
 
