@@ -730,7 +730,7 @@ namespace PelreRo
                 PelreRoManager.Instance.Keyword = this.searchWordCombo.EditingText;
             }
 
-            PelreRoManager.Instance.Keyword.Trim();
+            PelreRoManager.Instance.Keyword = PelreRoManager.Instance.Keyword.Trim();
             PelreRoManager.Instance.SearchSuccess = false;
             PelreRoManager.Instance.IsInOrderSearch = true;
             // SearchSuccess is reset just before the search so that the check below reflects only
@@ -751,7 +751,7 @@ namespace PelreRo
                 // 일치하지 않은 단어에서 결과 리스트의 첫 요소를 Combo에 갖다 놓는다.
                 // 즉, Hello를 찾아준다.
                 PelreRoManager.Instance.Keyword = PelreRoManager.Instance.DicManager.GetKeyword();
-                PelreRoManager.Instance.Keyword.Trim();
+                PelreRoManager.Instance.Keyword = PelreRoManager.Instance.Keyword.Trim();
                 PelreRoManager.Instance.SearchAllDic(true);
             }
         }

@@ -1,6 +1,5 @@
-using TalretecBaseModule.Controls.UserContent;
 using PelreRoAppModule;
-using Talretec.Frame;
+using Hnc.Frame;
 using Microsoft.VisualBasic;
 using System;
 using System.Windows;
@@ -59,8 +58,8 @@ namespace PelreRo
         /// <returns>성공 여부</returns>
         private static bool InitDependencyLoader()
         {
-            TalretecBaseModule.DllDependencyLoader.InitDependencyLoader();
-            return TalretecBaseModule.DllDependencyLoader.LoadAllReservedDll();
+            HncBaseModule.DllDependencyLoader.InitDependencyLoader();
+            return HncBaseModule.DllDependencyLoader.LoadAllReservedDll();
         }
 
         /// <summary>
@@ -68,7 +67,7 @@ namespace PelreRo
         /// </summary>
         private static void ExitDependencyLoader()
         {
-            TalretecBaseModule.DllDependencyLoader.ExitDependencyLoader();
+            HncBaseModule.DllDependencyLoader.ExitDependencyLoader();
         }
 
         /// <summary>

@@ -5,17 +5,16 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Documents;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Controls.Widgets;
-using Talretec.FrameworkUtility;
-using Talretec.Office.Controls;
-using GridSplitter = Talretec.Controls.Widgets.GridSplitter;
-using ListView = Talretec.Controls.Widgets.ListView;
-using Button = Talretec.Controls.Widgets.Button;
-using ContextMenu = Talretec.Controls.Views.ContextMenu;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Controls;
+using GridSplitter = Hnc.Controls.Widgets.GridSplitter;
+using ListView = Hnc.Controls.Widgets.ListView;
+using Button = Hnc.Controls.Widgets.Button;
+using ContextMenu = Hnc.Controls.Views.ContextMenu;
 
 
 namespace PelreRo.View
@@ -83,7 +82,7 @@ namespace PelreRo.View
         /// </summary>
         /// <param name="v">문서를 담는 컨테이너</param>
         /// <param name="viewType">뷰타입</param>
-        public RecentSearchWordView(Talretec.Controls.Views.View v, ViewType viewType) : base(v, viewType)
+        public RecentSearchWordView(Hnc.Controls.Views.View v, ViewType viewType) : base(v, viewType)
         {
             if (!IsInit)
             {
@@ -236,7 +235,7 @@ namespace PelreRo.View
                 s_WordList.dataTable = new DataTable();
                 s_WordList.dataTable.Columns.Add(new DataColumn("TitleWord"));
                 s_WordList.dataTable.Columns.Add(new DataColumn("DicTitle"));
-                s_WordList.dataTable.Columns.Add(new DataColumn("SearchCount"));
+                s_WordList.dataTable.Columns.Add(new DataColumn("SearchCount", typeof(int)));
                 s_WordList.dataTable.Columns.Add(new DataColumn("RecentTime"));
             }
 
@@ -265,12 +264,12 @@ namespace PelreRo.View
             if (IsCollapsedThesaurusDic == true)
             {
                 s_ThesaurusButton.Caption = PelreRoApp.StringManager.GetString("IDS_ThesaurusClose");
-                thesaurusResult.Visibility = Talretec.Controls.AttrType.Visibility.Visible;   
+                thesaurusResult.Visibility = Hnc.Controls.AttrType.Visibility.Visible;   
             }
             else if (IsCollapsedThesaurusDic == false)
             {
                 s_ThesaurusButton.Caption = PelreRoApp.StringManager.GetString("IDS_ThesaurusOpen");
-                thesaurusResult.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                thesaurusResult.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
             IsCollapsedThesaurusDic = !IsCollapsedThesaurusDic;
         }
@@ -431,11 +430,10 @@ namespace PelreRo.View
                     insertWord[0] = keyword;
                     insertWord[1] = dicTitle;
 
-                    // Values come back as strings because the columns have no type set. A missing
-                    // value gives null, and Convert.ToInt32(null) gives 0, so an empty count reads
-                    // as 0 and becomes 1.
-                    int searchCount = Convert.ToInt32(SelectedRows[0].ItemArray[2] as string);
-                    int recentTime = Convert.ToInt32(SelectedRows[0].ItemArray[3] as string);
+                    // The count column holds numbers, so it sorts by value. The search time becomes
+                    // the current time.
+                    int searchCount = Convert.ToInt32(SelectedRows[0].ItemArray[2]);
+                    long recentTime = PelreRoManager.Instance.RecentSearchWord.GetCurTime();
                     searchCount++;
                     insertWord[2] = searchCount;
                     insertWord[3] = recentTime;
@@ -477,8 +475,8 @@ namespace PelreRo.View
       
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                // A row value that is not a string reaches Convert as null and is written as 0.
-                PelreRoManager.Instance.RecentSearchWord.SetRecentSearchWordInfo(dataTable.Rows[i].ItemArray[0] as string, dataTable.Rows[i].ItemArray[1] as string, Convert.ToInt32(dataTable.Rows[i].ItemArray[2] as string), Convert.ToInt32(dataTable.Rows[i].ItemArray[3] as string));  
+                // A time value that is not a string reaches Convert as null and is written as 0.
+                PelreRoManager.Instance.RecentSearchWord.SetRecentSearchWordInfo(dataTable.Rows[i].ItemArray[0] as string, dataTable.Rows[i].ItemArray[1] as string, Convert.ToInt32(dataTable.Rows[i].ItemArray[2]), Convert.ToInt32(dataTable.Rows[i].ItemArray[3] as string));  
             }
 
             // The store is cleared first, so on success the file holds exactly the current list
@@ -515,9 +513,9 @@ namespace PelreRo.View
                         PelreRoManager.Instance.RecentSearchWord.GetHits(i),
                         PelreRoManager.Instance.RecentSearchWord.GetRecentTime(i)
                     };
-                    // Each item is inserted at index 0, so the list shows them in reverse of the
-                    // read order. Items A, B, C read in that order appear as C, B, A.
-                    s_WordList.InsertRow(item, 0);
+                    // Each item is added at the end, so the list keeps the saved order, newest
+                    // first.
+                    s_WordList.InsertRow(item, s_WordList.RowCount);
                 }                
 
                 s_WordList.SelectedIndex = 0;

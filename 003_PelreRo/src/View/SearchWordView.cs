@@ -331,8 +331,9 @@ namespace PelreRo.View
 		public static string[] s_WordListData = new string[1];
 
 		/// <summary>
-		/// Picks the dictionary for the current view type and extends the list. For any other type
-		/// it returns before touching the combo text.
+		/// Picks the dictionary for the current view type, and of its two dictionaries the one that
+		/// filled the list, and extends the list. For any other type it returns before touching the
+		/// combo text.
 		/// </summary>
 		private void UpdateWordView()
 		{
@@ -340,7 +341,7 @@ namespace PelreRo.View
 			{
 				UpdateWordList(PelreRoManager.Instance.korDic);
 			}
-			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.EnglishSearchView)
+			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.EnglishSearchView && PelreRoManager.Instance.CurrentDicTitle != PelreRoManager.Instance.korEngDic)
 			{
 				UpdateWordList(PelreRoManager.Instance.engKorDic);
 			}
@@ -348,7 +349,7 @@ namespace PelreRo.View
 			{
 				UpdateWordList(PelreRoManager.Instance.korEngDic);
 			}
-			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.JapaneseSearchView)
+			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.JapaneseSearchView && PelreRoManager.Instance.CurrentDicTitle != PelreRoManager.Instance.korJapanDic)
 			{
 				UpdateWordList(PelreRoManager.Instance.japanKorDic);
 			}
@@ -356,7 +357,7 @@ namespace PelreRo.View
 			{
 				UpdateWordList(PelreRoManager.Instance.korJapanDic);
 			}
-			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.ChineseSearchView)
+			else if (PelreRoViewManager.Instance.GetCurrentView().ViewType == ViewType.ChineseSearchView && PelreRoManager.Instance.CurrentDicTitle != PelreRoManager.Instance.chinaEngDic)
 			{
 				UpdateWordList(PelreRoManager.Instance.engChinaDic);
 			}

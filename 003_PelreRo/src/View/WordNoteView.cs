@@ -3,18 +3,15 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Input;
 
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Primitives;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
-using Talretec.Controls.Data.Mappings;
-using Talretec.Controls.Data;
 
 using System.Windows.Documents;
-using Talretec.Office.Controls.Widgets;
-using Talretec.Office.Controls;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Controls;
 
 namespace PelreRo.View 
 {
@@ -76,7 +73,7 @@ namespace PelreRo.View
         #endregion Private Member Variable
 
         #region Public Constructor
-        public WordNoteView(Talretec.Controls.Views.View v, ViewType viewType)
+        public WordNoteView(Hnc.Controls.Views.View v, ViewType viewType)
             : base(v, viewType)
         {
             // Init runs once, but the fields below are set only when it succeeds. A failed Init

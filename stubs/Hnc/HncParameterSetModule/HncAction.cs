@@ -14,5 +14,10 @@ namespace HncParameterSetModule
         public int PopupDlg(HncParameterSet set) { return 0; }
 
         public void Dispose() { }
+        public bool Execute(HncParameterSet set) { return false; }
+        public bool GetDefault(HncParameterSet set) { return false; }
+        public HncAction(int actionId, int setId) { ActionId = actionId; SetId = setId; }
+        private int SetId { get; set; }
+        public int GetSetId() { return SetId; }
     }
 }

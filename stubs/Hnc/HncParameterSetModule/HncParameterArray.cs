@@ -35,5 +35,7 @@ namespace HncParameterSetModule
         public void SetString(int index, string value) { SetAt(index, value); }
         public void SetItemSet(int index, HncParameterSet set) { SetAt(index, set); }
         public void Dispose() { }
+        // Cuts the array to count items or grows it with empty ones.
+        public void SetCount(int count) { while (values.Count > count) values.RemoveAt(values.Count - 1); while (values.Count < count) values.Add(null); }
     }
 }

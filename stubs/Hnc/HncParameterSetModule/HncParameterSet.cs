@@ -91,5 +91,10 @@ namespace HncParameterSetModule
             if (value is IConvertible) return Convert.ToInt64(value);
             return 0;
         }
+        public void SetUInt(int id, uint type, uint value) { SetItem(id, (int)type, value); }
+        public void SetUInt(int id, int type, int value) { SetItem(id, type, unchecked((uint)value)); }
+        public float GetFloat(int id) { object v = GetItem(id); return v == null ? 0 : Convert.ToSingle(v); }
+        public enum SET_ID { SET_VIDEO_SAVE_AVI = 0xe400 }
+        public enum SET_DATA_ID { SDI_Data = 1 }
     }
 }

@@ -22,5 +22,9 @@ namespace Hnc.Controls
         View,
         Main,
         StatusBar,
+        ColorPick,
+        Combo,
+        Menu,
+        NonAutomaticWidth,
     }
 }

@@ -17,5 +17,6 @@ namespace Hnc.Controls
         public object Tag { get; set; }
 
         public override string ToString() { return Caption; }
+        public Data(string caption) : this(caption, null, null) { }
     }
 }

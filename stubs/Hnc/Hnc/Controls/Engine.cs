@@ -34,5 +34,6 @@ namespace Hnc.Controls
         public Hnc.Controls.Framework Framework { get { return framework; } set { framework = value; if (value != null) value.Engine = this; } }
         public Hnc.Controls.IFrameSite FrameSite { get; set; }
         public Hnc.Controls.Manager.LogManager LogManager { get; set; } = new Hnc.Controls.Manager.LogManager();
+        public Hnc.Controls.UnitType DefaultUnit { get; set; }
     }
 }

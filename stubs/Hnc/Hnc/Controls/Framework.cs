@@ -35,7 +35,7 @@ namespace Hnc.Controls
         public virtual bool IsOleServerMode() { return false; }
         public virtual void Update(int updateType, bool immediately = true) { }
         public virtual void ExecuteCommand(string commandName, string commandArgs = null) { }
-        public virtual void ShowMessageBox(string message, string title, System.Windows.MessageBoxButton button, object owner, int timeout, string checkText) { System.Windows.MessageBox.Show(message, title, button); }
+        public void ShowMessageBox(string message, string title, System.Windows.MessageBoxButton button, object owner, int timeout, string checkText) { System.Windows.MessageBox.Show(message, title, button); }
         public virtual void ErrorMessageUsingKey(string id) { MessageBox.Show(Engine, Engine.StringManager.GetString(id), "", MessageBox.ButtonStyle.OK, MessageBox.IconStyle.Error); }
         public int WarningMessageUsingKey(string id, string captionId, int buttons, object owner, int timeout, string checkText) { return WarningMessageUsingKey(id, captionId, buttons); }
         public bool SplashChanged { get; set; }
@@ -59,5 +59,8 @@ namespace Hnc.Controls
         // The last toast shown (the stand-in has no toast window).
         public string LastToast { get; private set; }
         public virtual void Toast(string text, bool isLong) { LastToast = text; }
+        // Runs the site's work at once and completes it (position -2 closes the dialog of that id).
+        public virtual void ProgressDlg(int id, string info, string title, int position, Hnc.Controls.ProgressDlg.IProgressEngineSite site, bool isModal) { if (site == null || position == -2) return; site.Id = id; site.Complete(site.Run()); }
+        public int InfoMessage(string text, string caption, int buttons, string helpFile, int helpId, string checkText) { return (int)MessageBox.Show(Engine, text, caption, (MessageBox.ButtonStyle)buttons, MessageBox.IconStyle.Info); }
     }
 }

@@ -12,5 +12,6 @@ namespace Hnc.Controls
             if (!string.IsNullOrEmpty(HelpMainUrl))
                 Process.Start(HelpMainUrl);
         }
+        public static void DoDlgHelp(Engine engine, string relativeHelp, string param1, string param2) { DoHelp(engine, relativeHelp, param1); }
     }
 }

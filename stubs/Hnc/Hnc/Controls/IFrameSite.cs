@@ -10,5 +10,14 @@ namespace Hnc.Controls
         Command GetCommand(int actionId);
         Hnc.Controls.Views.FrameWindow CurrentFrame { get; }
         IntPtr GetSystemDialogHandle(Hnc.Controls.Views.FrameWindow frame);
+        bool IsShowRecentFileList { get; set; }
+        int MaxRecentFileCount { get; set; }
+        bool UseTempFileRecentFileList { get; set; }
+        bool UseOtherAppRecentFileList { get; set; }
+        int MaxRecentFontCount { get; set; }
+        bool IsShowToastTip { get; set; }
+        bool IsBallonTip { get; set; }
+        bool IsCategoryFontNameCombo { get; set; }
+        bool UseFontNameOwnerDrawImage { get; set; }
     }
 }

@@ -21,5 +21,11 @@ namespace Hnc.Controls
         {
             return new Image { HBitmap = hBitmap };
         }
+        // Writes the bitmap as a PNG file.
+        public bool SavePng(string path) { if (HBitmap == IntPtr.Zero) return false; try { System.Windows.Media.Imaging.BitmapSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(HBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()); System.Windows.Media.Imaging.PngBitmapEncoder encoder = new System.Windows.Media.Imaging.PngBitmapEncoder(); encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(source)); using (System.IO.FileStream stream = System.IO.File.Create(path)) encoder.Save(stream); return true; } catch (Exception) { return false; } }
+        public Image(Engine engine, System.Windows.Media.Imaging.BitmapSource source) { Source = source; }
+        // The picture drawn, made from the bitmap handle when there is one.
+        public System.Windows.Media.ImageSource Source { get { if (source == null && HBitmap != IntPtr.Zero) source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(HBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()); return source; } private set { source = value; } }
+        private System.Windows.Media.ImageSource source;
     }
 }

@@ -4,7 +4,7 @@ namespace Hnc.Controls
     public static class MessageBox
     {
         public enum ButtonStyle { OK = 0, OKCancel = 1, YesNoCancel = 3, YesNo = 4 }
-        public enum IconStyle { None = 0, Error = 16, Question = 32, Warning = 48, Info = 64, Information = 64 }
+        public enum IconStyle { None = 0, Error = 16, Question = 32, Warning = 48, Info = 64, Information = 64, Warn = 48 }
         public enum ResultStyle { None = 0, OK = 1, Cancel = 2, Yes = 6, No = 7 }
         public enum ButtonName { None = 0, OK = 1, Cancel = 2, Yes = 6, No = 7 }
         /// <summary>Button1 when the box is closed without a choice; the given labels name Button2, Button3 in order.</summary>
@@ -19,5 +19,6 @@ namespace Hnc.Controls
         {
             return (ResultStyle)System.Windows.MessageBox.Show(text, caption, (System.Windows.MessageBoxButton)buttons, (System.Windows.MessageBoxImage)icon);
         }
+        public static ResultStyle Show(Engine engine, string text, string caption, ButtonStyle buttons, IconStyle icon, string helpFile, string checkText, int helpId) { return Show(engine, text, caption, buttons, icon); }
     }
 }

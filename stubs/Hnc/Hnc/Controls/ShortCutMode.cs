@@ -4,6 +4,11 @@ namespace Hnc.Controls
     public enum ShortCutMode
     {
         Accel,
-        Menu
+        Menu,
+        Global,
+        NameBox,
+        SelectedUIGroup,
+        CommentView,
+        Show,
     }
 }

@@ -9,11 +9,11 @@ namespace Hnc.Frame
         public FrameEngine() : this(true) { }
         public FrameEngine(bool createControlEngine) { if (createControlEngine) ControlEngine = new Hnc.Controls.Engine(); }
         private Hnc.Controls.Engine controlEngine;
-        // The control engine's actor manager finds a command by name through this engine's command manager.
+        // The control engine's actor manager finds a command by name through this engine's command manager; its layouts load with this engine.
         public Hnc.Controls.Engine ControlEngine
         {
             get { return controlEngine; }
-            set { controlEngine = value; if (value != null) value.ActorManager.CommandProvider = name => CommandManager.GetCommand(name); }
+            set { controlEngine = value; if (value != null) { value.ActorManager.CommandProvider = name => CommandManager.GetCommand(name); if (value.FrameSite == null) value.FrameSite = new FrameSite(this); } UxXmlLoader.Engine = value; }
         }
         public Hnc.Frame.CommandManager CommandManager { get; set; } = new Hnc.Frame.CommandManager();
         public Hnc.Frame.Loader.UxXmlLoader UxXmlLoader { get; set; } = new Hnc.Frame.Loader.UxXmlLoader();
@@ -30,12 +30,15 @@ namespace Hnc.Frame
 
         // The HNet host service (the phone link) is another program: the stand-in keeps the handlers,
         // the start argument and what is sent to it.
-        public HNetDataHandler HNetDataHandler { get; private set; }
-        public HNetStatusHandler HNetStatusHandler { get; private set; }
+        public HNetDataCommunicateHandler HNetDataHandler { get; private set; }
+        public HNetStatusCommunicateHandler HNetStatusHandler { get; private set; }
         public string HNetHostServiceArgument { get; private set; }
         public List<KeyValuePair<string, string>> HNetHostSentData { get; } = new List<KeyValuePair<string, string>>();
-        public void SetDrataBexmunicateHandler(HNetDataHandler dataHandler, HNetStatusHandler statusHandler) { HNetDataHandler = dataHandler; HNetStatusHandler = statusHandler; }
         public void StartHNetHostServiceManual(string argument, bool wait) { HNetHostServiceArgument = argument; }
         public void SendToHNetHostService(string functionKey, string data) { HNetHostSentData.Add(new KeyValuePair<string, string>(functionKey, data)); }
+        public bool IsInitialized { get; protected set; }
+        public void StartHNetHostService(string argument) { HNetHostServiceArgument = argument; }
+        public void StartHNetHostServiceManual(string argument) { HNetHostServiceArgument = argument; }
+        public void SetDrataBexmunicateHandler(HNetDataCommunicateHandler dataHandler, HNetStatusCommunicateHandler statusHandler) { HNetDataHandler = dataHandler; HNetStatusHandler = statusHandler; }
     }
 }

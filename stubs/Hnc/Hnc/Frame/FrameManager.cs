@@ -47,7 +47,8 @@ namespace Hnc.Frame
         public void RegisterEventHandler(string id, string eventName, Hnc.Controls.Views.ViewEventHandler handler) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (!eventHandlers.TryGetValue(id, out list)) eventHandlers[id] = list = new List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>(); list.Add(new KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>(eventName, handler)); }
         public void RaiseViewEvent(string id, string eventName, object sender, EventArgs e) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (eventHandlers.TryGetValue(id, out list)) foreach (KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler> pair in list) if (pair.Key == eventName) pair.Value(sender, e); }
         public int GetCount() { return frames.Count; }
-        public List<Hnc.Controls.Views.FrameWindow> GetFrames() { return new List<Hnc.Controls.Views.FrameWindow>(frames); }
+        // The open frames by their place in the order they were opened.
+        public Dictionary<string, Hnc.Controls.Views.FrameWindow> GetFrames() { Dictionary<string, Hnc.Controls.Views.FrameWindow> result = new Dictionary<string, Hnc.Controls.Views.FrameWindow>(); for (int i = 0; i < frames.Count; i++) result.Add(i.ToString(), frames[i]); return result; }
         public bool isAsyncAllClose { get; set; }
         public bool ActivateSubModalFrame() { return false; }
         public void DisableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = false; }

@@ -30,5 +30,9 @@ namespace Hnc.Util
                 writer.Write(bytes);
             }
         }
+        // True when a mutex of that name already exists (another copy runs); the opened mutex is handed back.
+        public static bool OpenMutex(string name, ref System.Threading.Mutex mutex) { try { mutex = System.Threading.Mutex.OpenExisting(name); return true; } catch (System.Threading.WaitHandleCannotBeOpenedException) { return false; } }
+        // Reads the arguments another copy left by CreateOpenMemoryMappedFile, or null when there are none.
+        public static string[] ReadOpenMemoryMappedFile(string appName, string versionName, long threadId) { try { using (MemoryMappedFile file = MemoryMappedFile.OpenExisting(appName + "_" + versionName + "_" + threadId)) using (BinaryReader reader = new BinaryReader(file.CreateViewStream())) { int length = reader.ReadInt32(); return System.Text.Encoding.Unicode.GetString(reader.ReadBytes(length)).Split('\n'); } } catch (IOException) { return null; } }
     }
 }

@@ -5,6 +5,7 @@ namespace Hnc.Controls.AttrType
     {
         Top,
         Center,
-        Bottom
+        Bottom,
+        Middle = Center,
     }
 }

@@ -12,5 +12,9 @@ namespace Hnc.Controls.AttrType
         Show = Visible,
         Hide = Hidden,
         Gone = Collapsed,
+        GONE = Collapsed,
+        NoneAutoLayout = Collapsed,
+        VISIBILITY_VISIBLE = Visible,
+        VISIBILITY_HIDDEN = Hidden,
     }
 }

@@ -9,9 +9,23 @@ namespace Hnc.Controls.Manager
         public IActorFactory ActorFactory { get; set; }
         public IMarkerSetter MarkerSetter { get; set; }
         public Func<string, Hnc.Controls.Command> CommandProvider { get; set; }
-        // Makes the command's actor through the factory and gives it the marker.
-        public Hnc.Controls.IActor Create(Hnc.Controls.Command command, object marker) { if (command == null || ActorFactory == null) return null; Hnc.Controls.IActor actor = ActorFactory.Create(command); if (actor != null && MarkerSetter != null) MarkerSetter.SetMarker(actor, marker); return actor; }
+        // Makes the command's actor through the factory (without one, the app's class <command>Actor) and gives it the marker.
+        public Hnc.Controls.IActor Create(Hnc.Controls.Command command, object marker) { if (command == null) return null; Hnc.Controls.IActor actor = ActorFactory != null ? ActorFactory.Create(command) : CreateAppHandler<Hnc.Controls.IActor>(command.Name + "Actor"); if (actor != null && MarkerSetter != null) MarkerSetter.SetMarker(actor, marker); return actor; }
         public bool Run(Hnc.Controls.Command command, object marker) { Hnc.Controls.IActor actor = Create(command, marker); if (actor == null) return false; try { return actor.Run(new Hnc.Controls.RunEventArgs(command, marker)); } finally { actor.Dispose(); } }
         public bool Run(string commandName, object marker) { return Run(CommandProvider == null ? null : CommandProvider(commandName), marker); }
+        public bool Run(string commandName) { return Run(commandName, null); }
+        public bool Run(Hnc.Controls.RunEventArgs args) { Hnc.Controls.IActor actor = Create(args.Command, args.Marker); if (actor == null) return false; try { return actor.Run(args); } finally { actor.Dispose(); } }
+        // A new instance of the program's class named name (a command's actor or updater), or null when it has none.
+        internal static T CreateAppHandler<T>(string name) where T : class
+        {
+            System.Reflection.Assembly app = System.Reflection.Assembly.GetEntryAssembly();
+            if (app != null)
+                foreach (Type type in app.GetTypes())
+                    if (type.Name == name && !type.IsNested && !type.IsAbstract && typeof(T).IsAssignableFrom(type))
+                        return (T)Activator.CreateInstance(type, true);
+            return null;
+        }
+        // Runs the command the widget is bound to.
+        public bool Run(Hnc.Controls.Views.View sender, object marker) { return Run(sender == null ? null : sender.CommandRef, marker); }
     }
 }

@@ -10,7 +10,7 @@ namespace Hnc.Controls.Manager
         public Hnc.Controls.Engine Engine { get; private set; }
         private readonly List<Hnc.Controls.Views.ContextMenuFactory> factories = new List<Hnc.Controls.Views.ContextMenuFactory>();
         private IDictionary<int, string> menuMap;
-        private Hnc.Controls.Views.ContextMenu openedMenu;
+        private object openedMenu;
         public void RegisterFactory(Hnc.Controls.Views.ContextMenuFactory factory) { factories.Add(factory); }
         protected virtual void OnInit(IDictionary<int, string> menuMap) { }
         protected virtual void OnModify(Hnc.Controls.Views.ContextMenu menu, int id, ulong style) { }

@@ -6,5 +6,7 @@ namespace Hnc.Controls.Manager
         Default,
         Etc,
         Images,
+        General,
+        PNG,
     }
 }

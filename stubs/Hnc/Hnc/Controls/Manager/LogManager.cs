@@ -10,5 +10,6 @@ namespace Hnc.Controls.Manager
         public bool IsEnableUsabilityLog() { return EnableUsabilityLog; }
         public List<Exception> ExceptionLogs { get; } = new List<Exception>();
         public void SaveExceptionLog(Exception e) { ExceptionLogs.Add(e); }
+        public void SaveExceptionLog(System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e) { SaveExceptionLog(e.Exception); }
     }
 }

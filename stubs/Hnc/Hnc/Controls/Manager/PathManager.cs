@@ -17,5 +17,10 @@ namespace Hnc.Controls.Manager
                 return theme.CultureName;
             return string.IsNullOrEmpty(cultureName) ? System.Globalization.CultureInfo.CurrentUICulture.Name : cultureName;
         }
+        public static string DefaultUxXmlName { get; set; } = "default";
+        public static string ExeDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory;
+        public static bool IsRtlCulture(string cultureName) { return !string.IsNullOrEmpty(cultureName) && new System.Globalization.CultureInfo(cultureName).TextInfo.IsRightToLeft; }
+        public string RecentInfoPath { get; set; }
+        public string ResourceAppDir { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace Hnc.Controls.Manager
         public static bool GetFramePositionInfo(string appName, string versionName, ref System.Windows.Point location, ref System.Windows.Size size) { System.Windows.Rect rect; if (!framePositions.TryGetValue(appName, out rect)) return false; location = rect.Location; size = rect.Size; return true; }
         public void ClearFramePosition(string appName) { framePositions.Remove(appName); }
         public void ClearRecentFileList(string appName) { if (IniManager != null) IniManager.Clear(appName, null, null); }
+        public void AddLauncherDontShowAgain(string appName, bool value) { SetLauncherDontShowAgain(appName, value); }
     }
 }

@@ -11,5 +11,6 @@ namespace Hnc.Controls.Manager
         {
             return new ThemeInfo { AppName = appName, VersionName = versionName };
         }
+        public string UxXmlName { get; set; }
     }
 }

@@ -6,5 +6,14 @@ namespace Hnc.Controls.Manager
 {
     public class UpdaterManager
     {
+        public int LastUpdateFlag { get; private set; }
+        public void Update(int flag, Hnc.Controls.Views.FrameWindow.UpdatePriority priority) { LastUpdateFlag = flag; }
+        // Sets the state of a widget bound to a command through the app's class <command>Updater (none: the widget stays as it is).
+        public void Update(Hnc.Controls.Widgets.Widget widget, int flag)
+        {
+            Hnc.Controls.IUpdater updater = widget.CommandRef == null ? null : ActorManager.CreateAppHandler<Hnc.Controls.IUpdater>(widget.CommandRef.Name + "Updater");
+            if (updater != null)
+                updater.Update(widget, flag);
+        }
     }
 }

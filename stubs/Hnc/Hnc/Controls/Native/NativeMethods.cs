@@ -36,5 +36,23 @@ namespace Hnc.Controls.Native
 
         [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
         public static extern IntPtr ShellExecute(IntPtr hwnd, string operation, string file, string parameters, string directory, ShowCommands showCmd);
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(IntPtr hObject);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern IntPtr GetFocus();
+        public const int WM_RBUTTONDOWN = 0x0204;
+        public const int WM_RBUTTONUP = 0x0205;
+        public const int WM_ENTERSIZEMOVE = 0x0231;
+        public const int WM_EXITSIZEMOVE = 0x0232;
+        public const int WM_MYCOMMAND = 0x0400 + 0x111;
+        public const int WM_MYSETPROPERTY = 0x0400 + 0x112;
+        public const int WM_MYCREATEVIDEO = 0x0400 + 0x113;
+        public const int WM_CATCH_CAPTURING_ERROR = 0x0400 + 0x114;
+        public const uint MAPVK_VSC_TO_VK = 1;
+        [DllImport("user32.dll")] public static extern int MapVirtualKey(uint uCode, uint uMapType);
+        [DllImport("imm32.dll")] public static extern uint ImmGetVirtualKey(IntPtr hWnd);
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern int GetClassName(IntPtr hWnd, System.Text.StringBuilder className, int maxCount);
+        [DllImport("user32.dll")]
+        public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
     }
 }

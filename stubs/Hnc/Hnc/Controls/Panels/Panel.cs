@@ -6,17 +6,21 @@ namespace Hnc.Controls.Panels
 {
     public class Panel : Widget
     {
-        private readonly System.Windows.Controls.StackPanel host = new System.Windows.Controls.StackPanel();
+        private readonly System.Windows.Controls.Panel host;
 
-        public Panel() { Content = host; }
-        public Panel(Hnc.Controls.Engine engine) : base(engine) { Content = host; }
+        public Panel() { host = CreateHost(); Content = host; }
+        public Panel(Hnc.Controls.Engine engine) : base(engine) { host = CreateHost(); Content = host; }
+
+        // The WPF panel the children are shown in.
+        protected virtual System.Windows.Controls.Panel CreateHost() { return new System.Windows.Controls.StackPanel(); }
+        protected System.Windows.Controls.Panel Host { get { return host; } }
 
         public List<Widget> Children { get; } = new List<Widget>();
 
         public bool Vert
         {
-            get { return host.Orientation == System.Windows.Controls.Orientation.Vertical; }
-            set { host.Orientation = value ? System.Windows.Controls.Orientation.Vertical : System.Windows.Controls.Orientation.Horizontal; }
+            get { System.Windows.Controls.StackPanel stack = host as System.Windows.Controls.StackPanel; return stack == null || stack.Orientation == System.Windows.Controls.Orientation.Vertical; }
+            set { System.Windows.Controls.StackPanel stack = host as System.Windows.Controls.StackPanel; if (stack != null) stack.Orientation = value ? System.Windows.Controls.Orientation.Vertical : System.Windows.Controls.Orientation.Horizontal; }
         }
 
         public virtual void Add(Widget widget)
@@ -45,5 +49,7 @@ namespace Hnc.Controls.Panels
             Children.Clear();
             host.Children.Clear();
         }
+        public Widget GetAt(int index) { return index >= 0 && index < Children.Count ? Children[index] : null; }
+        public void DetachAll() { Clear(); }
     }
 }

@@ -6,5 +6,10 @@ namespace Hnc.Controls.ProgressDlg
 {
     public interface IProgressEngineSite
     {
+        int Id { get; set; }
+        bool IsSupportCancel();
+        void Cancel();
+        IntPtr Run();
+        void Complete(IntPtr param);
     }
 }

@@ -12,5 +12,7 @@ namespace Hnc.Controls.Views
         public void SetContextMenu(ContextMenu contextMenu) { ContextMenu = contextMenu; }
         public bool IsLoaded { get; private set; }
         public void LoadCurrent() { IsLoaded = true; }
+        public string CurrentId { get; private set; }
+        public void LoadCurrent(string id) { CurrentId = id; IsLoaded = true; }
     }
 }

@@ -4,20 +4,35 @@ using System.Collections.Generic;
 
 namespace Hnc.Controls.Views
 {
-    public class Dialog : View
+    public class Dialog : View, Hnc.Controls.IDialog
     {
         private System.Windows.Window window;
         public Dialog() { }
-        public Dialog(Hnc.Controls.Engine engine, string xmlName) : base(engine) { XmlName = xmlName; }
+        // Shows the layout the app ships under xmlName; its dialog buttons IDC_Ok and IDC_Cancel end the dialog through OnOK and OnCancel.
+        public Dialog(Hnc.Controls.Engine engine, string xmlName) : base(engine)
+        {
+            XmlName = xmlName;
+            View layout = Hnc.Frame.Loader.UxXmlLoader.Load(xmlName, engine);
+            if (layout == null)
+                return;
+            Content = layout;
+            Hnc.Controls.Widgets.DialogButton ok = Find("IDC_Ok", true, this) as Hnc.Controls.Widgets.DialogButton;
+            if (ok != null)
+                ok.Commanding += (sender, e) => OnOK();
+            Hnc.Controls.Widgets.DialogButton cancel = Find("IDC_Cancel", true, this) as Hnc.Controls.Widgets.DialogButton;
+            if (cancel != null)
+                cancel.Commanding += (sender, e) => OnCancel();
+        }
         public string XmlName { get; private set; }
         public Hnc.Controls.Engine Engine { get { return ControlEngine; } }
         public bool? DialogResult { get; set; }
         public string Caption { get; set; }
         public bool? ShowDialog()
         {
-            window = new System.Windows.Window { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty };
+            window = new Hnc.Controls.Native.DialogImpl { Content = this, Owner = owner == null ? null : owner.window, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty };
             window.Closed += (sender, e) => OnClosed();
-            window.Closing += (sender, e) => { if (Closing != null) Closing(this, e); if (e.Cancel) DialogResult = null; };
+            window.Loaded += (sender, e) => OnLoaded();
+            window.Closing += (sender, e) => { OnClosing(); if (Closing != null) Closing(this, e); if (e.Cancel) DialogResult = null; };
             OnInitDialog();
             OnInitFocus();
             window.ShowDialog();
@@ -34,5 +49,16 @@ namespace Hnc.Controls.Views
         public IntPtr GetHandle() { return window == null ? IntPtr.Zero : new System.Windows.Interop.WindowInteropHelper(window).Handle; }
         protected virtual void OnClosing() { }
         protected virtual void OnLoaded() { }
+        private Dialog owner;
+        // The window the dialog is shown in once it is open.
+        public override System.Windows.FrameworkElement GetNativeImpl() { return window ?? base.GetNativeImpl(); }
+        public void SetOwner(Dialog owner) { this.owner = owner; }
+        public void HideWindow(bool hide) { if (window != null) window.Hide(); }
+        public void ShowWindow() { if (window != null) window.Show(); }
+        public System.Windows.Visibility DialogButtonPanelVisibility { get; set; }
+        public bool HelpVisibility { get; set; } = true;
+        public string Help { get; set; }
+        // The panel the layout's widgets are loaded into.
+        public Hnc.Controls.Panels.Panel MainPanel { get { Hnc.Controls.Panels.Panel panel = Content as Hnc.Controls.Panels.Panel; if (panel == null) Content = panel = new Hnc.Controls.Panels.Panel(Engine); return panel; } }
     }
 }

@@ -60,8 +60,8 @@ namespace Hnc.Controls.Views
             return result;
         }
         public enum UpdateFlag { Apply = 1 }
-        public enum UpdatePriority { Normal, High }
-        public View ToolBoxPanel { get; } = new View();
+        public enum UpdatePriority { Normal, High, Background, DONTCARE }
+        public BarPanel ToolBoxPanel { get; } = new BarPanel();
         public MenuBar MenuBar { get; } = new MenuBar();
         public System.Windows.WindowState GetWindowState() { return WindowState; }
         public void Maximize() { WindowState = System.Windows.WindowState.Maximized; }
@@ -105,5 +105,6 @@ namespace Hnc.Controls.Views
         public void ShowMenuTabs(string[] ids, bool isShow) { foreach (string id in ids) { ShownMenuTabs.Remove(id); if (isShow) ShownMenuTabs.Add(id); } }
         public bool ContainsObjectMainMenuItem(List<string> ids) { foreach (string id in ids) if (FindMenuItem(id) == null) return false; return true; }
         public System.Windows.FrameworkElement GetNativeImpl() { return this; }
+        public IntPtr GetWindowHandle(bool isRoot) { return GetWindowHandle(); }
     }
 }

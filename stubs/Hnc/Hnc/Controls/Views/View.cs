@@ -24,7 +24,17 @@ namespace Hnc.Controls.Views
             }
             return null;
         }
-        public virtual void Update(int flag) { }
+        // Runs the updaters of the command widgets in the view (itself and its descendants).
+        public virtual void Update(int flag) { UpdateCommands(this, flag); }
+        private static void UpdateCommands(System.Windows.DependencyObject node, int flag)
+        {
+            Hnc.Controls.Widgets.Widget widget = node as Hnc.Controls.Widgets.Widget;
+            if (widget != null && widget.CommandRef != null && widget.ControlEngine != null)
+                widget.ControlEngine.UpdaterManager.Update(widget, flag);
+            foreach (object child in System.Windows.LogicalTreeHelper.GetChildren(node))
+                if (child is System.Windows.DependencyObject)
+                    UpdateCommands((System.Windows.DependencyObject)child, flag);
+        }
         private Hnc.Controls.AttrType.Visibility visibility;
         public new Hnc.Controls.AttrType.Visibility Visibility
         {
@@ -45,5 +55,6 @@ namespace Hnc.Controls.Views
         public Hnc.Controls.Command CommandRef { get; set; }
         private string id;
         public string Id { get { return id ?? Name; } set { id = value; } }
+        public void Update() { Update(-1); }
     }
 }

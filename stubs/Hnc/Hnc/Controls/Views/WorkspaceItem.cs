@@ -10,5 +10,8 @@ namespace Hnc.Controls.Views
         public WorkspaceItem(Hnc.Controls.Engine engine) : base(engine) { }
         public bool IsDisabled { get; set; }
         public virtual bool IsUsable() { return true; }
+        public View Workspace { get; set; }
+        public object Marker { get; set; }
+        public Hnc.Controls.AttrType.Visibility VisibilityStatus { get { return Visibility; } set { Visibility = value; } }
     }
 }

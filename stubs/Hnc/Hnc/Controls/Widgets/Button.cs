@@ -13,5 +13,6 @@ namespace Hnc.Controls.Widgets
         public string Caption { get { return Content as string; } set { Content = value; } }
         public Hnc.Controls.Image Image { get; set; }
         public Hnc.Controls.ContainerType ContainerType { get; set; }
+        public bool? IsChecked { get; set; }
     }
 }

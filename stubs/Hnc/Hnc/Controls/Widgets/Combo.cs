@@ -3,7 +3,7 @@ using System;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Combo : Widget, ISelectEditable, ITextEditable
+    public class Combo : Widget, ISelectEditable, ITextEditable, Hnc.Controls.Native.ComboImpl
     {
         private int selectedIndex = -1;
 
@@ -42,5 +42,24 @@ namespace Hnc.Controls.Widgets
                     Commanding(this, EventArgs.Empty);
             }
         }
+        private readonly System.Collections.Generic.List<Hnc.Controls.Data> items = new System.Collections.Generic.List<Hnc.Controls.Data>();
+        public Combo(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { DataSource = dataSource; }
+        public Hnc.Controls.ContainerType ContainerType { get; set; }
+        public int ItemsCount { get { return items.Count; } }
+        public void AddItem(Hnc.Controls.Data data) { items.Add(data); }
+        public void InsertItem(int index, Hnc.Controls.Data data) { items.Insert(index, data); }
+        public void RemoveItemAt(int index) { items.RemoveAt(index); }
+        public void RemoveAll() { items.Clear(); selectedIndex = -1; }
+        public Hnc.Controls.Data GetItemAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
+        public object GetItemData(int index) { Hnc.Controls.Data data = GetItemAt(index); return data == null ? null : data.Tag; }
+        public int GetItemIndex(Hnc.Controls.Data data) { return items.IndexOf(data); }
+        public Hnc.Controls.Data GetSelectedItem() { return GetItemAt(SelectedIndex); }
+        // The index of the first item whose caption is text, or -1.
+        public int FindString(string text) { return items.FindIndex(data => data.Caption == text); }
+        public void Select(int index) { SelectedIndex = index; }
+        public int GetItemIndex(string caption) { return items.FindIndex(data => data.Caption == caption); }
+        public int SelectionStart { get; private set; }
+        public int SelectionLength { get; private set; }
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
     }
 }

@@ -21,5 +21,12 @@ namespace Hnc.Controls.Widgets
             }
         }
         public bool IsEventLock { get; set; }
+        public int CaretIndex { get; set; }
+        public bool IsEditable { get; set; } = true;
+        public int MaxLength { get; set; }
+        public int SelectionStart { get; private set; }
+        public int SelectionLength { get; private set; }
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
+        public void SelectAll() { Select(0, Text == null ? 0 : Text.Length); }
     }
 }

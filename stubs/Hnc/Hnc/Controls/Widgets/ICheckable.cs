@@ -6,5 +6,6 @@ namespace Hnc.Controls.Widgets
     {
         bool? IsChecked { get; set; }
         event EventHandler Commanding;
+        bool IsEnabled { get; set; }
     }
 }

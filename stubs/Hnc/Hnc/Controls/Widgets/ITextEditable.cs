@@ -4,8 +4,9 @@ using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets
 {
-    public interface ITextEditable
+    public interface ITextEditable : ITextable
     {
         string Text { get; set; }
+        bool IsEnabled { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Label : Widget
+    public class Label : Widget, ITextable
     {
         public Label() { }
         public Label(Hnc.Controls.Engine engine) : base(engine) { }
@@ -13,5 +13,11 @@ namespace Hnc.Controls.Widgets
         public TextAlignment TextAlign { get; set; }
 
         public Hnc.Controls.Image Image { get; set; }
+        public Label(Hnc.Controls.Engine engine, string caption) : base(engine) { Caption = caption; }
+        public bool CaptionVisibility { get; set; } = true;
+        public double DefaultWidth { get; set; }
+        public bool Multiline { get; set; }
+        public System.Windows.TextAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public string Text { get { return Caption; } set { Caption = value; } }
     }
 }

@@ -50,5 +50,22 @@ namespace Hnc.Controls.Widgets
         }
 
         public IList<int> SelectedIndexes { get { return selectedIndexes; } }
+        public int ExecuteIndex { get; set; } = -1;
+        public List(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { if (dataSource != null) items.AddRange(dataSource); }
+        public int ColCount { get; set; } = 1;
+        public bool IsFixColCount { get; set; }
+        public Hnc.Controls.ContainerType ContainerType { get; set; }
+        public event System.Windows.Input.MouseButtonEventHandler ItemDoubleClick;
+        // Shows the items of the source in place of the current ones.
+        public Hnc.Controls.DataSource ItemsSource { get { return itemsSource; } set { itemsSource = value; items.Clear(); if (value != null) items.AddRange(value); } }
+        private Hnc.Controls.DataSource itemsSource;
+        public IList<Hnc.Controls.Data> SelectedItems { get { List<Hnc.Controls.Data> selected = new List<Hnc.Controls.Data>(); foreach (int index in selectedIndexes) selected.Add(items[index]); return selected; } }
+        // The index of the first item whose caption is caption, or -1.
+        public int GetFirstItemIndex(string caption) { return items.FindIndex(data => data.Caption == caption); }
+        public int GetItemIndex(string caption) { return items.FindIndex(data => data.Caption == caption); }
+        public int GetItemIndex(Hnc.Controls.Data data) { return items.IndexOf(data); }
+        public new ListItemStyle Style { get; set; }
+        // Raised before the selection changes; a handler that sets Handled keeps the current item.
+        public event System.Windows.RoutedEventHandler CheckValid;
     }
 }

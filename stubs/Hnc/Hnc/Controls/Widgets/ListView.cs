@@ -91,6 +91,15 @@ namespace Hnc.Controls.Widgets
 
         public void Clear() { dataTable.Rows.Clear(); }
 
+        // Adds a column after the others (as the Header setter makes them).
+        public void Add(ListViewHeaderData data)
+        {
+            header.Add(data);
+            columnHeaders.Add(new ListViewColumnHeader { Column = new GridViewColumn { Header = data.Text } });
+            if (!dataTable.Columns.Contains(data.BindingName))
+                dataTable.Columns.Add(data.BindingName, typeof(object));
+        }
+
         public void AddRow(object[] values)
         {
             while (dataTable.Columns.Count < values.Length)
@@ -114,5 +123,8 @@ namespace Hnc.Controls.Widgets
         public bool HeaderVisibility { get; set; } = true;
         public event System.EventHandler NextButtonClicked;
         public event System.EventHandler PrevButtonClicked;
+        public event System.EventHandler Commanding;
+        public bool GripperVisibility { get; set; }
+        public void RemoveRow(int row) { dataTable.Rows.RemoveAt(row); }
     }
 }

@@ -15,5 +15,8 @@ namespace Hnc.Controls.Widgets
         public void Clear() { Items.Clear(); }
         public void Add(MenuItemBase item, string groupName) { Items.Add(item); }
         public Hnc.Controls.Widgets.ResizeType SubmenuResizeType { get; set; }
+        public Hnc.Controls.Image Image { get; set; }
+        public void Add(Separator separator, string groupName) { }
+        public MenuItemBase Add(string caption, string commandName, Hnc.Controls.Image image, string groupName) { Button button = new Button(ControlEngine) { Caption = caption, CommandRef = commandName == null ? null : new Hnc.Controls.Command(commandName) }; Items.Add(button); return button; }
     }
 }

@@ -22,5 +22,7 @@ namespace Hnc.Controls.Widgets
                     Commanding(this, EventArgs.Empty);
             }
         }
+        public int MaxLength { get; set; }
+        public void SelectAll() { }
     }
 }

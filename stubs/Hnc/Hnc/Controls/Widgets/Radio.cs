@@ -22,5 +22,9 @@ namespace Hnc.Controls.Widgets
                     Commanding(this, EventArgs.Empty);
             }
         }
+        // The choices of the group, one per option button.
+        public System.Collections.Generic.List<Hnc.Controls.Data> Items { get; } = new System.Collections.Generic.List<Hnc.Controls.Data>();
+        public Hnc.Controls.Data GetItemAt(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
+        public bool? IsChecked { get { return SelectedIndex >= 0; } set { if (value != true) SelectedIndex = -1; else if (SelectedIndex < 0) SelectedIndex = 0; } }
     }
 }

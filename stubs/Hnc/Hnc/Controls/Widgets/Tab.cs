@@ -28,7 +28,11 @@ namespace Hnc.Controls.Widgets
                 selectedIndex = value;
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
+                if (BindCommanding != null)
+                    BindCommanding(this, EventArgs.Empty);
             }
         }
+        // Raised when the selected tab changes (the tab's binding of its pages).
+        public event EventHandler BindCommanding;
     }
 }

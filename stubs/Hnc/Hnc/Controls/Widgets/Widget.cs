@@ -9,5 +9,7 @@ namespace Hnc.Controls.Widgets
         public Widget() { }
         public Widget(Hnc.Controls.Engine engine) : base(engine) { }
         public new virtual void Focus() { base.Focus(); }
+        public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public Hnc.Controls.Engine Engine { get { return ControlEngine; } }
     }
 }

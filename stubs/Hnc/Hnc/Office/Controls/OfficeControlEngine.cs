@@ -10,5 +10,6 @@ namespace Hnc.Office.Controls
         public OfficeControlEngine(bool useSkin, bool useString, bool useImage, bool useContextMenu, bool useWorkspace = false, bool useRecent = false) { if (useContextMenu) ContextMenuManager = new Hnc.Controls.Manager.ContextMenuManager(this); }
         public Hnc.Office.Controls.Manager.HncSpaceConfigManager HncSpaceConfigManager { get; set; }
         public CultureFontManager CultureFontManager { get; set; } = new CultureFontManager();
+        public FontListInfoManager FontListInfoManager { get; set; } = new FontListInfoManager();
     }
 }

@@ -7,5 +7,6 @@ namespace Hnc.Office.Dlg
     public class OfficeDlgControlEngine : Hnc.Office.Controls.OfficeControlEngine
     {
         public OfficeDlgControlEngine(Hnc.Controls.Framework framework) : base(framework) { }
+        public OfficeDlgControlEngine(Hnc.Controls.Framework framework, bool useSpaceConfig, bool useAutoSave, bool useRecent) : this(framework) { }
     }
 }

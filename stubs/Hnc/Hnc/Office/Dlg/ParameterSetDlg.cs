@@ -8,5 +8,8 @@ namespace Hnc.Office.Dlg
         public ParameterSetDlg(Hnc.Controls.Engine engine, string xmlName) : base(engine, xmlName) { }
 
         public HncParameterSet Set { get; set; }
+        public bool IsModeless { get; private set; }
+        // Shows the dialog without waiting for it to close.
+        public void Show() { IsModeless = true; System.Windows.Window window = new System.Windows.Window { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight }; OnInitDialog(); window.Show(); }
     }
 }

@@ -30,5 +30,7 @@ namespace Hnc.Office.Dlg
         public SpellingDlg(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine.ControlEngine, "common_spelling_dlg.xml") { }
         public ISpellDlgSite Site { get; private set; }
         public void Init(ISpellDlgSite site) { Site = site; }
+        public int ResetCount { get; private set; }
+        public void ResetSpellingDlg() { ResetCount++; }
     }
 }

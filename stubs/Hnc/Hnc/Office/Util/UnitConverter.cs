@@ -7,6 +7,6 @@ namespace Hnc.Office.Util
     public static class UnitConverter
     {
         public static float LogicalToRender(float logical, float dpi) { return logical * dpi / 7200.0f; }
-        public static float RenderToLogical(float render, float dpi) { return render * 7200.0f / dpi; }
+        public static int RenderToLogical(float render, float dpi) { return (int)Math.Round(render * 7200.0f / dpi); }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for the vendor framework's INumberEditable (a widget holding a number).
+namespace Hnc.Controls.Widgets
+{
+    public interface INumberEditable
+    {
+        double Value { get; set; }
+        bool IsEnabled { get; set; }
+    }
+}

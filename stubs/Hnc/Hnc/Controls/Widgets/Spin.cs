@@ -1,0 +1,17 @@
+// Stand-in for the vendor framework's Spin (a number box with up and down buttons).
+using System;
+namespace Hnc.Controls.Widgets
+{
+    public class Spin : Widget, INumberEditable
+    {
+        public Spin() { }
+        public Spin(Hnc.Controls.Engine engine) : base(engine) { }
+        public event EventHandler Commanding;
+        private double value;
+        // The number shown; setting it raises Commanding.
+        public double Value { get { return value; } set { this.value = value; if (Commanding != null) Commanding(this, EventArgs.Empty); } }
+        public double Cur { get { return Value; } set { Value = value; } }
+        public double Min { get; set; }
+        public double Max { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the vendor office framework's Binder: ties a dialog widget to a parameter-set item both ways.
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
+namespace Hnc.Office.Dlg
+{
+    public static class Binder
+    {
+        // Shows the set's item in the check box and writes the box's state back to the item when it changes (reversed when reverse).
+        public static void BindCheck(ICheckable check, HncParameterSet set, int id, bool reverse = false) { if (check == null) return; if (set.ItemExist(id)) check.IsChecked = (set.GetInt(id) != 0) != reverse; check.Commanding += (sender, e) => set.SetInt(id, 4, ((check.IsChecked == true) != reverse) ? 1 : 0); }
+        public static void BindCheck(ICheckable check, HncParameterSet set, uint id, bool reverse = false) { BindCheck(check, set, (int)id, reverse); }
+        public static void BindSelect(ISelectEditable select, HncParameterSet set, int id, int type = 5) { if (select == null) return; if (set.ItemExist(id)) select.SelectedIndex = set.GetInt(id); select.Commanding += (sender, e) => set.SetInt(id, type, select.SelectedIndex); }
+        public static void BindSelect(ISelectEditable select, HncParameterSet set, uint id, int type = 5) { BindSelect(select, set, (int)id, type); }
+        public static void BindEdit(ITextEditable edit, HncParameterSet set, int id, bool isNumber = false) { if (edit == null) return; if (set.ItemExist(id)) edit.Text = set.GetString(id); Edit box = edit as Edit; if (box != null) box.TextChanged += (sender, e) => set.SetString(id, edit.Text); }
+        public static void BindEdit(ITextEditable edit, HncParameterSet set, uint id, bool isNumber = false) { BindEdit(edit, set, (int)id, isNumber); }
+        public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, int id, int type) { if (edit == null) return; if (set.ItemExist(id)) edit.Value = set.GetDouble(id); Spin spin = edit as Spin; if (spin != null) spin.Commanding += (sender, e) => set.SetInt(id, type, (int)spin.Value); }
+        public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, uint id, int type) { BindNumberEdit(edit, set, (int)id, type); }
+    }
+}

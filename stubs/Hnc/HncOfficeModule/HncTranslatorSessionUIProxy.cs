@@ -1,0 +1,13 @@
+// Stand-in for the vendor office module's HncTranslatorSessionUIProxy (the translation service sign-in; no session here).
+using System;
+using System.Collections.Generic;
+
+namespace HncOfficeModule
+{
+    public class HncTranslatorSessionUIProxy
+    {
+        public void UpdateSession() { }
+        public bool IsLogined() { return false; }
+        public bool CheckValidSession() { return false; }
+    }
+}
