@@ -9,5 +9,8 @@ namespace HncOfficeModule
         public void UpdateSession() { }
         public bool IsLogined() { return false; }
         public bool CheckValidSession() { return false; }
+        public string GetUserPaymentUrl() { return default(string); }
+        public void Login() { }
+        public void Logout() { }
     }
 }

@@ -96,5 +96,6 @@ namespace HncParameterSetModule
         public float GetFloat(int id) { object v = GetItem(id); return v == null ? 0 : Convert.ToSingle(v); }
         public enum SET_ID { SET_VIDEO_SAVE_AVI = 0xe400 }
         public enum SET_DATA_ID { SDI_Data = 1 }
+        public void SetFloat(int arg0, int arg1, float arg2) { }
     }
 }

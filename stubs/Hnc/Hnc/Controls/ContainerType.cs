@@ -26,5 +26,6 @@ namespace Hnc.Controls
         Combo,
         Menu,
         NonAutomaticWidth,
+        NativeToolBar,
     }
 }

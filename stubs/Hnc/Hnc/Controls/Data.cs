@@ -18,5 +18,6 @@ namespace Hnc.Controls
 
         public override string ToString() { return Caption; }
         public Data(string caption) : this(caption, null, null) { }
+        public bool IsEnabled { get; set; }
     }
 }

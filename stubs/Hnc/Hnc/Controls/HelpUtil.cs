@@ -13,5 +13,7 @@ namespace Hnc.Controls
                 Process.Start(HelpMainUrl);
         }
         public static void DoDlgHelp(Engine engine, string relativeHelp, string param1, string param2) { DoHelp(engine, relativeHelp, param1); }
+        public static EnableWebState CheckEnableWeb(object controlEngine, object arg1, string arg2, string arg3) { return default(EnableWebState); }
+        public static EnableWebState CheckEnableWeb(object controlEngine, object arg1, string arg2, string arg3, bool arg4) { return default(EnableWebState); }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Controls
     {
         bool IsEnabled { get; set; }
         Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+        void Update(int flag);
     }
 }

@@ -10,5 +10,8 @@ namespace Hnc.Controls
         SelectedUIGroup,
         CommentView,
         Show,
+        Presenter,
+        SlideView,
+        Viewer,
     }
 }

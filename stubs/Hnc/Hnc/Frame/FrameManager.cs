@@ -8,10 +8,14 @@ namespace Hnc.Frame
     {
         private readonly List<Hnc.Controls.Views.FrameWindow> frames = new List<Hnc.Controls.Views.FrameWindow>();
         public Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
+        // The frame layout each new frame shows (the app's UX XML) and the engine it loads with; set by the frame engine's Init.
+        public string UxXmlName { get; set; }
+        public Hnc.Controls.Engine Engine { get; set; }
         public event EventHandler AllFrameClosed;
         public Hnc.Controls.Views.FrameWindow CreateFrame()
         {
             Hnc.Controls.Views.FrameWindow frame = new Hnc.Controls.Views.FrameWindow();
+            frame.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(UxXmlName, Engine);
             frames.Add(frame);
             CurrentFrame = frame;
             frame.Closed += closedFrame =>

@@ -16,5 +16,7 @@ namespace Hnc.Controls.AttrType
         NoneAutoLayout = Collapsed,
         VISIBILITY_VISIBLE = Visible,
         VISIBILITY_HIDDEN = Hidden,
+        Off,
+        On,
     }
 }

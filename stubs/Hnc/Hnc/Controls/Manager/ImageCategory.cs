@@ -8,5 +8,6 @@ namespace Hnc.Controls.Manager
         Images,
         General,
         PNG,
+        Menu,
     }
 }

@@ -22,5 +22,6 @@ namespace Hnc.Controls.Manager
         public static bool IsRtlCulture(string cultureName) { return !string.IsNullOrEmpty(cultureName) && new System.Globalization.CultureInfo(cultureName).TextInfo.IsRightToLeft; }
         public string RecentInfoPath { get; set; }
         public string ResourceAppDir { get; set; }
+        public object VersionName { get; set; }
     }
 }

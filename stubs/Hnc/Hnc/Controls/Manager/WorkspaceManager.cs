@@ -18,5 +18,7 @@ namespace Hnc.Controls.Manager
         public void CloseAllWorkspaces() { foreach (Hnc.Controls.Views.WorkspaceItem item in items.Values) item.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed; }
         public void OpenSavedWorkspace() { foreach (string id in savedOpening) { Hnc.Controls.Views.WorkspaceItem item = Find(id); if (item != null) item.Visibility = Hnc.Controls.AttrType.Visibility.Visible; } }
         public void LoadSerializedWorkspace() { }
+        public event System.Windows.Input.MouseEventHandler EdgeDragEnd;
+        public event System.Windows.Input.MouseEventHandler EdgeDragStart;
     }
 }

@@ -6,5 +6,10 @@ namespace Hnc.Controls.Native
 {
     public class ButtonImpl : System.Windows.Controls.Button
     {
+        public object Caption { get; set; }
+        public object CaptionVisibility { get; set; }
+        public event EventHandler Commanding;
+        public object ContainerType { get; set; }
+        public object Image { get; set; }
     }
 }

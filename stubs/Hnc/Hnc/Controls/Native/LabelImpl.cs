@@ -6,5 +6,6 @@ namespace Hnc.Controls.Native
 {
     public class LabelImpl : System.Windows.Controls.Label
     {
+        public string Caption { get; set; }
     }
 }

@@ -54,5 +54,6 @@ namespace Hnc.Controls.Native
         [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern int GetClassName(IntPtr hWnd, System.Text.StringBuilder className, int maxCount);
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
+        public static void InvalidateRect(IntPtr m_HslViewHandle, object zero, bool arg2) { }
     }
 }

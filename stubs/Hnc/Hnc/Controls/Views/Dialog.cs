@@ -34,6 +34,8 @@ namespace Hnc.Controls.Views
             window.Loaded += (sender, e) => OnLoaded();
             window.Closing += (sender, e) => { OnClosing(); if (Closing != null) Closing(this, e); if (e.Cancel) DialogResult = null; };
             OnInitDialog();
+            // The caption OnInitDialog sets is the title shown.
+            window.Title = Caption ?? string.Empty;
             OnInitFocus();
             window.ShowDialog();
             return DialogResult;

@@ -16,8 +16,37 @@ namespace Hnc.Controls.Views
             SourceInitialized += (sender, e) => System.Windows.Interop.HwndSource.FromHwnd(GetWindowHandle()).AddHook(OnWindowMessage);
         }
 
-        /// <summary>The frame's main view, shown as the window's content.</summary>
-        public System.Windows.FrameworkElement View { get { return view; } set { view = value; Content = value; } }
+        /// <summary>The frame's main view, shown in the layout's place for it, else as the window's content.</summary>
+        public System.Windows.FrameworkElement View { get { return view; } set { view = value; if (viewHolder != null) viewHolder.Content = value; else Content = value; } }
+
+        private View layout;
+        private Hnc.Controls.Widgets.Widget viewHolder;
+
+        /// <summary>The frame's own layout (its UX XML), shown as the window's content; its first plain Widget element holds the view.</summary>
+        public View Layout
+        {
+            get { return layout; }
+            set
+            {
+                layout = value;
+                viewHolder = value == null ? null : FindHolder(value);
+                Content = value;
+                if (viewHolder != null)
+                    viewHolder.Content = view;
+            }
+        }
+
+        private static Hnc.Controls.Widgets.Widget FindHolder(System.Windows.DependencyObject root)
+        {
+            foreach (object child in System.Windows.LogicalTreeHelper.GetChildren(root))
+            {
+                Hnc.Controls.Widgets.Widget holder = child != null && child.GetType() == typeof(Hnc.Controls.Widgets.Widget) ? (Hnc.Controls.Widgets.Widget)child
+                    : child is System.Windows.DependencyObject ? FindHolder((System.Windows.DependencyObject)child) : null;
+                if (holder != null)
+                    return holder;
+            }
+            return null;
+        }
 
         public new event FrameEventHandler Loaded;
         public new event FrameEventHandler Closed;
@@ -41,7 +70,7 @@ namespace Hnc.Controls.Views
             foreach (object child in System.Windows.LogicalTreeHelper.GetChildren(root))
             {
                 View found = child as View;
-                if (found != null && found.Name == id)
+                if (found != null && found.Id == id)
                     return found;
                 found = descendant && child is System.Windows.DependencyObject ? FindIn(id, true, (System.Windows.DependencyObject)child) : null;
                 if (found != null)
@@ -106,5 +135,8 @@ namespace Hnc.Controls.Views
         public bool ContainsObjectMainMenuItem(List<string> ids) { foreach (string id in ids) if (FindMenuItem(id) == null) return false; return true; }
         public System.Windows.FrameworkElement GetNativeImpl() { return this; }
         public IntPtr GetWindowHandle(bool isRoot) { return GetWindowHandle(); }
+        public bool IgnoreTaskbarOnMaximize { get; set; }
+        public bool IsResizable { get; set; }
+        public bool IsSizeToContent { get; set; }
     }
 }

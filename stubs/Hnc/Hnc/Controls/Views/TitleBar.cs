@@ -7,5 +7,6 @@ namespace Hnc.Controls.Views
     public class TitleBar : View
     {
         public string Caption { get; set; }
+        public object Impl { get; set; }
     }
 }

@@ -13,5 +13,9 @@ namespace Hnc.Controls.Views
         public View Workspace { get; set; }
         public object Marker { get; set; }
         public Hnc.Controls.AttrType.Visibility VisibilityStatus { get { return Visibility; } set { Visibility = value; } }
+        public string Caption { get; set; }
+        public virtual void UpdateCaption() { }
+        public static object Impl { get; set; }
+        public static event EventHandler VisibilityChanged;
     }
 }

@@ -14,5 +14,6 @@ namespace Hnc.Controls.Widgets
         public Hnc.Controls.Image Image { get; set; }
         public Hnc.Controls.ContainerType ContainerType { get; set; }
         public bool? IsChecked { get; set; }
+        public event EventHandler BindCommanding;
     }
 }

@@ -61,5 +61,6 @@ namespace Hnc.Controls.Widgets
         public int SelectionStart { get; private set; }
         public int SelectionLength { get; private set; }
         public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
+        public event EventHandler BindCommanding;
     }
 }

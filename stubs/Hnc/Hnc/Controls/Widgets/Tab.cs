@@ -34,5 +34,6 @@ namespace Hnc.Controls.Widgets
         }
         // Raised when the selected tab changes (the tab's binding of its pages).
         public event EventHandler BindCommanding;
+        public Hnc.Controls.Widgets.TabItem SelectedTabItem { get; set; }
     }
 }

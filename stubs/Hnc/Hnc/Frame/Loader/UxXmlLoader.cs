@@ -24,7 +24,8 @@ namespace Hnc.Frame.Loader
         // Id names it, Command binds it to that command's actor, and child elements go to the parent's Add.
         public static Hnc.Controls.Views.View Load(string xmlName, Hnc.Controls.Engine engine)
         {
-            string path = xmlName == null ? null : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", xmlName);
+            // A name with a folder (View\x.xml) is read from that subfolder of Layout.
+            string path = xmlName == null ? null : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", xmlName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             if (path == null || !System.IO.File.Exists(path))
                 return null;
             System.Xml.XmlDocument document = new System.Xml.XmlDocument();
@@ -37,6 +38,9 @@ namespace Hnc.Frame.Loader
             Type type = null;
             foreach (string widgetNamespace in widgetNamespaces)
                 type = type ?? typeof(UxXmlLoader).Assembly.GetType(widgetNamespace + element.LocalName);
+            // An app's own widget is named by its full type name.
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                type = type ?? assembly.GetType(element.LocalName);
             if (type == null)
                 throw new System.Xml.XmlException("Unknown layout element " + element.LocalName);
 

@@ -14,5 +14,10 @@ namespace Hnc.Office.Controls
         public List<List<FontData>> FontLists { get; } = new List<List<FontData>>();
         public int GetFontListCount(int categoryIndex) { return categoryIndex >= 0 && categoryIndex < FontLists.Count ? FontLists[categoryIndex].Count : 0; }
         public FontData GetFontData(int categoryIndex, int index) { return index < GetFontListCount(categoryIndex) ? FontLists[categoryIndex][index] : null; }
+        public List<string> CategoryNames { get; } = new List<string>();
+        // One data source per category (named after it) holding that category's fonts.
+        public List<Hnc.Controls.DataSource> CreateCategories() { List<Hnc.Controls.DataSource> categories = new List<Hnc.Controls.DataSource>(); for (int i = 0; i < CategoryNames.Count; i++) { Hnc.Controls.DataSource source = new Hnc.Controls.DataSource(null) { Name = CategoryNames[i] }; for (int k = 0; k < GetFontListCount(i); k++) source.Add(GetFontData(i, k)); categories.Add(source); } return categories; }
+        // Keeps the edited categories as the font list.
+        public void SaveCategories(List<Hnc.Controls.DataSource> categories) { CategoryNames.Clear(); FontLists.Clear(); foreach (Hnc.Controls.DataSource source in categories) { CategoryNames.Add(source.Name); FontLists.Add(source.FindAll(data => data is FontData).ConvertAll(data => (FontData)data)); } }
     }
 }

@@ -14,5 +14,6 @@ namespace Hnc.Office.Dlg
         public static void BindEdit(ITextEditable edit, HncParameterSet set, uint id, bool isNumber = false) { BindEdit(edit, set, (int)id, isNumber); }
         public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, int id, int type) { if (edit == null) return; if (set.ItemExist(id)) edit.Value = set.GetDouble(id); Spin spin = edit as Spin; if (spin != null) spin.Commanding += (sender, e) => set.SetInt(id, type, (int)spin.Value); }
         public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, uint id, int type) { BindNumberEdit(edit, set, (int)id, type); }
+        public static void BindText(ITextable saveText, object set, int arg2) { }
     }
 }

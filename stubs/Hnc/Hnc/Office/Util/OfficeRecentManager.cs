@@ -16,5 +16,7 @@ namespace Hnc.Office.Util
         public void AddEmailAddress(string address) { emailAddresses.Remove(address); emailAddresses.Insert(0, address); }
         public List<string> GetEmailAddressList() { return new List<string>(emailAddresses); }
         public void RemoveEmailAddressFromXml(string address) { emailAddresses.Remove(address); }
+        public string GetTranslateLanguage(string arg0, string arg1) { return default(string); }
+        public void SetTranslateLanguage(string arg0, string arg1, object text) { }
     }
 }

@@ -8,5 +8,6 @@ namespace Hnc.Office.Util
     {
         public static Unit Create(int unitsPerInch) { return new Unit { UnitsPerInch = unitsPerInch }; }
         public int UnitsPerInch { get; private set; }
+        public object Dpi { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Hnc.Controls.Helper
+namespace Hnc.Controls
 {
     public static class KeyEventArgsExtensions
     {

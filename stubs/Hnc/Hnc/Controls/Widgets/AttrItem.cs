@@ -1,0 +1,17 @@
+// Stand-in for the vendor framework's AttrItem.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Widgets
+{
+    public class AttrItem : Widget
+    {
+        public AttrItem() { }
+        public AttrItem(Hnc.Controls.Engine engine) : base(engine) { }
+        public string Caption { get; set; }
+        public UserData Data { get; set; }
+        public object DataType { get; set; }
+        public bool IsDontCare { get; set; }
+        public bool IsEventLock { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the vendor framework's GradientStopData.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Controls.Widgets
+{
+    public class GradientStopData
+    {
+        public float Alpha { get; set; }
+        public ColorInfo ColorInfo { get; set; }
+        public object Offset { get; set; }
+    }
+}
