@@ -11,5 +11,7 @@ namespace Hnc.Controls
         public static double PixelToDip(double value, bool isHorizontal) { return value * 96.0 / (isHorizontal ? DpiX : DpiY); }
         public static double DpiX { get; set; } = 96.0;
         public static double DpiY { get; set; } = 96.0;
+        public static double DipToPixel(double value) { return DipToPixel(value, true); }
+        public static double PixelToDip(double value) { return PixelToDip(value, true); }
     }
 }

@@ -35,6 +35,6 @@ namespace Hnc.Controls
         public Hnc.Controls.IFrameSite FrameSite { get; set; }
         public Hnc.Controls.Manager.LogManager LogManager { get; set; } = new Hnc.Controls.Manager.LogManager();
         public Hnc.Controls.UnitType DefaultUnit { get; set; }
-        public object SmartTagManager { get; set; }
+        public Hnc.Controls.Manager.SmartTagManager SmartTagManager { get; set; } = new Hnc.Controls.Manager.SmartTagManager();
     }
 }

@@ -27,6 +27,6 @@ namespace Hnc.Controls
         // The picture drawn, made from the bitmap handle when there is one.
         public System.Windows.Media.ImageSource Source { get { if (source == null && HBitmap != IntPtr.Zero) source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(HBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()); return source; } private set { source = value; } }
         private System.Windows.Media.ImageSource source;
-        public object RefCount { get; set; }
+        public int RefCount { get; set; }
     }
 }

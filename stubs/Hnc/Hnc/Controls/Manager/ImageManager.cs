@@ -23,5 +23,6 @@ namespace Hnc.Controls.Manager
             string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", category.ToString(), name);
             return System.IO.File.Exists(path) ? path : null;
         }
+        public Hnc.Controls.Image GetImage(string name) { return GetImage(name, ImageCategory.Default); }
     }
 }

@@ -8,7 +8,7 @@ namespace Hnc.Controls.Manager
     {
         public bool IsInitialized { get; private set; }
         public void InitInternal_NoFrame() { IsInitialized = true; }
-        public object Dic { get; set; }
+        public System.Windows.ResourceDictionary Dic { get; } = new System.Windows.ResourceDictionary();
         public Hnc.Controls.Image GetImage(string arg0) { return default(Hnc.Controls.Image); }
     }
 }

@@ -89,7 +89,7 @@ namespace Hnc.Controls.Views
             return result;
         }
         public enum UpdateFlag { Apply = 1 }
-        public enum UpdatePriority { Normal, High, Background, DONTCARE }
+        public enum UpdatePriority { Normal, High, Background, DONTCARE, All, Highest }
         public BarPanel ToolBoxPanel { get; } = new BarPanel();
         public MenuBar MenuBar { get; } = new MenuBar();
         public System.Windows.WindowState GetWindowState() { return WindowState; }
@@ -116,7 +116,7 @@ namespace Hnc.Controls.Views
         public System.Windows.UIElement OleInPlaceUIElement { get; private set; }
         public void SetOleInPlaceUIElement(bool active, System.Windows.UIElement element) { OleInPlaceUIElement = active ? element : null; if (ActiveOleInPlaceChanged != null) ActiveOleInPlaceChanged(active); }
         public Launcher Launcher { get; set; } = new Launcher();
-        public TitleBar TitleBar { get; } = new TitleBar();
+        public TitleBar TitleBar { get; set; } = new TitleBar();
         public BarPanel StatusBarPanel { get; } = new BarPanel();
         public BarPanel ToolBarPanel { get; } = new BarPanel();
         public Hnc.Controls.Manager.WorkspaceManager WorkspaceManager { get; } = new Hnc.Controls.Manager.WorkspaceManager();

@@ -56,5 +56,6 @@ namespace Hnc.Controls.Views
         private string id;
         public string Id { get { return id ?? Name; } set { id = value; } }
         public void Update() { Update(-1); }
+        public new View Parent { get { return base.Parent as View; } }
     }
 }

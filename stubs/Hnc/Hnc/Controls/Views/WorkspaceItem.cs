@@ -6,8 +6,8 @@ namespace Hnc.Controls.Views
 {
     public class WorkspaceItem : View
     {
-        public WorkspaceItem() { }
-        public WorkspaceItem(Hnc.Controls.Engine engine) : base(engine) { }
+        public WorkspaceItem() { HookLoaded(); }
+        public WorkspaceItem(Hnc.Controls.Engine engine) : base(engine) { HookLoaded(); }
         public bool IsDisabled { get; set; }
         public virtual bool IsUsable() { return true; }
         public View Workspace { get; set; }
@@ -15,7 +15,10 @@ namespace Hnc.Controls.Views
         public Hnc.Controls.AttrType.Visibility VisibilityStatus { get { return Visibility; } set { Visibility = value; } }
         public string Caption { get; set; }
         public virtual void UpdateCaption() { }
-        public static object Impl { get; set; }
-        public static event EventHandler VisibilityChanged;
+        public System.Windows.FrameworkElement Impl { get { return this; } }
+        public event EventHandler VisibilityChanged;
+        public new event EventHandler Loaded { add { loaded += value; } remove { loaded -= value; } }
+        private EventHandler loaded;
+        private void HookLoaded() { base.Loaded += (sender, e) => { if (loaded != null) loaded(this, EventArgs.Empty); }; }
     }
 }

@@ -9,8 +9,8 @@ namespace Hnc.Controls.Widgets
         public AttrItem() { }
         public AttrItem(Hnc.Controls.Engine engine) : base(engine) { }
         public string Caption { get; set; }
-        public UserData Data { get; set; }
-        public object DataType { get; set; }
+        public object Data { get; set; }
+        public ItemType DataType { get; set; }
         public bool IsDontCare { get; set; }
         public bool IsEventLock { get; set; }
     }

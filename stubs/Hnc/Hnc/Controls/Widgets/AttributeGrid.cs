@@ -10,9 +10,9 @@ namespace Hnc.Controls.Widgets
         public AttributeGrid(Hnc.Controls.Engine engine) : base(engine) { }
         public void AddItem(object item4) { }
         public void Clear() { }
-        public event EventHandler DlgRunnerClicked;
+        public event System.Windows.RoutedEventHandler DlgRunnerClicked;
         public bool IsGroup { get; set; }
-        public event EventHandler PropertyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public bool Sort { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Hnc.Controls.Widgets
         public GradientStopData[] GetGradientStops() { return default(GradientStopData[]); }
         public int GetSelectedGradientStopIndex() { return default(int); }
         public void RemoveGradientStop() { }
-        public event EventHandler SelectionChanged;
+        public event System.Windows.RoutedEventHandler SelectionChanged;
         public void SetSelectedGradientStopIndex(object selectedIndex) { }
     }
 }

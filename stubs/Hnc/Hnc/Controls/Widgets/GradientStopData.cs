@@ -8,6 +8,6 @@ namespace Hnc.Controls.Widgets
     {
         public float Alpha { get; set; }
         public ColorInfo ColorInfo { get; set; }
-        public object Offset { get; set; }
+        public double Offset { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace Hnc.Controls.Widgets
 {
     public class UserData
     {
-        public object Text { get; set; }
+        public UserData() { }
+        public UserData(string text) { Text = text; }
+        public string Text { get; set; }
     }
 }

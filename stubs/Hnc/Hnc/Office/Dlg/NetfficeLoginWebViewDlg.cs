@@ -6,6 +6,8 @@ namespace Hnc.Office.Dlg
 {
     public class NetfficeLoginWebViewDlg : Hnc.Controls.Views.Dialog
     {
-        public static bool IsUsable() { return default(bool); }
+        public NetfficeLoginWebViewDlg(Hnc.Controls.Engine engine) { ControlEngine = engine; }
+        // The cloud sign-in page is not reachable here.
+        public static bool IsUsable() { return false; }
     }
 }

@@ -8,6 +8,7 @@ namespace Hnc.Office.Util
     {
         public static Unit Create(int unitsPerInch) { return new Unit { UnitsPerInch = unitsPerInch }; }
         public int UnitsPerInch { get; private set; }
-        public object Dpi { get; set; }
+        // Logical units per inch, which the converters take as their dpi.
+        public int Dpi { get { return UnitsPerInch; } }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the vendor framework's UnitConverter.
+// Stand-in for the vendor framework's UnitConverter: logical units (the app unit's units per inch) to cm and to 96-dpi render pixels.
 using System;
 using System.Collections.Generic;
 
@@ -6,9 +6,9 @@ namespace Hnc.Office.Util
 {
     public static class UnitConverter
     {
-        public static float LogicalToRender(float logical, float dpi) { return logical * dpi / 7200.0f; }
-        public static int RenderToLogical(float render, float dpi) { return (int)Math.Round(render * 7200.0f / dpi); }
-        public static int CmToLogical(double cm, float dpi) { return (int)Math.Round(cm * 7200.0 / 2.54); }
-        public static float LogicalToCm(float logical, float dpi) { return logical * 2.54f / 7200.0f; }
+        public static float LogicalToRender(float logical, float unitsPerInch) { return logical * 96.0f / unitsPerInch; }
+        public static int RenderToLogical(float render, float unitsPerInch) { return (int)Math.Round(render * unitsPerInch / 96.0f); }
+        public static int CmToLogical(double cm, float unitsPerInch) { return (int)Math.Round(cm / 2.54 * unitsPerInch); }
+        public static float LogicalToCm(float logical, float unitsPerInch) { return logical / unitsPerInch * 2.54f; }
     }
 }
