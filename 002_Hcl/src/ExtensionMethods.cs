@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using Hcl;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hcl
 {
 	/// <summary>
 	/// 상호간의 이벤트 방식의 delegate, Func, Action 모두 = 이 아닌 += 방식으로 적용해야 합니다.<br/>
-	/// 이 메서드는 Action, Func 을 null 처리하고 버릴 때 이 메서드를 호출하면 delegate 에 지정된 GC되지 않은 객체를 처리합니다.<br/>
+	/// These methods remove each handler from their own copy of the delegate, so they cannot clear the caller's
+	/// event; the dialogs set their events to null instead.<br/>
 	/// <param name="handler">Action, Func 지정자</param>
 	/// </summary>
 	public static class ExtensionMethods
@@ -18,7 +19,7 @@ namespace Hcl
 		/// A null handler is ignored. The invocation list is copied first, and each of its entries
 		/// is then removed from this method's own handler variable.
 		/// </summary>
-		public static void Dispose( this Action<TalretecParameterSet> handler )
+		public static void Dispose( this Action<HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -28,7 +29,7 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Action<TalretecParameterSet>;
+				handler -= del as Action<HncParameterSet>;
 			}
 		}
 		#endregion [ Action ]
@@ -40,7 +41,7 @@ namespace Hcl
 		/// This is the same pattern as the Action overload: do nothing on null, then remove each
 		/// entry from the copied invocation list.
 		/// </summary>
-		public static void Dispose( this Func<TalretecParameterSet, bool> handler )
+		public static void Dispose( this Func<HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -50,7 +51,7 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<TalretecParameterSet, bool>;
+				handler -= del as Func<HncParameterSet, bool>;
 			}
 		}
 		#endregion [ ModifyImplFunc ]
@@ -215,7 +216,7 @@ namespace Hcl
 		/// This signature is a Func taking an int. It is a separate overload from the one that
 		/// takes a parameter set.
 		/// </summary>
-		public static void Dispose( this Func<int, TalretecParameterSet> handler )
+		public static void Dispose( this Func<int, HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -225,13 +226,13 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<int, TalretecParameterSet>;
+				handler -= del as Func<int, HncParameterSet>;
 			}
 		}
 		#endregion [ GetDefaultSetFunc ]
 
 		#region [ GetDefaultSetFuncFromSet ]
-		public static void Dispose( this Func<TalretecParameterSet, TalretecParameterSet> handler )
+		public static void Dispose( this Func<HncParameterSet, HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -241,13 +242,13 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<TalretecParameterSet, TalretecParameterSet>;
+				handler -= del as Func<HncParameterSet, HncParameterSet>;
 			}
 		}
 		#endregion [ GetDefaultSetFuncFromSet ]
 
 		#region [ GetModifyFuncFromSet ]
-		public static void Dispose( this Func<int, TalretecParameterSet, bool> handler )
+		public static void Dispose( this Func<int, HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -257,13 +258,13 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<int, TalretecParameterSet, bool>;
+				handler -= del as Func<int, HncParameterSet, bool>;
 			}
 		}
 		#endregion [ GetModifyFuncFromSet ]
 
 		#region [ GetNewFunctionDefinitionFunc ]
-		public static void Dispose( this Func<string, TalretecParameterSet, bool> handler )
+		public static void Dispose( this Func<string, HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -273,7 +274,7 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<string, TalretecParameterSet, bool>;
+				handler -= del as Func<string, HncParameterSet, bool>;
 			}
 		}
 		#endregion [ GetNewFunctionDefinitionFunc ]
@@ -303,7 +304,7 @@ namespace Hcl
 		/// This is a two-argument Action overload, and its body is the same as the single-argument
 		/// Action version.
 		/// </summary>
-		public static void Dispose( this Action<string, TalretecParameterArray> handler )
+		public static void Dispose( this Action<string, HncParameterArray> handler )
 		{
 			if ( handler == null )
 			{
@@ -313,13 +314,13 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Action<string, TalretecParameterArray>;
+				handler -= del as Action<string, HncParameterArray>;
 			}
 		}
 		#endregion [ Action2 ]
 
 		#region [ GetFuncExecuteFuncFromSet ]
-		public static void Dispose( this Func<TalretecParameterSet, int, bool> handler )
+		public static void Dispose( this Func<HncParameterSet, int, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -329,13 +330,13 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<TalretecParameterSet, int, bool>;
+				handler -= del as Func<HncParameterSet, int, bool>;
 			}
 		}
 		#endregion [ GetFuncExecuteFuncFromSet ]
 
 		#region [ DefineFunctionArgumentInfoFunc ]
-		public static void Dispose( this Func<int, TalretecParameterSet, bool, bool> handler )
+		public static void Dispose( this Func<int, HncParameterSet, bool, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -345,7 +346,7 @@ namespace Hcl
 			Delegate[] dels = handler.GetInvocationList();
 			foreach ( Delegate del in dels )
 			{
-				handler -= del as Func<int, TalretecParameterSet, bool, bool>;
+				handler -= del as Func<int, HncParameterSet, bool, bool>;
 			}
 		}
 		#endregion [ DefineFunctionArgumentInfoFunc ]

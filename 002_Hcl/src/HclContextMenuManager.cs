@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
-using Hnc.Office.Forms;
 using Hnc.Office.Controls.Manager;
 using Hnc;
 using Hnc.Controls.Widgets;

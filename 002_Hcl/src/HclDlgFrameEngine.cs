@@ -57,6 +57,8 @@ namespace Hcl
             base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "CellBorderPreview", new CellBorderPreviewLoader(this));
             base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "HclFontPreview", new HclFontPreviewLoader(this));
             base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "PatternPreview", new PatternPreviewLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "DefinedNameList", new DefinedNameListLoader(this));
+            base.UxXmlLoader.Register(UxXmlLoader.NodeType.Special, "HclRichEdit", new HclRichEditLoader(this));
 
             // The Hcl factory is registered after the manager exists, so the filter menu ids
             // resolve to the Hcl widgets.

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 #region TALRETEC USING
-using Talretec.Controls;
-using Talretec.Util;
+using Hnc.Controls;
+using Hnc.Util;
 using HclAppModule;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 using Hcl.FileDialog;
 #endregion	// #region TALRETEC USING
 
@@ -281,6 +281,9 @@ namespace Hcl
 			// way it counts the same, because each pair of pipes before the match is one earlier
 			// entry.
 			int index = filter.IndexOf( fileExt, StringComparison.CurrentCultureIgnoreCase );
+			// A match that is only the start of a longer extension (".xls" in ".xlsx") is skipped.
+			while ( index >= 0 && index + fileExt.Length < filter.Length && char.IsLetterOrDigit( filter[index + fileExt.Length] ) )
+				index = filter.IndexOf( fileExt, index + 1, StringComparison.CurrentCultureIgnoreCase );
 			if ( index < 0 )
 			{
 				return 0;

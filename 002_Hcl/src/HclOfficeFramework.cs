@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Office.Dlg;
-using Talretec.Office.Util;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
+using HncParameterSetModule;
 using Hcl.Actor;
 using Hcl.Dialog;
 
@@ -41,7 +41,7 @@ namespace Hcl
 			return string.Format( "{0}{1}", HclDlgApp.PathManager.ResourceAppDir, fileName );
 		}
 
-		public override bool RunMathEditor( TalretecOfficeModule.CMathDataSet managedSet, IntPtr hParent )
+		public override bool RunMathEditor( MathEditor.CMathDataSet managedSet, IntPtr hParent )
 		{
 			MathEditor.MathEditorApp.Instance.Run( HclDlgApp.PathManager.AppName, base.GetCulture(), managedSet, hParent );
 			return true;
@@ -59,7 +59,7 @@ namespace Hcl
 			return HclDlgApp.ActorManager.Run( cmd, marker );
 		}
 
-		public override bool GetDefault( int actionId, ref TalretecParameterSet engineSet, IntPtr? marker )
+		public override bool GetDefault( int actionId, ref HncParameterSet engineSet, IntPtr? marker )
 		{
 			HclCommand cmd = HclDlgApp.CommandManager.GetCommand( actionId ) as HclCommand;
 			if ( cmd == null )
@@ -87,7 +87,7 @@ namespace Hcl
 			return isOK;
 		}
 
-		public override int Modify( int actionId, ref TalretecParameterSet engineSet, IntPtr? marker )
+		public override int Modify( int actionId, ref HncParameterSet engineSet, IntPtr? marker )
 		{
 			HclCommand cmd = HclDlgApp.CommandManager.GetCommand( actionId ) as HclCommand;
 			if ( cmd == null )
@@ -115,7 +115,7 @@ namespace Hcl
 			return ret;
 		}
 
-		public override bool Execute( int actionId, TalretecParameterSet engineSet, IntPtr? marker )
+		public override bool Execute( int actionId, HncParameterSet engineSet, IntPtr? marker )
 		{
 			HclCommand cmd = HclDlgApp.CommandManager.GetCommand( actionId ) as HclCommand;
 			if ( cmd == null )
@@ -142,7 +142,7 @@ namespace Hcl
 			return isOK;
 		}
 
-		protected override ParameterSetDlg OnCreateDlg( string key, TalretecParameterSet engineSet )
+		protected override ParameterSetDlg OnCreateDlg( string key, HncParameterSet engineSet )
 		{
 			// Only these two keys create local dialogs. Every other key goes to the base
 			// framework.
@@ -180,7 +180,7 @@ namespace Hcl
 			return base.OnGetParameterSetConverter( key );
 		}
 
-		protected override void OnUpdateDlgSet( string key, TalretecParameterSet set )
+		protected override void OnUpdateDlgSet( string key, HncParameterSet set )
 		{
 			base.OnUpdateDlgSet( key, set );
 		}

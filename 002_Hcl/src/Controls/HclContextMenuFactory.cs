@@ -1,11 +1,9 @@
 using System.Windows;
 using Hnc.Controls;
-using Hnc.Controls.Forms;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
-using Hnc.Office.Forms;
 using Hnc.Office.Controls.Manager;
 
 namespace Hcl.Controls

@@ -1,9 +1,8 @@
 using Hcl.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.Collections;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 using System;
 
 namespace Hcl.Dialog
@@ -34,7 +33,7 @@ namespace Hcl.Dialog
         }
 
 
-        public event Func<TalretecParameterSet, bool> OnDataAdvancedFilter;
+        public event Func<HncParameterSet, bool> OnDataAdvancedFilter;
         private ISelectEditable resultWidget;
         private PickRangePanel copyLocationWidget;
 
@@ -63,7 +62,7 @@ namespace Hcl.Dialog
         {
             // This only compiles if an extension method named Dispose exists for the delegate
             // type.
-            OnDataAdvancedFilter.Dispose();
+            OnDataAdvancedFilter = null;
             if (resultWidget != null)
                 resultWidget.Commanding -= AdvancedDataFilterDlg_ResultWidget_Commonding;
         }

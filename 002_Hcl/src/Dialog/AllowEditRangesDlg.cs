@@ -9,7 +9,6 @@ namespace Hcl.Dialog
     using Hnc.Controls.Widgets;
     using Hnc.Controls.Native;
 
-    using Hnc.Office.Native;
 
     /// <summary>
     /// Keeps the list of ranges that stay editable on a protected sheet; each list row holds name
@@ -138,9 +137,9 @@ namespace Hcl.Dialog
         {
             // Any of these events left without a handler is null here, so this line throws for a
             // dialog whose caller did not subscribe all three.
-            this.GetSelection.Dispose();
-            this.ChangedApply.Dispose();
-            this.ShowSheetProtection.Dispose();
+            this.GetSelection = null;
+            this.ChangedApply = null;
+            this.ShowSheetProtection = null;
         }
         #endregion
 

@@ -10,6 +10,7 @@ namespace Hcl.Dialog
     using Hcl.Widgets;
 
     using HclAppModule;
+    using AttrType = Hnc.Controls.AttrType;
 
     /// <summary>
     /// Adds a protected range or edits one. On OK, name, ranges and password hold the checked

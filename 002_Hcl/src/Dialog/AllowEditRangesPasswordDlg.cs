@@ -9,8 +9,6 @@ namespace Hcl.Dialog
 
     using Hnc.Office;
     using Hnc.Office.Dlg;
-    using Hnc.Office.Dlg.Cell;
-    using Hnc.Office.Native;
 
     /// <summary>
     /// AllowEditRangesPasswordDlg dlg
@@ -94,7 +92,7 @@ namespace Hcl.Dialog
         private void UnregisterEvent()
         {
             // Throws when no handler was subscribed, because the event is null then.
-            this.CheckPassword.Dispose();
+            this.CheckPassword = null;
         }
         #endregion
 

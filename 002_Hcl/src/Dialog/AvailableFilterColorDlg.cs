@@ -7,7 +7,6 @@ namespace Hcl.Dialog
     using Hnc.Controls.Views;
 
     using Hnc.Office;
-    using Hnc.Office.Native;
 
     using Hcl.Widgets;
     using HclAppModule;

@@ -4,15 +4,18 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using Button = Hnc.Controls.Widgets.Button;
+using Label = Hnc.Controls.Widgets.Label;
+using List = Hnc.Controls.Widgets.List;
+using MessageBox = Hnc.Controls.MessageBox;
 
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using TalretecParameterSetModule;
-using Hcl.Dialog.Controls;
-using Hcl.ModalType;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
 using System.Text.RegularExpressions;
 using Hcl.Widgets;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hcl.Dialog
 {
@@ -77,12 +80,12 @@ namespace Hcl.Dialog
         /// Per-series copies indexed by list position. seriesYvalues and seriesBubbleSizes stay
         /// null unless the chart type loads them.
         /// </summary>
-        TalretecParameterArray seriesDatas;
-        TalretecParameterArray seriesNames;
-        TalretecParameterArray seriesOrders;
-        TalretecParameterArray seriesDispNames;
-        TalretecParameterArray seriesYvalues;
-        TalretecParameterArray seriesBubbleSizes;
+        HncParameterArray seriesDatas;
+        HncParameterArray seriesNames;
+        HncParameterArray seriesOrders;
+        HncParameterArray seriesDispNames;
+        HncParameterArray seriesYvalues;
+        HncParameterArray seriesBubbleSizes;
 
         Button m_AddBtn;
         Button m_DelBtn;
@@ -170,15 +173,15 @@ namespace Hcl.Dialog
             m_DirectionCol.Commanding -= new EventHandler(m_DirectionRadio_Commanding);
             m_DirectionRow.Commanding -= new EventHandler(m_DirectionRadio_Commanding);
 
-            AddSeries.Dispose();
-            DelSeries.Dispose();
-            ChangeSeriesDirection.Dispose();
-            ChangeDataRange.Dispose();
-            ChangeCategoryAxis.Dispose();
-            ChangeOrderSeries.Dispose();
-            ChangeXvalue.Dispose();
-            ChangeName.Dispose();
-            ChangeBubbleSize.Dispose();
+            AddSeries = null;
+            DelSeries = null;
+            ChangeSeriesDirection = null;
+            ChangeDataRange = null;
+            ChangeCategoryAxis = null;
+            ChangeOrderSeries = null;
+            ChangeXvalue = null;
+            ChangeName = null;
+            ChangeBubbleSize = null;
         }
 
         protected override void OnInitDialog()
@@ -263,7 +266,7 @@ namespace Hcl.Dialog
             validCategory = category;
 
             // 0 means series run by column; any other value selects row.
-            int seriesAtRow = Set.GetUInt((int)ItemId.ID_SERIES_IN_ROW);
+            int seriesAtRow = (int)Set.GetUInt((int)ItemId.ID_SERIES_IN_ROW);
             if (seriesAtRow == 0)
             {
                 m_DirectionCol.IsChecked = true;

@@ -11,6 +11,7 @@ using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Data = Hnc.Controls.Data;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hcl.Dialog
 {
@@ -150,10 +151,10 @@ namespace Hcl.Dialog
         #region << Event Call  >>
         private void UnregisterEvent()
         {
-            ExecuteRemoveSearch.Dispose();          // 기타 설정
-            ExecuteRegRollback.Dispose();
-            GetPDFDriverNames.Dispose();
-            GetUserDefineList.Dispose();            // 사용자 설정
+            ExecuteRemoveSearch = null;          // 기타 설정
+            ExecuteRegRollback = null;
+            GetPDFDriverNames = null;
+            GetUserDefineList = null;            // 사용자 설정
         }
         #endregion
 

@@ -129,10 +129,10 @@ namespace Hcl.Dialog
 
         private void UnregisterEvent()
         {
-            SetSelection.Dispose();
-            InvalidateRange.Dispose();
-            GetUserDefineOrderString.Dispose();
-            IsExistTextNumber.Dispose();
+            SetSelection = null;
+            InvalidateRange = null;
+            GetUserDefineOrderString = null;
+            IsExistTextNumber = null;
             if (bSortByRows != null)
                 bSortByRows.Commanding -= OnSelSortDirection_Commanding;
             if (bUseHeader != null)

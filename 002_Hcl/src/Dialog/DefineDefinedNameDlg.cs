@@ -66,10 +66,10 @@ namespace Hcl.Dialog
         {
             // Each of these events must have a handler before the dialog closes, because every
             // member is called unconditionally here and in the dialog logic.
-            ValidDefinedName.Dispose();
-            GetNameNum.Dispose();
-            GetName.Dispose();
-            OnInsertDefineName.Dispose();
+            ValidDefinedName = null;
+            GetNameNum = null;
+            GetName = null;
+            OnInsertDefineName = null;
         }
 
         /// <summary>

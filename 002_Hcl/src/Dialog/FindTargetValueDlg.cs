@@ -180,6 +180,8 @@ namespace Hcl.Dialog
 
                 if (status == false)
                 {
+                    // Nothing was changed, so the recording started above is closed without keeping it.
+                    DocProxy.EndUndoRecording(false);
                     string errorId = "";
 
                     switch (Set.GetUInt(0x4006))
@@ -215,8 +217,7 @@ namespace Hcl.Dialog
                             errorId = "SSERROR_LOCKED_CELLS_CANNOT_BE_MODIFIED";
                             break;
                         default:
-                            // An unknown failure code returns without a message and leaves undo
-                            // recording open.
+                            // An unknown failure code returns without a message.
                             return;
                     }
 

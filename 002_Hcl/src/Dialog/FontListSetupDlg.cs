@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Menus;
 using Hnc.Controls.Views;
 using Hnc.Office.Controls;
 using Hnc.Office.Controls.Manager;
-using Hnc.Office.Controls.Views;
 
 namespace Hcl.Dialog
 {

@@ -10,6 +10,7 @@ using Hnc.Controls.Native;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hcl.Widgets;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hcl.Dialog
 {
@@ -148,15 +149,15 @@ namespace Hcl.Dialog
         /// </summary>
         private void UnregisterEvent()
         {
-            this.LoadRecentFuncList.Dispose();
-            this.ConvertFuncName.Dispose();
-            this.GetFuncIdFromName.Dispose();
-            this.GetFuncInfo.Dispose();
-            this.SetEditText.Dispose();
-            this.GetFuncParamDesc.Dispose();
-            this.GetFuncParamsInfo.Dispose();
-            this.GetDoc.Dispose();
-            this.EndEdit.Dispose();
+            this.LoadRecentFuncList = null;
+            this.ConvertFuncName = null;
+            this.GetFuncIdFromName = null;
+            this.GetFuncInfo = null;
+            this.SetEditText = null;
+            this.GetFuncParamDesc = null;
+            this.GetFuncParamsInfo = null;
+            this.GetDoc = null;
+            this.EndEdit = null;
             if (this.GetFormulaResult != null)
             {
                 // The invocation list is copied first because removing handlers while walking the
@@ -972,7 +973,7 @@ namespace Hcl.Dialog
             labelResult.Text = "";
             if( GetFuncInfo( Set ) )
             {
-                mnFuncID = Set.GetUInt(16385);
+                mnFuncID = (int)Set.GetUInt(16385);
                 msFuncName = Set.GetString(16386);
                 msFuncDesc = Set.GetString(16398);
                 msParamsInfo = Set.GetString(16399);
@@ -1269,7 +1270,7 @@ namespace Hcl.Dialog
             {
                 msFormula = Set.GetString(16389);
             }
-            mnFuncID = Set.GetUInt(16385);
+            mnFuncID = (int)Set.GetUInt(16385);
             if(Set.ItemExist(16386) )
             {
                 msFuncName = Set.GetString(16386);

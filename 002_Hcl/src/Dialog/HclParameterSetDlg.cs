@@ -1,6 +1,6 @@
 using HclAppModule;
-using Talretec.Office.Dlg;
-using Talretec.Controls;
+using Hnc.Office.Dlg;
+using Hnc.Controls;
 
 namespace Hcl.Dialog
 {

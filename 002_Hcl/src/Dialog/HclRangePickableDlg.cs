@@ -1,13 +1,12 @@
 using Hcl.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Collections;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.Views.FrameWindow;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using static Hnc.Controls.Views.FrameWindow;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -175,10 +174,10 @@ namespace Hcl.Dialog
         public void SetNativeEnabled(bool enabled)
         {
             IntPtr handle = IntPtr.Zero;
-            System.Collections.Generic.Dictionary<string, Talretec.Controls.Views.FrameWindow> frames = HclDlgApp.FrameManager.GetFrames();
+            System.Collections.Generic.Dictionary<string, Hnc.Controls.Views.FrameWindow> frames = HclDlgApp.FrameManager.GetFrames();
             if (frames != null)
             {
-                foreach (Talretec.Controls.Views.FrameWindow fw in frames.Values)
+                foreach (Hnc.Controls.Views.FrameWindow fw in frames.Values)
                 {
                     handle = fw.GetWindowHandle();
                     if (handle != IntPtr.Zero)

@@ -16,7 +16,6 @@ namespace Hcl.Dialog
 	using Hnc.Controls.Views;
 	using Hnc.Controls.Widgets;
 	using Hnc.Office.Util;
-	using HclEngine;
 
 	using Button = Hnc.Controls.Widgets.Button;
 
@@ -706,7 +705,7 @@ namespace Hcl.Dialog
 				return;
 			}
 
-			if (webAddress.Text.Contains("http://"))
+			if (webAddress.Text.Contains("http://") || webAddress.Text.Contains("https://"))
 				Process.Start(webAddress.Text);
 			else
 				Process.Start("http://" + webAddress.Text);
@@ -1241,7 +1240,7 @@ namespace Hcl.Dialog
 			// Maps the stored type code to a tab: 5 File, 2 Current File, 1 URL, 3 or 4 E-Mail.
 			// Type 7 and any other code fall to default, which disables OK and leaves the tab as
 			// it is.
-			int nHyperlinkMode = Set.GetUInt((int)ItemId.IDC_HyperlinkType);
+			int nHyperlinkMode = (int)Set.GetUInt((int)ItemId.IDC_HyperlinkType);
 			switch (nHyperlinkMode)
 			{
 				case 5:					//  File

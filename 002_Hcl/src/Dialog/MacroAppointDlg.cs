@@ -88,13 +88,13 @@ namespace Hcl.Dialog
 
     private void UnregisterEvent()
     {
-      GetScriptType.Dispose();
-      MacroExists.Dispose();
-      GetVBAList.Dispose();
-      GetVBSList.Dispose();
-      RunMacroEdit.Dispose();
-      NewMacro.Dispose();
-      GetObjectMacroName.Dispose();
+      GetScriptType = null;
+      MacroExists = null;
+      GetVBAList = null;
+      GetVBSList = null;
+      RunMacroEdit = null;
+      NewMacro = null;
+      GetObjectMacroName = null;
     }
 
     protected override void OnInitDialog()

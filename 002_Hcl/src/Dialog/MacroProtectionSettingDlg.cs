@@ -71,8 +71,8 @@ namespace Hcl.Dialog
 
     private void UnregisterEvent()
     {
-      DeleteObject.Dispose();
-      SecurityLevel.Dispose();
+      DeleteObject = null;
+      SecurityLevel = null;
     }
 
     private int ConvertSecurityLevel(int securityLevel)
@@ -86,7 +86,7 @@ namespace Hcl.Dialog
 
       Radio secuLevelCntl = Find("IDC_Macro_Protection", true) as Radio;
       // Item 0 of the set holds the current security level.
-      secuLevelCntl.SelectedIndex = ConvertSecurityLevel(Set.GetUInt(0));
+      secuLevelCntl.SelectedIndex = ConvertSecurityLevel((int)Set.GetUInt(0));
       secuLevelCntl.Commanding += OnChangeSelect;
 
       Button ProtectionDelete = Find("IDC_MacroRegisterDelete", true) as Button;

@@ -89,8 +89,8 @@ namespace Hcl.Dialog
 
     private void UnregisterEvent()
     {
-      GetMacroCount.Dispose();
-      MacroExists.Dispose();
+      GetMacroCount = null;
+      MacroExists = null;
     }
 
     protected override void OnInitFocus()

@@ -7,9 +7,7 @@ using System;
 using System.Collections.Generic;
 
 using Hnc.Controls;
-using Hnc.Controls.Properties;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Properties;
 using Hnc.Office.Controls;
 
 using HncParameterSetModule;

@@ -5,15 +5,12 @@
 
 using System;
 using Hcl.Actor;
-using Hcl.Util;
 using Hcl.Widgets;
 
 using Hnc.Controls;
-using Hnc.Office.UI;
 using Hnc.Office.Dlg;
 using Hnc.Office.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Properties;
 using HncParameterSetModule;   //HncParameterSet 사용
 using HclParameterSetModule;
 using HclAppModule;
@@ -427,7 +424,7 @@ namespace Hcl.Dialog
 
                 if (actobj.Init(cmd))
                 {
-                    actobj.Modify(set_odbc);
+                    bRet = actobj.Modify(set_odbc) != 0;
                 }
                 actobj.Dispose();
             }
@@ -438,7 +435,7 @@ namespace Hcl.Dialog
 
                 if (actobj.Init(cmd))
                 {
-                    actobj.Modify(set_odbc);
+                    bRet = actobj.Modify(set_odbc) != 0;
                 }
                 actobj.Dispose();                
             }
@@ -447,8 +444,7 @@ namespace Hcl.Dialog
             Set.SetInt((uint)ItemId.ID_SrcRangeChanged , 5, 1);
             set_odbc.Dispose();            
 
-            // bRet is never set to true in this method, so ODBC never triggers UpdateLocation in
-            // the caller.
+            // True when the query dialog was confirmed, so the caller refreshes the location.
             return bRet;
         }
 

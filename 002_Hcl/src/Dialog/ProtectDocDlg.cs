@@ -1,8 +1,8 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Native;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Native;
 
 namespace Hcl.Dialog
 {
@@ -118,7 +118,7 @@ namespace Hcl.Dialog
 		/// </summary>
 		private void UnregisterEvent()
 		{
-			fe.Dispose();
+			fe = null;
 		}
 		#endregion
 
@@ -133,7 +133,7 @@ namespace Hcl.Dialog
 			Caption = caption;
 
 			(Find("IDC_WithoutPassword", true) as ICheckable).Commanding += new EventHandler(CheckPassword_Commanding);
-			Find("IDC_Static_Allow", true).Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+			Find("IDC_Static_Allow", true).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 			// Runs once at start so the password fields match the checkbox's initial state before
 			// the user clicks anything.
 			ResetControl();

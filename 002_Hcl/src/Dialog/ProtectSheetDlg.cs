@@ -1,9 +1,9 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Native;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Native;
+using Hnc.Office.Dlg;
 
 namespace Hcl.Dialog
 {
@@ -175,7 +175,7 @@ namespace Hcl.Dialog
 		/// </summary>
 		private void UnregisterEvent()
 		{
-			fg.Dispose();
+			fg = null;
 		}
 		#endregion
 

@@ -2,16 +2,14 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Controls.AttrType;
-using MessageBox = Hnc.Controls.Widgets.MessageBox;
+using MessageBox = Hnc.Controls.MessageBox;
 using System.Windows.Interop;
 using MessageBoxButtons = System.Windows.MessageBoxButton;
 using MessageBoxIcon = System.Windows.MessageBoxImage;
-using DialogResult = Hnc.Controls.Widgets.DialogResult;
 using System.Windows.Media;
 using System.Windows;
 using System.Text;
 using DColor = System.Drawing.Color;
-using Hnc.Frame.Fntmngr;
 using HclParameterSetModule;
 
 namespace Hcl.Dialog

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
 
 
 namespace Hcl.Dialog {
@@ -19,7 +19,7 @@ namespace Hcl.Dialog {
 			countryLabel = Find("IDC_CountryLabel", true) as Label;
 			if (valueFormatTab != null)
 			{
-				valueFormatTab.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+				valueFormatTab.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 				categoryList = Find("IDC_ValFormatList", true) as List;
 				if (categoryList != null)
 				{
@@ -362,90 +362,90 @@ namespace Hcl.Dialog {
 			{
 				case 0:
 					tabPanel.SelectChildPanel(0);
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					InitGeneralList();
 					break;
 				case 1:
 					tabPanel.SelectChildPanel(1);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 숫자 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainNumber");
 					InitNumFormatList();
 
 					break;
 				case 2:
 					tabPanel.SelectChildPanel(1);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 통화 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainCurrency");
 					InitCurrencyFormatList();
 					break;
 				case 3:
 					tabPanel.SelectChildPanel(1);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 회계 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainAccount");
 					InitAccountFormatList();
 					break;
 				case 4:
 					tabPanel.SelectChildPanel(2);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 날짜 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainDate");
 					InitDateFormatList();
 					break;
 				case 5:
 					tabPanel.SelectChildPanel(2);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 시간 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainTime");
 					InitTimeFormatList();
 					break;
 				case 6:
 					tabPanel.SelectChildPanel(1);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 백분율 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainPercent");
 					InitPercentFormatList();
 					break;
 				case 7:
 					tabPanel.SelectChildPanel(2);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					InitFractionFormatList();
 					break;
 				case 8:
 					tabPanel.SelectChildPanel(1);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					InitExponentFormatList();
 					break;
 				case 9:
 					tabPanel.SelectChildPanel(0);
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					InitTextFormatList();
 					break;
 				case 10:
 					tabPanel.SelectChildPanel(2);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 					// 기타 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainEtc");
 					InitEtcFormatList();
 					break;
 				case 11:
 					tabPanel.SelectChildPanel(2);
-					deleteButton.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					deleteButton.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					// 사용자 정의 형식에 대한 간단한 설명 추가
-					formatLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+					formatLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					formatLabel.Caption = Engine.StringManager.GetString("IDS_ReportingFormExplainUserDefine");
 					InitUserDefineFormatList();
 					break;
@@ -510,11 +510,11 @@ namespace Hcl.Dialog {
 		private void InitNumFormatList() {
 			if (commaCheck != null && symbolLabel != null && symbolCombo != null && minusItemList != null && numListLabel != null)
 			{
-				commaCheck.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				symbolLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolCombo.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				numListLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				minusItemList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+				commaCheck.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				symbolLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolCombo.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				numListLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				minusItemList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				string example = "";
 				string sampleNumber = "1234";
@@ -548,11 +548,11 @@ namespace Hcl.Dialog {
 		private void InitCurrencyFormatList() {
 			if (commaCheck != null && symbolLabel != null && symbolCombo != null && minusItemList != null && numListLabel != null)
 			{
-				commaCheck.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				symbolCombo.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				numListLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				minusItemList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+				commaCheck.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				symbolCombo.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				numListLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				minusItemList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(cellFormat.RegLocaldID);
 				System.Globalization.NumberFormatInfo ni = ci.NumberFormat;
@@ -581,11 +581,11 @@ namespace Hcl.Dialog {
 		private void InitAccountFormatList() {
 			if (commaCheck != null && symbolLabel != null && symbolCombo != null && minusItemList != null && numListLabel != null)
 			{
-				commaCheck.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				symbolCombo.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				numListLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				minusItemList.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+				commaCheck.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				symbolCombo.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				numListLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				minusItemList.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 				UpdateAccountFormatString();
 				UpdateDisplay();
 			}
@@ -602,9 +602,9 @@ namespace Hcl.Dialog {
         private void InitDateFormatList() {
 			if (userDefineEdit != null && dateTimeItemList != null && countryLabel != null)
 			{
-				userDefineEdit.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				countryLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				selCountyCombo.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+				userDefineEdit.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				countryLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				selCountyCombo.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				dateTimeItemList.RemoveAll();
 
@@ -671,9 +671,9 @@ namespace Hcl.Dialog {
 		private void InitTimeFormatList() {
 			if (userDefineEdit != null && dateTimeItemList != null && countryLabel != null)
 			{
-				userDefineEdit.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				countryLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-				selCountyCombo.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+				userDefineEdit.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				countryLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				selCountyCombo.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				dateTimeItemList.RemoveAll();
 
@@ -747,11 +747,11 @@ namespace Hcl.Dialog {
 		private void InitPercentFormatList() {
 			if (commaCheck != null && symbolLabel != null && symbolCombo != null && minusItemList != null && numListLabel != null)
 			{
-				commaCheck.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolCombo.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				numListLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				minusItemList.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+				commaCheck.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolCombo.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				numListLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				minusItemList.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 				UpdatePercentFormatString();
 				UpdateDisplay();
 			}
@@ -769,9 +769,9 @@ namespace Hcl.Dialog {
 		private void InitFractionFormatList() {
 			if (userDefineEdit != null && dateTimeItemList != null && countryLabel != null && selCountyCombo != null)
 			{
-				userDefineEdit.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				countryLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				selCountyCombo.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+				userDefineEdit.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				countryLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				selCountyCombo.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 
 				dateTimeItemList.RemoveAll();
 
@@ -806,11 +806,11 @@ namespace Hcl.Dialog {
 		private void InitExponentFormatList() {
 			if (commaCheck != null && symbolLabel != null && symbolCombo != null && minusItemList != null && numListLabel != null)
 			{
-				commaCheck.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				symbolCombo.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				numListLabel.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
-				minusItemList.Visibility = Talretec.Controls.AttrType.Visibility.Hidden;
+				commaCheck.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				symbolCombo.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				numListLabel.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
+				minusItemList.Visibility = Hnc.Controls.AttrType.Visibility.Hidden;
 				UpdateExponentFormatString();
 				UpdateDisplay();
 			}

@@ -1,7 +1,7 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
 
 namespace Hcl.Dialog
 {
@@ -129,7 +129,7 @@ namespace Hcl.Dialog
 		/// </summary>
 		private void UnregisterEvent()
 		{
-			ff.Dispose();
+			ff = null;
 		}
 		#endregion
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hcl.Widgets
 {
@@ -79,7 +80,7 @@ namespace Hcl.Widgets
         /// <summary>
         /// Child buttons are never exposed to Find; it always returns null.
         /// </summary>
-        public override Hnc.Controls.Views.View Find(string id, bool descendant)
+        public override Hnc.Controls.IView Find(string id, bool descendant)
         {
             return null;
         }

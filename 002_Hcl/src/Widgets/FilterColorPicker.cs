@@ -6,6 +6,7 @@ using HclAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hcl.Widgets
 {

@@ -35,7 +35,7 @@ namespace Hcl.Widgets
         /// <param name="id">控件Id</param>
         /// <param name="descendant">指定是否递归查找子控件</param>
         /// <returns>View实例</returns> 
-        public override Hnc.Controls.Views.View Find(string id, bool descendant)
+        public override Hnc.Controls.IView Find(string id, bool descendant)
         {
             // The native edit is not reachable through Find; it always returns null.
             return null;

@@ -1,11 +1,8 @@
-using Talretec.Controls.Svg;
-using Hcl.Dialog.Controls;
-using HclDlgApp = Hcl.Dialog.DlgApplication;
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HclDlgApp = Hcl.HclDlgApp;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 using HclEngineWrapper100;
-using Talretec.Office.Controls;
-using Talretec.Maths.Model;
+using Hnc.Office.Controls;
 using System.Windows;
 
 namespace Hcl.Actor.CellFormat

@@ -3,11 +3,11 @@ using Hcl.Dialog;
 
 namespace Hcl.Actor.Chart
 {
-    using TalretecParameterSetModule;
-    using HclDlgApp = Hcl.Dialog.DlgApplication;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
-    using Talretec.Maths.InterOp;
+    using HncParameterSetModule;
+    using HclDlgApp = Hcl.HclDlgApp;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
+    using Hnc.Maths.InterOp;
 
     /// <summary>
     /// Every edit in the chart data dialog is sent to the engine at once, and the dialog is then
@@ -39,7 +39,7 @@ namespace Hcl.Actor.Chart
             // The series index goes into the input line index slot, and the same slot is reused by
             // name, X value and delete, so the engine reads the action id to know what the index
             // points at.
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetString((int)ICHART_PARA.ICPID_InputValue, obj);
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, index);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeBubbleSize, set);
@@ -50,7 +50,7 @@ namespace Hcl.Actor.Chart
 
         private void ChartDataDlgActor_ChangeName(int index, string obj)
         {
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetString((int)ICHART_PARA.ICPID_InputValue, obj);
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, index);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeName, set);
@@ -61,7 +61,7 @@ namespace Hcl.Actor.Chart
 
         private void ChartDataDlgActor_ChangeXvalue(int index, string obj)
         {
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetString((int)ICHART_PARA.ICPID_InputValue, obj);
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, index);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeXvalue, set);
@@ -72,7 +72,7 @@ namespace Hcl.Actor.Chart
 
         private void ChartDataDlgActor_ChangeOrderSeries(int targetIndex, int destIndex, bool isPlusOrder)
         {
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             // The source position goes in the input slot and the target position in the output
             // slot; the flag is sent as 1 or 0 because the set holds it as an int.
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, targetIndex);
@@ -86,7 +86,7 @@ namespace Hcl.Actor.Chart
 
         private void ChartDataDlgActor_DelSeries(int obj)
         {
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, obj);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeDelSeries, set);
             set.Dispose();
@@ -98,7 +98,7 @@ namespace Hcl.Actor.Chart
         {
             // Adding a series sends an empty set and leaves it to the engine to pick the new
             // series position.
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(SetId);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeAddSeries, set);
             set.Dispose();
             set = null;
@@ -107,7 +107,7 @@ namespace Hcl.Actor.Chart
 
         private void ChartDataDlgActor_ChangeCategoryAxis(int index, string obj)
         {
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetString((int)ICHART_PARA.ICPID_InputLine, obj);
             set.SetInt((int)ICHART_PARA.ICPID_InputLineIndex, 5, index);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeInputLine, set);
@@ -121,7 +121,7 @@ namespace Hcl.Actor.Chart
         /// </summary>
         void ChartDataDlgActor_ChangeDataRange(string obj)
         {
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(SetId);
             // Slot 6 of the dialog set is the range direction in the converter below, so the
             // current direction is sent again with the new range and is kept as it was.
             int nInvalid = Dlg.Set.GetInt(6);
@@ -142,7 +142,7 @@ namespace Hcl.Actor.Chart
         /// </summary>
         void ChartDataDlgActor_ChangeSeriesDirection(int obj)
         {
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(SetId);
             set.SetInt((int)ICHART_PARA.ICPID_RangeDirection, 5, obj);
             HclAppModule.HclActionManager.GetInstance().ExecuteAction(Marker, (int)IActionID.ICA_ChangeRange, set);
             set.Dispose();
@@ -158,11 +158,11 @@ namespace Hcl.Actor.Chart
         {
             // The defaults are always read with the change data range id, whichever edit came
             // first, so every handler gets the same full dialog snapshot back.
-            TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet(SetId);
             HclAppModule.HclActionManager.GetInstance().GetDefault(Marker, (int)IActionID.ICA_ChangeDataRange, engineSet);
             if (null != engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet locDlgSet = OnCreateParameterSetConverter().ToDlgSet(engineSet);
+                HncParameterSetModule.HncParameterSet locDlgSet = OnCreateParameterSetConverter().ToDlgSet(engineSet);
                 if (null != locDlgSet)
                 {
                     OnUpdateDlgSet(locDlgSet);
@@ -182,7 +182,7 @@ namespace Hcl.Actor.Chart
         /// Dialog slots 0 to 12 are mapped one to one to engine ids; 5 is an int, 1 a string and
         /// 32769 an item array, and the ids are kept in the same order by both sides.
         /// </summary>
-        protected override Talretec.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
+        protected override Hnc.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
         {
             var converter = new ParameterSetConverter(0, SetId);
             converter.Add(5, 1, (int)ICHART_PARA.ICPID_SourceDataRange, 1, false, IVALUERIGHT);

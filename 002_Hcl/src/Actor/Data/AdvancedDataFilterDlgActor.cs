@@ -1,16 +1,14 @@
 using System;
 using System.Text;
-using Hcl.Service;
-using Talretec.Controls.Svg;
 using HclEngineWrapper100;
 using Hcl.Dialog;
-using HclDlgApp = Hcl.Dialog.DlgApplication;
+using HclDlgApp = Hcl.HclDlgApp;
 using HclAppModule;
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
-using Talretec.Controls;
-using Talretec.Office;
-using Talretec.Office.Util;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Office;
+using Hnc.Office.Util;
 
 namespace Hcl.Actor.Data
 {
@@ -24,7 +22,7 @@ namespace Hcl.Actor.Data
         protected override bool OnInit(HclCommand command)
         {
             bool bOk = base.OnInit(command);
-            (Dlg as AdvancedDataFilterDlg).OnDataAdvancedFilter += new Func<TalretecParameterSetModule.TalretecParameterSet, bool>(OnDataAdvancedFilter);
+            (Dlg as AdvancedDataFilterDlg).OnDataAdvancedFilter += new Func<HncParameterSetModule.HncParameterSet, bool>(OnDataAdvancedFilter);
             return bOk;
         }
         protected override void Dispose(bool disposing)
@@ -40,7 +38,7 @@ namespace Hcl.Actor.Data
         }
         protected void UnregisterEvent()
         {
-            (Dlg as AdvancedDataFilterDlg).OnDataAdvancedFilter -= new Func<TalretecParameterSetModule.TalretecParameterSet, bool>(OnDataAdvancedFilter);
+            (Dlg as AdvancedDataFilterDlg).OnDataAdvancedFilter -= new Func<HncParameterSetModule.HncParameterSet, bool>(OnDataAdvancedFilter);
         }
         protected override IParameterSetConverter OnCreateParameterSetConverter()
         {
@@ -55,7 +53,7 @@ namespace Hcl.Actor.Data
             cvrt.Add((int)AdvancedDataFilterDlgID.ADFD_WithTitle, 5, (int)ICAL_PARA.ICPID_DataAdvancedFilterWithTitle, 5, false, IVALUERIGHT);
             return cvrt;
         }
-        protected override void OnUpdateDlgSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        protected override void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)
         {
             // The copy area flag, the type and the title option are reset to 0 each time the
             // dialog opens, so earlier choices are not carried over.
@@ -63,7 +61,7 @@ namespace Hcl.Actor.Data
             dlgSet.SetInt((int)AdvancedDataFilterDlgID.ADFD_CopyAreaType, 5, 0);
             dlgSet.SetInt((int)AdvancedDataFilterDlgID.ADFD_WithTitle, 5, 0);
         }
-        protected override void OnUpdateEngineSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected override void OnUpdateEngineSet(HncParameterSetModule.HncParameterSet engineSet)
         {
             // The copy area counts as valid only when the action is 1 and the range has some text
             // that is not blank. Any other action always sends 0.
@@ -71,12 +69,12 @@ namespace Hcl.Actor.Data
             engineSet.SetUInt((int)ICAL_PARA.ICPID_DataAdvancedFilterCopyAreaValid, 5,
                 engineSet.GetUInt((int)ICAL_PARA.ICPID_DataAdvancedFilterAction) == 1 ? (bCopyAreaValid ? 1u : 0u) : 0);
         }
-        public bool OnDataAdvancedFilter(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        public bool OnDataAdvancedFilter(HncParameterSetModule.HncParameterSet dlgSet)
         {
             // The dialog set is turned into an engine set here and the copy area flag is worked
             // out again, so filtering right away from the dialog follows the same rules as running
             // the command.
-            TalretecParameterSetModule.TalretecParameterSet engineSet = ParameterSetConverter.ToEngineSet(dlgSet);
+            HncParameterSetModule.HncParameterSet engineSet = ParameterSetConverter.ToEngineSet(dlgSet);
             OnUpdateEngineSet(engineSet);
             return DocProxy.OnDataAdvancedFilter(engineSet, false);
         }

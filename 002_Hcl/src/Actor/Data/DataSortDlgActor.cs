@@ -1,11 +1,10 @@
 using System;
 using HclEngineWrapper100;
-using Talretec.Controls;
-using Talretec.Controls.Svg;
-using Talretec.Office;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
-using HclDlgApp = Hcl.Dialog.DlgApplication;
+using Hnc.Controls;
+using Hnc.Office;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using HclDlgApp = Hcl.HclDlgApp;
 
 namespace Hcl.Actor.Data
 {
@@ -25,7 +24,7 @@ namespace Hcl.Actor.Data
             ((Hcl.Dialog.DataSortDlg)Dlg).SetSelection += new Action<int, int, int, int, int, int>(SetSelection);
             ((Hcl.Dialog.DataSortDlg)Dlg).InvalidateRange += new Action<int, int, int, int>(InvalidateRange);
             ((Hcl.Dialog.DataSortDlg)Dlg).GetUserDefineOrderString += new Func<string>(GetUserDefineOrderString);
-            ((Hcl.Dialog.DataSortDlg)Dlg).IsExistTextNumber += new Func<TalretecParameterSetModule.TalretecParameterSet, bool>(IsExistTextNumber);
+            ((Hcl.Dialog.DataSortDlg)Dlg).IsExistTextNumber += new Func<HncParameterSetModule.HncParameterSet, bool>(IsExistTextNumber);
             return ret;
         }
 
@@ -50,7 +49,7 @@ namespace Hcl.Actor.Data
             ((Hcl.Dialog.DataSortDlg)Dlg).SetSelection -= new Action<int, int, int, int, int, int>(SetSelection);
             ((Hcl.Dialog.DataSortDlg)Dlg).InvalidateRange -= new Action<int, int, int, int>(InvalidateRange);
             ((Hcl.Dialog.DataSortDlg)Dlg).GetUserDefineOrderString -= new Func<string>(GetUserDefineOrderString);
-            ((Hcl.Dialog.DataSortDlg)Dlg).IsExistTextNumber -= new Func<TalretecParameterSetModule.TalretecParameterSet, bool>(IsExistTextNumber);
+            ((Hcl.Dialog.DataSortDlg)Dlg).IsExistTextNumber -= new Func<HncParameterSetModule.HncParameterSet, bool>(IsExistTextNumber);
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace Hcl.Actor.Data
         /// so the dialog can ask how such values should be sorted. It always returns false once the
         /// sort has already been used.
         /// </summary>
-        bool IsExistTextNumber(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        bool IsExistTextNumber(HncParameterSetModule.HncParameterSet dlgSet)
         {
             if (dlgSet.GetUInt((int)DataSortDlgID.DSDID_PopupType_UsedSort) != 0)
                 return false;
@@ -71,7 +70,7 @@ namespace Hcl.Actor.Data
             // columns c1 to c2 instead of the rows.
             bool bSortRow = dlgSet.GetInt((int)DataSortDlgID.DSDID_SortDirection) != 0;
 
-            TalretecParameterSetModule.TalretecParameterArray sels = dlgSet.GetItemArray((int)DataSortDlgID.DSDID_ColSel);
+            HncParameterSetModule.HncParameterArray sels = dlgSet.GetItemArray((int)DataSortDlgID.DSDID_ColSel);
             int selCount = sels.GetCount();
             int[] intSels = new int[selCount];
             for (int i = 0; i < selCount; ++i)
@@ -121,7 +120,7 @@ namespace Hcl.Actor.Data
             return isExist;
         }
 
-        protected override void OnUpdateDlgSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        protected override void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)
         {
             int r1 = dlgSet.GetInt((int)DataSortDlgID.DSDID_A1Row);
             int r2 = dlgSet.GetInt((int)DataSortDlgID.DSDID_B1Row);
@@ -150,9 +149,9 @@ namespace Hcl.Actor.Data
             dlgSet.SetInt((int)DataSortDlgID.DSDID_FirstColItemFirstRow, 5, value);
 
             value = 0;
-            // This test adds the title column count to the row bounds r1 and r2, not to the column
-            // bounds.
-            if (r1 + dlgSet.GetInt((int)DataSortDlgID.DSDID_TitleColNumber) > r2
+            // First column as header stays on only if it was on before and there is at least one
+            // data column right of the titles.
+            if (c1 + dlgSet.GetInt((int)DataSortDlgID.DSDID_TitleColNumber) > c2
                 || dlgSet.GetInt((int)DataSortDlgID.DSDID_FirstRowItemFirstCol) != 1)
                 value = 0;
             else
@@ -160,8 +159,8 @@ namespace Hcl.Actor.Data
             dlgSet.SetInt((int)DataSortDlgID.DSDID_FirstRowItemFirstCol, 5, value);
 
             bool bGetTitle = false;
-            TalretecParameterSetModule.TalretecParameterArray rowTitle = null;
-            TalretecParameterSetModule.TalretecParameterArray colTitle = null;
+            HncParameterSetModule.HncParameterArray rowTitle = null;
+            HncParameterSetModule.HncParameterArray colTitle = null;
             if (dlgSet.ItemExist((int)DataSortDlgID.DSDID_ItemArray_Row))
             {
                 rowTitle = dlgSet.GetItemArray((int)DataSortDlgID.DSDID_ItemArray_Row);
@@ -181,9 +180,9 @@ namespace Hcl.Actor.Data
             string titleWithPref;
             // The localized prefix is placed in front of the raw title, for example (Col plus B)
             // when the cell is blank.
-            string strCol = Hcl.Dialog.DlgApplication.StringManager.GetString("IDS_Col", false);
+            string strCol = Hcl.HclDlgApp.StringManager.GetString("IDS_Col", false);
 
-            TalretecParameterSetModule.TalretecParameterArray arr = new TalretecParameterSetModule.TalretecParameterArray(0);
+            HncParameterSetModule.HncParameterArray arr = new HncParameterSetModule.HncParameterArray(0);
             // 列排序字符串
             for (int i = c1; i <= c2; ++i)
             {
@@ -199,7 +198,7 @@ namespace Hcl.Actor.Data
             }
 
             dlgSet.SetItemArray((int)DataSortDlgID.DSDID_ColTitleString, arr);
-            arr = new TalretecParameterSetModule.TalretecParameterArray(0);
+            arr = new HncParameterSetModule.HncParameterArray(0);
             for (int i = c1; i <= c2; ++i)
             {
                 // This second array always holds the bare prefixed name, whatever the cell holds.
@@ -209,7 +208,7 @@ namespace Hcl.Actor.Data
             dlgSet.SetItemArray((int)DataSortDlgID.DSDID_ColTitleText, arr);
 
             strCol = HclDlgApp.StringManager.GetString("IDS_Row", false);
-            arr = new TalretecParameterSetModule.TalretecParameterArray(0);
+            arr = new HncParameterSetModule.HncParameterArray(0);
             // 行排序字符串
             for (int i = r1; i <= r2; ++i)
             {
@@ -223,7 +222,7 @@ namespace Hcl.Actor.Data
                 arr.SetString(i, titleWithPref == string.Empty ? titleStr : titleWithPref);
             }
             dlgSet.SetItemArray((int)DataSortDlgID.DSDID_RowTitleString, arr);
-            arr = new TalretecParameterSetModule.TalretecParameterArray(0);
+            arr = new HncParameterSetModule.HncParameterArray(0);
             for (int i = r1; i <= r2; ++i)
             {
                 titleStr = strCol + rowTitle.GetString(i - r1);
@@ -285,7 +284,7 @@ namespace Hcl.Actor.Data
         /// </summary>
         string GetUserDefineOrderString()
         {
-            Talretec.Controls.Command command = HclDlgApp.CommandManager.GetCommand("OptionCustomDlg");
+            Hnc.Controls.Command command = HclDlgApp.CommandManager.GetCommand("OptionCustomDlg");
             // The as cast gives null if the manager makes another actor type, and the next line
             // would then throw.
             OptionCustomDlgActor actor = HclDlgApp.ActorManager.Create(command, Marker) as OptionCustomDlgActor;

@@ -3,11 +3,10 @@ using System.Text;
 
 namespace Hcl.Actor.Data
 {
-    using TalretecParameterSetModule;
-    using HclDlgApp = Hcl.Dialog.DlgApplication;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
-    using Talretec.Controls.Svg;
+    using HncParameterSetModule;
+    using HclDlgApp = Hcl.HclDlgApp;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
 
     internal class OptionCustomDlgActor : HclDlgActor
     {
@@ -16,15 +15,15 @@ namespace Hcl.Actor.Data
         /// is cancelled. Otherwise it runs the action and returns the custom string, or an empty
         /// string when none is set.
         /// </summary>
-        public string GetUserDefineOrderString(Talretec.Controls.Command cmd)
+        public string GetUserDefineOrderString(Hnc.Controls.Command cmd)
         {
             if (!Init(cmd as HclCommand))
                 return null;
 
-            TalretecParameterSetModule.TalretecParameterSet optSet = null;
+            HncParameterSetModule.HncParameterSet optSet = null;
             if (HclAppModule.HclActionManager.GetInstance().HasParam(ActionId))
             {
-                optSet = new TalretecParameterSetModule.TalretecParameterSet(Action.GetSetId());
+                optSet = new HncParameterSetModule.HncParameterSet(Action.GetSetId());
                 if (!GetDefault(optSet))
                 {
                     if (optSet != null)
@@ -35,7 +34,7 @@ namespace Hcl.Actor.Data
 
             // optSet stays null when the action has no parameters, so this line needs HasParam to
             // be true.
-            TalretecParameterSetModule.TalretecParameterSet dlgSet = optSet.GetItemSet((int)DLG_ID.DI_ID_SortByCustomDlg);
+            HncParameterSetModule.HncParameterSet dlgSet = optSet.GetItemSet((int)DLG_ID.DI_ID_SortByCustomDlg);
             if (dlgSet == null)
             {
                 if (optSet != null)

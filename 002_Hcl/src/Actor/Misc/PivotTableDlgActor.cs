@@ -1,9 +1,9 @@
 using System.Text;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hcl.Dialog;
-using Talretec.Office.Dlg;
-using HclDlgApp = Hcl.Dialog.DlgApplication;
-using Talretec.Maths.InterOp;
+using Hnc.Office.Dlg;
+using HclDlgApp = Hcl.HclDlgApp;
+using Hnc.Maths.InterOp;
 
 namespace Hcl.Actor.Misc
 {
@@ -41,7 +41,7 @@ namespace Hcl.Actor.Misc
         /// This is left empty on purpose, so the base class does nothing extra after the dialog
         /// values are set.
         /// </summary>
-        protected override void OnDlgSetSettingCompleted(ref TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected override void OnDlgSetSettingCompleted(ref HncParameterSetModule.HncParameterSet engineSet)
         {
             return;
         }
@@ -51,7 +51,7 @@ namespace Hcl.Actor.Misc
         /// The first five values are always copied and must be in the dialog set. Every later value
         /// is copied only if it exists, so when it is missing the engine keeps its own value.
         /// </summary>
-        protected override void OnDlgSetToEngineSet(ref TalretecParameterSetModule.TalretecParameterSet engineSet, TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        protected override void OnDlgSetToEngineSet(ref HncParameterSetModule.HncParameterSet engineSet, HncParameterSetModule.HncParameterSet dlgSet)
         {
             engineSet.SetInt((int)ICAL_PARA.ICPID_PivotTableType_InputRange, 5, dlgSet.GetInt((int)PivotTableDlgID.PTD_DataType));
             engineSet.SetInt((int)ICAL_PARA.ICPID_PivotTableType_Output, 5, dlgSet.GetInt((int)PivotTableDlgID.PTD_PositionSource));

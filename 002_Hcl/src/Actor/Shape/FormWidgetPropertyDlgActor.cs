@@ -9,7 +9,7 @@ namespace Hcl.Actor.Shape
     class FormWidgetPropertyDlgActor
         : HclDlgActor
     {
-        protected override int OnPopup(TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected override int OnPopup(HncParameterSetModule.HncParameterSet engineSet)
         {
             // Without a control type item there is no dialog to build, so zero is returned and the
             // base popup is skipped.

@@ -325,7 +325,7 @@ namespace Hcl.Actor.Tool
                 // value counts as true.
                 HclDlgApp.ControlEngine.FrameSite.IsShowRecentFileList = (dlgSet.GetInt(21) != 0) ? true : false;
                 // The count is copied as it stands, with no range check.
-                HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount = dlgSet.GetUInt(22);
+                HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount = (int)dlgSet.GetUInt(22);
                 HclDlgApp.ControlEngine.FrameSite.UseTempFileRecentFileList = (dlgSet.GetInt(23) != 0) ? true : false;
                 HclDlgApp.ControlEngine.FrameSite.UseOtherAppRecentFileList = (dlgSet.GetUInt(24) != 0) ? true : false;
 

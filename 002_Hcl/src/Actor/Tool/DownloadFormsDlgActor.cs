@@ -1,8 +1,8 @@
 namespace Hcl.Actor.Tool
 {
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using HclDialog = Hcl.Dialog;
-    using Talretec.Office.Dlg;
+    using Hnc.Office.Dlg;
 
     internal class DownloadFormsDlgActor : HclDlgActor
     {
@@ -20,7 +20,7 @@ namespace Hcl.Actor.Tool
                     40961,
                     1,
                     false,                    
-                    Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             return c;
         }

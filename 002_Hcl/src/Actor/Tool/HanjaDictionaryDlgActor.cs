@@ -5,7 +5,7 @@ namespace Hcl.Actor.Tool
     /// </summary>
     internal class HanjaDictionaryDlgActor : HclDlgActor
     {
-        protected override int OnPopup(TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected override int OnPopup(HncParameterSetModule.HncParameterSet engineSet)
         {
             return 1;
         }

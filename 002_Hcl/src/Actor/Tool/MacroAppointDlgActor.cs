@@ -2,9 +2,9 @@ namespace Hcl.Actor.Tool
 {
     using System;
     using System.Collections.Generic;
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using HclDialog = Hcl.Dialog;
-    using Talretec.Office.Dlg;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// 매크로 지정 대화 상자의 Actor
@@ -25,14 +25,14 @@ namespace Hcl.Actor.Tool
                 16385,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(1,
                 9,
                 16387,
                 9,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             return c;
         }
@@ -75,7 +75,7 @@ namespace Hcl.Actor.Tool
         {
             bool bRet = false;
 
-            using (TalretecParameterSet param = new TalretecParameterSet(1538))
+            using (HncParameterSet param = new HncParameterSet(1538))
             {
                 param.SetInt(16386, 2, 0);
                 param.SetString(16385, macroName);

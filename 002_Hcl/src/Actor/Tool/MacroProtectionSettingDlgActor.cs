@@ -2,9 +2,9 @@ namespace Hcl.Actor.Tool
 {
     using System;
     using Microsoft.Win32;
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using HclDialog = Hcl.Dialog;
-    using Talretec.Office.Dlg;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// 매크로 보안 설정의 Actor
@@ -73,7 +73,7 @@ namespace Hcl.Actor.Tool
         /// 대화 상자를 표시할 때 사용되는 매핑 셋을 생성합니다.
         /// </summary>
         /// <param name="dlgSet">만들어지는 매핑 셋</param>
-        protected override void OnUpdateDlgSet(TalretecParameterSet dlgSet)
+        protected override void OnUpdateDlgSet(HncParameterSet dlgSet)
         {
             // Any level outside 0 to 3 is shown as 0.
             this.SelectedSecurityLevel = DocProxy.GetMacroSecurityLevel();
@@ -86,8 +86,8 @@ namespace Hcl.Actor.Tool
 
             dlgSet.SetInt(0, 9, this.SelectedSecurityLevel);
 
-            // <등록된 개체 이름>(TalretecParameterArray, S, S)
-            TalretecParameterArray objArray = new TalretecParameterArray(0);
+            // <등록된 개체 이름>(HncParameterArray, S, S)
+            HncParameterArray objArray = new HncParameterArray(0);
             // The registered object list is read from the current user's registry; CreateSubKey
             // also creates any missing keys.
             RegistryKey regArrayObject = Registry.CurrentUser.CreateSubKey("Software").
@@ -105,7 +105,7 @@ namespace Hcl.Actor.Tool
                 // The cast expects string data; a value of another registry type would throw here.
                 string strObjectValue = (string)regArrayObject.GetValue(subKeyNames[i]);
 
-                TalretecParameterSet regArraySet = new TalretecParameterSet(i);
+                HncParameterSet regArraySet = new HncParameterSet(i);
 
                 regArraySet.SetString(0, subKeyNames[i]);
                 regArraySet.SetString(1, strObjectValue);
@@ -127,7 +127,7 @@ namespace Hcl.Actor.Tool
             this.SelectedSecurityLevel = level;
         }
 
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             // The chosen level is saved before base execution runs.
             DocProxy.SetMacroSecurityLevel(this.SelectedSecurityLevel);
@@ -154,7 +154,7 @@ namespace Hcl.Actor.Tool
             regObjectBase.DeleteValue(regObject, false);
 
             // 갱신 작업 수행
-            TalretecParameterSet set = this.Dlg.Set;
+            HncParameterSet set = this.Dlg.Set;
             // The set is rebuilt from defaults and read again so the list shown no longer has the
             // deleted object.
             this.OnGetDefault(set);

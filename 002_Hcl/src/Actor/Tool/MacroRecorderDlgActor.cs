@@ -3,9 +3,9 @@ namespace Hcl.Actor.Tool
     using System;
 
     using HclDialog = Hcl.Dialog;
-    using Talretec.Office.Dlg;
+    using Hnc.Office.Dlg;
     using System.Windows;
-    using Talretec.Controls;
+    using Hnc.Controls;
 
     /// <summary>
     /// 매크로 기록 대화 상자의 Actor

@@ -4,11 +4,11 @@ namespace Hcl.Actor.Tool
     using System.Collections.Generic;
 
     using HclDialog = Hcl.Dialog;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
 
-    using TalretecBaseModule;
-    using TalretecParameterSetModule;
+    using HncBaseModule;
+    using HncParameterSetModule;
 
     /// <summary>
     /// Lists, edits, creates and deletes macros, forwarding each dialog request to the document
@@ -29,7 +29,7 @@ namespace Hcl.Actor.Tool
                   16385, 
                   1, 
                   false, 
-                  Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                  Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             return c;
         }
@@ -130,7 +130,7 @@ namespace Hcl.Actor.Tool
 
             // The macro edit action is run through the action manager with a set that holds the
             // macro name, and the set is disposed when the call returns.
-            using (TalretecParameterSet param = new TalretecParameterSet(1538))
+            using (HncParameterSet param = new HncParameterSet(1538))
             {
                 param.SetInt(16386, 2, 0);
                 param.SetString(16385, macroName);
@@ -180,12 +180,12 @@ namespace Hcl.Actor.Tool
         /// <summary>
         /// Kept only to forward to the base implementation, with no extra behaviour.
         /// </summary>
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             return base.OnExecute(set);
         }
 
-        protected override void OnUpdateEngineSet(TalretecParameterSet engineSet)
+        protected override void OnUpdateEngineSet(HncParameterSet engineSet)
         {
             base.OnUpdateEngineSet(engineSet);
         }

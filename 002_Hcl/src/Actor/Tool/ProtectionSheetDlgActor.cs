@@ -8,7 +8,7 @@ namespace Hcl.Actor.Tool
         /// protected sheet without one is unprotected at once, and an unprotected sheet opens the
         /// protect dialog.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (DocProxy == null)
             {

@@ -1,11 +1,12 @@
 namespace Hcl.Actor.Tool
 {
     using System.Windows;
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using HclDialog = Hcl.Dialog;
     using HclAppModule;
-    using TalretecOfficeModule;
-    using Talretec.Office.Dlg;
+    using HncOfficeModule;
+    using Hnc.Office.Dlg;
+    using Hnc.Office.Util;
 
     /// <summary>
     /// 개인 정보 찾아 바꾸기 대화 상자의 Actor
@@ -28,84 +29,84 @@ namespace Hcl.Actor.Tool
                 16396,
                 3,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(0,
                 1,
                 16385,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(1,
                 1,
                 16386,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(2,
                 1,
                 16387,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(3,
                 1,
                 16388,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(4,
                 1,
                 16389,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(5,
                 1,
                 16390,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(6,
                 1,
                 16391,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(7,
                 1,
                 16392,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(8,
                 6,
                 16393,
                 6,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(10,
                 1,
                 16395,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(13,
                 1,
                 16397,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             // 찾을 파일 위치
             c.Add(14,
@@ -113,7 +114,7 @@ namespace Hcl.Actor.Tool
                 16398,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             // 찾을 파일 이름
             c.Add(15,
@@ -121,7 +122,7 @@ namespace Hcl.Actor.Tool
                 16399,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             // Repeats the mapping of dialog item 10 that was already added above.
             c.Add(10,
@@ -129,14 +130,14 @@ namespace Hcl.Actor.Tool
                 16395,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             c.Add(9,
                 1,
                 16394,
                 1,
                 false,
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DlgSetToEngineSet);
 
             return c;
         }
@@ -145,11 +146,11 @@ namespace Hcl.Actor.Tool
         /// 대화 상자를 표시할 때 사용되는 매핑 셋을 생성합니다.
         /// </summary>
         /// <param name="dlgSet">만들어지는 매핑 셋</param>
-        protected override void OnUpdateDlgSet(TalretecParameterSet dlgSet)
+        protected override void OnUpdateDlgSet(HncParameterSet dlgSet)
         {
             // The file location and name are read back through the engine mapping and shown as
             // absolute paths.
-            TalretecParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set);
+            HncParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set);
 
             string strLocation = engineSet.GetString(16398);
             string strName = engineSet.GetString(16399);
@@ -170,7 +171,7 @@ namespace Hcl.Actor.Tool
         {
             // Each button handler turns the dialog set into an engine set, runs its own action,
             // and disposes the set afterwards.
-            using (TalretecParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
+            using (HncParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
             {
                 HclActionManager.GetInstance().ExecuteAction(Marker, 34272, engineSet);
             }
@@ -178,7 +179,7 @@ namespace Hcl.Actor.Tool
 
         private void ReplacePrivateInfoDlgActor_ExecuteFind(object sender, RoutedEventArgs e)
         {
-            using (TalretecParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
+            using (HncParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
             {
                 HclActionManager.GetInstance().ExecuteAction(Marker, 34273, engineSet);
             }
@@ -186,7 +187,7 @@ namespace Hcl.Actor.Tool
 
         private void ReplacePrivateInfoDlgActor_ExecuteReplace(object sender, RoutedEventArgs e)
         {
-            using (TalretecParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
+            using (HncParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
             {
                 HclActionManager.GetInstance().ExecuteAction(Marker, 34274, engineSet);
             }
@@ -194,7 +195,7 @@ namespace Hcl.Actor.Tool
 
         private void ReplacePrivateInfoDlgActor_ExecuteReplaceAll(object sender, RoutedEventArgs e)
         {
-            using (TalretecParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
+            using (HncParameterSet engineSet = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set))
             {
                 HclActionManager.GetInstance().ExecuteAction(Marker, 34275, engineSet);
             }

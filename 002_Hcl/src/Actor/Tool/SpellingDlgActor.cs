@@ -1,8 +1,8 @@
 namespace Hcl.Actor.Tool
 {
     using HclDialog = Hcl.Dialog;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// Runs the spell check dialog modelessly with a site that owns the spelling helper.
@@ -18,7 +18,7 @@ namespace Hcl.Actor.Tool
         /// 경우 OnPopup대신 OnModify에서 처리 한다.
         /// 단, OnPopup을 호출하여 기존 정보에 대한 처리를 끝낸후 처리 하도록 한다.
         /// </summary>
-        protected override int OnModify(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(HncParameterSetModule.HncParameterSet set)
         {
             // 이 경우는 Script로 호출되는 경우이다.
             return OnPopup(null);

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 using HclAppModule;
 
-using Talretec.Controls;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
 
 namespace Hcl.Actor.Tool
 {

@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using Hnc.Frame;
+using Hcl.Define;
+
+namespace Hcl
+{
+    /// <summary>
+    /// The command table of the module: which command name an engine action id stands for, the
+    /// parameter set of that action and the dialog its actor shows.
+    /// </summary>
+    public sealed class HclCommandManager : IAppCommandManager
+    {
+        public struct Entry
+        {
+            public string Name;
+            public int ActionId;
+            public int SetId;
+            public string DlgName;
+        }
+
+        private static readonly Dictionary<string, Entry> entries = new Dictionary<string, Entry>();
+        private static readonly Dictionary<int, string> names = new Dictionary<int, string>();
+
+        static HclCommandManager()
+        {
+            Add("CellFormat", AID.HCLAID_FORMAT_CELL_DLG, "CellFormatDlg");
+            Add("DataSortDlg", AID.HCLAID_DATA_SORT, "DataSortDlg");
+            Add("OptionCustomDlg", AID.HCLAID_TOOL_OPTION_USERDEFINED, null);
+            Add("GetToolOptionUserDefineListDlg", AID.HCLAID_TOOL_OPTION_USERDEFINE_GET_LIST, null);
+            Add("AutoDataFilter", AID.HCLAID_DATA_FILTER_AUTO, null);
+            Add("ShowAllDataFilter", AID.HCLAID_DATA_FILTER_SHOW_ALL, null);
+            Add("AdvancedDataFilterDlg", AID.HCLAID_DATA_FILTER_ADVANCED, "AdvancedDataFilterDlg");
+            Add("DataFilterCustomDlg", AID.HCLAID_DATA_FILTER_CUSTOM, null);
+            Add("PivotTableDlg", AID.HCLAID_DATA_PIVOT_TABLE_CHART_REPORT, "PivotTableDlg");
+            Add("FindTargetValueDlg", AID.HCLAID_DATA_GOAL_SEEK, "FindTargetValueDlg");
+            Add("DocSecurityDlg", AID.HCLAID_DOCUMENT_SECURITY, "DocSecurityDlg");
+            Add("ProtectionSheetDlg", AID.HCLAID_TOOL_PROTECT_SHEET, null);
+            Add("ProtectSheetDlg", AID.HCLAID_TOOL_PROTECT_SHEET_ON, "ProtectSheetDlg");
+            Add("UnprotectSheetDlg", AID.HCLAID_TOOL_PROTECT_SHEET_OFF, "UnprotectSheetDlg");
+            Add("ProtectionDocDlg", AID.HCLAID_TOOL_PROTECT_WORK_BOOK, null);
+            Add("ProtectDocDlg", AID.HCLAID_TOOL_PROTECT_WORK_BOOK_ON, "ProtectDocDlg");
+            Add("UnprotectDocDlg", AID.HCLAID_TOOL_PROTECT_WORK_BOOK_OFF, "UnprotectDocDlg");
+            Add("AllowEditRangesDlg", AID.HCLAID_TOOL_ALLOW_EDIT_RANGES, "AllowEditRangesDlg");
+            Add("MacroRunnerDlg", AID.HCLAID_TOOL_MACRO_MACRO, "MacroRunnerDlg");
+            Add("MacroRecorderDlg", AID.HCLAID_TOOL_MACRO_RECORD_NEW, "MacroRecorderDlg");
+            Add("StopRecordMacro", AID.HCLAID_TOOL_MACRO_RECORD_STOP, null);
+            Add("MacroProtectionSettingDlg", AID.HCLAID_TOOL_MACRO_SECURITY, "MacroProtectionSettingDlg");
+            Add("ScriptEditorDlg", AID.HCLAID_TOOL_MACRO_VBSEDITOR, null);
+            Add("RecordMacroRelativeRef", AID.HCLAID_TOOL_MACRO_RECORD_RELATIVE_REF, null);
+            Add("MacroAppointDlg", AID.HCLAID_TOOL_SET_MACRO, "MacroAppointDlg");
+            Add("ConfigDlg", AID.HCLAID_TOOL_OPTION, "ConfigDlg");
+            Add("SpellingDlg", AID.HCLAID_SPELLER, "SpellingDlg");
+            Add("FormWidgetPropertyDlg", AID.HCLAID_WIDGET_PROPERTY, null);
+            Add("ReplacePrivateBlock", AID.HCLAID_PRIVATE_REPLACE_BLOCK, null);
+            Add("FunctionDlg", AID.HCLAID_INSERT_FUNCTION, "FunctionDlg");
+            Add("DefineDefinedNameDlg", AID.HCLAID_INSERT_NAME_DEFINE, "DefineDefinedNameDlg");
+            Add("ApplyDefinedNameDlg", AID.HCLAID_APPLY_NAME_DEFINE, "ApplyDefinedNameDlg");
+            Add("HyperlinkDlg", AID.HCLAID_INSERT_HYPERLINK, "HyperlinkDlg");
+            Add("FileFinderDlg", AID.HCLAID_FILE_FINDER, null);
+            Add("HanjaDictionaryDlg", AID.HCLAID_TOOL_DIC_HANJA, null);
+            Add("ThesaurusDlg", AID.HCLAID_TOOL_DIC_THESAURUS, null);
+            Add("ChartDataDlg", -1, "ChartDataSelectionDlg");
+            Add("NewQueryDlg", -1, "DlgQueryDlg");
+            Add("EditQueryDlg", -1, "DlgQueryDlg");
+        }
+
+        private static void Add(string name, int actionId, string dlgName)
+        {
+            entries.Add(name, new Entry { Name = name, ActionId = actionId, SetId = -1, DlgName = dlgName });
+            // Commands run only from other dialogs have no action id of their own.
+            if (actionId != -1)
+            {
+                names.Add(actionId, name);
+            }
+        }
+
+        public static bool TryGetEntry(string name, out Entry entry)
+        {
+            return entries.TryGetValue(name, out entry);
+        }
+
+        public string GetCommandName(int actionId)
+        {
+            string name;
+            return names.TryGetValue(actionId, out name) ? name : null;
+        }
+    }
+}

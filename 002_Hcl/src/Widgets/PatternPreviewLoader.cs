@@ -1,0 +1,36 @@
+using System.Xml;
+using Hnc.Controls;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
+using Hnc.Frame.UxXml;
+
+namespace Hcl.Widgets
+{
+    /// <summary>
+    /// Builds the PatternPreview node of a dialog layout: an owner-drawn preview the engine renders.
+    /// </summary>
+    public class PatternPreviewLoader : ViewLoader
+    {
+        public PatternPreviewLoader(FrameEngine frameEngine)
+            : base(frameEngine)
+        {
+        }
+
+        override public Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = ContainerType.Universal, params object[] args)
+        {
+            if (node == null || "PatternPreview" != node.Name)
+            {
+                return null;
+            }
+
+            HclOwnerDrawWidget instance = new HclOwnerDrawWidget(this.FrameEngine.ControlEngine);
+            bool? hasBorder = Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            this.SetWidgetAttrs(instance, node);
+            if (hasBorder.HasValue)
+            {
+                instance.BorderVisibility = hasBorder.Value;
+            }
+            return instance;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the spreadsheet engine's ICAL_PARA enum (values only keep the members distinct).
+public enum ICAL_PARA
+{
+    ICPID_DataAdvancedFilterAction = 0,
+    ICPID_DataAdvancedFilterCriteriaAnd = 1,
+    ICPID_DataAdvancedFilterCriteriaOr = 2,
+    ICPID_DataAdvancedFilterCopyAreaRange = 3,
+    ICPID_DataAdvancedFilterCopyAreaType = 4,
+    ICPID_DataAdvancedFilterWithTitle = 5,
+    ICPID_DataAdvancedFilterCopyAreaValid = 6,
+    ICPID_PivotTableType_InputRange = 7,
+    ICPID_PivotTableRange_Input = 8,
+    ICPID_PivotTableType_Output = 9,
+    ICPID_PivotTableRange_Source = 10,
+    ICPID_PivotTableRange_Output = 11,
+    ICPID_PivotTableVecAdd = 12,
+    ICPID_PivotTableStatus = 13,
+    ICPID_PivotTableStyleValue = 14,
+    ICPID_PivotTableApplyValue = 15,
+    ICPID_PivotTableSettingVec = 16,
+    ICPID_PivotTableReferType = 17,
+    ICPID_PivotTableDataArray_Row = 18,
+    ICPID_PivotTableDataArray_Column = 19,
+    ICPID_PivotTableDataArray_Page = 20,
+    ICPID_PivotTableDataArray_Set = 21,
+    ICPID_PivotTableReferFilterColumnType = 22,
+    ICPID_PivotTableStatValue = 23,
+}

@@ -1,0 +1,63 @@
+using System;
+using Hcl;
+using Hcl.Actor;
+using Hcl.Define;
+using HclAppModule;
+using Hnc.Controls.Manager;
+using Hnc.Frame;
+using Xunit;
+
+namespace Suite.Tests.Hcl
+{
+    /// <summary>
+    /// The engine's action id reaches its actor through the command manager, command factory,
+    /// actor factory and marker setter that HclDlgFrameEngine wires together.
+    /// </summary>
+    public class DispatchTests
+    {
+        private static CommandManager Commands()
+        {
+            return new CommandManager { CommandFactory = new HclCommandFactory(), AppCommandManager = new HclCommandManager() };
+        }
+
+        // The marker setter is left out: its dialog overloads need WPF, absent under Mono.
+        private static ActorManager Actors()
+        {
+            return new ActorManager { ActorFactory = new HclActorFactory() };
+        }
+
+        [Fact]
+        public void ActionIdRunsItsActorOnTheEngine()
+        {
+            HclCommand command = Commands().GetCommand(AID.HCLAID_TOOL_MACRO_RECORD_STOP) as HclCommand;
+            int before = HclActionManager.GetInstance().ExecutedActions.Count;
+
+            Assert.True(Actors().Run(command, null));
+            Assert.Equal(AID.HCLAID_TOOL_MACRO_RECORD_STOP, HclActionManager.GetInstance().ExecutedActions[before]);
+        }
+
+        [Fact]
+        public void DialogCommandsGetTheirActorAndDialog()
+        {
+            HclCommand sort = Commands().GetCommand(AID.HCLAID_DATA_SORT) as HclCommand;
+            Assert.Equal("DataSortDlg", sort.DlgName);
+            Assert.Equal("DataSortDlgActor", new HclActorFactory().Create(sort).GetType().Name);
+            // A dialog command without its own actor class gets the plain dialog actor.
+            Assert.Equal(typeof(HclDlgActor), new HclActorFactory().Create(Commands().GetCommand(AID.HCLAID_INSERT_HYPERLINK)).GetType());
+            Assert.Null(Commands().GetCommand(1));
+        }
+
+        [Fact]
+        public void SheetProtectionWithoutPasswordIsRemovedWithoutDialog()
+        {
+            var marker = new HclMarker(new IntPtr(0x202));
+            marker.GetDocProxy().SetEnableSheetProtection(true);
+            Hnc.Controls.Command command = Commands().GetCommand(AID.HCLAID_TOOL_PROTECT_SHEET);
+            var actor = Actors().Create(command, null);
+            ((IHclActor)actor).Marker = marker;
+
+            Assert.True(actor.Run(new Hnc.Controls.RunEventArgs(command, marker)));
+            Assert.False(marker.GetDocProxy().GetEnableSheetProtection());
+        }
+    }
+}
