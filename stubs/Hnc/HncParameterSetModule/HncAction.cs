@@ -14,8 +14,10 @@ namespace HncParameterSetModule
         public int PopupDlg(HncParameterSet set) { return 0; }
 
         public void Dispose() { }
-        public bool Execute(HncParameterSet set) { return false; }
-        public bool GetDefault(HncParameterSet set) { return false; }
+        // The engine is absent: the action takes the set and reports it ran.
+        public HncParameterSet ExecutedSet { get; private set; }
+        public bool Execute(HncParameterSet set) { ExecutedSet = set; return true; }
+        public bool GetDefault(HncParameterSet set) { return set != null; }
         public HncAction(int actionId, int setId) { ActionId = actionId; SetId = setId; }
         private int SetId { get; set; }
         public int GetSetId() { return SetId; }

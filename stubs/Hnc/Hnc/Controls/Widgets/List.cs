@@ -19,6 +19,8 @@ namespace Hnc.Controls.Widgets
         public Data GetItemAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
 
         public void AddItem(Data data) { items.Add(data); }
+        // An item a layout lists under the List element.
+        public void Add(Data data) { AddItem(data); }
 
         public void InsertItem(int index, Data data) { items.Insert(index, data); }
 

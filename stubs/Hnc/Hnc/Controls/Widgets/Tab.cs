@@ -17,6 +17,9 @@ namespace Hnc.Controls.Widgets
         public int Count { get { return items.Count; } }
 
         public void Add(Label item) { items.Add(item); }
+        // A page of the tab (a layout's TabItem): it sits in the tab's logical tree, so Find reaches it.
+        public void Add(TabItem page) { if (pages == null) Content = pages = new System.Windows.Controls.StackPanel(); pages.Children.Add(page); }
+        private System.Windows.Controls.StackPanel pages;
 
         public Label GetAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
 
