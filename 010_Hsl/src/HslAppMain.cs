@@ -9,19 +9,17 @@ using System.IO;
 using System.Diagnostics;
 using Hsl.Util;
 using Hsl.Define;
-using Hsl.Skin;
-using Hsl.Outline;
-using Talretec.Util;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Frame;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using Talretec.Office.Controls.Manager;
+using Hnc.Util;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Frame;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
+using Hnc.Office.Controls.Manager;
 using System.ComponentModel;
 using Talretec.Static;
-using TalretecOfficeModule;
+using HncOfficeModule;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Security.Cryptography;
@@ -324,7 +322,7 @@ namespace Hsl
 
         #region Splash
 
-        private static Talretec.SplashScreen.SplashScreen splash = null;
+        private static Hnc.SplashScreen.SplashScreen splash = null;
         private static bool isShowSplash = false;
 
         /// <summary>
@@ -356,7 +354,7 @@ namespace Hsl
 
             // Falls back to the default UX XML when the theme does not name one. The default is
             // also passed separately as the second choice.
-            splash = new Talretec.SplashScreen.SplashScreen(HslAppMain.AppName,
+            splash = new Hnc.SplashScreen.SplashScreen(HslAppMain.AppName,
                                         (splashTheme.UxXmlName == null) ? PathManager.DefaultUxXmlName : splashTheme.UxXmlName,
                                         PathManager.DefaultUxXmlName,
                                         defaultCultureName,
@@ -560,18 +558,18 @@ namespace Hsl
                             continue;
                         }
 
-                        IntPtr ptrHostWnd = Talretec.Frame.FrameManager.FindFirstFrameWindowImplHandle(process, AppName);
+                        IntPtr ptrHostWnd = Hnc.Frame.FrameManager.FindFirstFrameWindowImplHandle(process, AppName);
                         if (ptrHostWnd != IntPtr.Zero)
                         {
                             // An lParam of zero means "no command line", which matches the check
                             // in OpenFromOtherInstance.
                             if (commandline.Length == 0)
                             {
-                                Talretec.Controls.Native.NativeMethods.PostMessage(ptrHostWnd, UM_FILE_OPEN, IntPtr.Zero, IntPtr.Zero);
+                                Hnc.Controls.Native.NativeMethods.PostMessage(ptrHostWnd, UM_FILE_OPEN, IntPtr.Zero, IntPtr.Zero);
                             }
                             else
                             {
-                                Talretec.Controls.Native.NativeMethods.PostMessage(ptrHostWnd, UM_FILE_OPEN, IntPtr.Zero, new IntPtr(threadId));
+                                Hnc.Controls.Native.NativeMethods.PostMessage(ptrHostWnd, UM_FILE_OPEN, IntPtr.Zero, new IntPtr(threadId));
                             }
 
                             // Stops after notifying the first peer that has a frame window. If no
@@ -748,7 +746,7 @@ namespace Hsl
                 return;
             }
 
-            MessageBoxResult result = MessageBox.Show(
+            MessageBoxResult result = System.Windows.MessageBox.Show(
                 string.Format("{0}\n\n{1}", unhandledExceptionMessage, e.Exception.Message),
                 HslApp.PathManager.AppName,
                 MessageBoxButton.YesNo,
@@ -869,7 +867,7 @@ namespace Hsl
 
             //문화권별 폰트 관리자 초기화
             HslAppModule.HslLogProfiler.GetInstance().Log("CultureFontManager.InitInternal");
-            (HslApp.Instance.FrameEngine.ControlEngine as Talretec.Office.Controls.OfficeControlEngine).CultureFontManager.InitInternal();
+            (HslApp.Instance.FrameEngine.ControlEngine as Hnc.Office.Controls.OfficeControlEngine).CultureFontManager.InitInternal();
 
             UpdateSplashProgress(50.0);
 
@@ -1099,7 +1097,7 @@ namespace Hsl
                     if (isShowLauncher == true)
                     {
                         HslAppModule.HslLogProfiler.GetInstance().Log("Process Shell Command - ShowFrame");
-                        newFrame.ShowFrame();
+                        newFrame.ShowFrame(true);
                     }
 
                     if (appEngineAlreadyInited == true)
@@ -1193,7 +1191,7 @@ namespace Hsl
         /// three log options has been set before. The answer is written to all three options, so
         /// the prompt appears once.
         /// </summary>
-        private void AgreeUsabilityDataUsage(Talretec.Controls.Engine engine)
+        private void AgreeUsabilityDataUsage(Hnc.Controls.Engine engine)
         {
             if (engine != null && engine.Framework != null)
             {

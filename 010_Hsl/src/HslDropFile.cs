@@ -1,14 +1,14 @@
 using System;
 using System.Windows.Threading;
 
-using Talretec.Controls;
+using Hnc.Controls;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Actor;
 using Hsl.Define;
 using Hsl.Util;
 
-using HslApp = Hsl.HslApplication;
+using HslApp = Hsl.HslApp;
 
 namespace Hsl
 {
@@ -123,17 +123,17 @@ namespace Hsl
 			}
 
 			// 根据图片的个数，插入单张或者多张
-			TalretecAction dlgAction = frame.CreateAction(45547);
+			HncAction dlgAction = frame.CreateAction(45547);
 			if (dlgAction == null)
 			{
 				return false;
 			}
 
-			TalretecParameterSet viewport = new TalretecParameterSet(12324);
-			TalretecParameterSet objAdd1 = new TalretecParameterSet(12292);
+			HncParameterSet viewport = new HncParameterSet(12324);
+			HncParameterSet objAdd1 = new HncParameterSet(12292);
 			int filesCount = files.Length;
 			// One array slot per file, filled in the order the files were dropped.
-			TalretecParameterArray objAddPtr = new TalretecParameterArray(filesCount);
+			HncParameterArray objAddPtr = new HncParameterArray(filesCount);
 			int j = 0;
 			foreach (var path in files)
 			{
@@ -143,7 +143,7 @@ namespace Hsl
 			// 多张图片插入选项
 			if (frame.LayoutManager.GetActiveLayoutType() == 1 && frame.GetWorkPageSlideType() == HslDef.HslSlideType.HslSlidePage && filesCount > 1)
 			{
-				TalretecParameterSet option = new TalretecParameterSet(12331);
+				HncParameterSet option = new HncParameterSet(12331);
 				option.SetUInt(28672, EnumDataType, 0);
 				option.SetUInt(28673, EnumDataType, 0);
 				HslCommand command = HslApp.CommandManager.GetCommand("InsertMultiPictureOptionDlg") as HslCommand;
@@ -200,15 +200,15 @@ namespace Hsl
 				return false;
 			}
 
-			TalretecAction dlgAction = frame.CreateAction(actionID);
+			HncAction dlgAction = frame.CreateAction(actionID);
 			if (dlgAction == null)
 			{
 				return false;
 			}
 
-			TalretecParameterSet viewport = new TalretecParameterSet(12298);
-			TalretecParameterSet objAdd1 = new TalretecParameterSet(12292);
-			TalretecParameterArray objAddPtr = new TalretecParameterArray(1);
+			HncParameterSet viewport = new HncParameterSet(12298);
+			HncParameterSet objAdd1 = new HncParameterSet(12292);
+			HncParameterArray objAddPtr = new HncParameterArray(1);
 			objAddPtr.SetString(0, filePath);
 			objAdd1.SetItemArray(28672, objAddPtr);
 			viewport.SetItemSet(28672, objAdd1);

@@ -9,30 +9,28 @@ using SizeF = System.Drawing.SizeF;
 using System.ComponentModel;
 using System.Windows.Interop;
 
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Controls.ProgressDlg;
-using Talretec.Office.Controls.Widgets;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using Talretec.Controls.Helper;
-using Talretec.DHTMLWindow.Impl;
-using Talretec.PluginModule;
-using Talretec.PluginExecuter;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls.ProgressDlg;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
 
 using HslAppModule;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
+using HncOfficeModule;
+using HncParameterSetModule;
 using Hsl.Controls.Widget;
 using Hsl.Define;
 using Hsl.Dlg;
 using Hsl.Layout;
 using Hsl.View;
 using ShowType = Hsl.ShowType;
+using HslActionID = Hsl.Define.HslDef.HslActionID;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl
 {
@@ -660,7 +658,7 @@ namespace Hsl
 			{
 				ObjectPropertyWS objectProperty = objectPropertyWorkspaceItem as ObjectPropertyWS;
 				if (objectProperty != null)
-					objectProperty.UpdateItem(GetSelectShapeCount());
+					objectProperty.UpdateItem(GetSelectShapeCount(), IsInk());
 			}
 		}
 		/// <summary>
@@ -1137,7 +1135,7 @@ namespace Hsl
 
 			// The view-changed update runs on every non-OLE activation so command states follow
 			// the active frame.
-			HslApp.Framework.Update((int)Talretec.Controls.ActionID.Update_ViewChanged);
+			HslApp.Framework.Update((int)Hnc.Controls.ActionID.Update_ViewChanged);
 		}
 
 		private void FrameWindow_Deactivated(FrameWindow frame)
@@ -1289,8 +1287,8 @@ namespace Hsl
 						// The path has the form base + "Video" + wParam + lParam + ".avi". For
 						// example, wParam 3 and lParam 7 give Video37.avi.
 						szPath = string.Format("{0}Video{1}{2}.avi", szPath, wParam.ToString(), lParam.ToString());
-						TalretecParameterSet set_ = new TalretecParameterSet((int)TalretecParameterSet.SET_ID.SET_VIDEO_SAVE_AVI);
-						set_.SetString((int)TalretecParameterSet.SET_DATA_ID.SDI_Data, szPath);
+						HncParameterSet set_ = new HncParameterSet((int)HncParameterSet.SET_ID.SET_VIDEO_SAVE_AVI);
+						set_.SetString((int)HncParameterSet.SET_DATA_ID.SDI_Data, szPath);
 						ExecuteSetAction((int)HslActionID.Action_VideoCreate, set_);
 						break;
 					}
@@ -1298,8 +1296,8 @@ namespace Hsl
 					{
 						// The movie dialog runs on the stored parameter set. Any dialog result
 						// other than 1 disposes the action without executing it.
-						TalretecParameterSet data_ = (TalretecParameterSet)HslApp.Instance.AppProperty.GetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_CREATE_MOVIE);
-						TalretecAction action_ = CreateAction((int)HslActionID.Action_HelpCreateMovieAudioCapturing);
+						HncParameterSet data_ = (HncParameterSet)HslApp.Instance.AppProperty.GetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_CREATE_MOVIE);
+						HncAction action_ = CreateAction((int)HslActionID.Action_HelpCreateMovieAudioCapturing);
 						if (action_ != null)
 						{
 							action_.GetDefault(data_);
@@ -1317,9 +1315,9 @@ namespace Hsl
 					}
 				case NativeMethods.WM_CATCH_CAPTURING_ERROR:
 					{
-						Talretec.Controls.MessageBox.Show(HslApp.ControlEngine, HslApp.StringManager.GetString("IDS_CreateMovieAudioCaptureError"),
+						Hnc.Controls.MessageBox.Show(HslApp.ControlEngine, HslApp.StringManager.GetString("IDS_CreateMovieAudioCaptureError"),
 								   HslApp.StringManager.GetString("IDS_CreateMovieDialogTitle"),
-								   Talretec.Controls.MessageBox.ButtonStyle.OK, Talretec.Controls.MessageBox.IconStyle.Warning);
+								   Hnc.Controls.MessageBox.ButtonStyle.OK, Hnc.Controls.MessageBox.IconStyle.Warning);
 						break;
 					}
 					
@@ -1346,8 +1344,8 @@ namespace Hsl
 		{
 			//Rev.9569, 종료시 카탈로그 WS가 열려 있는 page의 정보를 가져 오지 못해서 exception 발생.
 			//사용자 카탈로그WS가 보여지느냐에 따라 메시지 처리
-			Talretec.Controls.Panels.Linear userCatalogWSLinear =
-				HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Talretec.Controls.Panels.Linear;
+			Hnc.Controls.Panels.Linear userCatalogWSLinear =
+				HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Hnc.Controls.Panels.Linear;
 
 			if (userCatalogWSLinear != null)
 			{
@@ -1451,7 +1449,7 @@ namespace Hsl
 
 		private void FrameWindow_SearchTextChanged(object sender, string e)
 		{
-			TalretecParameterSet set = new TalretecParameterSet((int)HslDef.HslActionParameter.QUICK_SEARCH);
+			HncParameterSet set = new HncParameterSet((int)HslDef.HslActionParameter.QUICK_SEARCH);
 			set.SetString((int)HslDef.HslActionParameter.HPI_TOOLBAR_SEARCH_TEXT, e);
 			set.SetUInt((int)HslDef.HslActionParameter.HPI_TOOLBAR_SEARCH_MODE, (int)HslDef.HslQuickSearchMode.Call, 0);
 			ExecuteSetAction((int)HslDef.HslActionID.Action_QuickSearch, set);
@@ -1523,7 +1521,7 @@ namespace Hsl
 				// FrameProxy and LayoutManager stay null and most methods return their defaults.
 				FrameProxy = AppProxy.CreateNewFrame();
 				//Init All components..............................................
-				FrameProxy.SetFrameSite(this, (TalretecOfficeModule.IFrameAutomationSiteCli)frameAutomationSite);
+				FrameProxy.SetFrameSite(this, (HncOfficeModule.IFrameAutomationSiteCli)frameAutomationSite);
 				LayoutManager = new HslLayoutManager(FrameProxy);
 				TimerManager = new HslTimerManager();
 				ShowManager = new HslFrameShowManager(this);
@@ -1942,9 +1940,9 @@ namespace Hsl
 		/// <param name="actionID">[in] ActionId</param>
 		/// <param name="set">[in] 파라메터 셋</param>
 		/// <returns>Action 실행 결과</returns>
-		public bool ExecuteSetAction(int actionID, TalretecParameterSet set)
+		public bool ExecuteSetAction(int actionID, HncParameterSet set)
 		{
-			TalretecAction act = CreateAction(actionID);
+			HncAction act = CreateAction(actionID);
 			if (act == null)
 				return false;
 
@@ -1958,7 +1956,7 @@ namespace Hsl
 		/// </summary>
 		/// <param name="actionID">[in] ActionID</param>
 		/// <returns>생성된 Action Object</returns>
-		public TalretecAction CreateAction(int actionID)
+		public HncAction CreateAction(int actionID)
 		{
 			// Actions listed in IsNullMarker are created with a null marker instead of the
 			// document marker.
@@ -2114,7 +2112,7 @@ namespace Hsl
 				LayoutManager.SetFocusActiveView(LayoutManager.GetActiveLayoutType());
 		}
 
-		public bool GetNormalViewProperty(TalretecParameterSet set)
+		public bool GetNormalViewProperty(HncParameterSet set)
 		{
 			if (FrameProxy == null)
 				return false;
@@ -2122,7 +2120,7 @@ namespace Hsl
 			return FrameProxy.GetNormalViewProperty(set);
 		}
 
-		public bool SetNormalViewProperty(TalretecParameterSet set)
+		public bool SetNormalViewProperty(HncParameterSet set)
 		{
 			if (FrameProxy == null)
 				return false;
@@ -2301,7 +2299,7 @@ namespace Hsl
 		/// </summary>
 		/// <param name="colorSchemeSet">[in, out] 바꾸려는 변경 정보</param>
 		/// <returns>true : 테마변경 한다. false : 변경되지 않는다.</returns>
-		public bool IsChangedColorScheme(TalretecParameterSet colorSchemeSet)
+		public bool IsChangedColorScheme(HncParameterSet colorSchemeSet)
 		{
 			// Always reports that the color scheme changed, whatever set is given.
 			return true;
@@ -2366,7 +2364,7 @@ namespace Hsl
 		/// SDI-multi 에서 선택된 ShapeIDs를 리턴.
 		/// 일반 모드에서는 선택된것이 처음 것을 리턴.
 		/// </summary>
-		public TalretecParameterArray GetSelectShapeIDs()
+		public HncParameterArray GetSelectShapeIDs()
 		{
 			if (FrameProxy == null)
 				return null;
@@ -2450,7 +2448,7 @@ namespace Hsl
 		/// 선택한 오브젝트의 애니메이션 속성을 반환한다.
 		/// </summary>
 		/// <param name="set">[out] 애니메이션 속성</param>
-		public int GetSelectShapeAnimationProperty(TalretecParameterSet set)
+		public int GetSelectShapeAnimationProperty(HncParameterSet set)
 		{
 			if (FrameProxy == null)
 				return 0;
@@ -3177,7 +3175,7 @@ namespace Hsl
 				TM.SetValidSession(false);
 			}
 
-			HslApp.Framework.Update((int)Talretec.Controls.ActionID.Update_ModelViewChanged);
+			HslApp.Framework.Update((int)Hnc.Controls.ActionID.Update_ModelViewChanged);
 		}
 
 		public void SetCheckValidSession(bool isCheck)

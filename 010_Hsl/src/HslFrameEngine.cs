@@ -13,6 +13,7 @@ using Hnc.Office.Dlg;
 using Hsl.Define;
 using Hsl.Loader;
 using Hsl.Updater;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using Hnc.Controls;
-using Hnc.Foundation.UI;
 using Hnc.Office.Dlg;
 using HncOfficeModule;
 using HncParameterSetModule;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using Talretec.Controls.Manager;
-using Talretec.Office.Util;
+using Hnc.Controls.Manager;
+using Hnc.Office.Util;
 
 namespace Hsl
 {

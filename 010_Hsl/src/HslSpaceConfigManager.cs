@@ -1,4 +1,4 @@
-using Talretec.Office.Controls.Manager;
+using Hnc.Office.Controls.Manager;
 
 namespace Hsl
 {
@@ -6,7 +6,7 @@ namespace Hsl
     /// Hooks for cloud settings sync, mapped onto loading or saving the application option
     /// properties.
     /// </summary>
-    class HslSpaceConfigManager : TalretecSpaceConfigManager
+    class HslSpaceConfigManager : HncSpaceConfigManager
     {
         public override void OnApplyConfigs()
         {

@@ -1,4 +1,4 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Define;
 
 namespace Hsl
@@ -50,7 +50,7 @@ namespace Hsl
         {
             // A fresh set is built and written out, so every item is saved on each call, not only
             // the ones that changed.
-            TalretecParameterSet ps = new TalretecParameterSet(PSID_STATUS_BAR);
+            HncParameterSet ps = new HncParameterSet(PSID_STATUS_BAR);
 
             SetValue(ps, IDSMI_STATUSBAR_PAGEINFO, IsStatusBarPageInfoMenu);
             SetValue(ps, IDSMI_STATUSBAR_MASTERNAME, IsStatusBarMasterNameMenu);
@@ -66,7 +66,7 @@ namespace Hsl
 
         private void LoadStatusBarState()
         {
-            TalretecParameterSet ps = (TalretecParameterSet)HslApp.Instance.AppProperty.GetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_STATUSBAR_STATE);
+            HncParameterSet ps = (HncParameterSet)HslApp.Instance.AppProperty.GetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_STATUSBAR_STATE);
 
             IsStatusBarPageInfoMenu = GetValue(ps, IDSMI_STATUSBAR_PAGEINFO);
             IsStatusBarMasterNameMenu = GetValue(ps, IDSMI_STATUSBAR_MASTERNAME);
@@ -82,7 +82,7 @@ namespace Hsl
         /// Any missing set or item reads as visible, so new items and a first run show everything;
         /// only a stored 0 hides an item.
         /// </summary>
-        private bool GetValue(TalretecParameterSet statusBarSet, int itemID)
+        private bool GetValue(HncParameterSet statusBarSet, int itemID)
         {
             if (statusBarSet == null)
             {
@@ -102,7 +102,7 @@ namespace Hsl
             return false;
         }
 
-        private void SetValue(TalretecParameterSet statusBarSet, int itemID, bool state)
+        private void SetValue(HncParameterSet statusBarSet, int itemID, bool state)
         {
             if (statusBarSet == null)
             {

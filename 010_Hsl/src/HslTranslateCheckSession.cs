@@ -1,8 +1,9 @@
 using System;
-using TalretecOfficeModule;
-using Talretec.Controls;
-using Talretec.Controls.ProgressDlg;
-using Talretec.Controls.AttrType;
+using HncOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.ProgressDlg;
+using Hnc.Controls.AttrType;
+using PT = Hnc.Controls;
 
 namespace Hsl
 {
@@ -52,7 +53,7 @@ namespace Hsl
         {
             System.Diagnostics.Trace.WriteLine("HslTranslateCheckSession::Run - Start");
 
-            TalretecTranslatorSessionUIProxy proxy = new TalretecTranslatorSessionUIProxy();
+            HncTranslatorSessionUIProxy proxy = new HncTranslatorSessionUIProxy();
             if (proxy == null)
                 return System.IntPtr.Zero;
 

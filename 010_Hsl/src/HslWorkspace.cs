@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
+using Hnc.Controls.AttrType;
+using PT = Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
 using Hsl.Dlg;
 using HslAppModule;
 

@@ -1,13 +1,7 @@
 using HslAppModule;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Foundation;
-using Talretec.Objects;
-using Talretec.Office;
-using Talretec.Office.Controls;
-using Talretec.Office.Enums;
-using Talretec.Office.Mdi;
-using Talretec.Office.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Office.Controls;
 
 namespace Hsl
 {

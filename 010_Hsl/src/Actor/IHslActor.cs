@@ -1,6 +1,6 @@
 using System;
-using Talretec.Controls;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using HncParameterSetModule;
 
 namespace Hsl.Actor
 {
@@ -11,11 +11,11 @@ namespace Hsl.Actor
     {
         bool Init(HslCommand command);
 
-        bool GetDefault(ref TalretecParameterSet set);
+        bool GetDefault(ref HncParameterSet set);
 
-        int Modify(ref TalretecParameterSet set);
+        int Modify(ref HncParameterSet set);
 
-        bool Execute(TalretecParameterSet set);
+        bool Execute(HncParameterSet set);
 
         void ReleaseAction();
     }

@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using HncOfficeModule;
 using Hsl.Actor.Tool;
 using Hsl.Define;
 
@@ -9,7 +9,7 @@ namespace Hsl.Communicator
     /// Communication control that, after the loading dialog is shown or hidden, moves focus back to
     /// the main view.
     /// </summary>
-    public sealed class HslCommCtrl : Talretec.Office.Dlg.CommCtrl
+    public sealed class HslCommCtrl : Hnc.Office.Dlg.CommCtrl
     {
         public HslCommCtrl(Engine engine, CommCtrlProxy commCtrlProxy)
 			: base(engine, commCtrlProxy)
@@ -32,7 +32,7 @@ namespace Hsl.Communicator
     /// Factory through which the office dialog layer creates communication controls and triggers
     /// online-service actions.
     /// </summary>
-    public sealed class HslCommCtrlCreater : Talretec.Office.Dlg.ICommCtrlCreater
+    public sealed class HslCommCtrlCreater : Hnc.Office.Dlg.ICommCtrlCreater
     {
         #region Constructor & Destructor
 
@@ -47,7 +47,7 @@ namespace Hsl.Communicator
         /// Returns null when the current frame supplies no communication proxy. Callers must handle
         /// a null control.
         /// </summary>
-        public Talretec.Office.Dlg.CommCtrl CretaeCommCtrl()
+        public Hnc.Office.Dlg.CommCtrl CretaeCommCtrl()
         {
 
             CommCtrlProxy commCtrlProxy = HslApp.Instance.Current.FrameProxy.GetCommCtrl();
@@ -62,7 +62,7 @@ namespace Hsl.Communicator
         /// Same as the parameterless overload, but the proxy is requested for the given parent
         /// window handle.
         /// </summary>
-        public Talretec.Office.Dlg.CommCtrl CretaeCommCtrl(System.IntPtr hwndParent)
+        public Hnc.Office.Dlg.CommCtrl CretaeCommCtrl(System.IntPtr hwndParent)
         {
 
             CommCtrlProxy commCtrlProxy = HslApp.Instance.Current.FrameProxy.GetCommCtrl(hwndParent);
@@ -114,7 +114,7 @@ namespace Hsl.Communicator
         /// </summary>
         private void ShowMessageBoxTimeout(string message, string title, int timeout)
         {
-            HslApp.ControlEngine.Framework.ShowMessageBox(message, title, MessageBoxButton.OK, null, timeout, "");
+            HslApp.ControlEngine.Framework.ShowMessageBox(message, title, System.Windows.MessageBoxButton.OK, null, timeout, "");
         }
     } // End of the class HslCommCtrlCreater
 } // End of the namespace Hsl.Communicator

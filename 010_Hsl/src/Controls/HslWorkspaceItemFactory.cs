@@ -1,6 +1,6 @@
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 using Hsl.Dlg;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hsl.Controls
 {
@@ -8,7 +8,7 @@ namespace Hsl.Controls
     /// Maps a panel identifier to a new workspace item for the frame loader; every call builds a
     /// fresh instance.
     /// </summary>
-    public class HslWorkspaceItemFactory : Talretec.Frame.Loader.IWorkspaceItemFactory
+    public class HslWorkspaceItemFactory : Hnc.Frame.Loader.IWorkspaceItemFactory
     {
         public WorkspaceItem Create(string id)
         {

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows;
-using Talretec.Controls.Native;
+using Hnc.Controls.Native;
 using Hsl.Define;
-using TALRETEC = Talretec.Controls;
-using HnmCtl = Talretec.Controls.Widgets;
-using Office = Talretec.Office.Dlg;
+using TALRETEC = Hnc.Controls;
+using HnmCtl = Hnc.Controls.Widgets;
+using Office = Hnc.Office.Dlg;
 
 namespace Hsl.Dlg
 {

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
+using AttrType = Hnc.Controls.AttrType;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 using Hsl.Controls.Widget;
 namespace Hsl.Dlg
 {

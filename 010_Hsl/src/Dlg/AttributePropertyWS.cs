@@ -1,13 +1,14 @@
 using System;
+using AttrType = Hnc.Controls.AttrType;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using Hsl.Controls.Widget;
 using Hsl.Dlg;
 using Hsl.Updater;
@@ -867,7 +868,7 @@ namespace Hsl.Dlg
 		private void ShowErrorMessage(string resID)
 		{
 			string caption = HslApp.StringManager.GetString(resID);
-			Talretec.Controls.MessageBox.Show(HslApp.ControlEngine, caption, HslApp.ControlEngine.StringManager.AppName, Talretec.Controls.MessageBox.ButtonStyle.OK, Talretec.Controls.MessageBox.IconStyle.Error);
+			Hnc.Controls.MessageBox.Show(HslApp.ControlEngine, caption, HslApp.ControlEngine.StringManager.AppName, Hnc.Controls.MessageBox.ButtonStyle.OK, Hnc.Controls.MessageBox.IconStyle.Error);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using System;
+using AttrType = Hnc.Controls.AttrType;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using HShow;
 using HslAppModule;
 
 namespace Hsl.Dlg

@@ -1,7 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using HslAppModule;
 using System;
 

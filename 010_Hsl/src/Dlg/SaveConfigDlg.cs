@@ -1,3 +1,4 @@
+using HslAppModule;
 using System;
 using System.Text;
 using System.IO;
@@ -5,20 +6,8 @@ using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.WordArt;
-using Hnc.Controls.Theme;
-using Hnc.Controls.Themes;
 using Hnc.Office.Dlg;
-using Hnc.Foundation.Graphics;
 using XAML = System.Windows;
-using Hnc.BooksDom;
-using Hnc.Foundation;
-using Hnc.Controls.Dom.Display;
-using Hnc.Controls.Dom;
-using Hnc.Controls.Shapes.AppDom.Display;
-using Hnc.Foundation.Capo.Types;
-using Hnc.Controls.Display;
-using Hslcomp;
 
 namespace Hsl.Dlg
 {
@@ -73,7 +62,7 @@ namespace Hsl.Dlg
         {			
 			// The format chosen at open time is compared with the one chosen now, so the
 			// save-dialog filter is reset only when the user changed it.
-			int currentFormat = Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
+			int currentFormat = (int)Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
 			if (SaveFormatIndex != currentFormat)
 			{
 				HslFrame frame =  HslApp.Instance.Current;
@@ -183,7 +172,7 @@ namespace Hsl.Dlg
 
 			foreach (string subCtrlId in subCtrlIds)
 			{
-				View subButton = this.Find(subCtrlId, true) as View;
+				Hnc.Controls.Views.View subButton = this.Find(subCtrlId, true) as Hnc.Controls.Views.View;
 				if (subButton != null)
 					subButton.IsEnabled = isEnable;
 			}
@@ -193,7 +182,7 @@ namespace Hsl.Dlg
 		{
 			// This runs after SetupBinder, so it records the format as first shown, for OnOK to
 			// compare against.
-			SaveFormatIndex = Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
+			SaveFormatIndex = (int)Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
 			EnableButtons("IDC_MakeBackupFile", new string[]{ "IDC_MakeBackupLabel", "IDC_MakeBackupSavePath",
 			"IDC_MakeBackupBrowser", "IDC_MakeBackupDefault"});
 			

@@ -1,7 +1,4 @@
 using Hnc.Controls;
-using Hslide.CommonUtil;
-using Hslide.IPC;
-using Hslide.IPC.Message;
 using System;
 using System.Linq;
 using System.Text;
@@ -13,7 +10,6 @@ using System.Windows.Threading;
 using System.IO;
 
 using DrataBex.Host.Contract;
-using HncShowRenderModule;
 using HncParameterSetModule;
 using System.Windows.Media;
 using Hnc.Office.Util;
@@ -335,7 +331,7 @@ namespace Hsl.HNetworkCom
                     int realIndex = GetSlideRealIndex(guid);
 
                     string note = GetSlideNote(realIndex);
-                    int hide = IsSlideShowHide(absolIndex) ? 1 : 0;
+                    int hide = IsSlideShowHide(realIndex) ? 1 : 0;
 
                     sendData = new StringBuilder();
                     sendData.Append(type);
@@ -348,9 +344,9 @@ namespace Hsl.HNetworkCom
                     sendData.Append(separators[0]);
                     sendData.Append(Convert.ToString(hide)); // hide
                     sendData.Append(separators[0]);
-                    sendData.Append((GetPrevGUID(realIndex) != null) ? GetPrevGUID(realIndex) : "NULL");
+                    sendData.Append((GetPrevGUID(absolIndex) != null) ? GetPrevGUID(absolIndex) : "NULL");
                     sendData.Append(separators[0]);
-                    sendData.Append((GetNextGUID(realIndex) != null ? GetNextGUID(realIndex) : "NULL"));
+                    sendData.Append((GetNextGUID(absolIndex) != null ? GetNextGUID(absolIndex) : "NULL"));
                     sendData.Append(separators[0]);
 
                     // A slide that cannot be resolved (real index -1) gets no reply at all.
@@ -526,8 +522,7 @@ namespace Hsl.HNetworkCom
 
         public String getShowPresenterFolder()
         {
-            // This checks and creates the ApplicationData root, not the returned subfolder. If
-            // that subfolder does not exist, SavePng depends on the image library to cope.
+            // The ApplicationData root and the returned subfolder are created when missing.
             string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             if (Directory.Exists(path) == false)
@@ -535,12 +530,13 @@ namespace Hsl.HNetworkCom
                 Directory.CreateDirectory(path);
             }
 
-            if (Directory.Exists(path) == false)
+            string folder = string.Format("{0}{1}ExampleVendor{2}ShowPresenter{3}", path, Path.DirectorySeparatorChar, Path.DirectorySeparatorChar, Path.DirectorySeparatorChar);
+            if (Directory.Exists(folder) == false)
             {
-                Directory.CreateDirectory(path);
+                Directory.CreateDirectory(folder);
             }
 
-            return string.Format("{0}{1}ExampleVendor{2}ShowPresenter{3}", path, Path.DirectorySeparatorChar, Path.DirectorySeparatorChar, Path.DirectorySeparatorChar);
+            return folder;
         }
 
         private String saveImage(Image image, String path)

@@ -1,4 +1,4 @@
-using HncShowModule;
+using HslAppModule;
 using System.Windows.Controls;
 
 namespace Hsl.Layout

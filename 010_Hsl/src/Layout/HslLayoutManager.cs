@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using HncParameterSetModule;
-using HncShowModule;
 using HslAppModule;
 
 namespace Hsl.Layout

@@ -1,11 +1,10 @@
+using Hsl.View;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System;
-using Hsl.View;
 using System.Windows.Controls.Primitives;
 using Hnc.Controls.Manager;
-using Hsl.Common;
 
 namespace Hsl.Layout
 {

@@ -1,10 +1,11 @@
+using HslAppModule;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Hsl.View;
 using Hsl.Define;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Layout
 {
@@ -26,7 +27,7 @@ namespace Hsl.Layout
         private HslLayoutExpandButton       m_SnapButton;       //썸네일 다시 열기 버튼
         private bool                        isResizeDragStarted = false;
 
-        public Talretec.Controls.Manager.WorkspaceManager m_WorkspaceManager;
+        public Hnc.Controls.Manager.WorkspaceManager m_WorkspaceManager;
         #endregion MemberVariable
 
         #region Property
@@ -60,7 +61,7 @@ namespace Hsl.Layout
 
 
         #region constructor / destructor
-        public HslNormalLayout(HslLayoutManager layoutManager, Talretec.Controls.Manager.WorkspaceManager workspaceManager)
+        public HslNormalLayout(HslLayoutManager layoutManager, Hnc.Controls.Manager.WorkspaceManager workspaceManager)
         {
             InitializeComponent();
 

@@ -1,4 +1,4 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Layout
 {
@@ -168,11 +168,11 @@ namespace Hsl.Layout
         /// <summary>
         /// 设置备份点
         /// </summary>
-        public TalretecParameterSet GetViewProperty()
+        public HncParameterSet GetViewProperty()
         {
             // The set is filled under fixed keys that SetViewProperty reads back, so both methods
             // must keep the same keys and types.
-            TalretecParameterSet parameter = new TalretecParameterSet(646);
+            HncParameterSet parameter = new HncParameterSet(646);
             parameter.SetUInt(16384, 6, (IsOutlineIcon == true) ? 1U : 0);
             // One key holds whichever vertical ratio matches the outline-icon mode, so the mode at
             // restore decides which ratio it goes back into.
@@ -197,7 +197,7 @@ namespace Hsl.Layout
         /// <summary>
         /// 恢复备份点
         /// </summary>
-        public void SetViewProperty(TalretecParameterSet set)
+        public void SetViewProperty(HncParameterSet set)
         {
             // IsOutlineIcon is not read back from the set, so the current mode, not the saved one,
             // picks the target ratio.

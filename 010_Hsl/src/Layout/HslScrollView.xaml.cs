@@ -13,15 +13,9 @@ using Hsl.View;
 using Hnc.Controls;
 
 using Hnc.Controls.Views;
-using Hnc.Controls.Natives;
-using Hnc.Controls.Structs;
 using Hsl.Ruler;
-using Hnc.Controls.Natives.MsoApi;
-using Hnc.Controls.Views.Adaptor;
 
 
-using Hwp.Interop.HncApi;
-using Hnc.Base.Pixel;
 
 
 namespace Hsl.Layout

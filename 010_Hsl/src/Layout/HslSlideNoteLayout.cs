@@ -1,4 +1,4 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
 namespace Hsl.Layout
 {

@@ -1,10 +1,10 @@
 using System.Xml;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Frame.Loader;
-using Talretec.Frame.UxXml;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
+using Hnc.Frame.UxXml;
 using Hsl.Controls.Widget;
 
 namespace Hsl.Loader
@@ -19,7 +19,7 @@ namespace Hsl.Loader
         {
         }
 
-        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        public override Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
         {
             // Returns null for a missing node or one with a different element name, so callers can
             // try other loaders.
@@ -30,7 +30,7 @@ namespace Hsl.Loader
             HslAnimationTimelineList cHslAnimationTimelineList = new HslAnimationTimelineList(base.FrameEngine.ControlEngine);
             base.SetWidgetAttrs(cHslAnimationTimelineList, node);
 
-            string strCommandName = Talretec.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
+            string strCommandName = Hnc.Frame.Loader.Loader.ConvertString(node.Attributes[AttributeName.Command]);
             // The command is looked up by the name from the node's Command attribute.
             Command command = base.FrameEngine.CommandManager.GetCommand(strCommandName);
             cHslAnimationTimelineList.CommandRef = command;

@@ -1,10 +1,10 @@
 using System.Xml;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Frame.Loader;
-using Talretec.Frame.UxXml;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
+using Hnc.Frame.UxXml;
 using Hsl.Controls.Widget;
 
 namespace Hsl.Loader
@@ -19,7 +19,7 @@ namespace Hsl.Loader
         {
         }
 
-        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        public override Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
         {
             // Returns null for a missing node or one with a different element name, so callers can
             // try other loaders.
@@ -29,7 +29,7 @@ namespace Hsl.Loader
             }
             HslPreviewStampImage cHslPreviewStampImage = new HslPreviewStampImage(base.FrameEngine.ControlEngine);
 
-            bool? bTemp = Talretec.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            bool? bTemp = Hnc.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
             base.SetWidgetAttrs(cHslPreviewStampImage, node);
 
             // The border is set only when the node gives HasBorder, and after the common

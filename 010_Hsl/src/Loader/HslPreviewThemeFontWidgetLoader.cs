@@ -1,11 +1,11 @@
 using System;
 using System.Xml;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Frame.Loader;
-using Talretec.Frame.UxXml;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
+using Hnc.Frame.UxXml;
 using Hsl.Controls.Widget;
 
 namespace Hsl.Loader
@@ -20,7 +20,7 @@ namespace Hsl.Loader
         {
         }
 
-        public override View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
+        public override Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = ContainerType.eInvalidLocation, params object[] args)
         {
             // Returns null for a missing node or one with a different element name, so callers can
             // try other loaders.
@@ -30,7 +30,7 @@ namespace Hsl.Loader
             }
             HslPreviewThemeFontWidget cPreviewThemeFontWidget = new HslPreviewThemeFontWidget(base.FrameEngine.ControlEngine);
 
-            bool? bTemp = Talretec.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
+            bool? bTemp = Hnc.Frame.Loader.Loader.ConvertNullableBool(node.Attributes[AttributeName.HasBorder]);
             base.SetWidgetAttrs(cPreviewThemeFontWidget, node);
 
             // The border is set only when the node gives HasBorder, and after the common
@@ -42,7 +42,7 @@ namespace Hsl.Loader
 
             // LanguageStyle is cast straight to the widget's language type with no range check;
             // when it is absent the type is left unchanged.
-            int? iTemp = Talretec.Frame.Loader.Loader.ConvertInt(node.Attributes[AttributeName.LanguageStyle]);
+            int? iTemp = Hnc.Frame.Loader.Loader.ConvertInt(node.Attributes[AttributeName.LanguageStyle]);
             if (iTemp.HasValue)
             {
                 cPreviewThemeFontWidget.Type = (HslPreviewThemeFontWidget.LanguageType)(int)iTemp;

@@ -3,14 +3,14 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 
 using HslAppModule;
 
 namespace Hsl.Presenter
 {
-	using CoordinateUtil = Talretec.Controls.CoordinateUtil;
+	using CoordinateUtil = Hnc.Controls.CoordinateUtil;
 
 	/// <summary>
 	///  슬라이드쇼 프리젠터 뷰를 만든다.

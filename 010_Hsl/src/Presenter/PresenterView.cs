@@ -1,14 +1,12 @@
+using Hsl.View;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Hsl.View;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation;
 using Hsl.Actor;
-using Hsl.UI;
 using System;
 using HslAppModule;
 using System.Windows;
@@ -408,12 +406,12 @@ namespace Hsl.Presenter
             set.SetUInt(28677, 6, 1);
 
 
-            ActionExecutionResult ret = actor.Modify(ref set);
+            ActionExecutionResult ret = (ActionExecutionResult)actor.Modify(ref set);
             // Only Failed is treated as an abort; any other result reads the zoom back from the
             // set.
             if (ret == ActionExecutionResult.Failed) return;
 
-            int nZoomNew = set.GetUInt(28674);
+            int nZoomNew = (int)set.GetUInt(28674);
             // The note view is touched only when the dialog returned a different zoom.
             if (nZoomNew != nZoom)
             {

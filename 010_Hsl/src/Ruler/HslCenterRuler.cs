@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Hsl.Controls.Widget;
-using Hsl.Controls.Widget.Control;
 
 using Hsl.Util;
 using HslAppModule;

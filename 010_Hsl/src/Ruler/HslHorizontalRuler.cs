@@ -5,7 +5,7 @@ using System.Windows.Input;
 using Hsl.Controls.Widget;
 using Hsl.Controls.ViewModel;
 using Hsl.Util;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Ruler
 {

@@ -15,7 +15,7 @@ namespace Hsl.Ruler
         /// <param name="nValue">间隔</param>
         /// <param name="isWidth">是否是宽度方向</param>
         /// <returns>逻辑值</returns>
-        public static int IntervalToLogical(double nValue, bool isWidth)
+        public static int IntervalToLogical(double nValue, bool isWidth = true)
         {
             // An interval unit is 0.25 cm (2.5 times 0.1), so an interval of 4 is 1 cm before the
             // conversion to logical units at the application DPI.
@@ -43,7 +43,7 @@ namespace Hsl.Ruler
         /// <param name="zoom">缩放比例</param>
         /// <param name="isWidth">是否是宽度方向</param>
         /// <returns>转化后的坐标</returns>
-        public static double IntervalToDevice(double interval, double zoom, bool isWidth)
+        public static double IntervalToDevice(double interval, double zoom, bool isWidth = true)
         {
             // The interval passes through integer logical units first, so sub-unit fractions are
             // lost before zoom is applied.
@@ -61,7 +61,7 @@ namespace Hsl.Ruler
         /// <param name="zoom">缩放比例</param>
         /// <param name="isWidth">是否是宽度方向</param>
         /// <returns>间隔</returns>
-        public static double DeviceToInterval(double position, double zoom, bool isWidth)
+        public static double DeviceToInterval(double position, double zoom, bool isWidth = true)
         {
             // The device position is truncated to whole pixels before the logical conversion.
             int logical = HslRenderConverter.DeviceToLogical((int)CoordinateUtil.DipToPixel(position, isWidth), HslApp.Instance.AppUnit.Dpi, zoom);

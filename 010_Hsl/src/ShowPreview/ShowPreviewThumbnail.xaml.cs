@@ -2,9 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Image = Talretec.Controls.Image;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Image = Hnc.Controls.Image;
 
 namespace Hsl.ShowPreview
 {

@@ -1,10 +1,9 @@
+using Hsl.View;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using Hsl.UI;
 using Hsl.ShowPreview;
-using Hsl.View;
 using HncParameterSetModule;
 using HslAppModule;
 using Hnc.Controls;

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 
-using Talretec.Controls;
-using Talretec.Controls.Docking;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Util
 {

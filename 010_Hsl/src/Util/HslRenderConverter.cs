@@ -1,6 +1,6 @@
 using System;
 
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Util
 {
@@ -12,7 +12,7 @@ namespace Hsl.Util
             // pixel size keeps its fraction until the final step.
             float render = (UnitConverter.LogicalToRender(logical, dpi) * (float)zoom);
 
-            return Talretec.Base.Type.MathUtil.Round(render);
+            return Hnc.Base.Type.MathUtil.Round(render);
         }
 
         public static int DeviceToLogical(int device, int dpi, double zoom)

@@ -4,8 +4,7 @@ using System.Windows.Media.Imaging;
 using System.Windows;
 using System.Windows.Threading;
 
-using Talretec.Office.UI;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Controls.Widget;
 using Hsl.Controls.ViewModel;
 using Hsl.Define;
@@ -273,7 +272,7 @@ namespace Hsl.View
             // item order, since skipped pages make the two differ.
             int pageIndex = ViewProxy.GetPageIndex(e.PageGuid);
 
-            TalretecParameterSet paramSet = new TalretecParameterSet(ClientDoCommandParamSetId);
+            HncParameterSet paramSet = new HncParameterSet(ClientDoCommandParamSetId);
             paramSet.SetUInt(JumpParamKey, JumpParamType, pageIndex);
 
             // The action runs synchronously; the parameter set is released right after because

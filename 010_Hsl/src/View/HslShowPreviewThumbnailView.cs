@@ -1,6 +1,6 @@
 namespace Hsl.View
 {
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using Hsl.Controls.ViewModel;
     using HslAppModule;
     using System.Windows;
@@ -255,7 +255,7 @@ namespace Hsl.View
 
             // The parameter set is disposed right after the call, so the host must not keep it
             // beyond ExecuteAction.
-            TalretecParameterSet set = new TalretecParameterSet(534);
+            HncParameterSet set = new HncParameterSet(534);
             set.SetUInt(16385, 8, pageIdx);
             this.Site.ExecuteAction(35073, set);
             set.Dispose();

@@ -4,13 +4,11 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Hnc.Controls;
-using Hnc.Controls.Commands;
 using HncOfficeModule;
 using HncParameterSetModule;
 using HslAppModule;
 using Hsl.Controls.ViewModel;
 using Hsl.Controls.Widget;
-using Hsl.Controls.Adorners;
 
 namespace Hsl.View
 {

@@ -5,7 +5,6 @@ using Hnc.Controls.Panels;
 using Hnc.Controls;
 using HncOfficeModule;
 using Hnc.Controls.Views;
-using Hnc.Controls.Documents;
 using Hnc.Office.Util;
 
 namespace Hsl.Actor.Translate
@@ -17,7 +16,7 @@ namespace Hsl.Actor.Translate
         /// Searches the current frame's workspaces; descendant extends the search into nested
         /// views.
         /// </summary>
-        public static View FindControl(string id, bool descendant)
+        public static Hnc.Controls.Views.View FindControl(string id, bool descendant)
         {
             return HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find(id, descendant);
         }

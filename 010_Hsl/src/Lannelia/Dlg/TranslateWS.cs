@@ -1,18 +1,19 @@
 using System;
+using AttrType = Hnc.Controls.AttrType;
 using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
 
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
-using TalretecOfficeModule;
-using LanneliaAppModule;
-using Lannelia.Actor;
+using HncOfficeModule;
+using HslAppModule;
+using Hsl.Actor;
 
-namespace Lannelia.Dlg
+namespace Hsl.Dlg
 {
 	public class TranslateWS : WorkspaceItem
 	{
@@ -26,7 +27,7 @@ namespace Lannelia.Dlg
 		const int TALRETEC_TRANSLATOR_SERVICE_INFO_FLAG_PAYMENT	= 2;
 		const int TALRETEC_TRANSLATOR_SERVICE_INFO_FLAG_EXPERT	= 4;
 
-		private LanneliaTranslateManager translateManager = null;
+		private HslTranslateManager translateManager = null;
 		private Combo documentLangCombo = null;
 		private Combo translateLangCombo = null;
 		private Button translateButton = null;
@@ -39,9 +40,9 @@ namespace Lannelia.Dlg
 		private bool isInitialize = false;
 		private List<List> translateLists = new List<List>();
 
-		public TranslateWS() : base(LanneliaApp.ControlEngine)
+		public TranslateWS() : base(HslApp.ControlEngine)
 		{
-			if (LanneliaApp.Framework.IsOption("DisableOnlineService"))
+			if (HslApp.Framework.IsOption("DisableOnlineService"))
 			{
 				IsEnabled = false;
 			}
@@ -98,7 +99,7 @@ namespace Lannelia.Dlg
 		{
 			// Without a current frame there is no manager, and every handler and Update returns
 			// early.
-			var currentFrame = LanneliaApp.Instance.Current;
+			var currentFrame = HslApp.Instance.Current;
 			if (currentFrame == null)
 				return;
 			this.translateManager = currentFrame.FrameProxy.GetTranslateManager();
@@ -144,11 +145,11 @@ namespace Lannelia.Dlg
 		private bool CheckEnableWeb()
 		{
 			NetfficeUtilProxy netffice = new NetfficeUtilProxy();
-			EnableWebState serverExistCheck = HelpUtil.CheckEnableWeb(LanneliaApp.ControlEngine, netffice.GetNetfficeDriveUrl(), "IDS_InternetCheck", "IDS_AppName");
+			EnableWebState serverExistCheck = HelpUtil.CheckEnableWeb(HslApp.ControlEngine, netffice.GetNetfficeDriveUrl(), "IDS_InternetCheck", "IDS_AppName");
 			if (serverExistCheck == EnableWebState.Invalid) //#12185 목록 동기화에서 네트워크 오류 메시지 출력이 누락됨  
 			{
-				string message = LanneliaApp.ControlEngine.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED");
-				LanneliaApp.ControlEngine.Framework.WarningMessage(message, LanneliaApp.ControlEngine.StringManager.AppName, 0);
+				string message = HslApp.ControlEngine.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED");
+				HslApp.ControlEngine.Framework.WarningMessage(message, HslApp.ControlEngine.StringManager.AppName, 0);
 				return false;
 			}
 			else if (serverExistCheck == EnableWebState.CloseForm)
@@ -171,7 +172,7 @@ namespace Lannelia.Dlg
 					return;
 
 				//#13678 번역서비스에 로그인 상태가 아닐 경우 메시지 박스 출력후 번역근거/레이어 화면 전환  
-				LanneliaFrame frame = LanneliaApp.Instance.Current;//#15941  번역문서의 세션이 만료될 경우에 메시지 처리  
+				HslFrame frame = HslApp.Instance.Current;//#15941  번역문서의 세션이 만료될 경우에 메시지 처리  
 				if (frame != null)
 					frame.CheckTranslatorValidSession();
 
@@ -181,21 +182,21 @@ namespace Lannelia.Dlg
 					// Clearing isInitialize in READY or NETWORK_ERROR lets the next line rebuild
 					// both combos from the manager. In any other state InitializeCombo returns
 					// immediately and the current selections stay as they are.
-					if (translateManager.GetTranslateState() == (int)TranslateState.READY || translateManager.GetTranslateState() == (int)TranslateState.NETWORK_ERROR)
+					if ((int)translateManager.GetTranslateState() == (int)TranslateState.READY || (int)translateManager.GetTranslateState() == (int)TranslateState.NETWORK_ERROR)
 						this.isInitialize = false;
 
 					this.InitializeCombo(this.documentLangCombo, this.translateLangCombo);
 					//#16569 에디터와 endpoint 간 통신에 문제가 생길 시, 번역하기를 선택할 수 있는 문제 수정.
 					if (translateManager.CheckTranslateNetworkState() == false)
 					{
-						LanneliaApp.Framework.WarningMessage(LanneliaApp.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED"), "", 0);
+						HslApp.Framework.WarningMessage(HslApp.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED"), "", 0);
 						return;
 					}
 
 
 					//#16484 번역서비스 사용불가 메시지: 서비스 구분에 따라 다르게 출력하도록 수정.
 					if(translateManager.GetIsPaymentFlag((int)ServiceTransType.ALL_TRANS))
-						LanneliaApp.Framework.WarningMessage(LanneliaApp.StringManager.GetString("IDS_TRANS_STATUS_SERVICE_ISNT_AVAILABLE"), "", 0);
+						HslApp.Framework.WarningMessage(HslApp.StringManager.GetString("IDS_TRANS_STATUS_SERVICE_ISNT_AVAILABLE"), "", 0);
 				}
 			}
 		}
@@ -227,15 +228,15 @@ namespace Lannelia.Dlg
 			this.translateLangCombo.RemoveAll();
 			foreach (string lang in transLanguages)
 			{
-				this.translateLangCombo.AddItem(new Talretec.Controls.Data(lang, null, null));
+				this.translateLangCombo.AddItem(new Hnc.Controls.Data(lang, null, null));
 			}
 
 			// Changing the source language always resets the target to the first entry. The saved
 			// target below is therefore that entry, not the previous choice.
 			this.translateLangCombo.SelectedIndex = 0;
 
-			LanneliaApp.RecentManager.SetTranslateLanguage("HShow", "SourceLanguage", this.documentLangCombo.Text);
-			LanneliaApp.RecentManager.SetTranslateLanguage("HShow", "TargetLanguage", this.translateLangCombo.Text);
+			HslApp.RecentManager.SetTranslateLanguage("HShow", "SourceLanguage", this.documentLangCombo.Text);
+			HslApp.RecentManager.SetTranslateLanguage("HShow", "TargetLanguage", this.translateLangCombo.Text);
 
 			this.EnableControl(true);
 		}
@@ -247,7 +248,7 @@ namespace Lannelia.Dlg
 		/// <param name="e"></param>
 		private void translateLangCombo_BindCommanding(object sender, EventArgs e)
 		{
-			LanneliaApp.RecentManager.SetTranslateLanguage("HShow", "TargetLanguage", this.translateLangCombo.Text);
+			HslApp.RecentManager.SetTranslateLanguage("HShow", "TargetLanguage", this.translateLangCombo.Text);
 		}
 
 		/// <summary>
@@ -281,7 +282,7 @@ namespace Lannelia.Dlg
 			if (this.Visibility != AttrType.Visibility.Visible)
 				return;
 
-			var frame = LanneliaApp.Instance.Current;
+			var frame = HslApp.Instance.Current;
 			if (frame == null)
 				return;
 
@@ -324,7 +325,7 @@ namespace Lannelia.Dlg
 							this.translateProgress.Visibility = AttrType.Visibility.Visible;
 							this.progressLabel.Visibility = AttrType.Visibility.Visible;
 							this.AllOverwriteButton.IsEnabled = true;
-							this.translateProgress.Cur = progreassValue;
+							this.translateProgress.Cur = (int)progreassValue;
 							this.progressLabel.Caption = string.Format("{0}%", progreassValue);
 						}
 						else
@@ -336,15 +337,15 @@ namespace Lannelia.Dlg
 
 						// The same button acts as cancel while TRANSING. Only its caption and
 						// image change here, and the click handler stays the same.
-						if (translateManager.GetTranslateState() == (int)TranslateState.TRANSING)
+						if ((int)translateManager.GetTranslateState() == (int)TranslateState.TRANSING)
 						{
-							this.translateButton.Caption = LanneliaApp.StringManager.GetString("IDS_CancelTranslate");
-							this.translateButton.Image = LanneliaApp.ImageManager.GetImage("ws_translate_stop.png");
+							this.translateButton.Caption = HslApp.StringManager.GetString("IDS_CancelTranslate");
+							this.translateButton.Image = HslApp.ImageManager.GetImage("ws_translate_stop.png");
 						}
 						else
 						{
-							this.translateButton.Caption = LanneliaApp.StringManager.GetString("IDS_TranslateCaption");
-							this.translateButton.Image = LanneliaApp.ImageManager.GetImage("ws_translate_translation.png");
+							this.translateButton.Caption = HslApp.StringManager.GetString("IDS_TranslateCaption");
+							this.translateButton.Image = HslApp.ImageManager.GetImage("ws_translate_translation.png");
 						}
 
 						UpdateWorkspaceItem((int)UpdateFlag.TRANSLATION);
@@ -359,7 +360,7 @@ namespace Lannelia.Dlg
 			// Error dialogs are shown only once the manager reports WAIT or a later state and the
 			// state is not TRANSING. The error flag is cleared before TranslateLastError runs, so
 			// each error is reported once and a later Update does not show it again.
-			if (translateManager.IsErrorState() && translateManager.GetTranslateState() >= (int)TranslateState.WAIT && translateManager.GetTranslateState() != (int)TranslateState.TRANSING)
+			if (translateManager.IsErrorState() && (int)translateManager.GetTranslateState() >= (int)TranslateState.WAIT && (int)translateManager.GetTranslateState() != (int)TranslateState.TRANSING)
 			{
 				translateManager.SetErrorState(false);
 				TranslateLastError();
@@ -393,12 +394,12 @@ namespace Lannelia.Dlg
 			docLangCombo.RemoveAll();
 			foreach (string lang in docLanguages)
 			{
-				docLangCombo.AddItem(new Talretec.Controls.Data(lang, null, null));
+				docLangCombo.AddItem(new Hnc.Controls.Data(lang, null, null));
 			}
 
 			int docCode = 0;
 			{
-				string tmpDoc = LanneliaApp.RecentManager.GetTranslateLanguage("HShow", "SourceLanguage");
+				string tmpDoc = HslApp.RecentManager.GetTranslateLanguage("HShow", "SourceLanguage");
 				if (!string.IsNullOrEmpty(tmpDoc))
 				{
 					docCode = docLangCombo.FindString(tmpDoc);
@@ -425,12 +426,12 @@ namespace Lannelia.Dlg
 			transLangCombo.RemoveAll();
 			foreach (string lang in transLanguages)
 			{
-				transLangCombo.AddItem(new Talretec.Controls.Data(lang, null, null));
+				transLangCombo.AddItem(new Hnc.Controls.Data(lang, null, null));
 			}
 
 			int transCode = 0;
 			{
-				string tmpTrans = LanneliaApp.RecentManager.GetTranslateLanguage("HShow", "TargetLanguage");
+				string tmpTrans = HslApp.RecentManager.GetTranslateLanguage("HShow", "TargetLanguage");
 				if (!string.IsNullOrEmpty(tmpTrans))
 				{
 					transCode = transLangCombo.FindString(tmpTrans);
@@ -488,7 +489,7 @@ namespace Lannelia.Dlg
 			if (translateManager == null)
 				return;
 
-			TalretecTranslatorSessionUIProxy netffice = new TalretecTranslatorSessionUIProxy();
+			HncTranslatorSessionUIProxy netffice = new HncTranslatorSessionUIProxy();
 			if (netffice == null)
 				return;
 
@@ -511,10 +512,10 @@ namespace Lannelia.Dlg
 					// command. Otherwise it is a plain warning.
 					if (translateManager.GetIsPaymentFlag((int)ServiceTransType.PAYMENT_TRANS)) // #8436 [EP] 번역 서비스 정책 변경: 무료 번역 오류, 정액 번역 메시지 미출력
 					{
-						if (LanneliaApp.Framework.WarningMessage(errorMessage, "", 1) == (int)System.Windows.Forms.DialogResult.OK)
+						if (HslApp.Framework.WarningMessage(errorMessage, "", 1) == (int)System.Windows.Forms.DialogResult.OK)
 						{
-							Command cmd = LanneliaApp.CommandManager.GetCommand("TranslateLogIn");
-							LanneliaApp.ActorManager.Run(cmd);
+							Command cmd = HslApp.CommandManager.GetCommand("TranslateLogIn");
+							HslApp.ActorManager.Run(cmd);
 
 							if (this.paymentButton != null && this.chargedAmountLabel != null)
 							{
@@ -525,14 +526,14 @@ namespace Lannelia.Dlg
 					}
 					else
 					{
-						LanneliaApp.Framework.WarningMessage(errorMessage, "", 0);
+						HslApp.Framework.WarningMessage(errorMessage, "", 0);
 					}
 
 					break;
 				case TALRETEC_TRANSLATOR_TRANS_EXCEED_CHARGED_AMOUNT:
 					// Pressing OK opens the payment URL in the browser named here through the
 					// shell.
-					if (LanneliaApp.Framework.WarningMessage(errorMessage, "", 1) == (int)System.Windows.Forms.DialogResult.OK)
+					if (HslApp.Framework.WarningMessage(errorMessage, "", 1) == (int)System.Windows.Forms.DialogResult.OK)
 					{
 						Process.Start(new ProcessStartInfo { UseShellExecute = true, Verb = "open", FileName = "iexplore.exe", Arguments = netffice.GetUserPaymentUrl() });
 					}
@@ -542,14 +543,14 @@ namespace Lannelia.Dlg
 					// on the UI proxy. Otherwise this error code is dropped without any message.
 					if (!netffice.CheckValidSession())
 					{
-							LanneliaApp.Framework.WarningMessage(errorMessage, "", 0);
-						Lannelia.Actor.Tool.NetfficeUtil.LogoutNetffice();
+							HslApp.Framework.WarningMessage(errorMessage, "", 0);
+						Hsl.Actor.Tool.NetfficeUtil.LogoutNetffice();
 						translateManager.RefreshPaidRemainAmount();
 					}
 
 					break;
 				default:
-					LanneliaApp.Framework.WarningMessage(errorMessage, "", 0);
+					HslApp.Framework.WarningMessage(errorMessage, "", 0);
 					break;
 			}
 		}

@@ -1,15 +1,15 @@
+using Hsl.View;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Lannelia.View;
-using LanneliaAppModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using HslAppModule;
 using System.ComponentModel;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-namespace Lannelia.ShowType
+namespace Hsl.ShowType
 {
     /// <summary>
     /// Separate window that hosts a special slideshow mode in its own frame; the title and app
@@ -19,12 +19,12 @@ namespace Lannelia.ShowType
     {
         #region field
         private WebShowTypeView view;
-        private LanneliaFrame ownerFrame;
+        private HslFrame ownerFrame;
         private int slideShowMode; //智能演示类型 
         private bool isClosing;
         private bool isCloseFrame;
         private bool isCreateMovie;//制作视频模式
-        private LanneliaFrameProxy frameProxy;
+        private HslFrameProxy frameProxy;
        
         #endregion
 
@@ -38,21 +38,21 @@ namespace Lannelia.ShowType
 
         #region 构造函数
 
-        public WebShowType(int showMode,LanneliaFrame owner)
+        public WebShowType(int showMode,HslFrame owner)
         {
            
             this.ownerFrame = owner;
             slideShowMode = showMode;
             // The frame is created without an event handler, and all of its lifecycle events are
             // wired below.
-            webShowTypeFrame = LanneliaApp.FrameManager.CreateFrame((FrameEventHandler)null, true, true, true);//创建界面框架
+            webShowTypeFrame = HslApp.FrameManager.CreateFrame((FrameEventHandler)null, true, true, true);//创建界面框架
             webShowTypeFrame.View = this.view = new WebShowTypeView(slideShowMode, owner);
         
             webShowTypeFrame.SizeChanged += frameWindow_SizeChanged;
             webShowTypeFrame.Loaded += frameWindow_Loaded;
             webShowTypeFrame.Closed += frameWindow_Closed;
             webShowTypeFrame.Closing += frameWindow_Closing;
-            webShowTypeFrame.TitleBar = new TitleBar(LanneliaApp.ControlEngine,this.webShowTypeFrame);
+            webShowTypeFrame.TitleBar = new TitleBar(HslApp.ControlEngine,this.webShowTypeFrame);
 
             // Read once here, so a later change to the owner's caption does not reach this window.
             webShowTypeFrame.TitleBar.Caption = owner.FrameWindow.TitleBar.Caption;//与父窗口相同的标题
@@ -106,7 +106,7 @@ namespace Lannelia.ShowType
 
         #region  公有方法
 
-        public void CreateWebShowType(LanneliaFrameProxy FrameProxy)
+        public void CreateWebShowType(HslFrameProxy FrameProxy)
         {
             this.frameProxy = FrameProxy;
         }

@@ -1,31 +1,28 @@
+using Hsl.View;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Lannelia;
-using Lannelia.View;
-using Lannelia.Widgets;
-using Lannelia.Interoperation;
-using TalretecParameterSetModule;
-using Lannelia.Sheet.TabSheet;
-using LanneliaAppModule;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hsl;
+using HncParameterSetModule;
+using HslAppModule;
+using HncOfficeModule;
 
-namespace   Lannelia.ShowType
+namespace   Hsl.ShowType
 {
-    public partial class WebShowTypeView : Grid, ILanneliaPresenterThumbnailView
+    public partial class WebShowTypeView : Grid, IHslPresenterThumbnailView
     {
         #region fields
-        private LanneliaFrame m_Frame;
-        private LanneliaWebShowTypeViewHost m_MainView;    //界面对应的视图容器
+        private HslFrame m_Frame;
+        private HslWebShowTypeViewHost m_MainView;    //界面对应的视图容器
         //智能演示的类型；1 移动端幻映；2 web临境；3 倒叙演讲；4倒计时
         private int slideShowMode;
         #endregion
         /// <summary>
         /// 构造函数
         /// </summary>
-        public WebShowTypeView(int showMode, LanneliaFrame owner)
+        public WebShowTypeView(int showMode, HslFrame owner)
         {
             // 设置Root页面样式
             InitializeComponent();
@@ -40,7 +37,7 @@ namespace   Lannelia.ShowType
         /// <summary>
         /// Returns false when there is no owner frame; otherwise the action is forwarded to it.
         /// </summary>
-        public bool ExecuteAction(int actionID, TalretecParameterSet set)
+        public bool ExecuteAction(int actionID, HncParameterSet set)
         {
             if (m_Frame == null)
             {
@@ -95,7 +92,7 @@ namespace   Lannelia.ShowType
         {
             if (m_MainView == null)
             {
-                m_MainView = new LanneliaWebShowTypeViewHost( slideShowMode, m_Frame);
+                m_MainView = new HslWebShowTypeViewHost( slideShowMode, m_Frame);
             }
             return m_MainView;
         }

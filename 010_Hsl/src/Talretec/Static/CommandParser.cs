@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 using Microsoft.Win32.SafeHandles;
 
 namespace Talretec.Static
@@ -35,6 +35,10 @@ namespace Talretec.Static
             FileTempleteOpen,
             End,
             CommandParserCount,
+            PrintDefault = FilePrint,
+            PrintExplicit = FilePrintTo,
+            appPowerpoint = AppRegister,
+            None = -1,
         }
         /// <summary>
         /// These values are the keys stored in CommandItems; None marks an unused positional slot

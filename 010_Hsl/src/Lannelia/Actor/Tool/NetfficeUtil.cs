@@ -1,23 +1,20 @@
+using Hsl.Actor.Translate;
+using Hsl.Actor.File;
 using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Framework;
-using Talretec.Office.Dlg;
-using Talretec.Office.Util;
-using Talretec.Office.Res;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using LanneliaAppModule;
-using Lannelia.Ipc;
-using Lannelia.Dlg;
-using Lannelia.Actor.File;
-using Lannelia.Actor.Translate;
+using HncOfficeModule;
+using HncParameterSetModule;
+using HslAppModule;
+using Hsl.Dlg;
 
-namespace Lannelia.Actor.Tool
+namespace Hsl.Actor.Tool
 {
     internal class NetfficeUtil
     {
@@ -30,7 +27,7 @@ namespace Lannelia.Actor.Tool
             if (!NetfficeLoginWebViewDlg.IsUsable())
                 return false;
 
-            NetfficeLoginWebViewDlg dlg = new NetfficeLoginWebViewDlg(LanneliaApp.ControlEngine);
+            NetfficeLoginWebViewDlg dlg = new NetfficeLoginWebViewDlg(HslApp.ControlEngine);
             object result = dlg.ShowDialog();
             // ShowDialog returns an object, so it is null-checked before the cast to bool.
             if (result != null && (bool)result == true)
@@ -38,9 +35,9 @@ namespace Lannelia.Actor.Tool
                 NetfficeUtilProxy session = new NetfficeUtilProxy();
                 // The config archive path includes the running version name, so each version looks
                 // up its own configs. Configs are downloaded only when that archive exists.
-                if (session.IsConfigExist("TalretecSpaceConfig", string.Format("Windows/{0}/Configs.zip", LanneliaApp.ControlEngine.PathManager.VersionName)))
+                if (session.IsConfigExist("TalretecSpaceConfig", string.Format("Windows/{0}/Configs.zip", HslApp.ControlEngine.PathManager.VersionName)))
                 {
-                    TalretecSpaceConfigUtil.DownloadConfigs(LanneliaApp.ControlEngine);
+                    HncSpaceConfigUtil.DownloadConfigs(HslApp.ControlEngine);
                 }
                 TranslateUtil.LoginTranslatorSession();
                 return true;
@@ -64,7 +61,7 @@ namespace Lannelia.Actor.Tool
 
             // Config logout runs before the drive logout, and the translator session is closed
             // last.
-            TalretecSpaceConfigUtil.Logout(LanneliaApp.ControlEngine);
+            HncSpaceConfigUtil.Logout(HslApp.ControlEngine);
             session.NetfficeLogout();
 
             TranslateUtil.LogoutTranslatorSession();
@@ -75,9 +72,9 @@ namespace Lannelia.Actor.Tool
         /// file-name part is used. Otherwise a new name is made from the frame's path and read-only
         /// state.
         /// </summary>
-        public static void ShowNetfficeSaveDlg(TalretecParameterSet engineSet)
+        public static void ShowNetfficeSaveDlg(HncParameterSet engineSet)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
             string name;
@@ -90,21 +87,21 @@ namespace Lannelia.Actor.Tool
 
 
             // 检测是否需要输入文档保存密码
-            if (frame.GetDocumentPath() == string.Empty && LanneliaApp.Instance.AppProxy.IsSavePasswordOption())
+            if (frame.GetDocumentPath() == string.Empty && HslApp.Instance.AppProxy.IsSavePasswordOption())
             {
                 // A document with no path yet may ask for a save password before the drive dialog
                 // opens.
-                LanneliaApp.ActorManager.Run("DocPasswordDlg", null);
+                HslApp.ActorManager.Run("DocPasswordDlg", null);
             }
 
-            NetfficeFileDlg dlg = new NetfficeFileDlg(LanneliaApp.ControlEngine, CommonNetfficeFileDlg.NetfficeDlgType.Save);
+            NetfficeFileDlg dlg = new NetfficeFileDlg(HslApp.ControlEngine, CommonNetfficeFileDlg.NetfficeDlgType.Save);
             // The dialog is disposed on every exit path, including when it is unusable.
             if (!dlg.IsUsable())
             {
                 dlg.Dispose();
                 return;
             }
-            string strFilter = LanneliaApp.ControlEngine.StringManager.GetString("IDS_SaveFileFilter");
+            string strFilter = HslApp.ControlEngine.StringManager.GetString("IDS_SaveFileFilter");
             dlg.AddFilter(strFilter);
             dlg.SetDefaultFileName(name);
             object result = dlg.ShowDialog();
@@ -115,7 +112,7 @@ namespace Lannelia.Actor.Tool
                 // An empty path from a confirmed dialog saves nothing.
                 if (!String.IsNullOrEmpty(fileName))
                 {
-                    LanneliaFileManager.Instance.SaveDocument(frame, fileName);
+                    HslFileManager.Instance.SaveDocument(frame, fileName, false);
                 }
             }
             dlg.Dispose();
@@ -123,14 +120,14 @@ namespace Lannelia.Actor.Tool
 
         public static void ShowNetfficeOpenDlg()
         {
-            NetfficeFileDlg dlg = new NetfficeFileDlg(LanneliaApp.ControlEngine, CommonNetfficeFileDlg.NetfficeDlgType.Open);
+            NetfficeFileDlg dlg = new NetfficeFileDlg(HslApp.ControlEngine, CommonNetfficeFileDlg.NetfficeDlgType.Open);
             if (!dlg.IsUsable())
             {
                 dlg.Dispose();
                 return;
             }
-            string strFilterAll = LanneliaApp.ControlEngine.StringManager.GetString("IDS_AllFileFilter");
-            string strFilter = LanneliaApp.ControlEngine.StringManager.GetString("IDS_OpenFileFilter");
+            string strFilterAll = HslApp.ControlEngine.StringManager.GetString("IDS_AllFileFilter");
+            string strFilter = HslApp.ControlEngine.StringManager.GetString("IDS_OpenFileFilter");
             dlg.AddFilter(strFilterAll);
             dlg.AddFilter(strFilter);
             // The all-files filter is added before the open filter, and .pptx is the default
@@ -143,7 +140,7 @@ namespace Lannelia.Actor.Tool
                 string fileName = dlg.GetPathName();
                 if (!String.IsNullOrEmpty(fileName))
                 {
-                    LanneliaFileManager.Instance.OpenDocument(fileName);
+                    HslFileManager.Instance.OpenDocument(fileName, true, false, false, false);
                 }
             }
             dlg.Dispose();
@@ -154,13 +151,13 @@ namespace Lannelia.Actor.Tool
         {
             NetfficeUtilProxy netffice = new NetfficeUtilProxy();
             // 判断是否可以连接到服务器
-            EnableWebState state = HelpUtil.CheckEnableWeb(LanneliaApp.ControlEngine, netffice.GetNetfficeDriveUrl(), "IDS_InternetCheck", "IDS_AppName", true);
+            EnableWebState state = HelpUtil.CheckEnableWeb(HslApp.ControlEngine, netffice.GetNetfficeDriveUrl(), "IDS_InternetCheck", "IDS_AppName", true);
             // A failed connection shows a warning and returns false. An Unable state returns false
             // with no message here.
             if (state == EnableWebState.ConnectFailed)
             {
-                string strMessage = LanneliaApp.ControlEngine.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED");
-                LanneliaApp.ControlEngine.Framework.WarningMessage(strMessage, LanneliaApp.ControlEngine.StringManager.AppName);
+                string strMessage = HslApp.ControlEngine.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED");
+                HslApp.ControlEngine.Framework.WarningMessage(strMessage, HslApp.ControlEngine.StringManager.AppName);
                 return false;
             }
 

@@ -1,0 +1,14 @@
+using System;
+
+namespace Hsl.Controls.Widget
+{
+    /// <summary> A ruler mark being moved: its device position. </summary>
+    public class HslChangeUserTabEventArgs : EventArgs
+    {
+        public double Position { get; set; }
+        public int Index { get; set; }
+        public bool Handled { get; set; }
+        public int UserTabIndex { get; set; }
+        public UserTabType UserTabType { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Media.Imaging;
+
+namespace Hsl.Controls.Widget
+{
+    /// <summary> What a thumbnail list control asks of the view that owns it. </summary>
+    public interface IHslThumbnailViewCtrlSite
+    {
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the native engine module's HslActionManager.
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+
+namespace HslAppModule
+{
+    public class HslActionManager
+    {
+        private static HslActionManager instance;
+        public static HslActionManager GetInstance() { return instance ?? (instance = new HslActionManager()); }
+        // The engine is absent: every action exists and is enabled; what was run is kept.
+        public List<int> DoneActionIds { get; } = new List<int>();
+        public HncAction CreateAction(HslMarker marker, int actionID) { return new HncAction(actionID); }
+        public void DoAction(HslMarker marker, int actionID) { DoneActionIds.Add(actionID); }
+        public bool ExecuteAction(object marker, int actionID) { DoneActionIds.Add(actionID); return true; }
+        public bool IsEnabledAction(object marker, int actionId) { return true; }
+        public bool IsPreEnabledAction(object marker, int actionID) { return true; }
+    }
+}

@@ -1,0 +1,164 @@
+// Stand-in for the native engine module's HslFrameProxy.
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+
+namespace HslAppModule
+{
+    public class HslFrameProxy
+    {
+        public void ChangedCulture() { }
+        public void ChangedTheme() { }
+        public bool CheckWebURL(string url) { return default(bool); }
+        public void ClearFindAllData() { }
+        public void CloseDocument() { }
+        public int ConvertAttToDir(int transitionID, int attributeID) { return default(int); }
+        public int ConvertDirToAtt(int transitionID, int dir) { return default(int); }
+        public void CreateBackupFile() { }
+        public void CreateFontList() { }
+        public HslShowControlManagerProxy CreateNativeShowControlManager() { return default(HslShowControlManagerProxy); }
+        public void DestroyShowControlManager() { }
+        public void Dispose() { }
+        public IntPtr ExecuteRunShow(int showMode, IntPtr hParent, int nTitleBarSize) { return default(IntPtr); }
+        public IntPtr GetActiveShowView() { return default(IntPtr); }
+        public int GetAttributeCount(int transitionID) { return default(int); }
+        public int GetAttributeID(int transitionID, int index) { return default(int); }
+        public int GetAttributeType(int transitionID) { return default(int); }
+        public CommCtrlProxy GetCommCtrl() { return default(CommCtrlProxy); }
+        public CommCtrlProxy GetCommCtrl(System.IntPtr hwndParent) { return default(CommCtrlProxy); }
+        public int GetCustomShowsCount() { return default(int); }
+        public int GetCustomShowsFirstIndex(int customShowindex) { return default(int); }
+        public string GetCustomShowsName(int index) { return default(string); }
+        public string DocumentPath { get; private set; }
+        public string GetDocumentPath() { return DocumentPath; }
+        public string GetDocumentTitle() { return default(string); }
+        public object GetFontListInfo() { return default(object); }
+        public string GetHptPathName() { return default(string); }
+        public int GetLayoutIndexAtWorkingPage(int masterIndex) { return default(int); }
+        public string GetLayoutNameAtWorkingPage() { return default(string); }
+        public HslAppModule.HslMarker GetMarker() { return default(HslAppModule.HslMarker); }
+        public bool GetNormalViewProperty(HncParameterSet set) { return default(bool); }
+        public string GetOLEClientAppName() { return default(string); }
+        public int GetObjectTypeAtFirst() { return default(int); }
+        public int GetPageShapeCount() { return default(int); }
+        public bool GetPageShapeIdAt(int index, ref int shapeID) { return default(bool); }
+        public bool GetPageShapeIndexById(int shapeID, ref int comboIndex) { return default(bool); }
+        public bool GetPageShapeNameAt(int index, ref string shapeName) { return default(bool); }
+        public string GetRehearsalTime() { return default(string); }
+        public string GetRehearsalTotalTime() { return default(string); }
+        public int GetSelectAnimationAddOnCount() { return default(int); }
+        public int GetSelectPageCount() { return default(int); }
+        public int GetSelectShapeAnimationDelay() { return default(int); }
+        public int GetSelectShapeAnimationDuration() { return default(int); }
+        public int GetSelectShapeAnimationProperty(HncParameterSet set) { return default(int); }
+        public int GetSelectShapeAnimationStartBy() { return default(int); }
+        public int GetSelectShapeCount() { return default(int); }
+        public HncParameterArray GetSelectShapeIDs() { return default(HncParameterArray); }
+        public string GetServerFileId() { return default(string); }
+        public int GetShortCutMode() { return default(int); }
+        public HslShowMarker GetShowMarker() { return default(HslShowMarker); }
+        public int GetSlideLayoutCount(int index) { return default(int); }
+        public string[] GetSlideLayoutNames(int index) { return default(string[]); }
+        public int GetSlideMasterCount() { return default(int); }
+        public string GetSlideMasterName() { return default(string); }
+        public string[] GetSlideMasterNames() { return default(string[]); }
+        public void GetSlideNoteSize(ref float width, ref float height) { }
+        public string GetSlideNoteText(int pageIndex) { return default(string); }
+        public int GetSlidePageCount() { return default(int); }
+        public string GetSlidePageGUID(int pageIndex) { return default(string); }
+        public int GetSlidePageIndex() { return default(int); }
+        public int GetSlidePageIndex(string pageGUID) { return default(int); }
+        public string GetSlidePageTitle(int pageIndex, bool isForceUseTitle) { return default(string); }
+        public void GetSlideSize(ref float width, ref float height) { }
+        public HslSoundList GetSoundList() { return default(HslSoundList); }
+        public HslTextFontHelper GetTextFontHelper() { return default(HslTextFontHelper); }
+        public int GetTransitionDelayedTime() { return default(int); }
+        public int GetTransitionDirection() { return default(int); }
+        public int GetTransitionDuration() { return default(int); }
+        public int GetTransitionID() { return default(int); }
+        public bool GetTransitionIsDelayed() { return default(bool); }
+        public bool GetTransitionIsMouseClick() { return default(bool); }
+        public bool GetTransitionIsSoundRepeat() { return default(bool); }
+        public int GetTransitionSoundIndex() { return default(int); }
+        public HslTranslateManager GetTranslateManager() { return default(HslTranslateManager); }
+        public HslUIHelper GetUIHelper() { return default(HslUIHelper); }
+        public HslUIImageManager GetUIImageManager() { return default(HslUIImageManager); }
+        public int GetWorkPageSlideType() { return default(int); }
+        public HslWorkspaceManager GetWorkspaceManager() { return default(HslWorkspaceManager); }
+        public void InitDocTemplate() { }
+        public void InitFrameLayout(bool isRegisterFilePath) { }
+        public bool InitializeVFSPath() { return default(bool); }
+        public bool IsAnimationSpeedSupport() { return default(bool); }
+        public bool IsAttachDocument() { return isAttachDocument; }
+        private bool isAttachDocument;
+        public bool IsAvailableInsertObject() { return default(bool); }
+        public bool IsClosePathAnimationAddOn() { return default(bool); }
+        public bool IsCommunicating() { return default(bool); }
+        public bool IsEncrypt() { return default(bool); }
+        public bool IsFileTypeModified() { return default(bool); }
+        public bool IsFocusCommentView() { return default(bool); }
+        public bool IsInk() { return default(bool); }
+        public bool IsMail(string url) { return default(bool); }
+        public bool IsModifiedDocument() { return default(bool); }
+        public bool IsOLEServerMode() { return default(bool); }
+        public bool IsRTLView() { return default(bool); }
+        public bool IsReadOnlyFile() { return default(bool); }
+        public bool IsReheasalPause() { return default(bool); }
+        public bool IsSavePassword() { return default(bool); }
+        public bool IsSaveTempFolder() { return default(bool); }
+        public bool IsSlideHide(int pageIndex) { return default(bool); }
+        // The trial runs TrialDays from the first run, whose date is kept in FirstRunPath.
+        public const int TrialDays = 30;
+        public static string FirstRunPath { get; set; } = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HslAppModule", "FirstRun.txt");
+        public bool IsTrialDaysOver()
+        {
+            DateTime firstRun;
+            if (!System.IO.File.Exists(FirstRunPath) || !DateTime.TryParse(System.IO.File.ReadAllText(FirstRunPath), null, System.Globalization.DateTimeStyles.RoundtripKind, out firstRun))
+            {
+                firstRun = DateTime.UtcNow;
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FirstRunPath));
+                System.IO.File.WriteAllText(FirstRunPath, firstRun.ToString("o"));
+            }
+            return (DateTime.UtcNow - firstRun).TotalDays > TrialDays;
+        }
+        public bool IsValidActivePrinter() { return default(bool); }
+        public bool IsValidSaveFile() { return default(bool); }
+        public void NewDocument() { DocumentPath = null; isAttachDocument = true; }
+        public void NewDocumentDramezaTheme() { }
+        public void OnAnimationWorkspaceVisibleChanged() { }
+        public void OnMenuTabChanged() { }
+        // The document is taken when the file exists (0), else the open fails (-1).
+        public int OpenDocument(string filePath, string password, bool isRecover, bool isReadOnly, bool isShowOnly) { if (!System.IO.File.Exists(filePath)) return -1; DocumentPath = filePath; isAttachDocument = true; return 0; }
+        public void PostSaveDocument(string filePath) { }
+        public bool PreSaveDocument(string filePath) { return default(bool); }
+        public bool ProcessOleCmdMsg(int actionID) { return default(bool); }
+        public void RegisterStartPluginActionModule() { }
+        public void RegisterStartPluginWorkspaceModule() { }
+        public void ResultHImm() { }
+        public void SaveAutoSaveDocument() { }
+        public void SaveAutoSaveDocument_DramezaSpace() { }
+        public int SaveDocument(string filePath, bool isSaveAs, bool isResetPassword) { return default(int); }
+        public void SetAutoSave(IHslAutoSaveCli autoSave) { }
+        public void SetFocusMainView() { }
+        public void SetFrameSite(IHslFrameSiteCli frameSite, IFrameAutomationSiteCli automationSite) { FrameSite = frameSite; AutomationSite = automationSite; }
+        public IHslFrameSiteCli FrameSite { get; private set; }
+        public IFrameAutomationSiteCli AutomationSite { get; private set; }
+        public void SetLoaded(bool arg0) { }
+        public bool SetNormalViewProperty(HncParameterSet set) { return default(bool); }
+        public void SetWindowHandle(object arg0) { }
+        public bool StopPreviewShow() { return default(bool); }
+        public void UpdateChangedPosition() { }
+        public void UpdateChangedSize() { }
+        public void UpdatePresenterLayout() { }
+        public HslAppModule.HslPresenterProxy CreateNativePresentator() { return default(HslAppModule.HslPresenterProxy); }
+        public HslAppModule.HslShowPreviewProxy CreateNativeShowPreview(bool isRTL) { return default(HslAppModule.HslShowPreviewProxy); }
+        public void DestroyPresentator() { }
+        public void DestroyShowPreview() { }
+        public int GetActiveViewStyle() { return 0; }
+        public IntPtr GetFrameSite() { return default(IntPtr); }
+        public bool IsUseRuler() { return default(bool); }
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for the native engine module's HslViewHost.
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+
+namespace HslAppModule
+{
+    public class HslViewHost : System.Windows.Interop.HwndHost
+    {
+        protected override System.Runtime.InteropServices.HandleRef BuildWindowCore(System.Runtime.InteropServices.HandleRef hwndParent) { return new System.Runtime.InteropServices.HandleRef(this, IntPtr.Zero); }
+        protected override void DestroyWindowCore(System.Runtime.InteropServices.HandleRef hwnd) { }
+        public bool CloseActiveObject() { return default(bool); }
+        public void DestroyMediaController() { }
+        public System.Windows.Point GetOffset() { return default(System.Windows.Point); }
+        public System.Windows.Point GetOffset(System.Windows.Size viewSize, double zoom) { return default(System.Windows.Point); }
+        public System.Windows.Media.ImageSource GetWindowImage(System.Windows.Thickness margin) { return default(System.Windows.Media.ImageSource); }
+        public double GetZoom() { return default(double); }
+        public double GetZoomFit(System.Windows.Size viewSize) { return default(double); }
+        public int GetZoomMode() { return default(int); }
+        public void InvalidateView() { }
+        public bool IsSupportScroll(int bar) { return default(bool); }
+        public void OnChangeLayout() { }
+        public void OnChangingSize(System.Windows.Size viewSize) { }
+        public void OnResizingCompleted() { }
+        public void OnResizingStarted() { }
+        public void OnScroll(object hSL_SCROLLBAR_HORIZONTAL, int eventType, int newValue) { }
+        public void Serialize(bool isSave) { }
+        public void SetRulerUpdate(object rulerUpdate) { }
+        public void SetViewScroll(object arg0) { }
+        public HslViewProxy ViewProxy { get; set; }
+        public int ViewStyle { get; set; }
+        public HslViewHost() { }
+        public HslViewHost(HslFrameProxy frame, int viewStyle) { Frame = frame; ViewStyle = viewStyle; }
+        public HslFrameProxy Frame { get; private set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the native engine module's ParameterType.
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+
+namespace HslAppModule
+{
+    public enum ParameterType
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the native engine module's ZVersion.
+using System;
+using System.Collections.Generic;
+
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+
+namespace HslAppModule
+{
+    public enum ZVersion
+    {
+        SLD, PPT, PPTX,
+    }
+}
