@@ -28,7 +28,10 @@ namespace Suite.Tests.CydaTix
             new TNotifyToTray(UpdateNotifyData.Update).Execute();
             Task service = AnswerDownload(answer);
 
-            Assert.Equal(status, new TDownload().Execute().Status);
+            // The download step waits for the service without end: bound it so a lost notice fails the test.
+            Task<UpdateTaskItemResult> download = Task.Run(() => new TDownload().Execute());
+            Assert.True(download.Wait(30000));
+            Assert.Equal(status, download.Result.Status);
             Assert.True(service.Wait(5000));
         }
 
