@@ -110,17 +110,21 @@ namespace HslAppModule
         public bool IsSavePassword() { return default(bool); }
         public bool IsSaveTempFolder() { return default(bool); }
         public bool IsSlideHide(int pageIndex) { return default(bool); }
-        // The trial runs TrialDays from the first run, whose date is kept in FirstRunPath.
+        // The trial runs TrialDays from the first run, whose date is kept in FirstRunPath; a date that
+        // can't be read counts as over.
         public const int TrialDays = 30;
-        public static string FirstRunPath { get; set; } = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HslAppModule", "FirstRun.txt");
+        private static readonly string FirstRunPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HslAppModule", "FirstRun.txt");
         public bool IsTrialDaysOver()
         {
-            DateTime firstRun;
-            if (!System.IO.File.Exists(FirstRunPath) || !DateTime.TryParse(System.IO.File.ReadAllText(FirstRunPath), null, System.Globalization.DateTimeStyles.RoundtripKind, out firstRun))
+            if (!System.IO.File.Exists(FirstRunPath))
             {
-                firstRun = DateTime.UtcNow;
                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FirstRunPath));
-                System.IO.File.WriteAllText(FirstRunPath, firstRun.ToString("o"));
+                System.IO.File.WriteAllText(FirstRunPath, DateTime.UtcNow.ToString("o"));
+            }
+            DateTime firstRun;
+            if (!DateTime.TryParse(System.IO.File.ReadAllText(FirstRunPath), null, System.Globalization.DateTimeStyles.RoundtripKind, out firstRun) || firstRun > DateTime.UtcNow)
+            {
+                return true;
             }
             return (DateTime.UtcNow - firstRun).TotalDays > TrialDays;
         }
