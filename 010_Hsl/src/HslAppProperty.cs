@@ -48,5 +48,7 @@ namespace Hsl
         {
             Properties[frameProperty] = value;
         }
+        /// <summary> The property stored under a numeric id, such as a date type from the date/time locale tables. </summary>
+        public object GetProperty(int propertyId) { return GetProperty((HslDef.HslFrameProperty)propertyId); }
     } // End of class : HslAppProperty IDisposable
 } // End of namespace Hsl

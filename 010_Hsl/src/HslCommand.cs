@@ -9,12 +9,14 @@ using Hnc.Controls.Views;
 
 namespace Hsl
 {
-    internal sealed class HslCommand : Command
+    internal sealed partial class HslCommand : Command
     {
         public HslCommand(string commandName) : base(commandName)
         {
             // By default, whether the action is enabled is checked against the current layout.
             IsCheckLayout = true;
+            // A command that names no update flags is refreshed on every update pass.
+            UpdateFlag = Hsl.Updater.HslUpdaterFlag.All;
         }
 
         /*** 控制命令ID ***/
@@ -25,6 +27,11 @@ namespace Hsl
         public string DlgName { get; set; }
 
         public bool IsCheckLayout { get; set; }
+
+        /// <summary>
+        /// The HslUpdaterFlag bits whose update passes refresh this command's widgets.
+        /// </summary>
+        public int UpdateFlag { get; set; }
 
         /// <summary>
         /// Returns false when there is no current frame; an ActionId of -1 means the command is

@@ -153,6 +153,7 @@ namespace Hsl
             SaveFileAvi = 31,
             SaveSplitAvi = 32,
             SaveMedia = 33,
+            SaveSlideToImage,
         }
 
         /// <summary>

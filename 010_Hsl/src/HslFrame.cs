@@ -2014,6 +2014,19 @@ namespace Hsl
 		}
 
 		/// <summary>
+		/// The pointer and the pen the running slide show uses, as the engine reports them.
+		/// </summary>
+		public Hsl.Define.HslDef.HslSlideShowCursorType GetShowCursorType()
+		{
+			return (Hsl.Define.HslDef.HslSlideShowCursorType)FrameProxy.GetShowCursorType();
+		}
+
+		public Hsl.Define.HslDef.HslShowPenType GetShowPenType()
+		{
+			return (Hsl.Define.HslDef.HslShowPenType)FrameProxy.GetShowPenType();
+		}
+
+		/// <summary>
 		/// Recording is started once and ended once. Repeated calls are ignored by the flag.
 		/// </summary>
 		public void StartContinuousAction()

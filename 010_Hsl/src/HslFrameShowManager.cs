@@ -186,6 +186,14 @@ namespace Hsl
         }
 
         #region HslShowControlManager를 관리한다.
+        /// <summary>
+        /// Registers with the engine the action that brings the frame back from the reading view.
+        /// </summary>
+        public bool SetReadingViewRecoveryAction()
+        {
+            return FrameUI.FrameProxy.SetReadingViewRecoveryAction();
+        }
+
         public void CreateShowControlManager()
         {
             if (ShowControlManager == null)

@@ -4,7 +4,6 @@ using Hsl.Define;
 namespace Hsl.Actor
 {
     using Hnc.Controls;
-    using HFrameModule;
     using Hnc.Office.Util;
 
     class AboutDlgActor : HslDlgActor

@@ -1,11 +1,10 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 using System.Windows.Threading;
-using Talretec.Controls.Native;
+using Hnc.Controls.Native;
 using System.Windows;
 using System.Windows.Controls;
-using Hsl.ViewController;
 
 
 namespace Hsl.Actor
@@ -19,7 +18,7 @@ namespace Hsl.Actor
         protected bool IsInit { get; set; }
         protected int ActionId { get; set; }
         protected int SetId { get; set; }
-        protected TalretecParameterSetModule.TalretecAction Action { get; set; }
+        protected HncParameterSetModule.HncAction Action { get; set; }
 
         private bool disposed;
 
@@ -102,12 +101,12 @@ namespace Hsl.Actor
                 return false;
             }
 
-			TalretecParameterSetModule.TalretecParameterSet set = null;
+			HncParameterSetModule.HncParameterSet set = null;
 			// A parameter set is built only when the action takes parameters; otherwise Modify and
 			// Execute get null.
 			if (Action != null && HslAppModule.HslActionManager.GetInstance().HasParam(ActionId))
 			{
-				set = new TalretecParameterSetModule.TalretecParameterSet(Action.GetSetId());
+				set = new HncParameterSetModule.HncParameterSet(Action.GetSetId());
 				OnPreGetDefault(ref set, args);
 				bool bDefault = GetDefault(ref set);
 
@@ -143,7 +142,7 @@ namespace Hsl.Actor
                 // 위젯이 IsFocusToMain 이 true 인경우 focus를 main으로 옮김 
                 if (command.IsFocusToMain && args.Sender != null)
                 {
-                    var target = Talretec.Controls.Util.FindParent<WorkspacePanelImpl>(args.Sender.GetNativeImpl() as System.Windows.DependencyObject);
+                    var target = Hnc.Controls.Util.FindParent<WorkspacePanelImpl>(args.Sender.GetNativeImpl() as System.Windows.DependencyObject);
                     if (target != null)
                     {
                         bool existsFocus = target.IsKeyboardFocusWithin;
@@ -151,11 +150,11 @@ namespace Hsl.Actor
                     }
                 }
                 // Check형 위젯일 때 focus 이동.
-                if (args.Sender is Talretec.Controls.Widgets.Check)
+                if (args.Sender is Hnc.Controls.Widgets.Check)
                 {
-                    var containerType = (args.Sender as Talretec.Controls.Widgets.Check).ContainerType;
-                    if (containerType == Talretec.Controls.ContainerType.CheckStrip || containerType == Talretec.Controls.ContainerType.RadioStrip
-                        || containerType == Talretec.Controls.ContainerType.CheckGallery || containerType == Talretec.Controls.ContainerType.RadioGallery)
+                    var containerType = (args.Sender as Hnc.Controls.Widgets.Check).ContainerType;
+                    if (containerType == Hnc.Controls.ContainerType.CheckStrip || containerType == Hnc.Controls.ContainerType.RadioStrip
+                        || containerType == Hnc.Controls.ContainerType.CheckGallery || containerType == Hnc.Controls.ContainerType.RadioGallery)
                         backWorkspace = true;
                 }
                 // Called directly here, unlike HslFrameActor, which posts the focus change through
@@ -175,7 +174,7 @@ namespace Hsl.Actor
             return OnInit(command);
         }
 
-        public bool GetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        public bool GetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             if (IsInit == false)
             {
@@ -184,7 +183,7 @@ namespace Hsl.Actor
             return OnGetDefault(ref set);
         }
 
-        public int Modify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        public int Modify(ref HncParameterSetModule.HncParameterSet set)
         {
             if (IsInit == false)
             {
@@ -193,7 +192,7 @@ namespace Hsl.Actor
             return OnModify(ref set);
         }
 
-        public bool Execute(TalretecParameterSetModule.TalretecParameterSet set)
+        public bool Execute(HncParameterSetModule.HncParameterSet set)
         {
             if (IsInit == false)
             {
@@ -238,7 +237,7 @@ namespace Hsl.Actor
                 if (frame == null)
                     return false;
 
-                TalretecParameterSetModule.TalretecAction action = frame.CreateAction(ActionId);
+                HncParameterSetModule.HncAction action = frame.CreateAction(ActionId);
                 if (action == null)
                     return false;
 
@@ -251,17 +250,17 @@ namespace Hsl.Actor
         /// <summary>
         /// Assumes Action is not null; Run only calls this when Action is set.
         /// </summary>
-        protected virtual bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected virtual bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             return Action.GetDefault(set);
         }
 
-        protected virtual int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected virtual int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             return 1;
         }
 
-        protected virtual bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected virtual bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             return Action.Execute(set);
         }
@@ -279,7 +278,7 @@ namespace Hsl.Actor
 			return true;
         }
 
-		protected virtual void OnPreGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set, RunEventArgs args)
+		protected virtual void OnPreGetDefault(ref HncParameterSetModule.HncParameterSet set, RunEventArgs args)
 		{
 		}
 
@@ -295,6 +294,14 @@ namespace Hsl.Actor
         protected virtual int GetDRMActionID()
         {
             return -1;
+        }
+        /// <summary>
+        /// What a dialog step returns from OnModify: NONE (0) cancels the run, CLOSE goes on to execute.
+        /// </summary>
+        public enum ActorState
+        {
+            NONE = 0,
+            CLOSE = 1,
         }
     }
 }

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using SCType;
 
 namespace Hsl.Actor
 {

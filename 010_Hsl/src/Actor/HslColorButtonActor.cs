@@ -1,6 +1,6 @@
-using Talretec.Office.Util;
-using Talretec.Controls;
-using Wdg = Talretec.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls;
+using Wdg = Hnc.Controls.Widgets;
 using Hsl.Define;
 using HslAppModule;
 
@@ -57,7 +57,7 @@ namespace Hsl.Actor
             if (ret && args.PreviewDatas == null)
             {
                 //保存新颜色，保存到该action的默认属性中(这样删除行、删除列、单元格颜色能保持一致)
-                var setNew = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+                var setNew = new HncParameterSetModule.HncParameterSet(SetId);
                 // A clone is stored so that the disposal of set below does not affect the saved
                 // default.
                 set.Clone(setNew);
@@ -94,12 +94,12 @@ namespace Hsl.Actor
             return widget.ColorInfo;
         }
 
-        protected virtual TalretecParameterSetModule.TalretecParameterSet OnToParameterSet(Talretec.Controls.Widgets.ColorInfo colorInfo)
+        protected virtual HncParameterSetModule.HncParameterSet OnToParameterSet(Hnc.Controls.Widgets.ColorInfo colorInfo)
         {
             return ParameterSetUtil.ToColorParameterSet(colorInfo);
         }
 
-        protected virtual void OnSaveColorSet(TalretecParameterSetModule.TalretecParameterSet set)
+        protected virtual void OnSaveColorSet(HncParameterSetModule.HncParameterSet set)
         {
             HslApp.Instance.AppProperty.SetProperty(globalColorKey, set);
         }

@@ -1,6 +1,6 @@
-using Talretec.Office.Util;
-using Talretec.Controls;
-using Wdg = Talretec.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls;
+using Wdg = Hnc.Controls.Widgets;
 using Hsl.Define;
 using HslAppModule;
 

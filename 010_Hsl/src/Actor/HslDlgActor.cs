@@ -1,7 +1,7 @@
 using System.IO;
-using Talretec.Controls;
+using Hnc.Controls;
 using Hsl.Define;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hsl.Actor
 {
@@ -47,7 +47,7 @@ namespace Hsl.Actor
         /// <summary>
         /// 引擎传进来的参数
         /// </summary>
-        protected TalretecParameterSetModule.TalretecParameterSet EngineSet { get; set; }
+        protected HncParameterSetModule.HncParameterSet EngineSet { get; set; }
 
         protected HslDlgActor()
         {
@@ -56,7 +56,7 @@ namespace Hsl.Actor
             IsModeless = false;
         }
 
-        protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             bool bDefault = base.OnGetDefault(ref set);
             // A modal dialog is closed and disposed when no default is available; modeless dialogs
@@ -69,7 +69,7 @@ namespace Hsl.Actor
             return bDefault;
         }
 
-        protected override int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             int ret = OnPopup(ref set);
             // Modal dialogs are disposed after each popup; modeless ones are kept for reuse.
@@ -81,7 +81,7 @@ namespace Hsl.Actor
             return ret;
         }
 
-        protected virtual int OnPopup(ref TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected virtual int OnPopup(ref HncParameterSetModule.HncParameterSet engineSet)
         {
             if (Dlg == null)
             {
@@ -109,7 +109,7 @@ namespace Hsl.Actor
             }
             else
             {
-                Dlg.Set = new TalretecParameterSetModule.TalretecParameterSet(0);
+                Dlg.Set = new HncParameterSetModule.HncParameterSet(0);
             }
             //一些额外处理
             OnUpdateDlgSet(Dlg.Set);
@@ -139,7 +139,7 @@ namespace Hsl.Actor
                         }
                         else
                         {
-                            TalretecParameterSetModule.TalretecParameterSet set = ParameterSetConverter.ToEngineSet(Dlg.Set);
+                            HncParameterSetModule.HncParameterSet set = ParameterSetConverter.ToEngineSet(Dlg.Set);
                             // A different set id replaces the engine set; a matching id is merged
                             // in and the temporary set is disposed.
                             if (engineSet.GetSetID() != set.GetSetID())
@@ -162,11 +162,11 @@ namespace Hsl.Actor
         }
 
         // 参数的适配
-        protected virtual void OnUpdateDlgSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+        protected virtual void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)
         {
         }
 
-        protected virtual void OnUpdateEngineSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected virtual void OnUpdateEngineSet(HncParameterSetModule.HncParameterSet engineSet)
         {
         }
 
@@ -186,20 +186,20 @@ namespace Hsl.Actor
             switch (command.DlgName)
             {
                 case "SpellingDlg":
-                    Dlg = new Talretec.Office.Dlg.SpellingDlg(HslApp.Instance.FrameEngine);
+                    Dlg = new Hnc.Office.Dlg.SpellingDlg(HslApp.Instance.FrameEngine);
                     break;
 
                 case "PrintDlg_HShow":
-                    Dlg = new Talretec.Office.Dlg.PrintDlg_HShow(HslApp.Instance.FrameEngine, false);
+                    Dlg = new Hnc.Office.Dlg.PrintDlg_HShow(HslApp.Instance.FrameEngine, false);
                     break;
 
                 case "WaterMarkDlg_HShow":
                     // The watermark dialog is the print dialog built with its flag set to true.
-                    Dlg = new Talretec.Office.Dlg.PrintDlg_HShow(HslApp.Instance.FrameEngine, true);
+                    Dlg = new Hnc.Office.Dlg.PrintDlg_HShow(HslApp.Instance.FrameEngine, true);
                     break;
 
                 default:
-                    Talretec.Office.Dlg.DlgFactory dlgFactory = new Talretec.Office.Dlg.DlgFactory(HslApp.ControlEngine);
+                    Hnc.Office.Dlg.DlgFactory dlgFactory = new Hnc.Office.Dlg.DlgFactory(HslApp.ControlEngine);
                     Dlg = dlgFactory.Create(command.DlgName);
                     break;
             }
@@ -213,6 +213,32 @@ namespace Hsl.Actor
         protected virtual IParameterSetConverter OnCreateParameterSetConverter()
         {
             return null;
+        }
+
+        /// <summary>
+        /// Items of the link and action dialogs' sets (hyperlink, action settings).
+        /// </summary>
+        public enum HslDlgPara
+        {
+            CustomShow,
+            CustomShowIsReturn,
+            EmailAddr,
+            EmailOrWeb,
+            EmailTheme,
+            FileDoWhat,
+            FilePath,
+            FileShowWindow,
+            ObjectID,
+            Param0,
+            Param1,
+            PresParam,
+            PresPath,
+            Set,
+            ShowJumpPage,
+            SlideJumpKey,
+            TipString,
+            Type,
+            WebAddr,
         }
     }
 }

@@ -1,8 +1,8 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 using System.Windows.Threading;
-using Talretec.Controls.Native;
+using Hnc.Controls.Native;
 using System.Windows;
 
 
@@ -69,7 +69,7 @@ namespace Hsl.Actor
 				// 위젯이 IsFocusToMain 이 true 인경우 focus를 main으로 옮김 
 				if( command.IsFocusToMain && args.Sender != null)
 				{
-					var target = Talretec.Controls.Util.FindParent<WorkspacePanelImpl>(args.Sender.GetNativeImpl() as System.Windows.DependencyObject);
+					var target = Hnc.Controls.Util.FindParent<WorkspacePanelImpl>(args.Sender.GetNativeImpl() as System.Windows.DependencyObject);
 					if (target != null)
 					{
 						// Focus moves back only when it is not already inside the workspace panel.
@@ -78,17 +78,17 @@ namespace Hsl.Actor
 					}
 				}
 				// Check형 위젯일 때 focus 이동.
-                if (args.Sender is Talretec.Controls.Widgets.Check)
+                if (args.Sender is Hnc.Controls.Widgets.Check)
 				{
-					var containerType = (args.Sender as Talretec.Controls.Widgets.Check).ContainerType;
-					if (containerType == Talretec.Controls.ContainerType.CheckStrip || containerType == Talretec.Controls.ContainerType.RadioStrip
-						|| containerType == Talretec.Controls.ContainerType.CheckGallery || containerType == Talretec.Controls.ContainerType.RadioGallery)
+					var containerType = (args.Sender as Hnc.Controls.Widgets.Check).ContainerType;
+					if (containerType == Hnc.Controls.ContainerType.CheckStrip || containerType == Hnc.Controls.ContainerType.RadioStrip
+						|| containerType == Hnc.Controls.ContainerType.CheckGallery || containerType == Hnc.Controls.ContainerType.RadioGallery)
 						backWorkspace = true;
 				}
                 // 마우스 버튼 떼었을 떄 포커스 이동 되도록 수정
-                if (args.Sender is Talretec.Controls.Widgets.ColorPicker)
+                if (args.Sender is Hnc.Controls.Widgets.ColorPicker)
                 {
-                    var picker = args.Sender as Talretec.Controls.Widgets.ColorPicker;
+                    var picker = args.Sender as Hnc.Controls.Widgets.ColorPicker;
                     if (picker != null)
                     {
                         var colorBtn = FindColorButton(picker);
@@ -189,15 +189,15 @@ namespace Hsl.Actor
         /// <summary>
         /// 팔레트 컨트롤로부터 소속된 ColorButton 찾기
         /// </summary>
-        Talretec.Controls.Widgets.ColorButton FindColorButton(Talretec.Controls.Widgets.ColorPicker picker)
+        Hnc.Controls.Widgets.ColorButton FindColorButton(Hnc.Controls.Widgets.ColorPicker picker)
         {
             if (picker == null)
                 return null;
-            Talretec.Controls.Views.IView parent = picker.Parent;
+            Hnc.Controls.IView parent = picker.Parent;
             while (parent != null)
             {
-                if (parent is Talretec.Controls.Widgets.ColorButton)
-                    return parent as Talretec.Controls.Widgets.ColorButton;
+                if (parent is Hnc.Controls.Widgets.ColorButton)
+                    return parent as Hnc.Controls.Widgets.ColorButton;
                 parent = parent.Parent;
             }
             return null;

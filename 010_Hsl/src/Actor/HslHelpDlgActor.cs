@@ -6,8 +6,6 @@ using System.Windows;
 
 namespace Hsl.Actor
 {
-    using Hnc.Controls.Services;
-    using Hnc.Office.Controls.Services;
     using Hnc.Office.Util;
 
     class HelpDlgActor : HslFrameActor

@@ -4,7 +4,6 @@ using Hsl.Dlg;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using Hnc.Controls.Native;
-using Hnc.Controls.Workspaces;
 using HncOfficeModule;
 
 namespace Hsl.Actor

@@ -1,3 +1,4 @@
+using AttrType = Hnc.Controls.AttrType;
 using Hnc.Controls;
 using Hsl.Define;
 using HncParameterSetModule;

@@ -1,3 +1,4 @@
+using AttrType = Hnc.Controls.AttrType;
 using System;
 using System.Windows;
 

@@ -7,5 +7,7 @@ namespace Hsl
     {
         HPSET_SET_DOCINFO = 0xe200,
         HPARAM_ALL_SET_PAGE,
+        Insert,
+        SheetCtr,
     }
 }

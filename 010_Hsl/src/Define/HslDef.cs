@@ -60,6 +60,7 @@ namespace Hsl.Define
             HSL_PROPERTY_TABLE_OUTLINE_COLOR,
             HSL_PROPERTY_TEXT_HIGHLIGHT,
             HSL_PROPERTY_TEXT_OUTLINE_COLOR,
+            HSL_PROPERTY_TEXT_COLOR,
         }
 
         public enum HslWorkspaceProperty

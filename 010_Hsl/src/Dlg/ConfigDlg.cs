@@ -2,16 +2,12 @@ using System;
 using System.Windows;
 using System.Collections;
 
-using Hnc.Controls.Serialization;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
 using Hnc.Controls;
 using HncParameterSetModule;
 using Hnc.Office.Controls;
-using Hnc.Office.Constants;
-using Hnc.Office.View;
 using Hnc.Office.Dlg;
 
 namespace Hsl.Dlg
@@ -113,7 +109,7 @@ namespace Hsl.Dlg
             {
                 // Item 24 is ItemId.IDC_SaveFileFormatCombo, the value bound to the save-format
                 // combo.
-                int saveIndex = Set.GetUInt(24);
+                int saveIndex = (int)Set.GetUInt(24);
 
                 // SaveFormatIndex is still -1 when IDC_SaveFileFormat was zero at open. In that
                 // case any stored index counts as a change and the filter is reset.
@@ -751,7 +747,7 @@ namespace Hsl.Dlg
                 // 초기 활성 탭은 편집 카테고리.
                 if (Set.ItemExist((int)SetId.Main))
                 {
-                    int activeIndex = Set.GetUInt((int)SetId.Main);
+                    int activeIndex = (int)Set.GetUInt((int)SetId.Main);
                     tab.SelectedIndex = activeIndex;
                 }
                 else
@@ -782,7 +778,7 @@ namespace Hsl.Dlg
                 // Otherwise it stays -1, and OnOK treats any value as changed.
                 if (Set.GetUInt((int)ItemId.IDC_SaveFileFormat) != 0)
                 {
-                    SaveFormatIndex = Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
+                    SaveFormatIndex = (int)Set.GetUInt((int)ItemId.IDC_SaveFileFormatCombo);
                 }
             }
             #endregion 파일저장 카테고리
@@ -1150,7 +1146,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            View tabPageCtrl = this.Find<View>(ctrlId);
+            Hnc.Controls.Views.View tabPageCtrl = this.Find<Hnc.Controls.Views.View>(ctrlId);
             if (tabPageCtrl == null)
             {
                 return;
@@ -1183,7 +1179,7 @@ namespace Hsl.Dlg
             // the check.
             foreach (string ctrlId in subCtrlIds)
             {
-                View selectorCtrl = this.Find<View>(ctrlId);
+                Hnc.Controls.Views.View selectorCtrl = this.Find<Hnc.Controls.Views.View>(ctrlId);
                 if (selectorCtrl != null)
                 {
                     selectorCtrl.IsEnabled = check;
@@ -1326,13 +1322,13 @@ namespace Hsl.Dlg
 
         private void EnableKinsokuCustomEdit(bool isEnable)
         {
-            View kinStartEdit = this.Find<View>("IDC_KinsokuStartLine");
+            Hnc.Controls.Views.View kinStartEdit = this.Find<Hnc.Controls.Views.View>("IDC_KinsokuStartLine");
             if (kinStartEdit != null)
             {
                 kinStartEdit.IsEnabled = isEnable;
             }
 
-            View kinEndEdit = this.Find<View>("IDC_KinsokuEndLine");
+            Hnc.Controls.Views.View kinEndEdit = this.Find<Hnc.Controls.Views.View>("IDC_KinsokuEndLine");
             if (kinEndEdit != null)
             {
                 kinEndEdit.IsEnabled = isEnable;
@@ -1366,13 +1362,13 @@ namespace Hsl.Dlg
                 enable = true; // 사용자설정
             }
 
-            View setupFontListButton = this.Find<View>("IDC_SetFontList");
+            Hnc.Controls.Views.View setupFontListButton = this.Find<Hnc.Controls.Views.View>("IDC_SetFontList");
             if (setupFontListButton != null)
             {
                 setupFontListButton.IsEnabled = enable;
             }
 
-            View defaultFontListButton = this.Find<View>("IDC_DefaultFontList");
+            Hnc.Controls.Views.View defaultFontListButton = this.Find<Hnc.Controls.Views.View>("IDC_DefaultFontList");
             if (defaultFontListButton != null)
             {
                 defaultFontListButton.IsEnabled = enable;
@@ -1395,7 +1391,7 @@ namespace Hsl.Dlg
             // Live preview cannot be changed while IDC_IsCommunicating is present and nonzero.
             if (Set.ItemExist((int)ItemId.IDC_IsCommunicating) && Set.GetUInt((int)ItemId.IDC_IsCommunicating) != 0)
             {
-                View livePreviewCtrl = this.Find<View>("IDC_UseRealTimePreview"); ;
+                Hnc.Controls.Views.View livePreviewCtrl = this.Find<Hnc.Controls.Views.View>("IDC_UseRealTimePreview"); ;
                 if (livePreviewCtrl != null)
                 {
                     livePreviewCtrl.IsEnabled = false;

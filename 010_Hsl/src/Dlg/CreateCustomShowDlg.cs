@@ -547,7 +547,7 @@ namespace Hsl.Dlg
             int count = array.GetCount();
             for (int i = 0; i < count; i++)
             {
-                int pageIndex = array.GetUInt(i);
+                int pageIndex = (int)array.GetUInt(i);
                 list.AddItem(CreateListData(i, pageIndex));
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Controls;

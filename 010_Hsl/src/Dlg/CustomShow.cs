@@ -475,7 +475,9 @@ namespace Hsl.Dlg
         {
             None = -1,
             IDC_CustomShowList,
-            IDC_Check_ReturnPage
+            IDC_Check_ReturnPage,
+            SelectIndex = (int)SetId.Main,
+            ReturnPageHotKeyNone = ReturnPageSetId,
         }
     }
 

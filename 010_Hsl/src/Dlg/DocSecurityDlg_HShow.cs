@@ -2,7 +2,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Office.Dlg;
-using Hnc.Interop;
 using Drawing = System.Drawing;
 using System.Windows.Interop;
 

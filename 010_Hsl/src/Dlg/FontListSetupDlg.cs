@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
-using Talretec.Office.Dlg;
-using Talretec.Office.Controls;
-using Talretec.Office.Controls.Manager;
+using Hnc.Office.Dlg;
+using Hnc.Office.Controls;
+using Hnc.Office.Controls.Manager;
+using FontData = Hnc.Office.Controls.FontData;
 
 using Hsl;
 using Hsl.Dlg;
@@ -638,7 +639,7 @@ namespace Hsl.Dlg
             int index = orgCategoryIndex[curCategoryList.SelectedItem.Caption];
 
             List curFontList = (this.Find("IDC_CurFontList", true) as List);
-            IList<Talretec.Controls.Data> data = curFontList.SelectedItems;
+            IList<Hnc.Controls.Data> data = curFontList.SelectedItems;
 
             DataSource selFont = categories[index];
             for (int i = 0; i < data.Count; i++)
@@ -664,7 +665,7 @@ namespace Hsl.Dlg
         {
             //拿到待判定列表中的条目
             List orgFontList = (this.Find("IDC_OrgFontList", true) as List);
-            IList<Talretec.Controls.Data> selFont = orgFontList.SelectedItems; 
+            IList<Hnc.Controls.Data> selFont = orgFontList.SelectedItems; 
 
             //判定复制目标并在目标里面查找有无相同的
             List curCategoryList = (this.Find("IDC_CurCategoryList", true) as List);
@@ -675,7 +676,7 @@ namespace Hsl.Dlg
             for (int i = 0; i < selFont.Count; i++)
             {
                 //获取当前可选列表需要添加的第i项数据
-                FontData data_item = selFont[i] as Talretec.Office.Controls.Manager.FontData;
+                FontData data_item = selFont[i] as Hnc.Office.Controls.FontData;
 
                 //判定目标字体列表是否已经包含需要添加的条目，如果有，则跳过，判定下一个待添加条目
                 for (int j = 0; j < categoryOfSelected.Count; j++)
@@ -697,7 +698,7 @@ namespace Hsl.Dlg
                     continue;
                 }
 
-                Talretec.Controls.Image img = data_item.Image; 
+                Hnc.Controls.Image img = data_item.Image; 
 
                 // 添加拷贝数据到相应的列表，如果新字体列表没有包含，则添加
                 categoryOfSelected.Add(new FontData(data_item.Caption, img, data_item.FontType, data_item.ThemeDesc, (ushort)0, false, null));
@@ -726,7 +727,7 @@ namespace Hsl.Dlg
             for (int i = 0; i < countOfSel; i++)
             {
                 //获取当前可选列表需要添加的第i项数据
-                FontData data_item = selFont.GetAt(i) as Talretec.Office.Controls.Manager.FontData;
+                FontData data_item = selFont.GetAt(i) as Hnc.Office.Controls.FontData;
 
                 //判定目标字体列表是否已经包含需要添加的条目，如果有，则跳过，判定下一个待添加条目
                 for (int j = 0; j < categoryOfSelected.Count; j++)
@@ -745,7 +746,7 @@ namespace Hsl.Dlg
                     continue;
                 }
 
-                Talretec.Controls.Image img = data_item.Image;
+                Hnc.Controls.Image img = data_item.Image;
                 categoryOfSelected.Add(new FontData(data_item.Caption, img, data_item.FontType, data_item.ThemeDesc, (ushort)0, false, null));
             }
             
@@ -880,17 +881,17 @@ namespace Hsl.Dlg
         /// <summary>
         /// 名称部件
         /// </summary>
-        private Talretec.Controls.Widgets.Edit fontListNameWidget;
+        private Hnc.Controls.Widgets.Edit fontListNameWidget;
 
         /// <summary>
         /// 添加或修改类别的部件
         /// </summary>
-        private Talretec.Controls.Widgets.DialogButton addEditWidget;
+        private Hnc.Controls.Widgets.DialogButton addEditWidget;
 
         /// <summary>
         /// 构造函数
         /// </summary>   
-        public FontListAddEditDlg(Talretec.Controls.Engine engine) :
+        public FontListAddEditDlg(Hnc.Controls.Engine engine) :
             base(engine, "common_fontlist_add_edit_dlg.xml")
         {
             this.IsAddMode = true;
@@ -950,7 +951,7 @@ namespace Hsl.Dlg
                 this.Caption = this.MsgBoxCaption;
             }
             //字体名称控件
-            this.fontListNameWidget = this.Find("IDC_FontListNameEdit", true) as Talretec.Controls.Widgets.Edit;
+            this.fontListNameWidget = this.Find("IDC_FontListNameEdit", true) as Hnc.Controls.Widgets.Edit;
 
             if (this.fontListNameWidget != null)
             {
@@ -963,7 +964,7 @@ namespace Hsl.Dlg
             }
 
             //添加修改的控件
-            this.addEditWidget = this.Find("IDC_Ok", true) as Talretec.Controls.Widgets.DialogButton;
+            this.addEditWidget = this.Find("IDC_Ok", true) as Hnc.Controls.Widgets.DialogButton;
             if (this.addEditWidget != null && !this.IsAddMode)
             {
                 this.addEditWidget.Caption = this.Engine.StringManager.GetString("IDS_Modify", false);

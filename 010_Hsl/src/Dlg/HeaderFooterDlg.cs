@@ -161,7 +161,7 @@ namespace Hsl.Dlg
 
             // This restores the tab that was last open, from the Set's Main item. If that item is
             // absent, the tab keeps whatever the layout selects.
-            if (Set.ItemExist((int)SetId.Main)) tab.SelectedIndex = Set.GetUInt((int)SetId.Main);
+            if (Set.ItemExist((int)SetId.Main)) tab.SelectedIndex = (int)Set.GetUInt((int)SetId.Main);
 
             // Each control is looked up before any binding happens. If one is missing, the method
             // returns before binding and wiring, so the dialog is left partly set up and never
@@ -384,7 +384,7 @@ namespace Hsl.Dlg
 
             // The language is taken from the tab that is showing on OK. Since OK is enabled only
             // on the slide tab, this is normally the slide language.
-            int activeIndex = Set.GetUInt((int)ItemId.IDC_SlideTab);
+            int activeIndex = (int)Set.GetUInt((int)ItemId.IDC_SlideTab);
             HslDef.Locale curLocale = HslDef.Locale.None;
             switch (activeIndex)
             {
@@ -898,7 +898,7 @@ namespace Hsl.Dlg
         {
             // Any value other than 0 counts as "show date" here. EnableDateTime later treats only
             // 1 as enabled.
-            int isDateTimeShow = Set.GetUInt(GetItemID(dateTimeCheck.Id));
+            int isDateTimeShow = (int)Set.GetUInt(GetItemID(dateTimeCheck.Id));
             int locale = GetLocale(languageCombo);
             // The locale's default calendar is the fallback. It is -1 when the helper site or the
             // locale's property set is missing.
@@ -909,7 +909,7 @@ namespace Hsl.Dlg
             // default calendar.
             if (isDateTimeShow != 0 && Set.ItemExist(GetItemID(calTypeCombo.Id)))
             {
-                calType = Set.GetUInt(GetItemID(calTypeCombo.Id));
+                calType = (int)Set.GetUInt(GetItemID(calTypeCombo.Id));
             }
             else
             {
@@ -938,7 +938,7 @@ namespace Hsl.Dlg
                 dateTimeCheck.IsChecked = true;
                 // The stored value is passed as it is, so a stored value other than 0 or 1 ticks
                 // the box but leaves every sub-control disabled.
-                EnableDateTime(Set.GetUInt(GetItemID(dateTimeCheck.Id)), autoUpdateRadio, displayTypeCombo, languageCombo, calTypeCombo, directInputRadio, directInputEdit);
+                EnableDateTime((int)Set.GetUInt(GetItemID(dateTimeCheck.Id)), autoUpdateRadio, displayTypeCombo, languageCombo, calTypeCombo, directInputRadio, directInputEdit);
             }
         }
 
@@ -955,7 +955,7 @@ namespace Hsl.Dlg
             if (Set.ItemExist(GetItemID(languageCombo.Id)))
             {
                 // A language already stored in the Set wins over the document's default locale.
-                locale = Set.GetUInt(GetItemID(languageCombo.Id));
+                locale = (int)Set.GetUInt(GetItemID(languageCombo.Id));
             }
             else
             {
@@ -1053,7 +1053,7 @@ namespace Hsl.Dlg
             {
                 if (Set.ItemExist(GetItemID(displayTypeCombo.Id)))
                 {
-                    displayTypeCombo.SelectedIndex = Set.GetUInt(GetItemID(displayTypeCombo.Id));
+                    displayTypeCombo.SelectedIndex = (int)Set.GetUInt(GetItemID(displayTypeCombo.Id));
                 }
                 else
                 {
@@ -1798,7 +1798,7 @@ namespace Hsl.Dlg
             int locale = (int)HslDef.Locale.KO;
             if (Set.ItemExist(languageID))
             {
-                locale = Set.GetUInt(languageID);
+                locale = (int)Set.GetUInt(languageID);
             }
             else
             {

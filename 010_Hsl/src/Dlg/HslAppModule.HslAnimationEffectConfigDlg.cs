@@ -1,6 +1,7 @@
 namespace Hsl.Dlg
 {
     using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
     using Hnc.Controls.Native;
     using Hnc.Controls.Panels;
     using Hnc.Controls.Views;
@@ -8,11 +9,8 @@ namespace Hsl.Dlg
     using Hnc.Office.Controls;
     using Hnc.Office.Controls.Manager;
     using Hnc.Office.Dlg;
-    using Hnc.Office.Dlg.Binder;
     using Hsl;
-    using Hsl.BridgeManagerModule;
     using Hsl.Define;
-    using Hsl.IO;
     using Hsl.Util;
     using HslAppModule;
     using HncParameterSetModule;
@@ -260,7 +258,7 @@ namespace Hsl.Dlg
             base.OnOK();
 
             // update ctrl 效果部分
-            int effectType = Set.GetUInt((int)ItemId.IDC_EffectType);
+            int effectType = (int)Set.GetUInt((int)ItemId.IDC_EffectType);
             switch (effectType)
             {
                 case 4: // IDC_EFFECT_COLOR: 字体颜色
@@ -703,12 +701,12 @@ namespace Hsl.Dlg
             int effectType = -1;
             if (Set.ItemExist((int)ItemId.IDC_EffectType))
             {
-                effectType = Set.GetUInt((int)ItemId.IDC_EffectType);
+                effectType = (int)Set.GetUInt((int)ItemId.IDC_EffectType);
             }
             int animationID = 0;
             if (Set.ItemExist((int)ItemId.IDC_EventTypeID))
             {
-                animationID = Set.GetUInt((int)ItemId.IDC_EventTypeID);
+                animationID = (int)Set.GetUInt((int)ItemId.IDC_EventTypeID);
             }
 
             SetSoundComboCtrl();
@@ -800,7 +798,7 @@ namespace Hsl.Dlg
                 return ret;
             }
 
-            int isExistAudio = Set.GetUInt((int)ItemId.IDC_ExistAudio);
+            int isExistAudio = (int)Set.GetUInt((int)ItemId.IDC_ExistAudio);
             if (isExistAudio == 0x00)
             {
                 return ret;
@@ -869,7 +867,7 @@ namespace Hsl.Dlg
             int effectType = -1;
             if (Set.ItemExist((int)ItemId.IDC_EffectType))
             {
-                effectType = Set.GetUInt((int)ItemId.IDC_EffectType);
+                effectType = (int)Set.GetUInt((int)ItemId.IDC_EffectType);
             }
 
             // 可见的动画类型
@@ -878,7 +876,7 @@ namespace Hsl.Dlg
             int animationID = 0;
             if (Set.ItemExist((int)ItemId.IDC_EventTypeID))
             {
-                animationID = Set.GetUInt((int)ItemId.IDC_EventTypeID);
+                animationID = (int)Set.GetUInt((int)ItemId.IDC_EventTypeID);
             }
 
             InitTypeCtrl(effectType, animationID);
@@ -1292,7 +1290,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            int direction = Set.GetUInt((int)ItemId.IDC_Direction);
+            int direction = (int)Set.GetUInt((int)ItemId.IDC_Direction);
             // The stored direction is used directly as the combo index, so it must follow the item
             // order built from GetDirectionInDirectionsByIndex.
             directionCombo.SelectedIndex = direction;
@@ -1383,7 +1381,7 @@ namespace Hsl.Dlg
 
             if (Set.ItemExist((int)ItemId.IDC_FontSizeStyle))
             {
-                int nStyle = Set.GetUInt((int)ItemId.IDC_FontSizeStyle);
+                int nStyle = (int)Set.GetUInt((int)ItemId.IDC_FontSizeStyle);
                 // Stored style 1 is "instantly". Any other stored value shows as "gradually".
                 if (nStyle == 1)
                 {
@@ -1735,25 +1733,25 @@ namespace Hsl.Dlg
             textAnimationCombo.AddItem(new Data(Engine.StringManager.GetString("IDS_TextAnimationUnitChar")));
 
             // Unknown or missing units fall back to "all at once" (item 0).
-            HslDef.TextAnimationUnit unit = HslDef.TextAnimationUnit.textAnimationUnitAll;
+            HslAnimationDef.TextAnimationUnit unit = HslAnimationDef.TextAnimationUnit.textAnimationUnitAll;
             if (Set.ItemExist((int)ItemId.IDC_TextAnimation))
             {
-                unit = (HslDef.TextAnimationUnit)Set.GetUInt((int)ItemId.IDC_TextAnimation);
+                unit = (HslAnimationDef.TextAnimationUnit)Set.GetUInt((int)ItemId.IDC_TextAnimation);
             }
 
             switch (unit)
             {
-                case HslDef.TextAnimationUnit.textAnimationUnitAll:
+                case HslAnimationDef.TextAnimationUnit.textAnimationUnitAll:
                     {
                         textAnimationCombo.SelectedIndex = 0;
                         break;
                     }
-                case HslDef.TextAnimationUnit.textAnimationUnitWord:
+                case HslAnimationDef.TextAnimationUnit.textAnimationUnitWord:
                     {
                         textAnimationCombo.SelectedIndex = 1;
                         break;
                     }
-                case HslDef.TextAnimationUnit.textAnimationUnitChar:
+                case HslAnimationDef.TextAnimationUnit.textAnimationUnitChar:
                     {
                         textAnimationCombo.SelectedIndex = 2;
                         break;
@@ -1768,7 +1766,7 @@ namespace Hsl.Dlg
             int nType = 0;
             if (Set.ItemExist((int)ItemId.IDC_TextDelayType))
             {
-                nType = Set.GetUInt((int)ItemId.IDC_TextDelayType);
+                nType = (int)Set.GetUInt((int)ItemId.IDC_TextDelayType);
             }
 
             // Delay type 0 is seconds, stepped by 0.1. Other types are percent, stepped by 1.
@@ -1887,7 +1885,7 @@ namespace Hsl.Dlg
             int soundType = 0;
             if (Set.ItemExist((int)ItemId.IDC_SoundType))
             {
-                soundType = Set.GetUInt((int)ItemId.IDC_SoundType);
+                soundType = (int)Set.GetUInt((int)ItemId.IDC_SoundType);
             }
             else
             {
@@ -1911,7 +1909,7 @@ namespace Hsl.Dlg
                     {
                         if (Set.ItemExist((int)ItemId.IDC_SoundIndex))
                         {
-                            int soundIndex = Set.GetUInt((int)ItemId.IDC_SoundIndex);
+                            int soundIndex = (int)Set.GetUInt((int)ItemId.IDC_SoundIndex);
                             // Template entries start after none, stop and the user sounds: with 3
                             // user sounds, template index 1 selects item 1 + 3 + 2 = 6.
                             combo.SelectedIndex = (soundIndex + templateSoundCount + 2);
@@ -2046,7 +2044,7 @@ namespace Hsl.Dlg
             int isUsePlayTime = 0;
             if (Set.ItemExist((int)ItemId.IDC_IsUsePlayTime))
             {
-                isUsePlayTime = Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
+                isUsePlayTime = (int)Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
             }
 
             // With play time enabled, the five speeds show seconds (5, 3, 2, 1, 0.5) before the
@@ -2179,7 +2177,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            durationType = Set.GetUInt((int)ItemId.IDC_DurationType);
+            durationType = (int)Set.GetUInt((int)ItemId.IDC_DurationType);
             switch (durationType)
             {
                 case 0:
@@ -2189,7 +2187,7 @@ namespace Hsl.Dlg
                             speedCombo.SelectedIndex = -1;
                             break;
                         }
-                        int hslDur = Set.GetUInt((int)ItemId.IDC_Duration);
+                        int hslDur = (int)Set.GetUInt((int)ItemId.IDC_Duration);
                         // A duration that matches no preset is shown as seconds text with no
                         // selection, for example 2500 shows as 2.5.
                         int index = HslAppModule.HslActionUtil.GetSpeedIndexByHslDur(hslDur);
@@ -2219,7 +2217,7 @@ namespace Hsl.Dlg
                         int isClickStart = 0;
                         if (Set.ItemExist((int)ItemId.IDC_IsUsePlayTime))
                         {
-                            isClickStart = Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
+                            isClickStart = (int)Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
                         }
 
                         // Items 5 and 6 exist only in the play-time list, so without that flag
@@ -2238,7 +2236,7 @@ namespace Hsl.Dlg
                         int isClickStart = 0;
                         if (Set.ItemExist((int)ItemId.IDC_IsUsePlayTime))
                         {
-                            isClickStart = Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
+                            isClickStart = (int)Set.GetUInt((int)ItemId.IDC_IsUsePlayTime);
                         }
 
                         if (isClickStart != 0)
@@ -2307,7 +2305,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            int nType = Set.GetUInt((int)ItemId.IDC_RepeatType);
+            int nType = (int)Set.GetUInt((int)ItemId.IDC_RepeatType);
             switch (nType)
             {
                 case 0:
@@ -2318,7 +2316,7 @@ namespace Hsl.Dlg
                             break;
                         }
 
-                        int repeatValue = Set.GetUInt((int)ItemId.IDC_Repeat);
+                        int repeatValue = (int)Set.GetUInt((int)ItemId.IDC_Repeat);
                         int repeatIndex = -1;
                         switch (repeatValue)
                         {
@@ -2436,7 +2434,7 @@ namespace Hsl.Dlg
                 return false;
             }
 
-            int isExistText = Set.GetUInt((int)ItemId.IDC_IsExistTextTab);
+            int isExistText = (int)Set.GetUInt((int)ItemId.IDC_IsExistTextTab);
             if (isExistText == 0x00)
             {
                 return false;
@@ -2496,7 +2494,7 @@ namespace Hsl.Dlg
 
             if (Set.ItemExist((int)ItemId.IDC_GroupUnit))
             {
-                groupUnitCombo.SelectedIndex = Set.GetUInt((int)ItemId.IDC_GroupUnit);
+                groupUnitCombo.SelectedIndex = (int)Set.GetUInt((int)ItemId.IDC_GroupUnit);
             }
             if (Set.ItemExist((int)ItemId.IDC_AutoStartSpin))
             {
@@ -2512,7 +2510,7 @@ namespace Hsl.Dlg
             int activeLabel = 0;
             if (Set.ItemExist((int)ItemId.IDC_AnimationTab))
             {
-                activeLabel = Set.GetUInt((int)ItemId.IDC_AnimationTab);
+                activeLabel = (int)Set.GetUInt((int)ItemId.IDC_AnimationTab);
             }
 
             string tabId = "IDC_AnimationEffectTab";
@@ -2604,7 +2602,7 @@ namespace Hsl.Dlg
         {
             if (Set.ItemExist((int)ItemId.IDC_EffectType))
             {
-                int result = Set.GetUInt((int)ItemId.IDC_EffectType);
+                int result = (int)Set.GetUInt((int)ItemId.IDC_EffectType);
                 switch (result)
                 {
                     case 0:
@@ -2950,7 +2948,7 @@ namespace Hsl.Dlg
             }
 
             // An effect with its own audio disables the sound choice on the effect tab.
-            int nIsExistAudio = Set.GetUInt((int)ItemId.IDC_ExistAudio);
+            int nIsExistAudio = (int)Set.GetUInt((int)ItemId.IDC_ExistAudio);
             if (nIsExistAudio != 0)
             {
                 ((View)soundCombo).IsEnabled = false;
@@ -2974,8 +2972,8 @@ namespace Hsl.Dlg
 
             if (Set.ItemExist((int)ItemId.IDC_IsExistText) && Set.ItemExist((int)ItemId.IDC_IsTextAnimation))
             {
-                int isTextAmination = Set.GetUInt((int)ItemId.IDC_IsTextAnimation);
-                int isExistTextAmination = Set.GetUInt((int)ItemId.IDC_IsExistText);
+                int isTextAmination = (int)Set.GetUInt((int)ItemId.IDC_IsTextAnimation);
+                int isExistTextAmination = (int)Set.GetUInt((int)ItemId.IDC_IsExistText);
                 // Text animation is enabled only when both the text flag and the animation flag
                 // are present and exactly 1.
                 if (isExistTextAmination != 0x01 || isTextAmination != 0x01)
@@ -3028,7 +3026,7 @@ namespace Hsl.Dlg
                 int type = 0;
                 if (Set.ItemExist((int)ItemId.IDC_TextDelayType))
                 {
-                    type = Set.GetUInt((int)ItemId.IDC_TextDelayType);
+                    type = (int)Set.GetUInt((int)ItemId.IDC_TextDelayType);
                 }
 
                 if (type == 0)
@@ -3068,7 +3066,7 @@ namespace Hsl.Dlg
             int nIndex = 0;
             if (Set.ItemExist((int)ItemId.IDC_IsSpeedEnable))
             {
-                nIndex = Set.GetUInt((int)ItemId.IDC_IsSpeedEnable);
+                nIndex = (int)Set.GetUInt((int)ItemId.IDC_IsSpeedEnable);
             }
 
             ((View)speedCombo).IsEnabled = (nIndex != 0);
@@ -3088,7 +3086,7 @@ namespace Hsl.Dlg
             int nDelayType = 0;
             if (Set.ItemExist((int)ItemId.IDC_IsRepeatEnable))
             {
-                nDelayType = Set.GetUInt((int)ItemId.IDC_IsRepeatEnable);
+                nDelayType = (int)Set.GetUInt((int)ItemId.IDC_IsRepeatEnable);
             }
 
             ((View)repeatCombo).IsEnabled = (nDelayType != 0);
@@ -3108,7 +3106,7 @@ namespace Hsl.Dlg
             int nDelayType = 0;
             if (Set.ItemExist((int)ItemId.IDC_IsReverseEnable))
             {
-                nDelayType = Set.GetUInt((int)ItemId.IDC_IsReverseEnable);
+                nDelayType = (int)Set.GetUInt((int)ItemId.IDC_IsReverseEnable);
             }
             ((View)reverseCheck).IsEnabled = (nDelayType != 0);
         }
@@ -3192,7 +3190,7 @@ namespace Hsl.Dlg
             int isTextAnimation = 0;
             if (Set.ItemExist((int)ItemId.IDC_IsFillLine))
             {
-                isTextAnimation = Set.GetUInt((int)ItemId.IDC_IsFillLine);
+                isTextAnimation = (int)Set.GetUInt((int)ItemId.IDC_IsFillLine);
             }
 
             if (isTextAnimation != 0)
@@ -3207,7 +3205,7 @@ namespace Hsl.Dlg
             int textKind = -1;
             if (Set.ItemExist((int)ItemId.IDC_GroupUnit))
             {
-                textKind = Set.GetUInt((int)ItemId.IDC_GroupUnit);
+                textKind = (int)Set.GetUInt((int)ItemId.IDC_GroupUnit);
             }
 
             ((View)autoStartCheck).IsEnabled = (GetParaBuildType(textKind) == AnimationEffectConfigDlg.ParaBuildType.NthLevel);

@@ -6,17 +6,17 @@ namespace Hsl.Dlg
 	using System.Windows;
 	using System.IO;
 
-	using Talretec.Office.Dlg;
-	using Talretec.Controls;
-	using Talretec.Controls.AttrType;
-	using Talretec.Controls.Views;
-	using Talretec.Controls.Widgets;
+	using Hnc.Office.Dlg;
+	using Hnc.Controls;
+	using Hnc.Controls.AttrType;
+	using Hnc.Controls.Views;
+	using Hnc.Controls.Widgets;
 	using Hsl.Define;
 	using Hsl.Util;
 	using Hsl.Controls.Widget;
-	using TalretecParameterSetModule;
+	using HncParameterSetModule;
 
-	using Visibility = Talretec.Controls.AttrType.Visibility;
+	using Visibility = Hnc.Controls.AttrType.Visibility;
 
 	#endregion
 
@@ -1287,7 +1287,7 @@ namespace Hsl.Dlg
 			// The stored type picks the tab to open on, in the same numbering OnOK writes: 4 and 5
 			// open the file tab, 1, 2 and 3 open the current-document tab, and 7 opens the web
 			// tab, or the e-mail tab when IDC_IsEmail is 1.
-			int hyperlinkType = Set.GetUInt((int)ItemId.IDC_HyperlinkType);
+			int hyperlinkType = (int)Set.GetUInt((int)ItemId.IDC_HyperlinkType);
 			switch (hyperlinkType)
 			{
 				case 4:
@@ -1316,7 +1316,7 @@ namespace Hsl.Dlg
 
 				case 3:
 					tabControl.SelectedIndex = 1;
-					InitCustomShowControlData(Set.GetUInt((int)ItemId.IDC_CustomShowIndex));
+					InitCustomShowControlData((int)Set.GetUInt((int)ItemId.IDC_CustomShowIndex));
 
 					break;
 
@@ -1448,7 +1448,7 @@ namespace Hsl.Dlg
 		private void InitShowJumpControlData()
 		{
 			int gotopageIndex = -1;
-			int jumpType = Set.GetUInt((int)ItemId.IDC_ShowJumpType);
+			int jumpType = (int)Set.GetUInt((int)ItemId.IDC_ShowJumpType);
 
 			string itemId = "";
 

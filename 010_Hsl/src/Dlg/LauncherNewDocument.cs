@@ -8,16 +8,17 @@ namespace Hsl.Dlg
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Threading;
-    using Talretec.Controls;
-    using Talretec.Controls.Manager;
-    using Talretec.Controls.Native;
-    using Talretec.Controls.Panels;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
-    using Talretec.Util;
-    using Talretec.Office.Dlg;
-    using Talretec.Office.Util;
-    using TalretecOfficeModule;
+    using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
+    using Hnc.Controls.Manager;
+    using Hnc.Controls.Native;
+    using Hnc.Controls.Panels;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
+    using Hnc.Util;
+    using Hnc.Office.Dlg;
+    using Hnc.Office.Util;
+    using HncOfficeModule;
     using HslAppModule;
     using Hsl.Updater;
 
@@ -25,7 +26,7 @@ namespace Hsl.Dlg
     {
         #region members
 
-        private List docList;
+        private Hnc.Controls.Widgets.List docList;
         private bool disposed;
 
         private HslThemeManagerProxy themeManagerProxy;
@@ -146,7 +147,7 @@ namespace Hsl.Dlg
 
             this.designList = new HslDesignList();
 
-            this.docList = this.Find("IDC_DocList", true) as List;
+            this.docList = this.Find("IDC_DocList", true) as Hnc.Controls.Widgets.List;
             if (this.docList != null)
             {
                 // Both ItemClick and Commanding go to one handler, which acts only on MouseClick
@@ -523,12 +524,12 @@ namespace Hsl.Dlg
 
             info.Data.Image.DispatcherOperation.Aborted += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
 
             info.Data.Image.DispatcherOperation.Completed += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
         }
 
@@ -611,12 +612,12 @@ namespace Hsl.Dlg
 
             info.Data.Image.DispatcherOperation.Aborted += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
 
             info.Data.Image.DispatcherOperation.Completed += (object obj, EventArgs args) =>
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
         }
         #region Event Handler
@@ -628,7 +629,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            List currentList = sender as List;
+            Hnc.Controls.Widgets.List currentList = sender as Hnc.Controls.Widgets.List;
             if (currentList == null)
             {
                 return;
@@ -647,7 +648,7 @@ namespace Hsl.Dlg
         {
             if (e.Key == System.Windows.Input.Key.Enter)
             {
-                List currentList = sender as List;
+                Hnc.Controls.Widgets.List currentList = sender as Hnc.Controls.Widgets.List;
                 if (currentList == null)
                 {
                     return;
@@ -1115,7 +1116,7 @@ namespace Hsl.Dlg
                 // Configs are downloaded after a successful login only if a config archive exists
                 // for this version name.
                 if (loginSuccess && netfficeProxy.IsConfigExist("TalretecSpaceConfig", $"Windows/{HslApp.ControlEngine.PathManager.VersionName}/Configs.zip"))
-                    TalretecSpaceConfigUtil.DownloadConfigs(HslApp.ControlEngine);
+                    HncSpaceConfigUtil.DownloadConfigs(HslApp.ControlEngine);
 
                 SetLogInVisibility(!loginSuccess);
 

@@ -5,14 +5,13 @@ namespace Hsl.Dlg
 	using Hsl.AlbumMaker.Model;
 	using Hsl.AlbumMaker.Service;
 	using Hsl.AlbumMaker.Util;
-	using Talretec.Controls;
-	using Talretec.Controls.Manager;
-	using Talretec.Controls.Widgets;
-	using Talretec.Office.Dlg;
-	using Talretec.Office.Util;
-    using Talretec.Presenter;
+	using Hnc.Controls;
+	using Hnc.Controls.Manager;
+	using Hnc.Controls.Widgets;
+	using Hnc.Office.Dlg;
+	using Hnc.Office.Util;
     using Hsl.AlbumMaker.Service;
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
     using System;
     using System.Collections.Generic;
 	using System.Text;
@@ -81,12 +80,12 @@ namespace Hsl.Dlg
 		/// <summary>
 		/// 記錄所有主題類型的影像圖檔
 		/// </summary>
-		private Talretec.Controls.Image cachedThemeImage = null;
+		private Hnc.Controls.Image cachedThemeImage = null;
 
 		/// <summary>
 		/// 記錄所有主題類型的影像圖檔
 		/// </summary>
-		private Talretec.Controls.Image CachedThemeImage
+		private Hnc.Controls.Image CachedThemeImage
 		{
 			get
 			{
@@ -512,7 +511,7 @@ namespace Hsl.Dlg
 			}
 
 			// Execute
-			TalretecParameterSet set = new TalretecParameterSet( 583 );
+			HncParameterSet set = new HncParameterSet( 583 );
 			set.SetString( 16384, data.Caption );
 
 			hslActor.Execute( set );
@@ -778,7 +777,7 @@ namespace Hsl.Dlg
 
         private void MakeAlbumParameterSet( Album album )
         {
-            TalretecParameterSet theAlbumSet = new TalretecParameterSet(12497);
+            HncParameterSet theAlbumSet = new HncParameterSet(12497);
             theAlbumSet.SetString(28672, album.Id);
             theAlbumSet.SetString(28673, album.Name);
             theAlbumSet.SetString(28674, album.Description);
@@ -791,9 +790,9 @@ namespace Hsl.Dlg
         /// Builds one set per page with its layout id, page-layout index, background path and
         /// picture mappings. A page's own background takes precedence over its layout's background.
         /// </summary>
-        private TalretecParameterArray MakePageParameterArray( List<Page> pages, int count )
+        private HncParameterArray MakePageParameterArray( List<Page> pages, int count )
 		{
-			TalretecParameterArray theArray = new TalretecParameterArray( count );
+			HncParameterArray theArray = new HncParameterArray( count );
 			int index = 0;
 			string path = string.Empty;
 			StringBuilder strBuild = new StringBuilder();
@@ -807,7 +806,7 @@ namespace Hsl.Dlg
 			{
                 AlbumLayout albumLayout = LayoutTransaction.Instance.GetAlbumLayout(page.AlbumLayoutId);
 				PageLayout pageLayout = albumLayout.PageLayouts[page.PageLayoutIndex];
-				TalretecParameterSet set = new TalretecParameterSet( 12496 );
+				HncParameterSet set = new HncParameterSet( 12496 );
 				set.SetString( 28672, page.AlbumLayoutId );
 				set.SetInt( 28673, 5, page.PageLayoutIndex );
 
@@ -831,22 +830,22 @@ namespace Hsl.Dlg
 			return theArray;
 		}
 
-		private TalretecParameterArray MakeMappingInfoParameterArray( List<MappingInfo> mappingInfos, int count )
+		private HncParameterArray MakeMappingInfoParameterArray( List<MappingInfo> mappingInfos, int count )
 		{
-			TalretecParameterArray theArray = new TalretecParameterArray( count );
+			HncParameterArray theArray = new HncParameterArray( count );
 			int index = 0;
 			foreach ( MappingInfo mappingInfo in mappingInfos )
 			{
-				TalretecParameterSet mappintInfoSet = MakeMappingInfoParameterSet( mappingInfo );
+				HncParameterSet mappintInfoSet = MakeMappingInfoParameterSet( mappingInfo );
 				theArray.SetItemSet( index, mappintInfoSet );
 				index++;
 			}
 			return theArray;
 		}
 
-		private TalretecParameterSet MakeMappingInfoParameterSet( MappingInfo mappingInfo )
+		private HncParameterSet MakeMappingInfoParameterSet( MappingInfo mappingInfo )
 		{
-			TalretecParameterSet mappingSet = new TalretecParameterSet( 12495 );
+			HncParameterSet mappingSet = new HncParameterSet( 12495 );
 			mappingSet.SetInt( 28672, 5, mappingInfo.LayoutIndex );
 			mappingSet.SetString( 28673, mappingInfo.ImageId );
 			if ( mappingInfo.ImageLayout != null )
@@ -856,17 +855,17 @@ namespace Hsl.Dlg
 			return mappingSet;
 		}
 
-		private TalretecParameterSet MakeImageLayoutParameterSet( ImageLayout imageLayout )
+		private HncParameterSet MakeImageLayoutParameterSet( ImageLayout imageLayout )
 		{
-			TalretecParameterSet imageLayoutSet = new TalretecParameterSet( 12494 );
+			HncParameterSet imageLayoutSet = new HncParameterSet( 12494 );
 			imageLayoutSet.SetString( 28673, imageLayout.FrameImageId );
 			imageLayoutSet.SetItemSet( 28672, MakeLayoutInfoParameterSet( imageLayout.LayoutInfo ) );
 			return imageLayoutSet;
 		}
 
-		private TalretecParameterSet MakeLayoutInfoParameterSet( LayoutInfo layoutInfo )
+		private HncParameterSet MakeLayoutInfoParameterSet( LayoutInfo layoutInfo )
 		{
-			TalretecParameterSet layoutInfoSet = new TalretecParameterSet( 12493 );
+			HncParameterSet layoutInfoSet = new HncParameterSet( 12493 );
 			layoutInfoSet.SetDouble( 28672, 11, layoutInfo.X );
 			layoutInfoSet.SetDouble( 28673, 11, layoutInfo.Y );
 			layoutInfoSet.SetDouble( 28674, 11, layoutInfo.Width );
@@ -879,7 +878,7 @@ namespace Hsl.Dlg
 
         private void MakeLayoutParameterSet( Layouts layouts )
         {
-            TalretecParameterSet layoutSet = new TalretecParameterSet( 12503 );
+            HncParameterSet layoutSet = new HncParameterSet( 12503 );
             layoutSet.SetItemArray( 28672, MakeAlbumFrameImagesArray( layouts.FrameImages ) );
             layoutSet.SetItemArray( 28674, MakeAlbumStickerImagesArray( layouts.StickerImages ) );
             layoutSet.SetItemArray( 28673, MakeAlbumLayoutsArray( layouts.AlbumLayouts ) );
@@ -891,7 +890,7 @@ namespace Hsl.Dlg
         /// The array is sized in a first pass over the pages, then filled in a second pass over the
         /// same pages, so both passes must skip and count the same sticker layouts.
         /// </summary>
-        private TalretecParameterArray MakeAlbumStickerImagesArray( Dictionary<string, StickerImage> stickerImages )
+        private HncParameterArray MakeAlbumStickerImagesArray( Dictionary<string, StickerImage> stickerImages )
         {
             Album album = AlbumTransaction.Instance.GetAlbum( AlbumId );
 
@@ -908,7 +907,7 @@ namespace Hsl.Dlg
                 imageCount += pageLayout.StickerLayouts.Count;
             }
 
-            TalretecParameterArray theArray = new TalretecParameterArray( imageCount );
+            HncParameterArray theArray = new HncParameterArray( imageCount );
             int i = 0;
             StringBuilder strBuild = new StringBuilder();
             foreach ( Page page in album.Pages )
@@ -924,7 +923,7 @@ namespace Hsl.Dlg
                     // Each sticker id on a page layout is looked up in the sticker dictionary, so
                     // every id used by a page layout must be a key there.
                     StickerImage stickerImage = stickerImages[pageLayout.StickerLayouts[j].StickerId];
-                    TalretecParameterSet set = new TalretecParameterSet( 12509 );
+                    HncParameterSet set = new HncParameterSet( 12509 );
                     set.SetString( 28672, stickerImage.Id );
                     strBuild.Clear();
                     strBuild.AppendFormat(@"{0}\Resource\HShow\albummaker\{1}", PathManager.ExeDir, stickerImage.SourcePath);
@@ -940,11 +939,11 @@ namespace Hsl.Dlg
         /// Holds one entry per framed image layout across all pages, in page order.
         /// GetCountFrameImage has to count the same framed layouts used here to size the array.
         /// </summary>
-        private TalretecParameterArray MakeAlbumFrameImagesArray( Dictionary<string, FrameImage> frameImages )
+        private HncParameterArray MakeAlbumFrameImagesArray( Dictionary<string, FrameImage> frameImages )
         {
             Album album = AlbumTransaction.Instance.GetAlbum( AlbumId );
             int count = GetCountFrameImage( album );
-            TalretecParameterArray theArray = new TalretecParameterArray( count );
+            HncParameterArray theArray = new HncParameterArray( count );
             // Frame margins are converted from the layout's page size to a 1280x720 target before
             // they are stored.
             int width = 1280;
@@ -954,7 +953,7 @@ namespace Hsl.Dlg
             foreach ( Page page in album.Pages )
             {
                 AlbumLayout albumLayout = LayoutTransaction.Instance.GetAlbumLayout( page.AlbumLayoutId );
-                TalretecParameterSet framImageSet = new TalretecParameterSet( 12501 );
+                HncParameterSet framImageSet = new HncParameterSet( 12501 );
                 MatrixConverter matrixConverter = new MatrixConverter( albumLayout.PageWidth, albumLayout.PageHeight, width, height );
                 PageLayout pageLayout = albumLayout.PageLayouts[page.PageLayoutIndex];
                 foreach ( ImageLayout imageLayout in pageLayout.ImageLayouts )
@@ -995,9 +994,9 @@ namespace Hsl.Dlg
             return count;
         }
 
-		private TalretecParameterSet MakeFrameImageSet( FrameImage frameImage, MatrixConverter matrixConverter, string frameImagePath )
+		private HncParameterSet MakeFrameImageSet( FrameImage frameImage, MatrixConverter matrixConverter, string frameImagePath )
 		{
-			TalretecParameterSet frameImageSet = new TalretecParameterSet( 12501 );
+			HncParameterSet frameImageSet = new HncParameterSet( 12501 );
 			frameImageSet.SetString( 28672, frameImage.Id );
 			frameImageSet.SetString( 28673, frameImagePath );
 			frameImageSet.SetDouble( 28674, 11, matrixConverter.Width( frameImage.LeftMargin ) );
@@ -1011,15 +1010,15 @@ namespace Hsl.Dlg
 		/// Writes one layout entry per page, not one per distinct layout, so pages that share a
 		/// layout repeat it.
 		/// </summary>
-		private TalretecParameterArray MakeAlbumLayoutsArray( Dictionary<string, AlbumLayout> albumLayout )
+		private HncParameterArray MakeAlbumLayoutsArray( Dictionary<string, AlbumLayout> albumLayout )
 		{
             Album album = AlbumTransaction.Instance.GetAlbum(AlbumId);
             int index = 0;
-            TalretecParameterArray theArray = new TalretecParameterArray(album.Pages.Count);
-            TalretecParameterSet layoutSet;
+            HncParameterArray theArray = new HncParameterArray(album.Pages.Count);
+            HncParameterSet layoutSet;
             foreach (Page page in album.Pages)
             {
-                layoutSet = new TalretecParameterSet(12499);
+                layoutSet = new HncParameterSet(12499);
                 layoutSet.SetString(28672, albumLayout[page.AlbumLayoutId].Id);
                 layoutSet.SetString(28673, albumLayout[page.AlbumLayoutId].Name);
                 layoutSet.SetString(28674, albumLayout[page.AlbumLayoutId].ThumbnailImagePath);
@@ -1032,14 +1031,14 @@ namespace Hsl.Dlg
 			return theArray;
 		}
 
-        private TalretecParameterArray MakeAlbumPageLayoutArray(List<PageLayout> pageLayouts, int count)
+        private HncParameterArray MakeAlbumPageLayoutArray(List<PageLayout> pageLayouts, int count)
         {
-            TalretecParameterArray theArray = new TalretecParameterArray(count);
+            HncParameterArray theArray = new HncParameterArray(count);
             int index = 0;
             StringBuilder path = new StringBuilder();
             foreach (PageLayout pageLayout in pageLayouts)
             {
-                TalretecParameterSet pageLayoutSet = new TalretecParameterSet(12498);
+                HncParameterSet pageLayoutSet = new HncParameterSet(12498);
                 path.Clear();
                 // Page layout backgrounds here are resolved against the current working directory,
                 // not the executable folder used for page backgrounds.
@@ -1053,13 +1052,13 @@ namespace Hsl.Dlg
             return theArray;
         }
 
-        private TalretecParameterArray MakeAlbumImageLayoutArray(List<ImageLayout> imageLayouts, int count)
+        private HncParameterArray MakeAlbumImageLayoutArray(List<ImageLayout> imageLayouts, int count)
         {
-            TalretecParameterArray theArray = new TalretecParameterArray(count);
+            HncParameterArray theArray = new HncParameterArray(count);
             int index = 0;
             foreach (ImageLayout imageLayout in imageLayouts)
             {
-                TalretecParameterSet imageLayoutSet = new TalretecParameterSet(12494);
+                HncParameterSet imageLayoutSet = new HncParameterSet(12494);
                 imageLayoutSet.SetItemSet(28672, MakeLayoutInfoParameterSet(imageLayout.LayoutInfo));
                 // A frame id is written only when the image layout has a frame.
                 if (imageLayout.FrameImageId != null)
@@ -1072,13 +1071,13 @@ namespace Hsl.Dlg
             return theArray;
         }
 
-        private TalretecParameterArray MakeAlbumStickerLayoutArray(List<StickerLayout> stickerLayouts, int count)
+        private HncParameterArray MakeAlbumStickerLayoutArray(List<StickerLayout> stickerLayouts, int count)
         {
-            TalretecParameterArray theArray = new TalretecParameterArray(count);
+            HncParameterArray theArray = new HncParameterArray(count);
             int index = 0;
             foreach (StickerLayout stickerLayout in stickerLayouts)
             {
-                TalretecParameterSet stickerLayoutSet = new TalretecParameterSet(12510);
+                HncParameterSet stickerLayoutSet = new HncParameterSet(12510);
                 stickerLayoutSet.SetItemSet(28672, MakeLayoutInfoParameterSet(stickerLayout.LayoutInfo));
                 stickerLayoutSet.SetString(28673, stickerLayout.StickerId);
                 theArray.SetItemSet(index, stickerLayoutSet);
@@ -1092,7 +1091,7 @@ namespace Hsl.Dlg
         /// </summary>
         private void MakeCatalogParameterSet(Catalog catalog)
         {
-            TalretecParameterSet theSet = new TalretecParameterSet(12502);
+            HncParameterSet theSet = new HncParameterSet(12502);
             theSet.SetItemArray(28672, MakeAlbumImage(catalog.Images, catalog.Images.Count));
             Set.SetItemSet(28674, theSet);
         }
@@ -1100,13 +1099,13 @@ namespace Hsl.Dlg
         /// <summary>
         /// The array is sized by the whole catalog count but filled from the images of this album.
         /// </summary>
-        private TalretecParameterArray MakeAlbumImage( Dictionary<string, Hsl.AlbumMaker.Model.Image> images, int count )
+        private HncParameterArray MakeAlbumImage( Dictionary<string, Hsl.AlbumMaker.Model.Image> images, int count )
         {
-            TalretecParameterArray theArray = new TalretecParameterArray( count );
+            HncParameterArray theArray = new HncParameterArray( count );
             int index = 0;
             foreach ( Hsl.AlbumMaker.Model.Image image in CatalogTransaction.Instance.GetImages ( AlbumId ) )
             {
-                TalretecParameterSet set = new TalretecParameterSet( 12502 );
+                HncParameterSet set = new HncParameterSet( 12502 );
                 set.SetString( 28672, image.Id );
                 set.SetString( 28673, image.SourcePath );
                 set.SetString( 28674, image.CopyPath );
@@ -1117,9 +1116,9 @@ namespace Hsl.Dlg
             return theArray;
         }
 
-		private TalretecParameterArray MakeTagsArray( List<string> tags, int count )
+		private HncParameterArray MakeTagsArray( List<string> tags, int count )
 		{
-			TalretecParameterArray theArray = new TalretecParameterArray( count );
+			HncParameterArray theArray = new HncParameterArray( count );
 			int index = 0;
 			foreach ( string tag in tags )
 			{
@@ -1161,7 +1160,7 @@ namespace Hsl.Dlg
 		/// </summary>
 		/// <param name="itemIndex">指定取出之類型圖片</param>
 		/// <returns>對應類型圖片</returns>
-		private Talretec.Controls.Image GetTypeImage( int itemIndex )
+		private Hnc.Controls.Image GetTypeImage( int itemIndex )
 		{
 			// The theme strip holds every theme icon side by side, each TypeItemWidth by
 			// TypeItemHeight pixels. Index 2 is cut from x = 128, y = 0, 64 wide and 48 high.
@@ -1170,13 +1169,13 @@ namespace Hsl.Dlg
 			{
 				// When the strip cannot be loaded, an empty image of the icon size is returned so
 				// the button still gets an image.
-				return Talretec.Controls.Image.CreateNullImage( Engine, TypeItemWidth, TypeItemHeight );
+				return Hnc.Controls.Image.CreateNullImage( Engine, TypeItemWidth, TypeItemHeight );
 			}
 
 			//從大圖取出縮圖
-			Talretec.Base.Type.Pixels targetPixels = PixelsUtil.BitmapSourceToPixels( bitmapSource, new Int32Rect( itemIndex * TypeItemWidth, 0, TypeItemWidth, TypeItemHeight ) );
+			Hnc.Base.Type.Pixels targetPixels = PixelsUtil.BitmapSourceToPixels( bitmapSource, new Int32Rect( itemIndex * TypeItemWidth, 0, TypeItemWidth, TypeItemHeight ) );
 			BitmapSource tmpSource = PixelsUtil.PixelsToBitmapSource( targetPixels );
-			return new Talretec.Controls.Image( Engine, tmpSource );
+			return new Hnc.Controls.Image( Engine, tmpSource );
 		}
 
 		/// <summary>

@@ -5,8 +5,6 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Office.Frame;
-using Hnc.Office.Model;
 
 namespace Hsl.Dlg
 {
@@ -118,15 +116,15 @@ namespace Hsl.Dlg
       }
       // Each check box is bound to the Set item that has the same ItemId value. The enum order
       // must therefore match the item order in Set.
-      Binder.BindCheck(Find("IDC_Title", true) as ICheckable, Set,
+      Hnc.Office.Dlg.Binder.BindCheck(Find("IDC_Title", true) as ICheckable, Set,
       (int)MasterLayoutDlg.ItemId.IDC_Title, false);
-      Binder.BindCheck(Find("IDC_Text", true) as ICheckable, Set,
+      Hnc.Office.Dlg.Binder.BindCheck(Find("IDC_Text", true) as ICheckable, Set,
       (int)MasterLayoutDlg.ItemId.IDC_Text, false);
-      Binder.BindCheck(Find("IDC_Date", true) as ICheckable, Set,
+      Hnc.Office.Dlg.Binder.BindCheck(Find("IDC_Date", true) as ICheckable, Set,
       (int)MasterLayoutDlg.ItemId.IDC_Date, false);
-      Binder.BindCheck(Find("IDC_SlideNumber", true) as ICheckable, Set,
+      Hnc.Office.Dlg.Binder.BindCheck(Find("IDC_SlideNumber", true) as ICheckable, Set,
       (int)MasterLayoutDlg.ItemId.IDC_SlideNumber, false);
-      Binder.BindCheck(Find("IDC_Footer", true) as ICheckable, Set,
+      Hnc.Office.Dlg.Binder.BindCheck(Find("IDC_Footer", true) as ICheckable, Set,
       (int)MasterLayoutDlg.ItemId.IDC_Footer, false);
 
       // Enabling is decided after binding, so it reads the values Set holds at open time.

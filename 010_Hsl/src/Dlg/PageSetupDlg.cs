@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
@@ -109,22 +110,22 @@ namespace Hsl.Dlg
     /// <summary>
     /// 幻灯片image展示
     /// </summary>
-    private Widgets.Label slideImageVert = null;
+    private Hnc.Controls.Widgets.Label slideImageVert = null;
 
     /// <summary>
     /// 幻灯片image展示
     /// </summary>
-    private Widgets.Label slideImageHoriz = null;
+    private Hnc.Controls.Widgets.Label slideImageHoriz = null;
 
     /// <summary>
     /// 讲义image展示
     /// </summary>
-    private Widgets.Label handoutImageVert = null;
+    private Hnc.Controls.Widgets.Label handoutImageVert = null;
 
     /// <summary>
     /// 讲义image展示
     /// </summary>
-    private Widgets.Label handoutImageHoriz = null;
+    private Hnc.Controls.Widgets.Label handoutImageHoriz = null;
 
     /// <summary>
     /// 自定义的纸张类型
@@ -264,10 +265,10 @@ namespace Hsl.Dlg
       heightSpin.Commanding += new EventHandler(SetSpinSlideSize_Commanding);
       // The image labels are looked up with "as" and may be null. SetDirectionImage then does
       // nothing for that group.
-      slideImageVert = this.Find("IDC_SlideVerticalImage", true) as Widgets.Label;
-      slideImageHoriz = this.Find("IDC_SlideHorizontalImage", true) as Widgets.Label;
-      handoutImageVert = this.Find("IDC_HandOutVerticalImage", true) as Widgets.Label;
-      handoutImageHoriz = this.Find("IDC_HandOutHorizontalImage", true) as Widgets.Label;
+      slideImageVert = this.Find("IDC_SlideVerticalImage", true) as Hnc.Controls.Widgets.Label;
+      slideImageHoriz = this.Find("IDC_SlideHorizontalImage", true) as Hnc.Controls.Widgets.Label;
+      handoutImageVert = this.Find("IDC_HandOutVerticalImage", true) as Hnc.Controls.Widgets.Label;
+      handoutImageHoriz = this.Find("IDC_HandOutHorizontalImage", true) as Hnc.Controls.Widgets.Label;
 
       //根据方向类型设置image（参数集中 0 表示垂直，1 表示水平）
       SetDirectionImage(Set.GetUInt((int)PageSetupDlg.ItemId.IDC_SlideDirection) == 0 ? DirectionType.Vertical : DirectionType.Horizontal, SlideType.Slide);
@@ -330,7 +331,7 @@ namespace Hsl.Dlg
       }
 
       // The selected list index is used directly as the PaperSizeMap key.
-      int index = dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_DocType);
+      int index = (int)dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_DocType);
       SetPaperSize(index, dlgSet);
     }
 
@@ -345,7 +346,7 @@ namespace Hsl.Dlg
         this.SelectSlideDirection(this, null);
       }
 
-      int slideDirection = dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_SlideDirection);
+      int slideDirection = (int)dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_SlideDirection);
       // Width and height are swapped before the image changes, so the numbers and the picture
       // agree.
       SwapDirection(slideDirection, dlgSet);
@@ -507,8 +508,8 @@ namespace Hsl.Dlg
     private void SwapDirection(int slideDirection, HncParameterSetModule.HncParameterSet dlgSet)
     {
       //进行宽度和高度值交换
-      int tempWidth = dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_Width);
-      int tempHeight = dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_Height);
+      int tempWidth = (int)dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_Width);
+      int tempHeight = (int)dlgSet.GetUInt((int)PageSetupDlg.ItemId.IDC_Height);
       // Direction 0 means vertical, so the larger value must become the height. For example,
       // 9144000 by 6858000 becomes 6858000 by 9144000.
       if (slideDirection == 0)

@@ -2,7 +2,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.BooksDom;
 using HncParameterSetModule;
 using System.Collections.Generic;
 
@@ -25,6 +24,19 @@ namespace Hsl.Dlg
 		};
 
 		public enum SetId { Main };
+
+		/// <summary>
+		/// The names the save-as-web actor gives the items of this dialog's set. The save type,
+		/// current page and excluded pages are carried in the set; the dialog shows none of them.
+		/// </summary>
+		public enum DlgSet
+		{
+			PageRangeType = ItemId.IDC_Target,
+			PageRange = ItemId.IDC_Range,
+			SaveType = ItemId.IDC_ConfigTitleArray + 1,
+			CurrentPageIndex,
+			ExceptPages,
+		};
 
 		/// <summary>
 		/// Custom show titles, filled from the parameter set before the combo is built.
@@ -56,14 +68,14 @@ namespace Hsl.Dlg
 		{
 			// Target 2 is the page range; only then is the range text parsed and stored before the
 			// dialog closes.
-			int nTarget = Set.GetUInt((int)ItemId.IDC_Target);
+			int nTarget = (int)Set.GetUInt((int)ItemId.IDC_Target);
 			// start - end page
 			if (nTarget == 2)
 			{
 				Edit rangeEdit = this.Find("IDC_Range", true) as Edit;
 				if (rangeEdit == null) return;
 
-				int totalPageCount = Set.GetUInt((int)ItemId.IDC_TotalPageCount);
+				int totalPageCount = (int)Set.GetUInt((int)ItemId.IDC_TotalPageCount);
 				if(!SetPageRange(rangeEdit.Text))
 				{
 					string errorMsg = HslApp.StringManager.GetString("IDS_ERR_PAGE_RANGE");
@@ -96,7 +108,7 @@ namespace Hsl.Dlg
 
 		private void InitTargetControl()
 		{
-			int nTarget = Set.GetUInt((int)ItemId.IDC_Target);
+			int nTarget = (int)Set.GetUInt((int)ItemId.IDC_Target);
 			Edit rangeEdit = this.Find("IDC_Range", true) as Edit;
 			if (rangeEdit == null) return;
 			Combo customEdit = this.Find("IDC_Custom", true) as Combo;
@@ -191,7 +203,7 @@ namespace Hsl.Dlg
 			}
 
 			// Compare with totalPageCount
-			int totalPageCount = Set.GetUInt((int)ItemId.IDC_TotalPageCount);
+			int totalPageCount = (int)Set.GetUInt((int)ItemId.IDC_TotalPageCount);
 			// A digit string longer than Int32 allows throws OverflowException here.
 			int tempInt = Convert.ToInt32(splitStr);
 			if (tempInt > totalPageCount || tempInt == 0)

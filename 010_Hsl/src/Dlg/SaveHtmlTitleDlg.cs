@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.BooksDom;
 using HncParameterSetModule;
 
 namespace Hsl.Dlg
@@ -18,6 +17,14 @@ namespace Hsl.Dlg
 		};
 
 		public enum SetId { Main };
+
+		/// <summary>
+		/// The names the save-as-web actor gives the items of this dialog's set.
+		/// </summary>
+		public enum DlgSet
+		{
+			PageTitle = ItemId.IDC_Title,
+		};
 		
 		public SaveHtmlTitleDlg(Engine engine)
 			: base(engine, "hshow_save_web_name_setting_dlg.xml")

@@ -6,7 +6,6 @@ using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hnc.Controls.Manager;
-using Hnc.Presenter;
 using Image = Hnc.Controls.Image;
 using Hnc.Base.Type;
 using System.Windows;

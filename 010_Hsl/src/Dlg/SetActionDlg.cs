@@ -50,6 +50,28 @@ namespace Hsl.Dlg
             IDC_Check_ReturnPage,
         }
 
+        /// <summary>
+        /// The names the action actor gives the items of this dialog's set.
+        /// </summary>
+        public enum SetActionDlgSetItem
+        {
+            item_select_hyperlink_type = ItemId.IDC_None,
+            item_hyperlink_type = ItemId.IDC_HyperlinkType,
+            item_document_path = ItemId.IDC_HyperlinkType_Pres_Name,
+            item_file_path = ItemId.IDC_HyperlinkType_File_Name,
+            item_dump_slide = ItemId.IDC_HyperlinkType_SlideJump_PageID,
+            item_ppt_nuber = ItemId.IDC_HyperlinkType_ShowJump_Type,
+            item_set_slide_show = ItemId.IDC_HyperlinkType_CustomShow_Index,
+            item_return_to_show = ItemId.IDC_Check_ReturnPage,
+            item_web_address = ItemId.IDC_HyperlinkType_Email_Target,
+            item_appliction_path = ItemId.IDC_HyperlinkType_Program_Target,
+            item_sound_music = ItemId.IDC_HyperlinkType_AudioFile_IsEndSound,
+            item_audio_path = ItemId.IDC_HyperlinkType_AudioFile_Name,
+            item_audio_playback_options = ItemId.IDC_HyperlinkType_AudioFile_BuiltIn,
+            item_open_new_window = ItemId.IDC_HighlightOnClick,
+            item_set_slide_encore = ItemId.IDC_DisplayText,
+        }
+
         #endregion
         #region Private Property/Field
 
@@ -851,7 +873,7 @@ namespace Hsl.Dlg
         {
             if (Set.ItemExist((int)ItemId.IDC_None))
             {
-                return Set.GetUInt((int)ItemId.IDC_None);
+                return (int)Set.GetUInt((int)ItemId.IDC_None);
             }
             return 0;
         }
@@ -915,7 +937,7 @@ namespace Hsl.Dlg
         {
             if (Set.ItemExist((int)ItemId.IDC_HyperlinkType_ShowJump_Type))
             {
-                int type = Set.GetUInt((int)ItemId.IDC_HyperlinkType_ShowJump_Type);
+                int type = (int)Set.GetUInt((int)ItemId.IDC_HyperlinkType_ShowJump_Type);
                 // These cases map each show jump type back to its fixed combo entry and must match
                 // the order in OnSelectComboHyperlink.
                 switch (type)
@@ -946,7 +968,7 @@ namespace Hsl.Dlg
         {
             if (Set.ItemExist((int)ItemId.IDC_HyperlinkType_CustomShow_Index))
             {
-                int index = Set.GetUInt((int)ItemId.IDC_HyperlinkType_CustomShow_Index);
+                int index = (int)Set.GetUInt((int)ItemId.IDC_HyperlinkType_CustomShow_Index);
                 HslFrame frame = HslApp.Instance.Current as HslFrame;
 
                 if (frame != null)
@@ -1216,7 +1238,7 @@ namespace Hsl.Dlg
                 int customShowIndex = -1;
                 if (dlg.Set.ItemExist((int)CustomShowHyperlinkDlg.ItemId.SelectIndex))
                 {
-                    customShowIndex = dlg.Set.GetUInt((int)CustomShowHyperlinkDlg.ItemId.SelectIndex);
+                    customShowIndex = (int)dlg.Set.GetUInt((int)CustomShowHyperlinkDlg.ItemId.SelectIndex);
                 }
 
                 if (dlg.Set.ItemExist((int)CustomShowHyperlinkDlg.ItemId.ReturnPageHotKeyNone))

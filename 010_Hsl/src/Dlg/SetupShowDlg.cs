@@ -1470,7 +1470,7 @@ namespace Hsl.Dlg
                     // 这里的代码，应该和其地方的逻辑一样，从颜色值获取颜色信息的时候，应该通过这个方法，
                     // 不能分成color.R/color.G/color.B的方式来设置颜色信息.
                     // 设置默颜色认值.
-                    value = this.Set.GetUInt((int)ItemId.IDC_EmphasisColor);
+                    value = (int)this.Set.GetUInt((int)ItemId.IDC_EmphasisColor);
                     // Reverses the packing done in OnOK: byte 0 is red, byte 1 green, byte 2 blue,
                     // and the top byte is ignored, so the emphasis colour is always fully opaque.
                     bytes = BitConverter.GetBytes(value);

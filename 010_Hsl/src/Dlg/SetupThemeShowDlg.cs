@@ -4,19 +4,14 @@ using System.Text;
 using System.Windows.Media.Imaging;
 
 using Hnc.Base.Type;
-using Hnc.Base.Source;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Local;
-using Hnc.Presenter;
 
-using Hnc.Window.Dlg;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using Hnc.Office.LocalPref;
 
 using Hsl.Controls.Widget;
 
@@ -54,6 +49,22 @@ namespace Hsl.Dlg
             IDC_SoundFilePath,
             IDC_CustomSkinPath
         }
+
+        // The names the theme-show actor gives the items of this dialog's set, in the order of
+        // the engine set that ToEngineSet builds.
+        public const ItemId EType = ItemId.IDC_ThemeShowID;
+        public const ItemId ESkin = ItemId.IDC_SkinID;
+        public const ItemId ETransition = ItemId.IDC_TransitionID;
+        public const ItemId AutoPlay = ItemId.IDC_UseTransitionSetDocument;
+        public const ItemId Loop = ItemId.IDC_ByClick;
+        public const ItemId Narration = ItemId.IDC_TransitionAfterTime;
+        public const ItemId DelayTime = ItemId.IDC_TransitionAfterTimeSpin;
+        public const ItemId EPlayMode = ItemId.IDC_AttributeID;
+        public const ItemId DurationTime = ItemId.IDC_TransitionSpeed;
+        public const ItemId ESoundIndex = ItemId.IDC_TransitionSound;
+        public const ItemId WarMark = ItemId.IDC_TransitionSoundLoop;
+        public const ItemId Tempsoundpath = ItemId.IDC_SoundFilePath;
+        public const ItemId UserSoundPath = ItemId.IDC_CustomSkinPath;
 
         public enum SetId
         {
@@ -329,7 +340,7 @@ namespace Hsl.Dlg
 
             // The attribute controls come last because they read the theme ID, transition ID and
             // attribute ID that were just loaded.
-            int tansitionId = Set.GetUInt((int)ItemId.IDC_TransitionID);
+            int tansitionId = (int)Set.GetUInt((int)ItemId.IDC_TransitionID);
             SetAttributeCtrl(tansitionId);
         }
 
@@ -527,7 +538,7 @@ namespace Hsl.Dlg
                 return;
             }
 
-            int transitionId = Set.GetUInt((int)ItemId.IDC_TransitionID);
+            int transitionId = (int)Set.GetUInt((int)ItemId.IDC_TransitionID);
             // The combo index is turned into the attribute ID the helper expects, since the IDs
             // need not equal the indexes.
             Set.SetUInt((int)ItemId.IDC_AttributeID,    (byte)PrefTag.PrefTagType.UInt, ThemeShowHelper.GetAttributeID(transitionId, combo.SelectedIndex));
@@ -833,7 +844,7 @@ namespace Hsl.Dlg
 
             soundCombo.SelectedIndex = 0;
 
-            int soundId = Set.GetUInt((int)ItemId.IDC_TransitionSound);
+            int soundId = (int)Set.GetUInt((int)ItemId.IDC_TransitionSound);
 
             // userFile
             if (soundId == 0)
@@ -1006,9 +1017,9 @@ namespace Hsl.Dlg
 
         private void SetCtrlData()
         {
-            SelectTypeList(Set.GetUInt((int)ItemId.IDC_ThemeShowID));
-            SelectItemSkinCombo(Set.GetUInt((int)ItemId.IDC_SkinID));
-            SelectItemTransitionEffectCombo(Set.GetUInt((int)ItemId.IDC_TransitionID));
+            SelectTypeList((int)Set.GetUInt((int)ItemId.IDC_ThemeShowID));
+            SelectItemSkinCombo((int)Set.GetUInt((int)ItemId.IDC_SkinID));
+            SelectItemTransitionEffectCombo((int)Set.GetUInt((int)ItemId.IDC_TransitionID));
 
             InitSoundControlData();
         }
@@ -1377,8 +1388,8 @@ namespace Hsl.Dlg
                             // A selected preset theme overrides the stored attribute. For a custom
                             // choice, an attribute of 0 is replaced by the helper's attribute ID
                             // for index 0. The result is written back so Set and the combo agree.
-                            int attributeID = Set.GetUInt((int)ItemId.IDC_AttributeID);
-                            int themeShowID = Set.GetUInt((int)ItemId.IDC_ThemeShowID);
+                            int attributeID = (int)Set.GetUInt((int)ItemId.IDC_AttributeID);
+                            int themeShowID = (int)Set.GetUInt((int)ItemId.IDC_ThemeShowID);
                             if (themeShowID != 0)
                             {
                                 attributeID = ThemeShowHelper.GetThemeAttributeID(themeShowID);

@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using HncGeneralModule;
 using HncParameterSetModule;
 
 #endregion

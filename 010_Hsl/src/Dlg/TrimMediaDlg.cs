@@ -3,18 +3,12 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Shell;
-using Talretec.Controls;
-using Talretec.Controls.Dlgs;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.StyleManaging;
-using Talretec.Controls.Enums;
-using Talretec.Controls.Listeners;
-using Talretec.Controls.ModeManaging;
-using Talretec.Office.Controls;
-using Talretec.Office.Dlg;
-using HShow;
+using Hnc.Controls;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls;
+using Hnc.Office.Dlg;
 using Hsl.Controls.HslVideoPlayer;
 
 namespace Hsl.Dlg
@@ -300,7 +294,7 @@ namespace Hsl.Dlg
         /// </summary>
         private void MediaPlayer_MediaFailedEvent(object sender, RoutedEventArgs e)
         {
-            Talretec.Controls.MessageBox.Show(Engine, Engine.StringManager.GetString("IDS_TrimMediaFailed"));
+            Hnc.Controls.MessageBox.Show(Engine, Engine.StringManager.GetString("IDS_TrimMediaFailed"));
             OnCancel();
         }
 

@@ -110,6 +110,7 @@ namespace Hsl.Dlg
 			None = -1,
 
 			IDC_Url = 0,
+			TargetText = IDC_Url,
 		}
 	}
 }

@@ -122,6 +122,11 @@ namespace Hsl.Layout
         public bool IsOutlineIcon { get; set; }
 
         /// <summary>
+        /// How the normal view's screen is split (none, horizontal, vertical).
+        /// </summary>
+        public Hsl.Define.HslDef.HslSplitScreenType SplitScreenType { get; set; }
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         public HslNormalViewProperty() 

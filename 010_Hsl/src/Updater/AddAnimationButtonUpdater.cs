@@ -1,17 +1,13 @@
 using System.Windows;
-using Talretec.Base.Type;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Core.Packaging;
-using Talretec.Foundation.Multimedia;
-using Hsl.Core;
+using Hnc.Base.Type;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
 using Hsl.Define;
 using Hsl.Util;
-using Talretec.Controls.Providers;
 
 namespace Hsl.Updater
 {

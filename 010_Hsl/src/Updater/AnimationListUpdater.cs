@@ -1,19 +1,15 @@
 using System;
 using System.Windows;
-using Talretec.Base.Type;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Core.Packaging;
-using Talretec.Foundation.Multimedia;
-using Hsl.Core;
+using Hnc.Base.Type;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
 using Hsl.Define;
 using Hsl.Util;
-using Talretec.Controls.Providers;
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 using HslAppModule;
 
 namespace Hsl.Updater
@@ -137,7 +133,7 @@ namespace Hsl.Updater
                 }
 
                 int selectListIndex = -1;
-                TalretecParameterSetModule.TalretecParameterSet pAnimation = new TalretecParameterSetModule.TalretecParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
+                HncParameterSetModule.HncParameterSet pAnimation = new HncParameterSetModule.HncParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
                 // The returned count drives the switch below. 0 means no animation, 1 means one,
                 // more than 1 means several, and a negative value leaves the selection at -1.
                 int state_ = pFrame.GetSelectShapeAnimationProperty(pAnimation);
@@ -175,14 +171,14 @@ namespace Hsl.Updater
                                 pAnimation.Dispose();
                                 return;
                             }
-                            int shapeIndex = pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
+                            int shapeIndex = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
 
                             if (!pAnimation.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3))
                             {
                                 pAnimation.Dispose();
                                 return;
                             }
-                            int animationClass = pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
+                            int animationClass = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
                             int newGroupIndex = -1;
                             switch ((HslAnimationDef.HslTimeNodePresetClassType)animationClass)
                             {
@@ -278,8 +274,8 @@ namespace Hsl.Updater
                                     // 2. If neither is set, the index moves past both slots.
                                     if (!bDefaultAnimation)
                                     {
-                                        int orgPathWidth = pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_ANIMATECOLOR_ORGANIMATEPATHWIDTH);
-                                        int orgPathHeight = pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_ANIMATECOLOR_ORGANIMATEPATHHEIGHT);
+                                        int orgPathWidth = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_ANIMATECOLOR_ORGANIMATEPATHWIDTH);
+                                        int orgPathHeight = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_ANIMATECOLOR_ORGANIMATEPATHHEIGHT);
                                         if (pAnimation.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_ANIMATECOLOR_ORGANIMATEPATHWIDTH) && orgPathWidth != 0)
                                         {
                                             shapeIndex = 1;
@@ -306,7 +302,7 @@ namespace Hsl.Updater
                             if (bDefaultAnimation == false)
                             {
                                 bool isAddItem = false;
-                                int classType = pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
+                                int classType = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
                                 if (classType == (int)HslAnimationDef.HslTimeNodePresetClassType.eTimeNodePresetClassType_Path)
                                 {
                                     isAddItem = true;
@@ -419,7 +415,7 @@ namespace Hsl.Updater
             /// Looks up the image for animationID in the group's mapping table. An unknown ID or a
             /// missing bitmap gives a blank image of the item size.
             /// </summary>
-            Talretec.Controls.Image GetAnimationImage(int groupIndex, int animationID)
+            Hnc.Controls.Image GetAnimationImage(int groupIndex, int animationID)
             {
                 bool find = false;
                 string image_name = "";
@@ -492,7 +488,7 @@ namespace Hsl.Updater
                 {
                     System.Windows.Media.Imaging.BitmapSource bitmap = null;
 
-                    Talretec.Controls.Image entry = HslApp.ImageManager.GetImage(image_name, ImageCategory.Local);
+                    Hnc.Controls.Image entry = HslApp.ImageManager.GetImage(image_name, ImageCategory.Local);
                     if (entry != null)
                     {
                         bitmap = entry.Source;
@@ -500,16 +496,16 @@ namespace Hsl.Updater
 
                     if (bitmap == null)
                     {
-                        return Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, this.AnimationItemWidth, this.AnimationItemHeight);
+                        return Hnc.Controls.Image.CreateNullImage(HslApp.ControlEngine, this.AnimationItemWidth, this.AnimationItemHeight);
                     }
 
                     // The bitmap is cut to the top-left 50 by 42 pixels so every gallery item has
                     // the same size.
-                    Pixels pixels = Talretec.Presenter.PixelsUtil.BitmapSourceToPixels(bitmap, new System.Windows.Int32Rect(0, 0, AnimationItemWidth, AnimationItemHeight));
-                    System.Windows.Media.Imaging.BitmapSource resultBitmap = Talretec.Presenter.PixelsUtil.PixelsToBitmapSource(pixels);
-                    return new Talretec.Controls.Image(HslApp.ControlEngine, resultBitmap);
+                    Pixels pixels = Hnc.Controls.PixelsUtil.BitmapSourceToPixels(bitmap, new System.Windows.Int32Rect(0, 0, AnimationItemWidth, AnimationItemHeight));
+                    System.Windows.Media.Imaging.BitmapSource resultBitmap = Hnc.Controls.PixelsUtil.PixelsToBitmapSource(pixels);
+                    return new Hnc.Controls.Image(HslApp.ControlEngine, resultBitmap);
                 }
-                return Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, this.AnimationItemWidth, this.AnimationItemHeight);
+                return Hnc.Controls.Image.CreateNullImage(HslApp.ControlEngine, this.AnimationItemWidth, this.AnimationItemHeight);
             }
 
             /// <summary>

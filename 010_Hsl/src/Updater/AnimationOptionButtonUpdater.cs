@@ -1,17 +1,13 @@
 using System.Windows;
-using Talretec.Base.Type;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Core.Packaging;
-using Talretec.Foundation.Multimedia;
-using Hsl.Core;
+using Hnc.Base.Type;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
 using Hsl.Define;
 using Hsl.Util;
-using Talretec.Controls.Providers;
 
 namespace Hsl.Updater
 {
@@ -38,7 +34,7 @@ namespace Hsl.Updater
                 {
                     return;
                 }
-                Talretec.Frame.FrameEngine pFrameEngine = HslApp.Instance.FrameEngine;
+                Hnc.Frame.FrameEngine pFrameEngine = HslApp.Instance.FrameEngine;
                 if (pFrameEngine == null)
                     return;
                 // A disabled button always shows the generic icon. The animation is not read.
@@ -48,7 +44,7 @@ namespace Hsl.Updater
                     return;
                 }
 
-                TalretecParameterSetModule.TalretecParameterSet pAnimation = new TalretecParameterSetModule.TalretecParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
+                HncParameterSetModule.HncParameterSet pAnimation = new HncParameterSetModule.HncParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
                 int state = pFrame.GetSelectShapeAnimationProperty(pAnimation);
 
                 // The icon is derived only when there is an animation with both a shape index and
@@ -59,20 +55,20 @@ namespace Hsl.Updater
                     if (pAnimation.ItemExist((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX)
                         && pAnimation.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR))
                     {
-                        int userMotionPath_Id = pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
+                        int userMotionPath_Id = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
                         bool isReverseMotion = false;
                         if (pAnimation.ItemExist((int)HslParameterID.HSLPRM_ANIMATION_ISREVERSEMOTION))
                         {
                             isReverseMotion = pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATION_ISREVERSEMOTION) != 0;
                         }
-                        TalretecParameterSetModule.TalretecParameterSet pColorParamSet = pAnimation.GetItemSet((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR);
+                        HncParameterSetModule.HncParameterSet pColorParamSet = pAnimation.GetItemSet((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR);
                         if (pColorParamSet != null)
                         {
                             HslAnimationDef.HslDirection scriptType = (HslAnimationDef.HslDirection)pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_SCRIPTTYPE);
 
                             if (pColorParamSet.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE))
                             {
-                                int basicType = pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE);
+                                int basicType = (int)pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE);
                                 switch ((HslAnimationDef.HslAnimationOptionToolBarButton)basicType)
                                 {
                                     case HslAnimationDef.HslAnimationOptionToolBarButton.eAnimationOptionType_Direction:
@@ -117,7 +113,7 @@ namespace Hsl.Updater
                                         break;
                                     case HslAnimationDef.HslAnimationOptionToolBarButton.eAnimationOptionType_Size:
                                         {
-                                            Talretec.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionFontSize");
+                                            Hnc.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionFontSize");
                                             int selectDataSourceIndex = HslAnimationUtil.GetFontSizeSelectIndex(pColorParamSet);
                                             // When no font size entry matches (-1), the generic
                                             // icon is shown instead of indexing the data source.
@@ -137,7 +133,7 @@ namespace Hsl.Updater
                                         break;
                                     case HslAnimationDef.HslAnimationOptionToolBarButton.eAnimationOptionType_Percent:
                                         {
-                                            Talretec.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionPercent");
+                                            Hnc.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionPercent");
                                             // The percent and sequence lookups index their data
                                             // sources directly. Their select helpers must return
                                             // an index in range.
@@ -153,10 +149,10 @@ namespace Hsl.Updater
                                         // icon stays.
                                         if (pColorParamSet.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3))
                                         {
-                                            int scaleHeight = pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3);
+                                            int scaleHeight = (int)pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3);
                                             if (scaleHeight != 0)
                                             {
-                                                Talretec.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionSequence");
+                                                Hnc.Controls.DataSource dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionSequence");
                                                 button.Image = dataSource.GetAt(HslAnimationUtil.GetSquenceSelectIndex(pColorParamSet)).Image;
                                             }
                                         }
@@ -168,9 +164,9 @@ namespace Hsl.Updater
                                 // This set has no basic option type. A motion path whose type data
                                 // source exists shows its path image. Other animations fall back
                                 // to the sequence icon.
-                                int animationClass = pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
+                                int animationClass = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_PARAMS3);
 
-                                Talretec.Controls.DataSource dataSource = null;
+                                Hnc.Controls.DataSource dataSource = null;
                                 dataSource = pFrameEngine.DataSourceManager.GetAt(HslAnimationUtil.GetPathTypeImageString(userMotionPath_Id));
 
                                 if (animationClass == (int)HslAnimationDef.HslTimeNodePresetClassType.eTimeNodePresetClassType_Path
@@ -180,7 +176,7 @@ namespace Hsl.Updater
                                 }
                                 else if (pColorParamSet.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3))
                                 {
-                                    int scaleHeight = pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3);
+                                    int scaleHeight = (int)pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_PARAMS3);
                                     if (scaleHeight != 0)
                                     {
                                         dataSource = pFrameEngine.DataSourceManager.GetAt("IDD_AnimationOptionSequence");

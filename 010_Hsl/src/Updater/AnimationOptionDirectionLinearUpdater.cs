@@ -1,19 +1,14 @@
 using System.Windows;
-using Talretec.Base.Type;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Core.Packaging;
-using Talretec.Foundation.Multimedia;
-using Hsl.Core;
+using Hnc.Base.Type;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
 using Hsl.Define;
 using Hsl.Util;
-using Talretec.Controls.Providers;
-using Talretec.Controls.Views;
-using Talretec.Base.Variant;
+using Hnc.Controls.Views;
 
 namespace Hsl.Updater
 {
@@ -36,12 +31,12 @@ namespace Hsl.Updater
                 {
                     return;
                 }
-                linear.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                linear.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
                 // The visibility change can resize the panel, so the enclosing popup is marked to
                 // measure again.
                 UpdatePopupMeasure(linear);
 
-                TalretecParameterSetModule.TalretecParameterSet pAnimation = new TalretecParameterSetModule.TalretecParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
+                HncParameterSetModule.HncParameterSet pAnimation = new HncParameterSetModule.HncParameterSet((uint)HslParameterSetID.RVA_stPP_LIST3DS_ANIMATIONLIST);
                 int state = pFrame.GetSelectShapeAnimationProperty(pAnimation);
 
                 if (pAnimation == null)
@@ -60,14 +55,14 @@ namespace Hsl.Updater
                     pAnimation.Dispose();
                     return;
                 }
-                int userMotionPath_Id = pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
+                int userMotionPath_Id = (int)pAnimation.GetUInt((int)HslParameterID.HSLPRM_ANIMATIONITEM_SHAPEINDEX);
 
                 if (!pAnimation.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR))
                 {
                     pAnimation.Dispose();
                     return;
                 }
-                TalretecParameterSetModule.TalretecParameterSet pColorParamSet = pAnimation.GetItemSet((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR);
+                HncParameterSetModule.HncParameterSet pColorParamSet = pAnimation.GetItemSet((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR);
 
                 if (pColorParamSet == null)
                 {
@@ -77,11 +72,11 @@ namespace Hsl.Updater
 
                 if (pColorParamSet.ItemExist((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE))
                 {
-                    int basicVal = pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE);
+                    int basicVal = (int)pColorParamSet.GetUInt((int)HslParameterID.HSLPRM_TIMENODEINFO_SHAPELIST_ANIMATECOLOR_BASICANIMATIONTYPE);
                     if (basicVal == (int)HslAnimationDef.HslAnimationOptionToolBarButton.eAnimationOptionType_Direction 
                         || basicVal == (int)HslAnimationDef.HslAnimationOptionToolBarButton.eAnimationOptionType_Behind)
                     {
-                        linear.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                        linear.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                     }
                 }
                 pAnimation.Dispose();
@@ -92,7 +87,7 @@ namespace Hsl.Updater
             /// </summary>
             public static void UpdatePopupMeasure(Widget widget)
             {
-                PopupBorder pb = Talretec.Controls.Util.FindParent<PopupBorder>((DependencyObject)widget.GetNativeImpl());
+                PopupBorder pb = Hnc.Controls.Util.FindParent<PopupBorder>((DependencyObject)widget.GetNativeImpl());
                 if (pb != null)
                     pb.IsClearedForMeasure = true;
             }

@@ -1,14 +1,14 @@
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
 using HslAppModule;
 using Hsl.Define;
 using Hsl.Updater.Background;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using Hsl.Updater;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Updater
 {
@@ -55,9 +55,9 @@ namespace Hsl.Updater
             }
             ColorInfo colorInfo;
             var propValue = HslApp.Instance.AppProperty.GetProperty(globalColorKey);
-            var colorSet = propValue as TalretecParameterSetModule.TalretecParameterSet;
+            var colorSet = propValue as HncParameterSetModule.HncParameterSet;
             colorInfo = ParameterSetUtil.ToColorInfo(colorSet);
-            TalretecParameterSetModule.TalretecParameterSet backgroudColor = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
+            HncParameterSetModule.HncParameterSet backgroudColor = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
             if (backgroudColor != null)
             {
                 ColorScheme backgroundColor2 = ParameterSetUtil.ToColorScheme(backgroudColor);
@@ -119,12 +119,12 @@ namespace Hsl.Updater.Background
             {
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraSetBgColor = uiHelper.GetParameterSet(ParameterType.SOLID_BRUSH);
+            HncParameterSetModule.HncParameterSet paraSetBgColor = uiHelper.GetParameterSet(ParameterType.SOLID_BRUSH);
             if (paraSetBgColor == null)
             {
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraSetSimpleColor = paraSetBgColor.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSetSimpleColor = paraSetBgColor.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
             if (paraSetSimpleColor == null)
             {
                 return;
@@ -133,7 +133,7 @@ namespace Hsl.Updater.Background
             {
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraSimpleColor = paraSetSimpleColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSimpleColor = paraSetSimpleColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
             if (paraSimpleColor == null)
             {
                 return;
@@ -142,14 +142,14 @@ namespace Hsl.Updater.Background
             {
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraColorInfoBgColor = paraSimpleColor.GetItemSet((int)HslColorType.COLOR_INFO);
+            HncParameterSetModule.HncParameterSet paraColorInfoBgColor = paraSimpleColor.GetItemSet((int)HslColorType.COLOR_INFO);
             if (paraColorInfoBgColor == null)
             {
                 return;
             }
 
             ColorInfo colorInfo = ParameterSetUtil.ToColorInfo(paraColorInfoBgColor);
-            TalretecParameterSetModule.TalretecParameterSet backgroudColor = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
+            HncParameterSetModule.HncParameterSet backgroudColor = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
             if (backgroudColor != null)
             {
                 ColorScheme backgroundColor2 = ParameterSetUtil.ToColorScheme(backgroudColor);
@@ -198,13 +198,13 @@ namespace Hsl.Updater.Background
                 return null;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSetBgColor = uiHelper.GetParameterSet(ParameterType.SOLID_BRUSH);
+            HncParameterSetModule.HncParameterSet paraSetBgColor = uiHelper.GetParameterSet(ParameterType.SOLID_BRUSH);
             if (paraSetBgColor == null)
             {
                 return null;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSetSimpleColor = paraSetBgColor.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSetSimpleColor = paraSetBgColor.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
             if (paraSetSimpleColor == null)
             {
                 return null;
@@ -214,7 +214,7 @@ namespace Hsl.Updater.Background
             {
                 return null;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraSimpleColor = paraSetSimpleColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSimpleColor = paraSetSimpleColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
             if (paraSimpleColor == null)
             {
                 return null;
@@ -224,7 +224,7 @@ namespace Hsl.Updater.Background
             {
                 return null;
             }
-            TalretecParameterSetModule.TalretecParameterSet paraColorInfoBgColor = paraSimpleColor.GetItemSet((int)HslColorType.COLOR_INFO);
+            HncParameterSetModule.HncParameterSet paraColorInfoBgColor = paraSimpleColor.GetItemSet((int)HslColorType.COLOR_INFO);
             if (paraColorInfoBgColor == null)
             {
                 return null;

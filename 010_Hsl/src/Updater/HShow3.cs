@@ -1,15 +1,15 @@
 using System.Collections.Generic;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
 using System.Windows;
 using HslAppModule;
 using Hsl.Define;
 using Hsl.Updater.Background;
 using Hsl.Updater;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Updater.Shape;
 
 namespace Hsl.Updater
@@ -80,7 +80,7 @@ namespace Hsl.Updater.Background
                 return new KeyValuePair<bool, float>(false, 0.0f);
             }
 
-            TalretecParameterSetModule.TalretecParameterSet backgroundBrushPara = uiHelper.GetBackgroundBrushSet();
+            HncParameterSetModule.HncParameterSet backgroundBrushPara = uiHelper.GetBackgroundBrushSet();
             if (backgroundBrushPara == null)
             {
                 return new KeyValuePair<bool, float>(false, 0.0f);
@@ -90,7 +90,7 @@ namespace Hsl.Updater.Background
                 return new KeyValuePair<bool, float>(false, 0.0f);
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSetBgColor = backgroundBrushPara.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSetBgColor = backgroundBrushPara.GetItemSet((int)SolidBrushParameterItemType.ITEM_TYPE_COLOR);
             if (paraSetBgColor == null)
             {
                 return new KeyValuePair<bool, float>(false, 0.0f);
@@ -100,7 +100,7 @@ namespace Hsl.Updater.Background
                 return new KeyValuePair<bool, float>(false, 0.0f);
             }
             
-            TalretecParameterSetModule.TalretecParameterSet paraSimpleColor = paraSetBgColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
+            HncParameterSetModule.HncParameterSet paraSimpleColor = paraSetBgColor.GetItemSet((int)HslColorType.TYPE_SIMPLE_COLOR);
             if (paraSimpleColor == null)
             {
                 return new KeyValuePair<bool, float>(false, 0.0f);

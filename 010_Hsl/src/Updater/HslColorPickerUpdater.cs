@@ -1,7 +1,5 @@
 using System;
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
 using Hsl.Define;

@@ -66,7 +66,7 @@ namespace Hsl.Updater
                 return;
             // The recent brush is recorded only while the button is shown, but a hidden button
             // still gets its colour.
-            if (widget.Visibility == Hnc.Foundation.Interface.AttrType.Visibility.Show)
+            if (widget.Visibility == Hnc.Controls.AttrType.Visibility.Show)
                 ui.SetRecentBrush(brushSet);
             brushSet = null;
         }

@@ -78,7 +78,7 @@ namespace Hsl.Updater
 
                     // Cancels a pending draw so it cannot overwrite the new placeholder with stale
                     // pixels.
-                    if (data.Image.DispatcherOperation != null && data.Image.DispatcherOperation.Status == DispatcherOperationStatus.Pending)
+                    if (data.Image != null && data.Image.DispatcherOperation != null && data.Image.DispatcherOperation.Status == DispatcherOperationStatus.Pending)
                     {
                         Image.ResetDispatcherOperation(data.Image);
                     }

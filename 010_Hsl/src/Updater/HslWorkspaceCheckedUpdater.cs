@@ -3,7 +3,7 @@ using Hnc.Controls.AttrType;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using HslAppModule;
 using Hsl.Updater;
 

@@ -1,8 +1,5 @@
 using System.Windows.Input;
 using Hsl.Controls.Widget;
-using HslFormula;
-using HslPage;
-using HshowInterface;
 using HslAppModule;
 
 namespace Hsl.View

@@ -12,5 +12,10 @@ namespace HncOfficeModule
         public string GetUserPaymentUrl() { return default(string); }
         public void Login() { }
         public void Logout() { }
+        public string GetLoginUserId() { return null; }
+        // No translation service answers here, so it names no pages.
+        public string GetUserInfoUrl() { return string.Empty; }
+        public string GetExpertTranslationUrl() { return string.Empty; }
+        public void Login(string sessionData) { Login(); }
     }
 }

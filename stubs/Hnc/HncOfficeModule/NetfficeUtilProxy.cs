@@ -10,6 +10,11 @@ namespace HncOfficeModule
         public bool InitProtocolModule() { return default(bool); }
         public bool IsConfigExist(string arg0, string arg1) { return default(bool); }
         public bool IsUsable() { return default(bool); }
+        public bool IsUsable(string featureNameId) { return IsUsable(); }
         public void NetfficeLogout() { }
+        public bool FindSessionByNetfficeDriveUrl() { return false; }
+        public bool IsCustomNetffice() { return false; }
+        public string GetAccountName() { return null; }
+
     }
 }

@@ -37,5 +37,8 @@ namespace HncParameterSetModule
         public void Dispose() { }
         // Cuts the array to count items or grows it with empty ones.
         public void SetCount(int count) { while (values.Count > count) values.RemoveAt(values.Count - 1); while (values.Count < count) values.Add(null); }
+        public void SetUInt(int index, int type, int value) { SetAt(index, (uint)value); }
+        // Makes the given array a copy of this one, as the callers use it: source.Clone(target).
+        public void Clone(HncParameterArray target) { target.values.Clear(); target.values.AddRange(values); }
     }
 }

@@ -44,6 +44,7 @@ namespace HncParameterSetModule
         public void SetUInt(int id, int type, uint value) { SetItem(id, type, value); }
         public void SetUInt(uint id, uint value) { SetUInt((int)id, value); }
         public void SetUInt(uint id, int type, uint value) { SetUInt((int)id, type, value); }
+        public void SetUInt(uint id, uint type, uint value) { SetItem((int)id, (int)type, value); }
         public void SetDouble(int id, double value) { SetItem(id, 11, value); }
         public void SetDouble(int id, int type, double value) { SetItem(id, type, value); }
         public void SetString(int id, string value) { SetItem(id, 1, value); }
@@ -95,7 +96,13 @@ namespace HncParameterSetModule
         public void SetUInt(int id, int type, int value) { SetItem(id, type, unchecked((uint)value)); }
         public float GetFloat(int id) { object v = GetItem(id); return v == null ? 0 : Convert.ToSingle(v); }
         public enum SET_ID { SET_VIDEO_SAVE_AVI = 0xe400 }
+        // Kinds of item value, as the type argument of the setters takes them.
+        public enum ValueType { Bool = 2, Int8 = 3, Int16 = 4, Int32 = 5, UInt8 = 7, UInt16 = 8, UInt32 = 9, Float32 = 10, Float64 = 11 }
+        public enum ParameterId { Category = 1, Selection }
+        public enum ArrayId { FilePath = 1 }
         public enum SET_DATA_ID { SDI_Data = 1 }
-        public void SetFloat(int arg0, int arg1, float arg2) { }
+        public void SetFloat(int arg0, int arg1, float arg2) { SetItem(arg0, arg1, arg2); }
+        public float GetFloat(uint id) { return GetFloat((int)id); }
+        public void SetFloat(uint id, int type, float value) { SetFloat((int)id, type, value); }
     }
 }

@@ -15,9 +15,12 @@ namespace HslAppModule
         // The engine is absent: every action exists and is enabled; what was run is kept.
         public List<int> DoneActionIds { get; } = new List<int>();
         public HncAction CreateAction(HslMarker marker, int actionID) { return new HncAction(actionID); }
-        public void DoAction(HslMarker marker, int actionID) { DoneActionIds.Add(actionID); }
+        public Hnc.Framework.CommandResult DoAction(HslMarker marker, int actionID) { DoneActionIds.Add(actionID); return Hnc.Framework.CommandResult.Normal; }
         public bool ExecuteAction(object marker, int actionID) { DoneActionIds.Add(actionID); return true; }
         public bool IsEnabledAction(object marker, int actionId) { return true; }
         public bool IsPreEnabledAction(object marker, int actionID) { return true; }
+        // An action takes a parameter set when the engine has registered one for it.
+        public System.Collections.Generic.HashSet<int> ParamActions { get; } = new System.Collections.Generic.HashSet<int>();
+        public bool HasParam(int actionId) { return ParamActions.Contains(actionId); }
     }
 }

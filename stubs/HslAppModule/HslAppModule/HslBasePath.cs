@@ -12,5 +12,7 @@ namespace HslAppModule
     {
         public static string GetFilePath(int basePath) { return AppDomain.CurrentDomain.BaseDirectory; }
         public enum BasePath { eEtc }
+        public static string HslMakePathTemp(string prefix, int index, string extension) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), prefix + System.Guid.NewGuid().ToString("N") + extension); }
+        public static string GetIconFilePath(int basePath, int resourceId) { return System.IO.Path.Combine(GetFilePath(basePath), resourceId.ToString()); }
     }
 }

@@ -35,7 +35,7 @@ namespace HslAppModule
         public string DocumentPath { get; private set; }
         public string GetDocumentPath() { return DocumentPath; }
         public string GetDocumentTitle() { return default(string); }
-        public object GetFontListInfo() { return default(object); }
+        public IntPtr GetFontListInfo() { return IntPtr.Zero; }
         public string GetHptPathName() { return default(string); }
         public int GetLayoutIndexAtWorkingPage(int masterIndex) { return default(int); }
         public string GetLayoutNameAtWorkingPage() { return default(string); }
@@ -128,6 +128,9 @@ namespace HslAppModule
             }
             return (DateTime.UtcNow - firstRun).TotalDays > TrialDays;
         }
+        // The reading view's way back: the stand-in keeps that it was registered.
+        public bool IsReadingViewRecoveryActionSet { get; private set; }
+        public bool SetReadingViewRecoveryAction() { IsReadingViewRecoveryActionSet = true; return true; }
         public bool IsValidActivePrinter() { return default(bool); }
         public bool IsValidSaveFile() { return default(bool); }
         public void NewDocument() { DocumentPath = null; isAttachDocument = true; }
@@ -164,5 +167,10 @@ namespace HslAppModule
         public int GetActiveViewStyle() { return 0; }
         public IntPtr GetFrameSite() { return default(IntPtr); }
         public bool IsUseRuler() { return default(bool); }
+        public bool IsEBookCreate() { return false; }
+        public int GetShowCursorType() { return 0; }
+        public int GetShowPenType() { return 0; }
+        private readonly HslRehearsalManager rehearsalManager = new HslRehearsalManager();
+        public HslRehearsalManager GetRehearsalManager() { return rehearsalManager; }
     }
 }

@@ -12,5 +12,8 @@ namespace HslAppModule
     {
         public string[] GetNavigatorDocumentTitles() { return default(string[]); }
         public List<string> GetNavigatorPageNames() { return default(List<string>); }
+
+        public int GetCurrentNavigatorDocumentIndex() { return default(int); }
+        public int GetCurrentNavigatorPageIndex() { return default(int); }
     }
 }

@@ -37,5 +37,33 @@ namespace HslAppModule
         public void SetDocumentLanguageCode(int docCode) { }
         public void SetErrorState(bool arg0) { }
         public void SetTranslateLanguageCode(int transCode) { }
+
+        public bool GetLogin() { return default(bool); }
+        public bool GetValidSession() { return default(bool); }
+        public string GetPreviousTempPath() { return default(string); }
+        public int GetTranslateRemainChargedAmount() { return default(int); }
+        public int GetTranslateTotalAmount() { return default(int); }
+        public int GetTranslateRemainAmount() { return default(int); }
+        public object GetTranslateList(ref List<TranslateData> p0) { return default(object); }
+        public bool IsUpdateResult() { return default(bool); }
+        public void ResetUpdateResult() {  }
+        public int GetStartPositionByParaIndex(object p0) { return default(int); }
+        public int GetEndPositionByParaIndex(object p0) { return default(int); }
+        public string GetSlideId() { return default(string); }
+        public void OnTranslateReset() {  }
+        public enum Type { DocumentTranslate, SlideTranslate }
+        // No translation service answers here: no language pair is ready, no history is kept.
+        public bool CheckSelectedLanguagePair() { return false; }
+        public bool OnTranslatePreviousHistory() { return false; }
+        public void OnTranslateHelp() { }
+        public bool IsReady { get; private set; }
+        public void OnTranslateReady() { IsReady = true; }
+        public bool IsStarted { get; private set; }
+        public void OnTranslateStart() { IsStarted = IsReady; }
+        private int translateType;
+        public void OnTranslateType(int type) { translateType = type; }
+        public int GetTranslateType() { return translateType; }
+        public string SlideId { get; private set; }
+        public void SetSlideId(string slideId) { SlideId = slideId; }
     }
 }

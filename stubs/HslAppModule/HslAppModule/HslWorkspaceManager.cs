@@ -13,5 +13,10 @@ namespace HslAppModule
         public IHslWorkspaceSite Site { get; private set; }
         public void SetSite(IHslWorkspaceSite site) { Site = site; }
         public HslWSItem GetUserCatalog() { return null; }
+
+        public HslWSItem GetAnimationBase() { return default(HslWSItem); }
+        public object GetCommentBase() { return default(object); }
+        public object GetTransitionBase() { return default(object); }
+        public object GetSelectObjectBase() { return default(object); }
     }
 }

@@ -10,5 +10,13 @@ namespace HslAppModule
 {
     public enum ThemeType
     {
+        None,
+        DefaultTheme,
+        CurrentTheme,
+        InstanceTheme,
+        UserTheme,
+        UI,
+        HWP,
+        LauncherDocument,
     }
 }

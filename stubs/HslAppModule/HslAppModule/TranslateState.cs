@@ -11,5 +11,8 @@ namespace HslAppModule
     public enum TranslateState
     {
         READY, WAIT, TRANSING, NETWORK_ERROR,
+        None = -1,
+        Ready = READY,
+        Translating = TRANSING,
     }
 }

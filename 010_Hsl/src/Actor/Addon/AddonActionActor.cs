@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 using Hsl;
 using Hsl.Actor;
 
@@ -19,7 +19,7 @@ namespace Hsl.Actor.Addon
             WidgetAutomationInfo info = widget.AutomationInfo as WidgetAutomationInfo;
             if (info == null)
                 return false;
-            int actionId = TalretecOfficeModule.AddonActionManagerProxy.GetActionId(info.Aid);
+            int actionId = HncOfficeModule.AddonActionManagerProxy.GetActionId(info.Aid);
             // A non-positive id means no registered add-on action, so nothing runs.
             if (actionId <= 0)
                 return false;

@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HslAppModule;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,7 +11,7 @@ namespace Hsl.Actor.Animation
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            var widget = args.Sender as Talretec.Controls.Widgets.Spin;
+            var widget = args.Sender as Hnc.Controls.Widgets.Spin;
             if (widget == null)
             {
                 return false;
@@ -27,7 +27,7 @@ namespace Hsl.Actor.Animation
             double dValue = widget.Value;
             // Truncates toward zero, so 2.25 becomes 2250.
             int value = (int)(dValue * 1000);
-            var set = new TalretecParameterSetModule.TalretecParameterSet(12333);
+            var set = new HncParameterSetModule.HncParameterSet(12333);
             set.SetUInt(28673, 6, value);
             bool ret = frame.ExecuteSetAction(34354, set);
             set.Dispose();

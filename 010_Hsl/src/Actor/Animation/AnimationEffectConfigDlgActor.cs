@@ -201,9 +201,9 @@ namespace Hsl.Actor.Animation
                 // type value read here, then the stored direction is turned into that position.
                 if (effectSet.ItemExist(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_DIRECTION))
                 {
-                    int soundIndex = engineSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_TYPE);
+                    int soundIndex = (int)engineSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_TYPE);
                     int innerdir = HslActionUtil.GetHslAnimationSupportedDirs(soundIndex);
-                    int pageindex = effectSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_DIRECTION);
+                    int pageindex = (int)effectSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_DIRECTION);
                     int outIndex = HslActionUtil.GetIndexInDirections(innerdir, pageindex);
                     dlgSet.SetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_DIRECTION, 6, outIndex);
                 }
@@ -258,7 +258,7 @@ namespace Hsl.Actor.Animation
 
                 if (timingSet.ItemExist(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_TRIGGERTYPE))
                 {
-                    int triggerType = timingSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_TRIGGERTYPE);
+                    int triggerType = (int)timingSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_TRIGGERTYPE);
                     // Engine trigger constants map to dialog indices 0 (click), 1 (with previous)
                     // and 2 (after previous). Any other value writes no start item.
                     switch (triggerType)
@@ -297,7 +297,7 @@ namespace Hsl.Actor.Animation
                 int pageindex = 0;
                 if (timingSet.ItemExist(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_ID_HIDE_WHEN_NEXT))
                 {
-                    int shapeid = timingSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_ID_HIDE_WHEN_NEXT);
+                    int shapeid = (int)timingSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_ID_HIDE_WHEN_NEXT);
                     // The stored value is a shape id, which the frame turns into the shape's index
                     // on the page for the dialog.
                     frame.GetPageShapeIndexById(shapeid, ref pageindex);
@@ -432,14 +432,14 @@ namespace Hsl.Actor.Animation
                 int soundIndex = 0;
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_BASE_AUTORESTART))
                 {
-                    soundIndex = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_BASE_AUTORESTART);
+                    soundIndex = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_BASE_AUTORESTART);
                 }
                 // Stays -1 when the dialog has no effect type, so no switch branch matches and no
                 // type-specific items are written.
                 int applyApro = -1;
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_TYPE))
                 {
-                    applyApro = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_TYPE);
+                    applyApro = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_TYPE);
                     effectSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_BASE_TYPE, 6, applyApro);
                 }
                 switch (applyApro)
@@ -450,7 +450,7 @@ namespace Hsl.Actor.Animation
                         int innerdir = HslActionUtil.GetHslAnimationSupportedDirs(soundIndex);
                         if (innerdir != 0 && dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_DIRECTION))
                         {
-                            int pageindex = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_DIRECTION);
+                            int pageindex = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_DIRECTION);
                             if (pageindex != -1)
                             {
                                 // This reverses the mapping done in ToDlgSetEffect, turning a
@@ -501,7 +501,7 @@ namespace Hsl.Actor.Animation
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_SOUND_PATH))
                 {
                     HncParameterSet pathSet = new HncParameterSet(HslAnimationDef.ATTR_PARAM_ANIMATION_EFFECT_SCHEME_SOUND);
-                    int soundpath = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_SOUND_PATH);
+                    int soundpath = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_EFFECT_SOUND_PATH);
                     pathSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_EFFECTSCHEME_SOUND_PATH_TYPE, 6, soundpath);
 
                     string soundfile = "";
@@ -586,7 +586,7 @@ namespace Hsl.Actor.Animation
                 int pageshapeindex;
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_START))
                 {
-                    triggerType = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_START);
+                    triggerType = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_START);
                     timingSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_TRIGGERTYPE, 6, triggerType);
                     switch (triggerType)
                     {
@@ -615,7 +615,7 @@ namespace Hsl.Actor.Animation
                 // the lookup.
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT) && dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT) == 1 && dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT_SHAPEINDEX))
                 {
-                    pageshapeindex = dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT_SHAPEINDEX);
+                    pageshapeindex = (int)dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT_SHAPEINDEX);
                     shapeid = 0;
                     frame.GetPageShapeIdAt(pageshapeindex, ref shapeid);
                     timingSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_ID_HIDE_WHEN_NEXT, 9, shapeid);
@@ -637,7 +637,7 @@ namespace Hsl.Actor.Animation
             {
                 if (dlgSet.ItemExist(58))
                 {
-                    int buildtype = dlgSet.GetUInt(58);
+                    int buildtype = (int)dlgSet.GetUInt(58);
                     // A build type of -1 is treated as no choice and is not written.
                     if (buildtype != -1)
                     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
-using Wdg = Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Wdg = Hnc.Controls.Widgets;
+using Hnc.Controls;
 using HslAppModule;
 using Hsl.Define;
 
@@ -27,9 +27,9 @@ namespace Hsl.Actor.Animation
             return HslActionUtil.GetAnimationEffectItemCount((int)Type);
         }
 
-        protected override Talretec.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
+        protected override Hnc.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
         {
-            var converter = new Talretec.Office.Dlg.ParameterSetConverter(0, (int)SetId);
+            var converter = new Hnc.Office.Dlg.ParameterSetConverter(0, (int)SetId);
             return converter;
         }
 
@@ -37,7 +37,7 @@ namespace Hsl.Actor.Animation
         {
             // An open instance is only brought forward; returning false stops a second dialog
             // being built.
-            Talretec.Controls.Views.Dialog dlgIns = HslApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            Hnc.Controls.Views.Dialog dlgIns = HslApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
             if (dlgIns != null)
             {
                 dlgIns.Show();
@@ -151,7 +151,7 @@ namespace Hsl.Actor.Animation
         /// <summary>
         /// A null selection of shape ids gives null, and callers then skip the action.
         /// </summary>
-        private TalretecParameterSetModule.TalretecParameterSet CreateEngineSet(int selectIndex, bool isAdd, bool isLivePreview)
+        private HncParameterSetModule.HncParameterSet CreateEngineSet(int selectIndex, bool isAdd, bool isLivePreview)
         {
             var frame = HslApp.Instance.Current;
             if (frame == null)
@@ -159,7 +159,7 @@ namespace Hsl.Actor.Animation
                 return null;
             }
 
-            var set = new TalretecParameterSetModule.TalretecParameterSet(SetId);
+            var set = new HncParameterSetModule.HncParameterSet(SetId);
             var slectShapeIDs = frame.GetSelectShapeIDs();
             if(slectShapeIDs == null)
             {

@@ -1,6 +1,6 @@
-using Wdgs = Talretec.Controls.Widgets;
+using Wdgs = Hnc.Controls.Widgets;
 using Hsl.Define;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Animation
 {
@@ -14,7 +14,7 @@ namespace Hsl.Actor.Animation
         {
         }
 
-        protected override TalretecParameterSetModule.TalretecParameterSet OnToParameterSet(Talretec.Controls.Widgets.ColorInfo colorInfo)
+        protected override HncParameterSetModule.HncParameterSet OnToParameterSet(Hnc.Controls.Widgets.ColorInfo colorInfo)
         {
             var frame = HslApp.Instance.Current;
             if (frame == null)
@@ -22,8 +22,8 @@ namespace Hsl.Actor.Animation
                 return null;
             }
 
-            var parameterset = new TalretecParameterSetModule.TalretecParameterSet(12337);
-            var parameterset1 = new TalretecParameterSetModule.TalretecParameterSet(12332);
+            var parameterset = new HncParameterSetModule.HncParameterSet(12337);
+            var parameterset1 = new HncParameterSetModule.HncParameterSet(12332);
             // A zero result means the selected shape has no animation attached.
             int flag = frame.GetSelectShapeAnimationProperty(parameterset);
             //当图形没有挂载动画时不处理
@@ -56,8 +56,8 @@ namespace Hsl.Actor.Animation
                 return null;
             }
 
-            var set = new TalretecParameterSetModule.TalretecParameterSet(12337);
-            var set1 = new TalretecParameterSetModule.TalretecParameterSet(12332);
+            var set = new HncParameterSetModule.HncParameterSet(12337);
+            var set1 = new HncParameterSetModule.HncParameterSet(12332);
             // Only the changed colour is written; the other colour is copied over below if it
             // already exists.
             set1.SetItemSet(16402, colorSet);

@@ -1,6 +1,6 @@
-using Wdgs = Talretec.Controls.Widgets;
+using Wdgs = Hnc.Controls.Widgets;
 using Hsl.Define;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Animation
 {
@@ -15,7 +15,7 @@ namespace Hsl.Actor.Animation
         {
         }
 
-        protected override TalretecParameterSetModule.TalretecParameterSet OnToParameterSet(Talretec.Controls.Widgets.ColorInfo colorInfo)
+        protected override HncParameterSetModule.HncParameterSet OnToParameterSet(Hnc.Controls.Widgets.ColorInfo colorInfo)
         {
             var frame = HslApp.Instance.Current;
             if (frame == null)
@@ -23,8 +23,8 @@ namespace Hsl.Actor.Animation
                 return null;
             }
 
-            var parameterset = new TalretecParameterSetModule.TalretecParameterSet(12337);
-            var parameterset1 = new TalretecParameterSetModule.TalretecParameterSet(12332);
+            var parameterset = new HncParameterSetModule.HncParameterSet(12337);
+            var parameterset1 = new HncParameterSetModule.HncParameterSet(12332);
             int flag = frame.GetSelectShapeAnimationProperty(parameterset);
             //当图形没有挂载动画时不处理
             if (flag == 0)
@@ -56,8 +56,8 @@ namespace Hsl.Actor.Animation
                 return null;
             }
 
-            var set = new TalretecParameterSetModule.TalretecParameterSet(12337);
-            var set1 = new TalretecParameterSetModule.TalretecParameterSet(12332);
+            var set = new HncParameterSetModule.HncParameterSet(12337);
+            var set1 = new HncParameterSetModule.HncParameterSet(12332);
             // Swapping 16402 and 16403 here would overwrite the wrong fill colour.
             set1.SetItemSet(16403, colorSet);
             set.SetItemSet(28676, set1);

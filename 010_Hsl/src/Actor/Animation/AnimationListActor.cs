@@ -1,11 +1,11 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using System.Collections.Generic;
 using System.Windows.Threading;
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 
 namespace Hsl.Actor.Animation
 {
@@ -135,7 +135,7 @@ namespace Hsl.Actor.Animation
 
             // add 하는 경우와 change 하는 경우는 actionid 만 달라진다.
             // SetId는 동일하다. actionid 만을 바꿔주면 됨...ㅇㅅㅇ 
-            TalretecParameterSet set = new TalretecParameterSet(707);
+            HncParameterSet set = new HncParameterSet(707);
             set.SetUInt(16384, 9, setId_type);
             set.SetUInt(16385, 6, 0);
 

@@ -1,11 +1,11 @@
 using System.Windows;
 using System.Windows.Threading;
 
-using Hslwid = Talretec.Controls.Widgets;
-using Talretec.Controls;
-using Talretec.Frame;
+using Hslwid = Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Frame;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Define;
 
 namespace Hsl.Actor.Animation
@@ -23,7 +23,7 @@ namespace Hsl.Actor.Animation
                 return false;
             }
 
-            var list = args.Sender as Talretec.Controls.Widgets.List;
+            var list = args.Sender as Hnc.Controls.Widgets.List;
             if (list == null || list.Id == null)
             {
                 return false;

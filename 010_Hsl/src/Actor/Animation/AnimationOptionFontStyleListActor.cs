@@ -1,5 +1,5 @@
 using System.Windows.Threading;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Actor.Animation
 {
@@ -17,7 +17,7 @@ namespace Hsl.Actor.Animation
                 return false;
             }
 
-            var list = args.Sender as Talretec.Controls.Widgets.List;
+            var list = args.Sender as Hnc.Controls.Widgets.List;
             if (list == null || list.Id == null)
             {
                 return false;

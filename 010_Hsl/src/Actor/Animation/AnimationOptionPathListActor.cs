@@ -1,5 +1,5 @@
 using System.Windows.Threading;
-using Talretec.Controls;
+using Hnc.Controls;
 using Hsl.Define;
 
 namespace Hsl.Actor.Animation
@@ -18,7 +18,7 @@ namespace Hsl.Actor.Animation
                 return false;
             }
 
-            var list = args.Sender as Talretec.Controls.Widgets.List;
+            var list = args.Sender as Hnc.Controls.Widgets.List;
             if (list == null || list.Id == null)
             {
                 return false;
@@ -31,7 +31,7 @@ namespace Hsl.Actor.Animation
 
             // The effect id is read from the current animation; when no animation is attached, the
             // method returns false without acting.
-            var parameterset = new TalretecParameterSetModule.TalretecParameterSet(12337);
+            var parameterset = new HncParameterSetModule.HncParameterSet(12337);
             int flag = frame.GetSelectShapeAnimationProperty(parameterset);
             //若果没有在动画时，不做任何处理
             if (flag == 0)
@@ -122,13 +122,13 @@ namespace Hsl.Actor.Animation
                     break;
                 default: break;
             }
-            var TalretecPSA = new TalretecParameterSetModule.TalretecParameterSet(707);
+            var HncPSA = new HncParameterSetModule.HncParameterSet(707);
             // Item 16385 is always sent as 0 alongside the effect id.
-            TalretecPSA.SetUInt(16384, 9, nAnimation);
-            TalretecPSA.SetUInt(16385, 6, 0);
-            bool ret = frame.ExecuteSetAction(nSetId, TalretecPSA);
-            TalretecPSA.Dispose();
-            TalretecPSA = null;
+            HncPSA.SetUInt(16384, 9, nAnimation);
+            HncPSA.SetUInt(16385, 6, 0);
+            bool ret = frame.ExecuteSetAction(nSetId, HncPSA);
+            HncPSA.Dispose();
+            HncPSA = null;
             return ret;
         }
     }

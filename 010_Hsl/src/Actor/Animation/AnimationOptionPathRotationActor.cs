@@ -1,7 +1,6 @@
 using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;
-using Hnc.Foundation.Interface;
 
 namespace Hsl.Actor.Animation
 {

@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Actor.Animation
 {
@@ -17,7 +17,7 @@ namespace Hsl.Actor.Animation
                 return false;
             }
 
-            var list = args.Sender as Talretec.Controls.Widgets.List;
+            var list = args.Sender as Hnc.Controls.Widgets.List;
             if (list == null || list.Id == null)
             {
                 return false;
@@ -63,12 +63,12 @@ namespace Hsl.Actor.Animation
                     break;
             }
 
-            var TalretecPSA = new TalretecParameterSetModule.TalretecParameterSet(707);
-            TalretecPSA.SetUInt(16384, 9, nAnimation);
-            TalretecPSA.SetUInt(16385, 6, 0);
-            bool ret = frame.ExecuteSetAction(nSetId, TalretecPSA);
-            TalretecPSA.Dispose();
-            TalretecPSA = null;
+            var HncPSA = new HncParameterSetModule.HncParameterSet(707);
+            HncPSA.SetUInt(16384, 9, nAnimation);
+            HncPSA.SetUInt(16385, 6, 0);
+            bool ret = frame.ExecuteSetAction(nSetId, HncPSA);
+            HncPSA.Dispose();
+            HncPSA = null;
             return ret;
         }
     }

@@ -1,6 +1,6 @@
 using Hsl.Define;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 
 
 namespace Hsl.Actor.Animation
@@ -10,7 +10,7 @@ namespace Hsl.Actor.Animation
         /// <summary>
         /// Runs a full framework update before playing, so playback starts from the current state.
         /// </summary>
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             HslApp.Framework.Update(-1,false);
 

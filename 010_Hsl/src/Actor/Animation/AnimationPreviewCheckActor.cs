@@ -1,6 +1,6 @@
 using Hsl.Define;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 
 
 namespace Hsl.Actor.Animation

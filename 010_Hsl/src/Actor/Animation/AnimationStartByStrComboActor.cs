@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HslAppModule;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,7 +11,7 @@ namespace Hsl.Actor.Animation
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            var widget = args.Sender as Talretec.Controls.Widgets.Combo;
+            var widget = args.Sender as Hnc.Controls.Widgets.Combo;
             if(widget == null)
             {
                 return false;
@@ -44,7 +44,7 @@ namespace Hsl.Actor.Animation
             }
 
 
-            var set = new TalretecParameterSetModule.TalretecParameterSet(12333);
+            var set = new HncParameterSetModule.HncParameterSet(12333);
             set.SetUInt(28672, 6, eStart);
             bool ret = frame.ExecuteSetAction(34352, set);
             set.Dispose();

@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HslAppModule;
 using System.Collections.Generic;
 using System.Windows;
@@ -12,7 +12,7 @@ namespace Hsl.Actor.Animation
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            var widget = args.Sender as Talretec.Controls.Widgets.List;
+            var widget = args.Sender as Hnc.Controls.Widgets.List;
             if(widget == null)
             {
                 return false;
@@ -26,7 +26,7 @@ namespace Hsl.Actor.Animation
             int shapeId = 0;
             // If the lookup fails, shapeId stays 0 and 0 is sent.
             frame.GetPageShapeIdAt(widget.SelectedIndex, ref shapeId);
-            var set = new TalretecParameterSetModule.TalretecParameterSet(12333);
+            var set = new HncParameterSetModule.HncParameterSet(12333);
             set.SetUInt(28682, 6, shapeId);
             bool ret = frame.ExecuteSetAction(34359, set);
             set.Dispose();

@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using HslAppModule;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,8 +1,6 @@
-using Hnc.Controls.ControlFunction;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.SimpleParamSet;
 using Hsl.Define;
 using HslAppModule;
 using Hnc.Office.Util;

@@ -1,12 +1,9 @@
 using Hsl.Define;
 using Hnc.Controls;
-using Hnc.Controls.ControlFunction;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HslAppModule;
 using Hnc.Office.Util;
-using Hnc.SimpleParamSet;
-using Hnc.Controls.EventParam;
 using Hsl.Actor.Shape;
 
 namespace Hsl.Actor.Background

@@ -1,12 +1,9 @@
 using Hnc.Controls;
 using Hsl.Actor.Shape;
-using Hnc.Controls.ControlFunction;
-using Hnc.Controls.EventParam;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HslAppModule;
 using Hnc.Office.Util;
-using Hnc.SimpleParamSet;
 using Hsl.Define;
 
 namespace Hsl.Actor.Background

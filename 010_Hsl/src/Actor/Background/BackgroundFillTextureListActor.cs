@@ -1,11 +1,8 @@
 using Hnc.Controls;
-using Hnc.Controls.ControlFunction;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HslAppModule;
 using Hnc.Office.Util;
-using Hnc.SimpleParamSet;
-using Hnc.Controls.EventParam;
 using Hsl.Define;
 
 namespace Hsl.Actor.Background

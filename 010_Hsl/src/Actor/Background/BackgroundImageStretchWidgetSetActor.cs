@@ -1,10 +1,10 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 using Hsl.Define;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Background
 {
@@ -46,8 +46,8 @@ namespace Hsl.Actor.Background
             float fTop = Convert.ToSingle(pSpinTop.Value / 100.0);
             float fBottom = Convert.ToSingle(pSpinBottom.Value / 100.0);
 
-            TalretecParameterSet pTalretecParameterSet = new TalretecParameterSet(this.SetId);
-            TalretecParameterSet pTalretecParameterSetScale = new TalretecParameterSet(0x8001);
+            HncParameterSet pTalretecParameterSet = new HncParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSetScale = new HncParameterSet(0x8001);
             // Right goes into 0xA003 and top into 0xA002, so the keys do not follow the order in
             // which the spins are read.
             pTalretecParameterSetScale.SetFloat(0xA001, 10, fLeft);
@@ -55,15 +55,15 @@ namespace Hsl.Actor.Background
             pTalretecParameterSetScale.SetFloat(0xA002, 10, fTop);
             pTalretecParameterSetScale.SetFloat(0xA004, 10, fBottom);
 
-            TalretecParameterSet pTalretecParameterSetPicture = new TalretecParameterSet(0x8013);
+            HncParameterSet pTalretecParameterSetPicture = new HncParameterSet(0x8013);
             pTalretecParameterSetPicture.SetItemSet(0xA00C, pTalretecParameterSetScale);
             pTalretecParameterSetPicture.SetUInt(0xA006, 6, 1);
 
-            TalretecParameterSet pTalretecParameterSetInfo = new TalretecParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSetInfo = new HncParameterSet(this.SetId);
             pTalretecParameterSetInfo.SetItemSet(0xA006, pTalretecParameterSetPicture);
             pTalretecParameterSetInfo.SetUInt(0xA002, 6, 3);
 
-            TalretecParameterSet pTalretecParameterSetPageInfo = new TalretecParameterSet(0x8024);
+            HncParameterSet pTalretecParameterSetPageInfo = new HncParameterSet(0x8024);
             pTalretecParameterSetPageInfo.SetItemSet(0xA002, pTalretecParameterSetInfo);
 
             pTalretecParameterSet.SetItemSet(0x7000, pTalretecParameterSetPageInfo);

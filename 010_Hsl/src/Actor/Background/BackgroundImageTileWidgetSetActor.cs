@@ -1,10 +1,10 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 using Hsl.Define;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Background
 {
@@ -131,8 +131,8 @@ namespace Hsl.Actor.Background
             if (pButtonTileSymmetryVert.IsChecked == true) nTileSymmetry = 3;
             if (pButtonTileSymmetryAll.IsChecked == true) nTileSymmetry = 4;
 
-            TalretecParameterSet pTalretecParameterSet = new TalretecParameterSet(this.SetId);
-            TalretecParameterSet pTalretecParameterSetOption = new TalretecParameterSet(0x8013);
+            HncParameterSet pTalretecParameterSet = new HncParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSetOption = new HncParameterSet(0x8013);
             pTalretecParameterSetOption.SetFloat(0xA007, 10, fTileOffsetX);
             pTalretecParameterSetOption.SetFloat(0xA008, 10, fTileOffsetY);
             pTalretecParameterSetOption.SetFloat(0xA009, 10, fTileScaleX);
@@ -140,11 +140,11 @@ namespace Hsl.Actor.Background
             pTalretecParameterSetOption.SetUInt(0xA00B, 6, nTileAlign);
             pTalretecParameterSetOption.SetUInt(0xA006, 6, nTileSymmetry);
 
-            TalretecParameterSet pTalretecParameterSetPicture = new TalretecParameterSet(0x8014);
+            HncParameterSet pTalretecParameterSetPicture = new HncParameterSet(0x8014);
             pTalretecParameterSetPicture.SetItemSet(0xA006, pTalretecParameterSetOption);
             pTalretecParameterSetPicture.SetUInt(0xA002, 6, 3);
 
-            TalretecParameterSet pTalretecParameterSetInfo = new TalretecParameterSet(0x8024);
+            HncParameterSet pTalretecParameterSetInfo = new HncParameterSet(0x8024);
             pTalretecParameterSetInfo.SetItemSet(0xA002, pTalretecParameterSetPicture);
 
             pTalretecParameterSet.SetItemSet(0x7000, pTalretecParameterSetInfo);

@@ -1,10 +1,7 @@
-using Hncp;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.SimpleParamSet;
 using HslAppModule;
 using HncParameterSetModule;
-using HncPluginModule;
 using Hsl.Define;
 using Hnc.Office.Util;
 

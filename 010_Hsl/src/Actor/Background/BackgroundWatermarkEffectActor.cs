@@ -1,12 +1,12 @@
 using System;
 using Hsl.Define;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Actor.Background
 {
     internal class BackgroundWatermarkEffectActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
                 return false;
@@ -19,7 +19,7 @@ namespace Hsl.Actor.Background
             if (frame == null)
                 return false;
 
-            TalretecParameterSetModule.TalretecParameterSet pTalretecParameterSet = new TalretecParameterSetModule.TalretecParameterSet(this.SetId);
+            HncParameterSetModule.HncParameterSet pTalretecParameterSet = new HncParameterSetModule.HncParameterSet(this.SetId);
             // Checked sends 0.7 for 0xA001 and -0.5 for 0xA002, the same two keys that brightness
             // and contrast use. Unchecked resets both to 0, which also clears any brightness or
             // contrast the user had set.

@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 using Hsl.Define;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Background
 {
@@ -40,7 +40,7 @@ namespace Hsl.Actor.Background
             }
 
             // Buttons with an unknown id are sent as 0, the same as none.
-            TalretecParameterSet pTalretecParameterSet = new TalretecParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSet = new HncParameterSet(this.SetId);
             pTalretecParameterSet.SetUInt(0x7001, 6, nPictureRecolor);
 
             bool result = frame.ExecuteSetAction(this.ActionId, pTalretecParameterSet);
@@ -51,13 +51,13 @@ namespace Hsl.Actor.Background
 
     internal class BackgroundPictureRecolorListActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return null;
 
-            TalretecParameterSet pTalretecParameterSet = new TalretecParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSet = new HncParameterSet(this.SetId);
             pTalretecParameterSet.SetUInt(0x7000, 6, 1);
             // The list position is sent directly as the recolour value, so the list order must
             // match the button values 0 to 3.

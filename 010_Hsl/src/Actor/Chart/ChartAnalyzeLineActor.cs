@@ -1,12 +1,10 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using Talretec.Controls.Std;
-using Talretec.Controls.Document;
-using Talretec.Controls.Views;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Panels;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Panels;
 using HslAppModule;
 
 namespace Hsl.Actor.Chart
@@ -17,7 +15,7 @@ namespace Hsl.Actor.Chart
         /// Returns true only when the dialog is confirmed; a chosen series index is then copied
         /// into the caller's set.
         /// </summary>
-        protected bool ShowSelectSeriesDlg(TalretecParameterSetModule.TalretecParameterSet set, bool isTrendline)
+        protected bool ShowSelectSeriesDlg(HncParameterSetModule.HncParameterSet set, bool isTrendline)
         {
             AddTrendlineDlg dlg = new AddTrendlineDlg(HslApp.ControlEngine, (Int32)HslHelper.StringTable.ChartTrendlineOption, isTrendline);
             dlg.Set = set;
@@ -25,12 +23,12 @@ namespace Hsl.Actor.Chart
             if(isOk == true)
             {
                 int index;
-                if (dlg.Set.ItemExist((int)TalretecParameterSetModule.IdentityDefine.IdentityLow))
+                if (dlg.Set.ItemExist((int)HncParameterSetModule.IdentityDefine.IdentityLow))
                 {
-                    index = dlg.Set.GetInt((int)TalretecParameterSetModule.IdentityDefine.IdentityLow);
+                    index = dlg.Set.GetInt((int)HncParameterSetModule.IdentityDefine.IdentityLow);
                     // The value 9 used as a type code here matches the one the trendline actors
                     // use for uint values.
-                    set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, 9, index);
+                    set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, 9, index);
                 }
                 return true;
             }
@@ -76,7 +74,7 @@ namespace Hsl.Actor.Chart
 
     class ChartTrendlineBaseActor : ChartAnalyzeLineBaseActor
     {
-        protected override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             // The options actor shares this flow and differs only in opening the property page
             // afterwards.
@@ -112,7 +110,7 @@ namespace Hsl.Actor.Chart
             }
             bool bRet = true;
 
-            set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, 9, bIsOption ? 1 : 0);
+            set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, 9, bIsOption ? 1 : 0);
 
             // The base action is skipped only when the options actor runs on a 3D column chart; it
             // then just opens the page.
@@ -122,7 +120,7 @@ namespace Hsl.Actor.Chart
                 {
                     // With one series, series index 0 is set explicitly because no dialog filled
                     // it.
-                    set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, 9, 0);
+                    set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, 9, 0);
                 }
                 bRet = base.OnExecute(set);
             }
@@ -208,7 +206,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class ChartErrorBarOptionActor : ChartAnalyzeLineBaseActor
     {
-        protected override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             HslFrame currentFrame = HslApp.Instance.Current;
             if (currentFrame == null)
@@ -305,7 +303,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class ChartUpDownBarOptionActor : HslActor
     {
-        protected override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             bool bRet = base.OnExecute(set);
 

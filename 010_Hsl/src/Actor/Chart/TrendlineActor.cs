@@ -1,8 +1,8 @@
 using System;
-using Talretec.Controls;
-using DocRuntime = Talretec.Controls.Document.Runtime;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using DocRuntime = Hnc.Controls.Document.Runtime;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
 namespace Hsl.Actor.Chart
 {
     /// <summary>
@@ -10,15 +10,15 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineTypeActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
              if (itemIndex == -1)
             {
                 return null;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet setParameter = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet actParameterSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet setParameter = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet actParameterSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
 
             // Picking type 3 also sends 2 as the default order, and type 5 sends 2 as the default
             // period, so the option has a usable value.
@@ -33,7 +33,7 @@ namespace Hsl.Actor.Chart
             // The list position is sent unchanged as the trendline type, so list order must match
             // the type numbering.
             actParameterSet.SetUInt(40961, 9, itemIndex);
-            setParameter.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, actParameterSet);
+            setParameter.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, actParameterSet);
             return setParameter;
         }
     }
@@ -42,7 +42,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlinePolynomialOrderActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -60,13 +60,13 @@ namespace Hsl.Actor.Chart
             }
             // The spin value is truncated toward zero by the cast to int.
             int index = (int)sender.Value;
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             // The type is resent as 3 with the order so the change also switches the line to that
             // type.
             optionSet.SetUInt(40961, 9, 3);
             optionSet.SetUInt(40963, 9, index);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -80,7 +80,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineMovingAvgPeriodActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -97,13 +97,13 @@ namespace Hsl.Actor.Chart
                 return false;
             }
             int index = (int)sender.Value;
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             // The type is resent as 5 with the period so the change also switches the line to that
             // type.
             optionSet.SetUInt(40961, 9, 5);
             optionSet.SetUInt(40962, 9, index);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -117,15 +117,15 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineNameActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (itemIndex == -1)
             {
                 return null;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet setParameter = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet actParameterSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet setParameter = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet actParameterSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
 
             if (itemIndex == 0)      //自动名称
             {
@@ -140,7 +140,7 @@ namespace Hsl.Actor.Chart
                 actParameterSet.SetUInt(40971, 9, 0);
                 actParameterSet.SetString(40964, "");
             }
-            setParameter.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, actParameterSet);
+            setParameter.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, actParameterSet);
             return setParameter;
         }
     }
@@ -149,7 +149,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineCustomNameActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -166,12 +166,12 @@ namespace Hsl.Actor.Chart
                 return false;
             }
             string name = sender.Text;
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             // Typing a name also turns automatic naming off.
             optionSet.SetUInt(40971, 9, 0);
             optionSet.SetString(40964, name);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -185,7 +185,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineForecastForwardActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -209,10 +209,10 @@ namespace Hsl.Actor.Chart
             {
                 return false;
             }                   
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             optionSet.SetDouble(40965, 11, value);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -226,7 +226,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineForecastBackwardActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -250,10 +250,10 @@ namespace Hsl.Actor.Chart
             {
                 return false;
             }
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             optionSet.SetDouble(40966, 11, value);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -267,7 +267,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineInterceptActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -285,10 +285,10 @@ namespace Hsl.Actor.Chart
             }
             // A null (indeterminate) check state counts as unchecked.
             bool bChecked = sender.IsChecked == true ? true : false;
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             optionSet.SetUInt(40967, 9, bChecked ? 1 : 0);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -302,7 +302,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineInterceptValueActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -324,12 +324,12 @@ namespace Hsl.Actor.Chart
                 return false;
                
             }
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             // Entering a value also turns the intercept option on, so the value takes effect.
             optionSet.SetUInt(40967, 9, 1);
             optionSet.SetDouble(40968, 11, value);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;
@@ -343,7 +343,7 @@ namespace Hsl.Actor.Chart
     /// </summary>
     class TrendlineDisplayEquationActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -361,10 +361,10 @@ namespace Hsl.Actor.Chart
             }
             // A null (indeterminate) check state counts as unchecked.
             bool bChecked = sender.IsChecked == true ? true : false;
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
-            TalretecParameterSetModule.TalretecParameterSet optionSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.DocActInput);
+            HncParameterSetModule.HncParameterSet optionSet = new HncParameterSetModule.HncParameterSet((Int32)DocRuntime.DocParameterSetFacilityId.TrendlineOptionParam);
             optionSet.SetUInt(40969, 9, bChecked ? 1 : 0);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.TrendlineOption, optionSet);
             bool ret = frame.ExecuteSetAction(this.ActionId, set);
             optionSet.Dispose();
             optionSet = null;

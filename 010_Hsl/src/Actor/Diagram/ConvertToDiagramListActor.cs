@@ -2,7 +2,6 @@ using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using AlbumMaker.Define;
 
 namespace Hsl.Actor.Diagram
 {

@@ -2,8 +2,6 @@ using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
-using Hnc.Foundation.Manager;
 
 namespace Hsl.Actor.Diagram
 {

@@ -43,7 +43,7 @@ namespace Hsl.Actor.Diagram
             HncParameterSet requestSet = new HncParameterSet((uint)HslParameterDef.HslParameterSet.HslParameterSet_DIAGRAMTEXT);
             requestSet.SetString((uint)HslParameterDef.HslParameter.HSL_PARAMETER_DIAGRAMTEXT_SELECTEDSPID, spid);
 
-            bool bResult = (frame.ExecuteSetAction((uint)HslActionDef.HSL_ACTION_SELECTSELECTIONITEM, requestSet));
+            bool bResult = (frame.ExecuteSetAction((int)HslActionDef.HSL_ACTION_SELECTSELECTIONITEM, requestSet));
 
             // The request is disposed right after the synchronous call, so the action must not
             // keep a reference to it.

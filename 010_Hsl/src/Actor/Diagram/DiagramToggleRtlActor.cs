@@ -1,10 +1,7 @@
-using AlbumMaker.Define;
 using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
-using Hnc.Foundation.Manager;
 
 
 namespace Hsl.Actor.Diagram

@@ -10,7 +10,6 @@ namespace Hsl.Actor.DicSearch
     using Hsl.Define;
     using HncParameterSetModule;
     using Hnc.Office.Controls;
-    using Hnc.Office.Controls.Native;
 
     /// <summary>
     /// Shared base for the dictionary panel commands; each subclass binds the panel's controls in
@@ -61,9 +60,6 @@ namespace Hsl.Actor.DicSearch
             if (userKeyword == null && !string.IsNullOrEmpty(searchWordCombo.EditingText))
             {
                 dicCtrl.DoubleClicked += new MouseButtonEventHandler(dicCtrl_DoubleClicked);
-                // The same handler is added twice, once to the event and once through
-                // AddMouseButtonEvent, so one double-click may fire it twice.
-                dicCtrl.AddMouseButtonEvent(new MouseButtonEventHandler(dicCtrl_DoubleClicked));
             }
 
             return true;

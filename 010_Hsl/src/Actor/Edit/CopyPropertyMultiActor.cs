@@ -1,6 +1,5 @@
 using System.Windows;
 
-using AlbumMaker.Define;
 using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;

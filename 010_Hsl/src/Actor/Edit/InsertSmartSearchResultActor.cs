@@ -1,11 +1,9 @@
 using System;
 
-using Talretec.Controls;
-using TalretecParameterSetModule;
-using TalretecOfficeModule;
-using Talretec.Office.Dlg;
-using Talretec.Model;
-using Talretec.Svgs;
+using Hnc.Controls;
+using HncParameterSetModule;
+using HncOfficeModule;
+using Hnc.Office.Dlg;
 
 using HslAppModule;
 
@@ -55,7 +53,7 @@ namespace Hsl.Actor.Edit
             if (args.ArgDic.ContainsKey("Text"))
                 text = args.ArgDic["Text"];
 
-            TalretecParameterSet newSet = new TalretecParameterSet(12375);
+            HncParameterSet newSet = new HncParameterSet(12375);
             newSet.SetString(28672, text);
 
             bool isSet = frame.ExecuteSetAction(ActionId, newSet);

@@ -1,11 +1,7 @@
-using AlbumMaker.Define;
-using HShow.Controls;
 using HncParameterSetModule;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Manager;
-using Hnc.Office.Document;
 
 namespace Hsl.Actor.Edit
 {

@@ -1,36 +1,24 @@
 using System;
 using System.IO;
 using System.Windows;
-using System.Ext.Windows;
 using System.Linq;
 using System.Text;
 
 using Hsl.Define;
-using Hsl.Core;
 using Hsl.Dlg;
 
 using Hnc.Office.Dlg;
-using Hnc.Office.Utils;
-using Hnc.Office.Views;
+using Hnc.Office.Util;
 using Hnc.Controls;
-using Hnc.Controls.Menus;
 using Hnc.Controls.Views;
-using Hnc.Controls.CoreWrapper;
-using Hnc.Foundation.ThreadPools;
 
 using System.ComponentModel;
 using Hnc.Util;
 using HslAppModule;
 using Image = System.Drawing.Image;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
-using Hnc.Office.Dev.Extension;
 using HncParameterSetModule;
-using Hnc.Office.Dev.Framework;
 using HncOfficeModule;
-using HncOfficeGlobalDefineModule;
-using Hnc.Foundation.Framework.File;
-using Hnc.Foundation.UI.Controls;
-using Hnc.Controls.ComponentModel;
 
 
 namespace Hsl.Actor.File
@@ -67,35 +55,35 @@ namespace Hsl.Actor.File
                     {
                         // The second argument to SetUInt is a C++ type code. Items are copied only
                         // when present, so absent items stay unset instead of becoming zero.
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType, 6, engineSetItem.GetUInt((int)SavePDF.Item.UShortType));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType, 6, engineSetItem.GetUInt((int)SavePDF.Item.UShortType));
                     }
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.ItemPassword))
-                        dlgSet.SetString((int)Dlg.SavePDFOptionDlg.DlgSet.ItemPassword, engineSetItem.GetString((int)SavePDF.Item.ItemPassword));
+                        dlgSet.SetString((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.ItemPassword, engineSetItem.GetString((int)SavePDF.Item.ItemPassword));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BSecurMethod))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BSecurMethod, 8, engineSetItem.GetUInt((int)SavePDF.Item.BSecurMethod));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BSecurMethod, 8, engineSetItem.GetUInt((int)SavePDF.Item.BSecurMethod));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BEncryType))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BEncryType, 8, engineSetItem.GetUInt((int)SavePDF.Item.BEncryType));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BEncryType, 8, engineSetItem.GetUInt((int)SavePDF.Item.BEncryType));
               
                     if (engineSetItem.ItemExist((int)SavePDF.Item.UShortType1))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType1, 6, engineSetItem.GetUInt((int)SavePDF.Item.UShortType1));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType1, 6, engineSetItem.GetUInt((int)SavePDF.Item.UShortType1));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BOutPutDocument))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument, 6, engineSetItem.GetUInt((int)SavePDF.Item.BOutPutDocument));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument, 6, engineSetItem.GetUInt((int)SavePDF.Item.BOutPutDocument));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BIncludeHidden))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden, 6, engineSetItem.GetUInt((int)SavePDF.Item.BIncludeHidden));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden, 6, engineSetItem.GetUInt((int)SavePDF.Item.BIncludeHidden));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BIHold))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BIHold, 6, engineSetItem.GetUInt((int)SavePDF.Item.BIHold));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIHold, 6, engineSetItem.GetUInt((int)SavePDF.Item.BIHold));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.BOpenLastView))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView, 8, engineSetItem.GetUInt((int)SavePDF.Item.BOpenLastView));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView, 8, engineSetItem.GetUInt((int)SavePDF.Item.BOpenLastView));
 
                     if (engineSetItem.ItemExist((int)SavePDF.Item.UNumber))
-                        dlgSet.SetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UNumber, 6, engineSetItem.GetUInt((int)SavePDF.Item.UNumber));
+                        dlgSet.SetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UNumber, 6, engineSetItem.GetUInt((int)SavePDF.Item.UNumber));
                     
 
                 }
@@ -112,31 +100,35 @@ namespace Hsl.Actor.File
                 // from.
                 HncParameterSet engineSetItem = new HncParameterSet((int)SavePDF.ItemSet.PdfPublishType);
 
-                // BSecurMethod and BEncryType are read into the dialog by ToDlgSet but are not
-                // written back here, so dialog changes to them do not reach the engine.
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType))
-                    engineSetItem.SetUInt((int)SavePDF.Item.UShortType, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType))
+                    engineSetItem.SetUInt((int)SavePDF.Item.UShortType, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType));
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.ItemPassword))
-                    engineSetItem.SetString((int)SavePDF.Item.ItemPassword, dlgSet.GetString((int)Dlg.SavePDFOptionDlg.DlgSet.ItemPassword));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.ItemPassword))
+                    engineSetItem.SetString((int)SavePDF.Item.ItemPassword, dlgSet.GetString((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.ItemPassword));
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType1))
-                    engineSetItem.SetUInt((int)SavePDF.Item.UShortType1, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UShortType1));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BSecurMethod))
+                    engineSetItem.SetUInt((int)SavePDF.Item.BSecurMethod, 8, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BSecurMethod));
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument))
-                    engineSetItem.SetUInt((int)SavePDF.Item. BOutPutDocument, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BEncryType))
+                    engineSetItem.SetUInt((int)SavePDF.Item.BEncryType, 8, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BEncryType));
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden))
-                    engineSetItem.SetUInt((int)SavePDF.Item.BIncludeHidden, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType1))
+                    engineSetItem.SetUInt((int)SavePDF.Item.UShortType1, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UShortType1));
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.BIHold))
-                    engineSetItem.SetUInt((int)SavePDF.Item.BIHold, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BIHold));
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView))
-                    engineSetItem.SetUInt((int)SavePDF.Item.BOpenLastView, 8, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument))
+                    engineSetItem.SetUInt((int)SavePDF.Item. BOutPutDocument, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOutPutDocument));
+
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden))
+                    engineSetItem.SetUInt((int)SavePDF.Item.BIncludeHidden, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIncludeHidden));
+
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIHold))
+                    engineSetItem.SetUInt((int)SavePDF.Item.BIHold, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BIHold));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView))
+                    engineSetItem.SetUInt((int)SavePDF.Item.BOpenLastView, 8, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.BOpenLastView));
 
 
-                if (dlgSet.ItemExist((int)Dlg.SavePDFOptionDlg.DlgSet.UNumber))
-                       engineSetItem.SetUInt((int)SavePDF.Item.UNumber, 6, dlgSet.GetUInt((int)Dlg.SavePDFOptionDlg.DlgSet.UNumber));
+                if (dlgSet.ItemExist((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UNumber))
+                       engineSetItem.SetUInt((int)SavePDF.Item.UNumber, 6, dlgSet.GetUInt((int)Hsl.Dlg.SavePDFOptionDlg.DlgSet.UNumber));
                 
                 engineSet.SetItemSet((int)SavePDF.Item.PdfPublishType, engineSetItem);
 
@@ -752,141 +744,141 @@ namespace Hsl.Actor.File
             // 是否只读
             parameterSet.Add((int)DocInfoDlg.DlgSet.IsReadOnly, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.IsReadOnly, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 编辑密码
             parameterSet.Add((int)DocInfoDlg.DlgSet.WritePasswordExist, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.WritePasswordExist, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 打开密码
             parameterSet.Add((int)DocInfoDlg.DlgSet.ReadPasswordExist, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.ReadPasswordExist, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 是否高速图形预览文档
             parameterSet.Add((int)DocInfoDlg.DlgSet.HighVeloVectorPreview, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.HighVeloVectorPreview, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 只显示高速图形预览文档
             parameterSet.Add((int)DocInfoDlg.DlgSet.OnlyShowVectorPreview, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.OnlyShowVectorPreview, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 兼容视频播放控件显示效果
             parameterSet.Add((int)DocInfoDlg.DlgSet.CompatibleVideoEffects,   (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.CompatibleVideoEffects,(uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             //版本名
             parameterSet.Add((int)DocInfoDlg.DlgSet.VersionName, (uint)HslCore.CppSimpleType.CppBoolean,
                                         (int)DocInfoEngine.DocInfoItem.VersionName, (uint)HslCore.CppSimpleType.CppBoolean,
-                                        false, ParameterSetConverter.ConvertDir.Both);
+                                        false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // Text fields such as title, subject and author are mapped here with the Boolean type
             // code, the same code on both sides.
             parameterSet.Add((int)DocInfoDlg.DlgSet.Title, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Title, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Subject, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Subject, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Author, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Author, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Keywords, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Keywords, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Comment, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Comment, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Category, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Category, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 预览视图区域总兆数
             parameterSet.Add((int)DocInfoDlg.DlgSet.TotalMemory, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.TotalMemory, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 预览视图区域剩余兆数
             parameterSet.Add((int)DocInfoDlg.DlgSet.FreeMemory, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.FreeMemory, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 文档备份次数
             parameterSet.Add((int)DocInfoDlg.DlgSet.BakNumber, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.BakNumber, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 文档保存次数
             parameterSet.Add((int)DocInfoDlg.DlgSet.SaveNumber, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.SaveNumber, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 编辑时间
             parameterSet.Add((int)DocInfoDlg.DlgSet.EditingTime, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.EditingTime, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 贴图压缩阈值
             parameterSet.Add((int)DocInfoDlg.DlgSet.PaintjmpThreshold, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.PaintjmpThreshold, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.SlideCount, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.SlideCount, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 创建日期
             parameterSet.Add((int)DocInfoDlg.DlgSet.CreateTime, (uint)HslCore.CppSimpleType.CppUnsignedLongLong,
                                 (int)DocInfoEngine.DocInfoItem.CreateTime, (uint)HslCore.CppSimpleType.CppUnsignedLongLong,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 修改日期
             parameterSet.Add((int)DocInfoDlg.DlgSet.ModifyTime, (uint)HslCore.CppSimpleType.CppUnsignedLongLong,
                                 (int)DocInfoEngine.DocInfoItem.ModifyTime, (uint)HslCore.CppSimpleType.CppUnsignedLongLong,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 文档标识
             parameterSet.Add((int)DocInfoDlg.DlgSet.ClsId, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)DocInfoEngine.DocInfoItem.ClsId, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.NoteCount, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.NoteCount, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.HiddenSlideCount, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.HiddenSlideCount, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.Company, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.Company, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // 文件格式版本
             parameterSet.Add((int)DocInfoDlg.DlgSet.FileSaveVersion, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)DocInfoEngine.DocInfoItem.FileSaveVersion, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.PictureCount, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.PictureCount, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.MediaCount, (uint)HslCore.CppSimpleType.CppUint16,
                                 (int)DocInfoEngine.DocInfoItem.MediaCount, (uint)HslCore.CppSimpleType.CppUint16,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocInfoDlg.DlgSet.FileSize, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)DocInfoEngine.DocInfoItem.FileSize, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
 
@@ -938,19 +930,19 @@ namespace Hsl.Actor.File
             ParameterSetConverter parameterSet = new ParameterSetConverter(0, this.SetId); ;
             parameterSet.Add((int)DocPasswordDlg.DlgSet.ReadPassword, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.ReadPassword, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocPasswordDlg.DlgSet.PassWordToOpen   , (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.PassWordToOpen, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocPasswordDlg.DlgSet.PassWordToModify, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.PassWordToModify, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             parameterSet.Add((int)DocPasswordDlg.DlgSet.RecommentReadOnly, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.RecommentReadOnly, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
     }
@@ -981,7 +973,7 @@ namespace Hsl.Actor.File
             // dialog-only state.
             parameterSet.Add((int)ConfirmReadPasswordDlg.DlgSet.PassWordToOpen, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.PassWordToOpen, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
     }
@@ -1014,13 +1006,13 @@ namespace Hsl.Actor.File
             ParameterSetConverter parameterSet = new ParameterSetConverter(0, this.SetId);
             parameterSet.Add((int)ConfirmWritePasswordDlg.DlgSet.PassWordToModify, (uint)HslCore.CppSimpleType.CppBoolean,
                                 (int)DocInfoEngine.DocInfoItem.PassWordToModify, (uint)HslCore.CppSimpleType.CppBoolean,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // The recommend-read-only flag uses an unsigned int here, while the password dialog
             // maps the same engine item as a Boolean.
             parameterSet.Add((int)ConfirmWritePasswordDlg.DlgSet.IsRecommendReadOnly, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)DocInfoEngine.DocInfoItem.RecommentReadOnly, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
     }
@@ -1040,21 +1032,21 @@ namespace Hsl.Actor.File
 
             // All four checkbox settings pass both ways as unsigned ints; the engine item ids
             // match the dialog item ids by name.
-            parameterSet.Add((int)Dlg.InsertCCL.DlgSet.Item.SelectedIndex, (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertCCL.DlgSet.Item.SelectedIndex, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertCCLParameterSetInfo.Item.SelectedIndex,   (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertCCL.DlgSet.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertCCL.DlgSet.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertCCLParameterSetInfo.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertCCL.DlgSet.Item.Size,          (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertCCL.DlgSet.Item.Size,          (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertCCLParameterSetInfo.Item.Size,            (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertCCL.DlgSet.Item.Color,         (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertCCL.DlgSet.Item.Color,         (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertCCLParameterSetInfo.Item.Color,           (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
     }
@@ -1067,27 +1059,27 @@ namespace Hsl.Actor.File
         {
             ParameterSetConverter parameterSet = new ParameterSetConverter(0, this.SetId);
 
-            parameterSet.Add((int)Dlg.InsertKOGL.DlgSet.Item.SelectedIndex, (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertKOGL.DlgSet.Item.SelectedIndex, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertKoglParameterSetInfo.Item.SelectedIndex, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertKOGL.DlgSet.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertKOGL.DlgSet.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertKoglParameterSetInfo.Item.BulletSampleType, (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertKOGL.DlgSet.Item.Size,              (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertKOGL.DlgSet.Item.Size,              (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertKoglParameterSetInfo.Item.Size,               (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
-            parameterSet.Add((int)Dlg.InsertKOGL.DlgSet.Item.Color,             (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertKOGL.DlgSet.Item.Color,             (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertKoglParameterSetInfo.Item.Color,               (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // KoglType is the one item this dialog has that the checkbox dialog does not; the
             // other four match InsertCCLDlgActor.
-            parameterSet.Add((int)Dlg.InsertKOGL.DlgSet.Item.KoglType,           (uint)HslCore.CppSimpleType.CppUnsignedInt,
+            parameterSet.Add((int)Hsl.Dlg.InsertKOGL.DlgSet.Item.KoglType,           (uint)HslCore.CppSimpleType.CppUnsignedInt,
                                 (int)InsertKoglParameterSetInfo.Item.KoglType,             (uint)HslCore.CppSimpleType.CppUnsignedInt,
-                                false, ParameterSetConverter.ConvertDir.Both);
+                                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
             return parameterSet;
         }
 

@@ -1,21 +1,15 @@
 using System;
 using System.IO;
 
-using Talretec.Controls;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
 
-using Talretec.Office.Env;
-using Talretec.Office.Resource;
-using Talretec.Office.Dlg;
-using Talretec.Model;
-using Talretec.Svgs;
+using Hnc.Office.Dlg;
 using Hsl.Util;
 using HslAppModule;
 using Hsl.Dlg;
 
-using Talretec.PdfToOffice;
-using Talretec.PdfToOffice.Dlg;
 
 namespace Hsl.Actor.File
 {
@@ -25,14 +19,14 @@ namespace Hsl.Actor.File
         /// Fills the same tags as OpenDlgActor, but for PDFs picked in the OpenPdf dialog. Returns
         /// raw 1 to close and 0 otherwise.
         /// </summary>
-        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        override protected int OnPopup(ref HncParameterSet engineSet)
         {
             HslFileDialogManager.HslFileDialogInfo openDialogInfo = null;
             if (HslFileDialogManager.Instance.OnPopupDialog(HslFileDialogManager.Type.OpenPdf, "", out openDialogInfo, true))
             {
                 if (openDialogInfo == null) return 0;
 
-                TalretecParameterArray pfileName = new TalretecParameterArray(openDialogInfo.FileNames.Length);
+                HncParameterArray pfileName = new HncParameterArray(openDialogInfo.FileNames.Length);
                 int i = 0;
                 foreach (string fileName in openDialogInfo.FileNames)
                     pfileName.SetString(i++, fileName);

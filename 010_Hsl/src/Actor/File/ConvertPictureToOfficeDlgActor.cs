@@ -1,15 +1,11 @@
 using System;
 using System.IO;
 
-using Talretec.Controls;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
 
-using Talretec.Office.Env;
-using Talretec.Office.Resource;
-using Talretec.Office.Dlg;
-using Talretec.Model;
-using Talretec.Svgs;
+using Hnc.Office.Dlg;
 using Hsl.Util;
 using HslAppModule;
 using Hsl.Dlg;

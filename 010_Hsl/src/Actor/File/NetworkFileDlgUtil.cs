@@ -1,15 +1,12 @@
 using System.Text;
-using Talretec.Controls;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
-using Talretec.Office.Resource;
-using Talretec.Office.Env;
+using Hnc.Controls;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 using Hsl.Dlg;
 using System.IO;
 using HslAppModule;
-using Talretec.TypePicture;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.File
 {
@@ -19,14 +16,14 @@ namespace Hsl.Actor.File
         /// Signs in when there is no session and the internet is reachable. It then shows the cloud
         /// save dialog and saves the current document to the chosen path. Returns 0 on every path.
         /// </summary>
-        public static int ShowNetworkFileSaveDlg(CloudServiceType serviceType, TalretecParameterSet engineSet)
+        public static int ShowNetworkFileSaveDlg(CloudServiceType serviceType, HncParameterSet engineSet)
         {
             int res = 0;
 
             HslFrame curFrame = HslApp.Instance.Current;
             if (curFrame == null) return res;
 
-            TalretecCloudServiceUtilProxy cloudUtil = new TalretecCloudServiceUtilProxy(serviceType);
+            HncCloudServiceUtilProxy cloudUtil = new HncCloudServiceUtilProxy(serviceType);
 
             if (!cloudUtil.InitProtocolModule()) return res;
 
@@ -43,8 +40,8 @@ namespace Hsl.Actor.File
                 string fileName;
                 // A path already in the set takes precedence over the document title. Only its
                 // file-name part is offered.
-                if (engineSet != null && engineSet.ItemExist(Talretec.ParameterTagConstant.CONST_SN_FILEPATH))
-                    fileName = Path.GetFileName(engineSet.GetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH));
+                if (engineSet != null && engineSet.ItemExist(Hnc.ParameterTagConstant.CONST_SN_FILEPATH))
+                    fileName = Path.GetFileName(engineSet.GetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH));
                 else
                     fileName = Path.GetFileName(curFrame.GetDocumentTitle());
 
@@ -73,7 +70,7 @@ namespace Hsl.Actor.File
         {
             bool ret = false;
 
-            TalretecCloudServiceUtilProxy cloudUtil = new TalretecCloudServiceUtilProxy(serviceType);
+            HncCloudServiceUtilProxy cloudUtil = new HncCloudServiceUtilProxy(serviceType);
 
             if (!cloudUtil.InitProtocolModule()) return false;
 
@@ -111,7 +108,7 @@ namespace Hsl.Actor.File
         /// </summary>
         public static void LogInOut(CloudServiceType serviceType)
         {
-            TalretecCloudServiceUtilProxy cloudUtil = new TalretecCloudServiceUtilProxy(serviceType);
+            HncCloudServiceUtilProxy cloudUtil = new HncCloudServiceUtilProxy(serviceType);
 
             if (!cloudUtil.InitProtocolModule()) return;
 
@@ -119,13 +116,13 @@ namespace Hsl.Actor.File
             {
                 string questionMsg = string.Format(HslApp.ControlEngine.StringManager.GetFormatString("IDS_SignOutQuestion", ContainerType.Document), cloudUtil.GetAccountId());
 
-                Talretec.Controls.MessageBox.Result result = Talretec.Controls.MessageBox.Show(
+                Hnc.Controls.MessageBox.Result result = Hnc.Controls.MessageBox.Show(
                                                        HslApp.ControlEngine,
                                                        questionMsg,
                                                        HslApp.ControlEngine.StringManager.AppName,
-                                                       Talretec.Controls.MessageBox.ButtonStyle.OKCancel,
-                                                       Talretec.Controls.MessageBox.IconStyle.Warning);
-                if (result == Talretec.Controls.MessageBox.Result.Ok)
+                                                       Hnc.Controls.MessageBox.ButtonStyle.OKCancel,
+                                                       Hnc.Controls.MessageBox.IconStyle.Warning, null);
+                if (result == Hnc.Controls.MessageBox.Result.Ok)
                 {
                     // The remembered last folder is keyed by the service type name and is cleared
                     // only when sign-out is confirmed.

@@ -1,10 +1,9 @@
 using Hsl.Actor.Edit;
-using Hsl.Actor.Etc;
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Office.Dlg;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
 
 namespace Hsl.Actor.File
 {

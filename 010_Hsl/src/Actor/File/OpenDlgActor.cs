@@ -1,19 +1,14 @@
 using System;
 using System.IO;
 
-using Talretec.Controls;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using DocFoundModule;
-using Talretec.Office.Resource;
-using Talretec.Office.Dlg;
-using Talretec.Model;
-using Talretec.Svgs;
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 using Hsl.Util;
 using HslAppModule;
 using Hsl;
 using Hsl.Dlg;
-using Talretec.TypePicture;
 
 namespace Hsl.Actor.File
 {
@@ -24,7 +19,7 @@ namespace Hsl.Actor.File
         /// It then closes the launcher and clears the user catalog before closing. On cancel the
         /// set is left unchanged.
         /// </summary>
-        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        override protected int OnPopup(ref HncParameterSet engineSet)
         {
             HslFileDialogManager.HslFileDialogInfo openDialogInfo = null;
             if (HslFileDialogManager.Instance.OnPopupDialog(HslFileDialogManager.Type.FileOpen, "", out openDialogInfo, true))
@@ -32,7 +27,7 @@ namespace Hsl.Actor.File
                 if (openDialogInfo == null) return (int)HslActor.ActorState.NONE;
 
                 // Array slots follow the dialog's file order.
-                TalretecParameterArray pfileName = new TalretecParameterArray(openDialogInfo.FileNames.Length);
+                HncParameterArray pfileName = new HncParameterArray(openDialogInfo.FileNames.Length);
                 int i = 0;
                 foreach (string fileName in openDialogInfo.FileNames)
                     pfileName.SetString(i++, fileName);
@@ -45,7 +40,7 @@ namespace Hsl.Actor.File
                     HslApp.FrameManager.CurrentFrame.Launcher.Close();
                 }
 
-                Talretec.Controls.Panels.Linear uc = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Talretec.Controls.Panels.Linear;
+                Hnc.Controls.Panels.Linear uc = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Hnc.Controls.Panels.Linear;
                 if (uc != null)
                 {
                     HslFrame frame = HslApp.Instance.Current;

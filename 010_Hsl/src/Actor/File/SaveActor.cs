@@ -3,13 +3,10 @@ using System.Linq;
 using System.Text;
 using System.IO;
 
-using Talretec.Controls;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using Talretec.Office.Resource;
-using Talretec.Office.Dlg;
-using Talretec.Model;
-using Talretec.Svgs;
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 using Hsl.Util;
 using HslAppModule;
 
@@ -21,7 +18,7 @@ namespace Hsl.Actor.File
     /// </summary>
     class SaveActor : HslDlgActor
     {
-        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        override protected int OnPopup(ref HncParameterSet engineSet)
         {
             if (engineSet == null) return (int)ActorState.NONE;
 
@@ -34,10 +31,10 @@ namespace Hsl.Actor.File
             string docFileNamePath = curFrame.GetDocumentPath();
 
             //save file name 구하기
-            if (!engineSet.ItemExist(Talretec.ParameterTagConstant.CONST_SN_FILEPATH))
+            if (!engineSet.ItemExist(Hnc.ParameterTagConstant.CONST_SN_FILEPATH))
             {
                 string newSaveFileName = SaveActorUtil.MakeNewFileName(curFrame, docFileNamePath, curFrame.IsReadOnlyFile());
-                engineSet.SetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH, newSaveFileName);
+                engineSet.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, newSaveFileName);
             }
 
             // 내 보내기에서의 호출 처리 구분
@@ -66,13 +63,13 @@ namespace Hsl.Actor.File
         /// old-format warning with the dialog shown. On success it stores the accepted path under
         /// CONST_SN_FILEPATH.
         /// </summary>
-        protected virtual bool SaveFileDialog(HslAppModule.HslMarker marker, ref TalretecParameterSet engineSet, string docFilePath, bool isSaveAs)
+        protected virtual bool SaveFileDialog(HslAppModule.HslMarker marker, ref HncParameterSet engineSet, string docFilePath, bool isSaveAs)
         {
             // The read-only target prompt is shown at most once per call. Once accepted, later
             // passes skip it.
             bool checkReadOnly = true;
 
-            string newFileName = engineSet.GetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH);
+            string newFileName = engineSet.GetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH);
             string saveFilePath = null;
 
             bool CommunicateFlag = false;
@@ -85,9 +82,9 @@ namespace Hsl.Actor.File
             {
                 bool fileDialogFlag = true;
                 // Re-read on each pass; an absent flag means the dialog is shown.
-                if (engineSet.ItemExist((int)Talretec.ParameterTagConstant.CONST_SN_DIALOG))
+                if (engineSet.ItemExist((int)Hnc.ParameterTagConstant.CONST_SN_DIALOG))
                 {
-                    fileDialogFlag = (engineSet.GetUInt((int)Talretec.ParameterTagConstant.CONST_SN_DIALOG) == 0) ? false : true;
+                    fileDialogFlag = (engineSet.GetUInt((int)Hnc.ParameterTagConstant.CONST_SN_DIALOG) == 0) ? false : true;
                 }
 
                 if (fileDialogFlag)
@@ -120,7 +117,7 @@ namespace Hsl.Actor.File
                         if (string.Compare(temporarySaveFilePath, saveFilePath) == 0)
                         {
                             string strMessage = HslApp.StringManager.GetString("IDS_TempFileWarningMsg", false);
-                            Talretec.Controls.MessageBox.Show(HslApp.ControlEngine, strMessage, HslApp.ControlEngine.StringManager.AppName, Talretec.Controls.MessageBox.ButtonStyle.OK, Talretec.Controls.MessageBox.IconStyle.Warning);
+                            Hnc.Controls.MessageBox.Show(HslApp.ControlEngine, strMessage, HslApp.ControlEngine.StringManager.AppName, Hnc.Controls.MessageBox.ButtonStyle.OK, Hnc.Controls.MessageBox.IconStyle.Warning);
                             continue;
                         }
                     }
@@ -169,7 +166,7 @@ namespace Hsl.Actor.File
 
                             return false;
                         }
-                        else if (Talretec.Util.PathUtil.IsWebPath(saveFilePath) && saveFilePath.Contains(HslApp.PathManager.NetfficeServerUrl))
+                        else if (Hnc.Office.Util.PathUtil.IsWebPath(saveFilePath) && saveFilePath.Contains(HslApp.PathManager.NetfficeServerUrl))
                         {
                         }
                         else
@@ -207,7 +204,7 @@ namespace Hsl.Actor.File
             }
 
             // Reached only through a break, so success always leaves the accepted path in the set.
-            engineSet.SetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH, saveFilePath);
+            engineSet.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, saveFilePath);
 
             return true;
         }

@@ -1,10 +1,9 @@
 using System.IO;
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using DocFoundModule;
-using Talretec.Office.Dlg;
-using Talretec.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
+using Hnc.Controls;
 using HslAppModule;
 
 namespace Hsl.Actor.File
@@ -17,7 +16,7 @@ namespace Hsl.Actor.File
     {
         private string oldFilePath;
 
-        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        override protected int OnPopup(ref HncParameterSet engineSet)
         {
             HslFrame curFrame = HslApp.Instance.Current;
             if (curFrame == null) return (int)ActorState.NONE;
@@ -29,10 +28,10 @@ namespace Hsl.Actor.File
             oldFilePath = curFrame.GetDocumentPath();
 
             //save file name 구하기
-            if (!engineSet.ItemExist(Talretec.ParameterTagConstant.CONST_SN_FILEPATH))
+            if (!engineSet.ItemExist(Hnc.ParameterTagConstant.CONST_SN_FILEPATH))
             {
                 string newSaveFileName = SaveActorUtil.MakeNewFileName(curFrame, oldFilePath, curFrame.IsReadOnlyFile());
-                engineSet.SetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH, newSaveFileName);
+                engineSet.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, newSaveFileName);
             }
             if (curFrame.AutoSave != null)
                 curFrame.AutoSave.Pause();
@@ -47,12 +46,12 @@ namespace Hsl.Actor.File
             return (int)ActorState.CLOSE;
         }
 
-        override protected bool OnExecute(TalretecParameterSet set)
+        override protected bool OnExecute(HncParameterSet set)
         {
             bool ret = base.OnExecute(set);
 
             // The old file is released whatever base.OnExecute returned.
-            Talretec.Office.Util.NetfficeUtil.FileUnlock(HslApp.ControlEngine, oldFilePath);
+            Hnc.Office.Util.NetfficeUtil.FileUnlock(HslApp.ControlEngine, oldFilePath);
 
             return ret;
         }

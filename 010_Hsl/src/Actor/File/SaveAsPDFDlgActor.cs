@@ -3,14 +3,13 @@ using System.Linq;
 using System.Text;
 using System.IO;
 
-using Talretec.Controls;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using DocFoundModule;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 using HslAppModule;
 using Hsl.Dlg;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.File
 {
@@ -21,18 +20,18 @@ namespace Hsl.Actor.File
         /// other path, or no session, gets the local PDF dialog with the set's path as the
         /// suggestion.
         /// </summary>
-        override protected int OnPopup(ref TalretecParameterSet engineSet)
+        override protected int OnPopup(ref HncParameterSet engineSet)
         {
             string docFileNamePath = "";
             bool isCommunicate = false;
             if (engineSet != null)
             {
-                if (engineSet.ItemExist((int)Talretec.ParameterTagConstant.CONST_SN_FILEPATH))
-                    docFileNamePath = engineSet.GetString((int)Talretec.ParameterTagConstant.CONST_SN_FILEPATH);
+                if (engineSet.ItemExist((int)Hnc.ParameterTagConstant.CONST_SN_FILEPATH))
+                    docFileNamePath = engineSet.GetString((int)Hnc.ParameterTagConstant.CONST_SN_FILEPATH);
 
-                if (engineSet.ItemExist((int)Talretec.ParameterTagConstant.CONST_SN_COMMUNICATE))
+                if (engineSet.ItemExist((int)Hnc.ParameterTagConstant.CONST_SN_COMMUNICATE))
                 {
-                    isCommunicate = (engineSet.GetUInt((int)Talretec.ParameterTagConstant.CONST_SN_COMMUNICATE) == 0) ? false : true;
+                    isCommunicate = (engineSet.GetUInt((int)Hnc.ParameterTagConstant.CONST_SN_COMMUNICATE) == 0) ? false : true;
                 }
             }
 
@@ -55,7 +54,7 @@ namespace Hsl.Actor.File
 
                     // engineSet is non-null here, because a non-empty docFileNamePath can only
                     // come from it.
-                    engineSet.SetString(Talretec.ParameterTagConstant.CONST_SN_FILEPATH, selectedNetfficeFilePath);
+                    engineSet.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, selectedNetfficeFilePath);
 
                     return (int)ActorState.CLOSE;
                 }
@@ -68,11 +67,11 @@ namespace Hsl.Actor.File
 
                 if (string.IsNullOrEmpty(saveDialogInfo.FileName)) return (int)ActorState.NONE;
 
-                engineSet.SetString((int)Talretec.ParameterTagConstant.CONST_SN_FILEPATH, saveDialogInfo.FileName);
+                engineSet.SetString((int)Hnc.ParameterTagConstant.CONST_SN_FILEPATH, saveDialogInfo.FileName);
 
                 // Open-after-save is stored as 1 in CONST_SN_ATT and is left unset otherwise.
                 if( saveDialogInfo.SavePDFAndOpen )
-                    engineSet.SetUInt( (int)Talretec.ParameterTagConstant.CONST_SN_ATT, 6, 1u );
+                    engineSet.SetUInt( (int)Hnc.ParameterTagConstant.CONST_SN_ATT, 6, 1u );
 
                 return (int)ActorState.CLOSE;
             }
@@ -98,7 +97,7 @@ namespace Hsl.Actor.File
 
             newFileName = Path.ChangeExtension(newFileName, ".pdf");
 
-            NetfficeFileDlg dlg = new NetfficeFileDlg(HslApp.ControlEngine, Talretec.Office.Dlg.CommonNetfficeFileDlg.NetfficeDlgType.Save);
+            NetfficeFileDlg dlg = new NetfficeFileDlg(HslApp.ControlEngine, Hnc.Office.Dlg.CommonNetfficeFileDlg.NetfficeDlgType.Save);
             if (!dlg.IsUsable()) return "";
 
             string filter = HslApp.ControlEngine.StringManager.GetString("IDS_SavePdfFilter");

@@ -1,12 +1,7 @@
-using TalretecParameterSetModule;
-using TalretecOfficeModule;
-using Talretec.Controls;
-using Talretec.Controls.Storyboards;
-using Talretec.Controls.Panels;
-using Talretec.TypePicture.View;
-using Talretec.TypePicture;
-using ControlResource.Implement;
-using TalretecLauncherModule;
+using HncParameterSetModule;
+using HncOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Panels;
 
 namespace Hsl.Actor.File
 {
@@ -16,7 +11,7 @@ namespace Hsl.Actor.File
         /// Shows the current frame's launcher and updates it with -1. With no launcher it does
         /// nothing but still reports success.
         /// </summary>
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             if (HslApp.FrameManager.CurrentFrame.Launcher != null)
             {

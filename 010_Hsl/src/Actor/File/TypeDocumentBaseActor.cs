@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Text;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Actor.File
 {

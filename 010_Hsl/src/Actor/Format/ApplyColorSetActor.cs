@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 using HncParameterSetModule;
 using Hsl.Define;
 using OfficeCommandHelper = HslAppModule;

@@ -8,7 +8,6 @@ using HncParameterSetModule;
 using Hsl;
 using Hsl.Define;
 using HslAppModule;
-using HncForeignBridge;
 
 namespace Hsl.Actor.Format
 {

@@ -1,12 +1,9 @@
 using Hnc.Controls;
-using Hnc.Controls.SmartControls;
 using Hnc.Controls.Widgets;
 using Hnc.Office;
-using Hnc.Office.Cmd;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using Hsl.Define;
-using HncForeignBridge;
 using HncOfficeModule;
 using HncParameterSetModule;
 using HslAppModule;
@@ -14,7 +11,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Hnc.Foreign;
 
 namespace Hsl.Actor.Format
 {
@@ -167,7 +163,7 @@ namespace Hsl.Actor.Format
                     // A scale outside 25–400 resets to 100.
                     if (bulletSet.ItemExist((int)HNC_WORDPROC_DEF.bulletScaleParam))
                     {
-                        bulletScale = bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletScaleParam);
+                        bulletScale = (int)bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletScaleParam);
                         if (bulletScale < 25 || bulletScale > 400)
                         {
                             bulletScale = 100;
@@ -178,7 +174,7 @@ namespace Hsl.Actor.Format
                     int bulletType = -1;
                     if (bulletSet.ItemExist((int)HNC_WORDPROC_DEF.bulletCodeParam))
                     {
-                        bulletType = bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletCodeParam);
+                        bulletType = (int)bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletCodeParam);
                         // A none bullet always shows a scale of 100, whatever the engine holds.
                         if (bulletType == (int)BulletType.BULLET_NONE)
                         {
@@ -215,7 +211,7 @@ namespace Hsl.Actor.Format
                     int bulletTypeFace = -1;
                     if (bulletSet.ItemExist((int)HNC_WORDPROC_DEF.bulletTypfaceParam))
                     {
-                        bulletTypeFace = bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletTypfaceParam);
+                        bulletTypeFace = (int)bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletTypfaceParam);
                         dlgSet.SetInt(BulletDialogId.IDC_BULLET_TYPEFACE, 7, bulletTypeFace);
                     }
 
@@ -224,7 +220,7 @@ namespace Hsl.Actor.Format
                     int bulletCode = 0;
                     if (bulletSet.ItemExist((int)HNC_WORDPROC_DEF.bulletParam))
                     {
-                        bulletCode = bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletParam);
+                        bulletCode = (int)bulletSet.GetUInt((int)HNC_WORDPROC_DEF.bulletParam);
                         // The raw code is shown only for a real bullet. The Wingdings-mapped form
                         // is written even when the type is none.
                         if (bulletType != (int)BulletType.BULLET_NONE)
@@ -590,7 +586,7 @@ namespace Hsl.Actor.Format
             // A null or empty name falls back to the typeface stored in the dialog's current set.
             if(string.IsNullOrEmpty(typeFace))
             {
-                fontCode = this.Dlg.Set.GetUInt((int)HNC_WORDPROC_DEF._CHAR_FORMAT_.Typeface);
+                fontCode = (int)this.Dlg.Set.GetUInt((int)HNC_WORDPROC_DEF._CHAR_FORMAT_.Typeface);
             }
             else
             {

@@ -44,7 +44,7 @@ namespace Hsl.Actor.Format
         /// below the container holding the margin spins. Any missing level or spin gives 0 rather
         /// than an error.
         /// </summary>
-        private float GetValue(View view, string id)
+        private float GetValue(Hnc.Controls.Views.View view, string id)
         {
             if (view == null)
             {

@@ -1,6 +1,5 @@
 using HncParameterSetModule;
 using Hsl.Define;
-using SCType;
 
 namespace Hsl.Actor.Format
 {

@@ -1,6 +1,6 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using HslAppModule;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Format
 {

@@ -1,10 +1,10 @@
 using System.Text;
-using Talretec.Controls;
+using Hnc.Controls;
 using System.Windows;
-using Talretec.Office.Controls;
-using Talretec.Office.Dlg;
+using Hnc.Office.Controls;
+using Hnc.Office.Dlg;
 using Hsl.Dlg;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using HslAppModule;
 
 namespace Hsl.Actor.Format
@@ -49,7 +49,7 @@ namespace Hsl.Actor.Format
                 return;
 
             // The names are read from the dialog's current values each time Replace is pressed.
-            TalretecParameterSet set = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set);
+            HncParameterSet set = this.ParameterSetConverter.ToEngineSet(this.Dlg.Set);
             // A replacement between fonts whose character sets differ is refused with a warning,
             // and nothing is applied.
             if (!textFontHelper.CompareCharSet(set.GetString(OldFontNameKey), set.GetString(NewFontNameKey)))
@@ -73,17 +73,17 @@ namespace Hsl.Actor.Format
 				this.engineSetId = engineSetId;
 			}
 
-			public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+			public HncParameterSet ToDlgSet(HncParameterSet engineSet)
 			{
-				TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+				HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 				if (engineSet.ItemExist(OldFontNameKey))
 					dlgSet.SetString(ChangerFromKey, engineSet.GetString(OldFontNameKey));
 				return dlgSet;
 			}
 
-			public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+			public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
 			{
-				TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
+				HncParameterSet engineSet = new HncParameterSet(engineSetId);
 				// The dialog's "from" key is 2 and its "to" key is 1. This matches ToDlgSet, which
 				// fills only the "from" name.
 				engineSet.SetString(OldFontNameKey, dlgSet.GetString(ChangerFromKey));

@@ -1,12 +1,11 @@
-using Talretec.Controls;
-using Talretec.Office.Controls.Widgets;
-using Talretec.Office.Controls.Manager;
-using Talretec.Office.Controls;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Controls.Manager;
+using Hnc.Office.Controls;
+using HncParameterSetModule;
 using Hsl.Define;
 using HslAppModule;
-using Talretec.Office.Util;
-using Talretec.Office.Define;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Format
 {
@@ -36,10 +35,10 @@ namespace Hsl.Actor.Format
             if (control == null || control.SelectedItem == null || control.BindTag == null)
                 return false;
 
-            Talretec.Office.Controls.Manager.FontData fontData = control.SelectedItem;
+            Hnc.Office.Controls.FontData fontData = control.SelectedItem;
 
             // The font name is taken from the item's Caption.
-            TalretecParameterSet set = uiHelper.GetTextFontFaceNameSet(fontData.Caption);
+            HncParameterSet set = uiHelper.GetTextFontFaceNameSet(fontData.Caption);
             bool ret = false;
             ret = frame.ExecuteSetAction(this.ActionId, set);
             if (ret)

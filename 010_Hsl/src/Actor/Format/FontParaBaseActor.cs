@@ -1,7 +1,7 @@
 using System.Text;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using HslAppModule;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 using Hsl.Define;
 
 namespace Hsl.Actor.Format
@@ -143,9 +143,9 @@ namespace Hsl.Actor.Format
 		/// Emboss and engrave exclude each other. When emboss is on, engrave is dropped first, so
 		/// the second test can only remove emboss when emboss was off or absent.
 		/// </summary>
-		protected override void OnUpdateEngineSet(TalretecParameterSet engineSet)
+		protected override void OnUpdateEngineSet(HncParameterSet engineSet)
 		{
-            TalretecParameterSet textSet = engineSet.GetItemSet(EngineTextSetKey);
+            HncParameterSet textSet = engineSet.GetItemSet(EngineTextSetKey);
 			if (textSet == null)
 				return;
             if (textSet.ItemExist(TextEmbossKey) && textSet.GetUInt(TextEmbossKey) != 0)
@@ -174,7 +174,7 @@ namespace Hsl.Actor.Format
             /// An item can exist with a null type. That is how the selection reports differing
             /// values, and such items must not be copied into the dialog.
             /// </summary>
-            private static bool HasValue(TalretecParameterSet set, int key)
+            private static bool HasValue(HncParameterSet set, int key)
             {
                 return set.ItemExist(key) && set.GetItemType(key) != HslParameterValueType.HPVT_null;
             }
@@ -183,7 +183,7 @@ namespace Hsl.Actor.Format
             /// An absent value shows as 0. A null value (a mixed selection) leaves the dialog item
             /// unset. A value without a unit is copied as is.
             /// </summary>
-            private static void SetSpaceToDlg(TalretecParameterSet dlgSet, TalretecParameterSet lineSpaceSet, int spaceKey, int unitKey, int dlgSpaceKey, int dlgUnitKey, float fontSize)
+            private static void SetSpaceToDlg(HncParameterSet dlgSet, HncParameterSet lineSpaceSet, int spaceKey, int unitKey, int dlgSpaceKey, int dlgUnitKey, float fontSize)
             {
                 if (!lineSpaceSet.ItemExist(spaceKey))
                 {
@@ -202,7 +202,7 @@ namespace Hsl.Actor.Format
 
                 // The unit is written first, then overwritten with 0 when a line count is
                 // converted to points below.
-                int unit = lineSpaceSet.GetUInt(unitKey);
+                int unit = (int)lineSpaceSet.GetUInt(unitKey);
                 dlgSet.SetUInt(dlgUnitKey, 9, unit);
                 if (unit != 1)
                 {
@@ -221,9 +221,9 @@ namespace Hsl.Actor.Format
             /// Returns an empty dialog set when there is no current frame or UI helper, so the
             /// dialog opens with no values.
             /// </summary>
-            public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+            public HncParameterSet ToDlgSet(HncParameterSet engineSet)
             {
-                TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+                HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 
                 HslFrame frame = HslApp.Instance.Current;
                 if (frame == null)
@@ -233,31 +233,31 @@ namespace Hsl.Actor.Format
                 if (uiHelper == null)
                     return dlgSet;
 
-                TalretecParameterSet uiSet = uiHelper.GetParameterSet(ParameterType.UI, -1, -1);
+                HncParameterSet uiSet = uiHelper.GetParameterSet(ParameterType.UI, -1, -1);
                 dlgSet.SetItemSet(DlgUIKey, uiSet);
 
                 if (engineSet.ItemExist(EngineThemeSetKey))
                 {
-                    TalretecParameterSet themeSet = engineSet.GetItemSet(EngineThemeSetKey);
+                    HncParameterSet themeSet = engineSet.GetItemSet(EngineThemeSetKey);
                     dlgSet.SetItemSet(DlgThemeKey, themeSet);
                 }
 
                 if (engineSet.ItemExist(EngineDirectionSetKey))
                 {
-                    TalretecParameterSet directionSet = engineSet.GetItemSet(EngineDirectionSetKey);
+                    HncParameterSet directionSet = engineSet.GetItemSet(EngineDirectionSetKey);
                     dlgSet.SetItemSet(DlgDirectionTypeKey, directionSet);
                     // This checks DirectionKey on engineSet, not on directionSet, before reading
                     // the nested set.
                     if (directionSet != null && engineSet.ItemExist(DirectionKey))
                     {
-                        TalretecParameterSet splitenSet = directionSet.GetItemSet(DirectionKey);
+                        HncParameterSet splitenSet = directionSet.GetItemSet(DirectionKey);
                         if (splitenSet != null)
                             dlgSet.SetItemSet(DlgDirectionKey, splitenSet);
                     }
                 }
 
                 // 文字
-                TalretecParameterSet textSet = engineSet.GetItemSet(EngineTextSetKey);
+                HncParameterSet textSet = engineSet.GetItemSet(EngineTextSetKey);
                 // The tab to open comes from the static value set by the most recently constructed
                 // actor.
                 dlgSet.SetUInt(DlgTabKey, 6, FontParaBaseActor.m_tabNumber);
@@ -267,7 +267,7 @@ namespace Hsl.Actor.Format
                 float fontSize = 0.0f;
 				if (textSet != null)
 				{
-                    TalretecParameterSet spacingSet = textSet.GetItemSet(TextSpacingSetKey);
+                    HncParameterSet spacingSet = textSet.GetItemSet(TextSpacingSetKey);
                     if (HasValue(textSet, TextWestFontKey))
                         dlgSet.SetString(DlgWestFontKey, textSet.GetString(TextWestFontKey));
                     if (HasValue(textSet, TextAsiaFontKey))
@@ -313,7 +313,7 @@ namespace Hsl.Actor.Format
 						{
 							if (spacingSet.GetItemType(ValueKey) != HslParameterValueType.HPVT_null && spacingSet.GetItemType(ValueTypeKey) != HslParameterValueType.HPVT_null)
 							{
-                                int spacingType = spacingSet.GetUInt(ValueTypeKey);
+                                int spacingType = (int)spacingSet.GetUInt(ValueTypeKey);
                                 float spacing = spacingSet.GetFloat(ValueKey);
 								// Only a percentage (type 0) within ±80 and not zero is converted.
 								// Other values pass through unchanged.
@@ -341,7 +341,7 @@ namespace Hsl.Actor.Format
 				}
 
                 // 项目编号
-                TalretecParameterSet listSet = engineSet.GetItemSet(EngineListSetKey);
+                HncParameterSet listSet = engineSet.GetItemSet(EngineListSetKey);
                 int roundOff = 0;
 				if (listSet != null)
 				{
@@ -352,13 +352,13 @@ namespace Hsl.Actor.Format
                     if (listSet.ItemExist(ListRoundOffKey))
                     {
                         // roundOff is kept because the line gap below is corrected by it.
-                        roundOff = listSet.GetUInt(ListRoundOffKey);
+                        roundOff = (int)listSet.GetUInt(ListRoundOffKey);
                         dlgSet.SetUInt(DlgRoundOffKey, 9, roundOff);
                     }
 				}
 
                 // 段落
-                TalretecParameterSet paraSet = engineSet.GetItemSet(EngineParagraphSetKey);
+                HncParameterSet paraSet = engineSet.GetItemSet(EngineParagraphSetKey);
                 if (paraSet != null)
                 {
                     if (HasValue(paraSet, ParaAlignmentKey))
@@ -432,10 +432,10 @@ namespace Hsl.Actor.Format
                         dlgSet.SetUInt(DlgGridAlignKey, 6, 1);
 
                     // 行距与段间距
-                    TalretecParameterSet lineSpaceSet = paraSet.GetItemSet(ParaLineSpaceSetKey);
+                    HncParameterSet lineSpaceSet = paraSet.GetItemSet(ParaLineSpaceSetKey);
                     if (lineSpaceSet != null)
                     {
-                        TalretecParameterSet lineGapSet = lineSpaceSet.GetItemSet(LineGapSetKey);
+                        HncParameterSet lineGapSet = lineSpaceSet.GetItemSet(LineGapSetKey);
                         // -1 marks "unknown" (null in the engine), so neither branch below writes
                         // a line spacing.
                         int gapType = -1;
@@ -446,7 +446,7 @@ namespace Hsl.Actor.Format
                             {
                                 if (lineGapSet.GetItemType(ValueTypeKey) != HslParameterValueType.HPVT_null)
                                 {
-                                    gapType = lineGapSet.GetUInt(ValueTypeKey);
+                                    gapType = (int)lineGapSet.GetUInt(ValueTypeKey);
                                     dlgSet.SetUInt(DlgLineSpaceTypeKey, 9, gapType);
                                 }
                             }
@@ -502,27 +502,27 @@ namespace Hsl.Actor.Format
             /// Always returns text, paragraph and list subsets, even when the dialog set no items
             /// for them.
             /// </summary>
-            public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+            public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
             {
-                TalretecParameterSet engineSet = new TalretecParameterSet(this.engineSetId);
+                HncParameterSet engineSet = new HncParameterSet(this.engineSetId);
 
                 if (dlgSet.ItemExist(DlgThemeKey))
                 {
-                    TalretecParameterSet themeSet = dlgSet.GetItemSet(DlgThemeKey);
+                    HncParameterSet themeSet = dlgSet.GetItemSet(DlgThemeKey);
                     engineSet.SetItemSet(EngineThemeSetKey, themeSet);
                 }
 
                 if (dlgSet.ItemExist(DlgDirectionKey))
                 {
-                    TalretecParameterSet splitoSet = dlgSet.GetItemSet(DlgDirectionKey);
-                    TalretecParameterSet directionSet = new TalretecParameterSet(DirectionSetId);
+                    HncParameterSet splitoSet = dlgSet.GetItemSet(DlgDirectionKey);
+                    HncParameterSet directionSet = new HncParameterSet(DirectionSetId);
                     directionSet.SetItemSet(DirectionKey, splitoSet);
                     engineSet.SetItemSet(EngineDirectionSetKey, directionSet);
                 }
 
                 // 文字
-                TalretecParameterSet textSet = new TalretecParameterSet(TextSetId);
-                TalretecParameterSet spacingSet = new TalretecParameterSet(ValueSetId);
+                HncParameterSet textSet = new HncParameterSet(TextSetId);
+                HncParameterSet spacingSet = new HncParameterSet(ValueSetId);
 
                 if (dlgSet.ItemExist(DlgWestFontKey))
                     textSet.SetString(TextWestFontKey, dlgSet.GetString(DlgWestFontKey));
@@ -571,7 +571,7 @@ namespace Hsl.Actor.Format
                 engineSet.SetItemSet(EngineTextSetKey, textSet);
 
                 // 段落
-                TalretecParameterSet paraSet = new TalretecParameterSet(ParagraphSetId);
+                HncParameterSet paraSet = new HncParameterSet(ParagraphSetId);
 
                 if (dlgSet.ItemExist(DlgAlignmentKey))
                     paraSet.SetInt(ParaAlignmentKey, 5, dlgSet.GetInt(DlgAlignmentKey));
@@ -582,7 +582,7 @@ namespace Hsl.Actor.Format
                     float firstLine = dlgSet.GetFloat(DlgFirstLineKey);
                     int choice = 0;
                     if (dlgSet.ItemExist(DlgFirstLineTypeKey))
-                        choice = dlgSet.GetUInt(DlgFirstLineTypeKey);
+                        choice = (int)dlgSet.GetUInt(DlgFirstLineTypeKey);
                     // Type 2 is a hanging indent, stored as a negative value in the engine.
                     if (choice == 2)
                         firstLine *= -1;
@@ -602,14 +602,14 @@ namespace Hsl.Actor.Format
                     paraSet.SetUInt(ParaGridAlignKey, 6, 1);
 
                 // 行距
-                TalretecParameterSet lineSpaceSet = new TalretecParameterSet(LineSpaceSetId);
-                TalretecParameterSet lineGapSet = new TalretecParameterSet(ValueSetId);
+                HncParameterSet lineSpaceSet = new HncParameterSet(LineSpaceSetId);
+                HncParameterSet lineGapSet = new HncParameterSet(ValueSetId);
                 // If the type is absent, lineGap stays 0, so the value is treated as a line
                 // multiple.
                 int lineGap = 0;
 				if (dlgSet.ItemExist(DlgLineSpaceTypeKey))
 				{
-                    lineGap = dlgSet.GetUInt(DlgLineSpaceTypeKey);
+                    lineGap = (int)dlgSet.GetUInt(DlgLineSpaceTypeKey);
                     lineGapSet.SetUInt(ValueTypeKey, 9, lineGap);
 				}
                 if (dlgSet.ItemExist(DlgLineSpaceKey))
@@ -617,7 +617,7 @@ namespace Hsl.Actor.Format
                     if (lineGap == 0)
                     {
                         float defineLineGap = dlgSet.GetFloat(DlgLineSpaceKey);
-                        int choice = dlgSet.GetUInt(DlgRoundOffKey);
+                        int choice = (int)dlgSet.GetUInt(DlgRoundOffKey);
                         // For example, 1.5 lines becomes minimum + 150.
                         float lineGapConvert = (float)(defineLineGap * 100f + HslDef.HTEXTEDIT_MINLINEGAP);
                         if (choice != 0)
@@ -642,7 +642,7 @@ namespace Hsl.Actor.Format
                     // The unit defaults to 0 (points) when the dialog gives none.
                     isShare = 0;
                     if (dlgSet.ItemExist(DlgSpaceBeforeUnitKey))
-                        isShare = dlgSet.GetUInt(DlgSpaceBeforeUnitKey);
+                        isShare = (int)dlgSet.GetUInt(DlgSpaceBeforeUnitKey);
                     lineSpaceSet.SetUInt(SpaceBeforeUnitKey, 9, isShare);
                     lineSpaceSet.SetFloat(SpaceBeforeKey, 10, dlgSet.GetFloat(DlgSpaceBeforeKey));
                 }
@@ -651,13 +651,13 @@ namespace Hsl.Actor.Format
                 {
                     isShare = 0;
                     if (dlgSet.ItemExist(DlgSpaceAfterUnitKey))
-                        isShare = dlgSet.GetUInt(DlgSpaceAfterUnitKey);
+                        isShare = (int)dlgSet.GetUInt(DlgSpaceAfterUnitKey);
                     lineSpaceSet.SetUInt(SpaceAfterUnitKey, 9, isShare);
                     lineSpaceSet.SetFloat(SpaceAfterKey, 10, dlgSet.GetFloat(DlgSpaceAfterKey));
                 }
 
                 // 项目编号
-                TalretecParameterSet listSet = new TalretecParameterSet(ListSetId);
+                HncParameterSet listSet = new HncParameterSet(ListSetId);
                 if (dlgSet.ItemExist(DlgListStartKey))
                     listSet.SetInt(ListStartKey, 5, dlgSet.GetInt(DlgListStartKey));
                 if (dlgSet.ItemExist(DlgListTypeKey))

@@ -1,11 +1,9 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
 using HslAppModule;
-using Talretec.Office.Util;
-using Talretec.Office.Define;
-using Talretec.Framework;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Format
 {
@@ -45,12 +43,12 @@ namespace Hsl.Actor.Format
             {
                 if (args.CommandType == CommandType.ExecuteIncrease)
                 {
-                    if (HslActionManager.GetInstance().DoAction(frame.GetMarker(), TextLargerAction) != Talretec.Framework.CommandResult.Normal)
+                    if (HslActionManager.GetInstance().DoAction(frame.GetMarker(), TextLargerAction) != Hnc.Framework.CommandResult.Normal)
                         return false;
                 }
                 else if (args.CommandType == CommandType.ExecuteDecrease)
                 {
-                    if (HslActionManager.GetInstance().DoAction(frame.GetMarker(), TextSmallerAction) != Talretec.Framework.CommandResult.Normal)
+                    if (HslActionManager.GetInstance().DoAction(frame.GetMarker(), TextSmallerAction) != Hnc.Framework.CommandResult.Normal)
                         return false;
                 }
                 else
@@ -76,7 +74,7 @@ namespace Hsl.Actor.Format
                     if (newValue >= MaxFontSize)
                         return false;
                 }
-                TalretecParameterSet set = new TalretecParameterSet(TextSetId);
+                HncParameterSet set = new HncParameterSet(TextSetId);
                 set.SetFloat(TextFontSizeKey, 10, newValue);
                 bool ret =  frame.ExecuteSetAction(TextFontSizeAction, set);
                 set.Dispose();

@@ -1,7 +1,7 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Define;
 using HslAppModule;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Actor.Format
 {
@@ -59,12 +59,12 @@ namespace Hsl.Actor.Format
         private const int ConvertCaseEngineItem = 28672;
         private const int ConvertCaseEngineKey = 6;
 
-        protected override Talretec.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
+        protected override Hnc.Office.Dlg.IParameterSetConverter OnCreateParameterSetConverter()
 		{
-            Talretec.Office.Dlg.ParameterSetConverter convert = new Talretec.Office.Dlg.ParameterSetConverter(ConvertCaseDlgSetId, this.SetId);
+            Hnc.Office.Dlg.ParameterSetConverter convert = new Hnc.Office.Dlg.ParameterSetConverter(ConvertCaseDlgSetId, this.SetId);
             convert.Add(ConvertCaseDlgItem, ConvertCaseDlgKey, 
                 ConvertCaseEngineItem, ConvertCaseEngineKey, false, 
-                Talretec.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return convert;
         }
@@ -92,7 +92,7 @@ namespace Hsl.Actor.Format
             this.m_ActionID = actionID;
         }
 
-        protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             // Adds nothing when the base produces no default set.
             if (!base.OnGetDefault(ref set))

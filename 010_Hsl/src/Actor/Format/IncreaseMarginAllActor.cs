@@ -42,7 +42,7 @@ namespace Hsl.Actor.Format
         /// The margin spins must be found under the sender's grandparent; any missing level yields
         /// 0.
         /// </summary>
-        private float GetValue(View view, string id)
+        private float GetValue(Hnc.Controls.Views.View view, string id)
         {
             if (view == null)
             {

@@ -6,10 +6,8 @@ using Hsl.Define;
 using HslAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncForeignBridge;
 using HncOfficeModule;
 using HncParameterSetModule;
-using Hnc.Office.Cmd;
 using Hnc.Office.Util;
 
 namespace Hsl.Actor.Format

@@ -1,4 +1,4 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Define;
 using HslAppModule;
 
@@ -25,7 +25,7 @@ namespace Hsl.Actor.Format
 			this.m_ActionID = actionID;
 		}
 
-		protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+		protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
 		{
 			if (!base.OnGetDefault(ref set))
 				return false;
@@ -127,7 +127,7 @@ namespace Hsl.Actor.Format
 			this.m_IsVertCenter = isVertCenter;
 		}
 
-		protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+		protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
 		{
 			if (!base.OnGetDefault(ref set))
 				return false;

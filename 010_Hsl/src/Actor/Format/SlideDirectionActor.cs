@@ -1,7 +1,6 @@
 using Hnc;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.SmartControls;
 using Hnc.Office;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
@@ -45,9 +44,9 @@ namespace Hsl.Actor.Format
             if(marker.GetSlideSize(sizeSet) == false)
                 return false;
 
-            int size = sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideSizeType);
-            int h = sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideHeight);
-            int w = sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideWidth);
+            int size = (int)sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideSizeType);
+            int h = (int)sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideHeight);
+            int w = (int)sizeSet.GetUInt((int)hncShapeDef.SlideDirectionData.SlideWidth);
 
             // The size values are read before dispose. Reading the set after dispose is not valid.
             sizeSet.Dispose();

@@ -2,7 +2,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 using Hsl.Define;
 using HncParameterSetModule;
-using SCType;
 
 namespace Hsl.Actor.Format
 {

@@ -7,7 +7,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Office;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using HncForeignBridge;
 using HncOfficeModule;
 using HncParameterSetModule;
 using Hsl.Define;
@@ -228,19 +227,19 @@ namespace Hsl.Actor.Format
 
             // Dialog items 0–6 map one-to-one, in both directions, to theme font info items 1–7.
             setConverter.Add(0, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO1_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(1, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO2_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(2, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO3_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(3, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO4_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(4, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO5_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(5, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO6_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             setConverter.Add(6, 1, (int)PARAMETERSET_ITEM_ID._THEME_FONT_INFO7_, 1, false,
-                    ParameterSetConverter.ConvertDir.BothDir);
+                    Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
             
             return setConverter;
         }

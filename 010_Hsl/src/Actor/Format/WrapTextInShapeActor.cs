@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hsl.Define;
-using SCType;
 
 namespace Hsl.Actor.Format
 {

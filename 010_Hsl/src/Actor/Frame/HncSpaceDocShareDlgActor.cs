@@ -1,7 +1,6 @@
 using System.Diagnostics;
 
 using Hnc.Controls;
-using Hnc.Foundation.Manager;
 using Hnc.Office.Util;
 
 namespace Hsl.Actor.Frame

@@ -1,7 +1,6 @@
 using System.Windows;
 
 using Hnc.Frame;
-using Hnc.Frame.Dlg;
 
 using Hnc.Controls;
 

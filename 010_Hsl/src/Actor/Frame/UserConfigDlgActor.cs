@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Frame.Dlg;
 using Hnc.Frame;
 
 namespace Hsl.Actor.Frame

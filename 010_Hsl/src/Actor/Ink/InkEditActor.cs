@@ -1,20 +1,11 @@
 using System;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Property;
-using Talretec.Controls;
-using Talretec.Controls.Table;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using Hsl.Define;
 using Hsl.Actor;
 using System.Windows;
-using Talretec.Imaging;
-using Talretec.Office.UI.Controls;
-using Hsl.Define.Helper;
-using Hsl.Actor.Helper;
-using Talretec.Foundation.CoreTypes;
-using Talretec.Controls.Img;
-using Hsl.Define.TalretecType;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Ink
 {
@@ -55,12 +46,12 @@ class InkLineTabActor : HslFrameActor
             // The same item is written in InkOutlineSolidBrushActor. Keep the two in line so both
             // paths build the brush the same way.
             recent.SetUInt(40962, 6, 1);
-            var set = new TalretecParameterSet((int)TalretecReservedParameterSetId.LINEATTR_INKPEN);
-            set.SetItemSet((int)TalretecParameterId.LINEATTR_BRUSH_COLOR, recent);
+            var set = new HncParameterSet((int)HncReservedParameterSetId.LINEATTR_INKPEN);
+            set.SetItemSet((int)HncParameterId.LINEATTR_BRUSH_COLOR, recent);
 
             // The set is disposed right after the action. The engine result is returned only after
             // disposal, so the action must not keep the set.
-            bool isSuccess = frame.ExecuteSetAction((int)TalretecReservedActionId.LINEATTR_MODIFY_INKPEN, set);
+            bool isSuccess = frame.ExecuteSetAction((int)HncReservedActionId.LINEATTR_MODIFY_INKPEN, set);
             set.Dispose();
             return (isSuccess);
         }
@@ -99,19 +90,19 @@ class InkOutlineSolidBrushActor : HslNumberEditableActor
     /// Builds the nested line-format set: width set, inside the recent-brush set, inside a set with
     /// this actor's SetId. The spin value is a percentage, so 150 becomes a width of 1.5.
     /// </summary>
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var lineFormat = new TalretecParameterSet(SetId);
-        var width = new TalretecParameterSet(32783);
-        width.SetFloat((int)TalretecParameterId.LINEATTR_WIDTH, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
+        var lineFormat = new HncParameterSet(SetId);
+        var width = new HncParameterSet(32783);
+        width.SetFloat((int)HncParameterId.LINEATTR_WIDTH, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
 
-        var recent = new TalretecParameterSet(32788);
+        var recent = new HncParameterSet(32788);
         // The width set must be filled before it is attached here, so the brush set carries the
         // new width.
-        recent.SetItemSet((int)TalretecParameterId.LINEATTR_OUTLINE_PEN, width);
+        recent.SetItemSet((int)HncParameterId.LINEATTR_OUTLINE_PEN, width);
         recent.SetUInt(40962, 6, 1);
 
-        lineFormat.SetItemSet((int)TalretecParameterId.LINEATTR_BRUSH_COLOR, recent);
+        lineFormat.SetItemSet((int)HncParameterId.LINEATTR_BRUSH_COLOR, recent);
         return lineFormat;
     }
 }
@@ -122,7 +113,7 @@ class InkPenWidthStyleListActor : HslSelectEditableActor
     /// An itemIndex of -1 means the user typed into the spin box. That value is passed through
     /// unchanged. A preset index is converted from points to page units.
     /// </summary>
-    protected TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex, Widget widget)
+    protected HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex, Widget widget)
     {
         float widthPt = 0;
         float pageScale = 914400;
@@ -145,8 +136,8 @@ class InkPenWidthStyleListActor : HslSelectEditableActor
             widthPt = styleValues[itemIndex] / 72 * pageScale;
         }
 
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(0x4000, (int)TalretecParameterType.VT_FLOAT, widthPt);
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(0x4000, (int)HncParameterType.VT_FLOAT, widthPt);
         return set;
     }
     protected override bool OnRun(RunEventArgs args)
@@ -187,11 +178,11 @@ class InkPenWidthStyleListActor : HslSelectEditableActor
 #region width
 class InkShapeWidthActor : HslNumberEditableActor
 {
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // The width is sent as given, with no scaling, unlike the ratio actors below.
-        set.SetFloat(16384, (int)TalretecParameterType.VT_FLOAT, (float)value);
+        set.SetFloat(16384, (int)HncParameterType.VT_FLOAT, (float)value);
         return set;
     }
 }
@@ -200,11 +191,11 @@ class InkShapeWidthActor : HslNumberEditableActor
 #region height
 class InkShapeHeightActor : HslNumberEditableActor
 {
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // The height is sent as given, with no scaling.
-        set.SetFloat(16385, (int)TalretecParameterType.VT_FLOAT, (float)value);
+        set.SetFloat(16385, (int)HncParameterType.VT_FLOAT, (float)value);
         return set;
     }
 }
@@ -213,23 +204,23 @@ class InkShapeHeightActor : HslNumberEditableActor
 #region width-height-ratio
 class InkShapeWidthRatioActor : HslNumberEditableActor
 {
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // The spin value is a percent and the engine takes a factor: 100 becomes 1.0 and 50
         // becomes 0.5.
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
         return set;
     }
 }
 
 class InkShapeHeightRatioActor : HslNumberEditableActor
 {
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // Percent to factor, as for width: 200 becomes 2.0.
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(value / 100F));
         return set;
     }
 }
@@ -251,9 +242,9 @@ class InkSetOriginSizeActor : HslFrameActor
         if (null == frame) return false;
 
         // Both factors go into one set, so the engine applies them in a single action.
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, 1);
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, 1);
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, 1);
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, 1);
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
         set.Dispose(); set = null;
@@ -273,9 +264,9 @@ class InkObjectSetHalfSizeActor : HslFrameActor
         if (null == frame) return false;
 
         // Fixed 50% scale on both axes in one action.
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, 0.5F);
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, 0.5F);
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, 0.5F);
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, 0.5F);
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
         set.Dispose(); set = null;
@@ -294,10 +285,10 @@ class InkObjectSetTwoThirdSizeActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // 2/3 is computed in double and then narrowed to float, which gives about 0.6666667.
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(2.0d / 3.0d));
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(2.0d / 3.0d));
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(2.0d / 3.0d));
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(2.0d / 3.0d));
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
         set.Dispose(); set = null;
@@ -316,10 +307,10 @@ class InkObjectSetOneHalfSizeActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // 150% scale on both axes: 3/2 is exactly 1.5 in float.
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(3.0d / 2.0d));
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(3.0d / 2.0d));
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(3.0d / 2.0d));
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(3.0d / 2.0d));
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
         set.Dispose(); set = null;
@@ -338,10 +329,10 @@ class InkObjectSetDoubleSizeActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         // 200% scale on both axes.
-        set.SetFloat(16390, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(2));
-        set.SetFloat(16391, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(2));
+        set.SetFloat(16390, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(2));
+        set.SetFloat(16391, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(2));
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
         set.Dispose(); set = null;
@@ -361,7 +352,7 @@ class InkObjectPositionXActor : HslNumberEditableActor
     {
         if (null == args.Sender) return false;
         // The cast throws if the sender is not a View, because only the null check comes first.
-        var combo = (((Talretec.Controls.Views.View)args.Sender).Parent.Find("IDC_HorizMeasureFrom", true)) as Combo;
+        var combo = (((Hnc.Controls.Views.View)args.Sender).Parent.Find("IDC_HorizMeasureFrom", true)) as Combo;
         if (null == combo) return false;
 
         if (combo.SelectedIndex == 1)
@@ -371,10 +362,10 @@ class InkObjectPositionXActor : HslNumberEditableActor
         return base.OnRun(args);
     }
 
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(40961, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(value));
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(40961, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(value));
         // When measured from the centre, half the page width goes with the position as a
         // reference. Example: a page width of 960 adds 480.
         if (m_Type == 1)
@@ -389,7 +380,7 @@ class InkObjectPositionXActor : HslNumberEditableActor
                     // The offset is added only when both frame and helper exist. Otherwise the X
                     // value is sent alone.
                     var size = (Size)helpler.GetPageSize();
-                    set.SetFloat(40979, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(size.Width / 2.0d));
+                    set.SetFloat(40979, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(size.Width / 2.0d));
                 }
             }
         }
@@ -407,7 +398,7 @@ class InkObjectPositionYActor : HslNumberEditableActor
     protected override bool OnRun(RunEventArgs args)
     {
         if (null == args.Sender) return false;
-        var combo = (((Talretec.Controls.Views.View)args.Sender).Parent.Find("IDC_VertMeasureFrom", true)) as Combo;
+        var combo = (((Hnc.Controls.Views.View)args.Sender).Parent.Find("IDC_VertMeasureFrom", true)) as Combo;
         if (null == combo) return false;
 
         if (combo.SelectedIndex == 1)
@@ -417,10 +408,10 @@ class InkObjectPositionYActor : HslNumberEditableActor
         return base.OnRun(args);
     }
 
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(40962, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(value));
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(40962, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(value));
         if (m_Type == 1)
         {
             var frame = HslApp.Instance.Current;
@@ -433,7 +424,7 @@ class InkObjectPositionYActor : HslNumberEditableActor
                     var size = (Size)helpler.GetPageSize();
                     // Half the page height is sent as the vertical reference. Example: a height of
                     // 540 gives 270.
-                    set.SetFloat(40980, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(size.Height / 2.0d));
+                    set.SetFloat(40980, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(size.Height / 2.0d));
                 }
             }
         }
@@ -459,11 +450,11 @@ class InkHorizMeasureFromActor : HslFrameActor
 
         // The spin is searched from the grandparent because it lives in a different panel from the
         // combo. Both must sit under the same ancestor.
-        var horiz = (((Talretec.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionX", true)) as Spin;
+        var horiz = (((Hnc.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionX", true)) as Spin;
 
         if (null == horiz) return false;
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(40961, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(horiz.Value));
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(40961, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(horiz.Value));
 
         // Index 1 is the page-centre reference. Any other index sends the X value alone.
         if (combo.SelectedIndex == 1)
@@ -473,7 +464,7 @@ class InkHorizMeasureFromActor : HslFrameActor
             {
 
                 var size = (Size)helpler.GetPageSize();
-                set.SetFloat(40979, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(size.Width / 2.0d));
+                set.SetFloat(40979, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(size.Width / 2.0d));
             }
         }
         bool ret = frame.ExecuteSetAction(ActionId, set);
@@ -498,12 +489,12 @@ class InkVertMeasureFromActor : HslFrameActor
         if (null == frame) return false;
 
         // Same two-level lookup as the horizontal actor. A missing Y spin aborts with no action.
-        var vert = (((Talretec.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionY", true)) as Spin;
+        var vert = (((Hnc.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionY", true)) as Spin;
 
         if (null == vert) return false;
 
-        var set = new TalretecParameterSet(SetId);
-        set.SetFloat(40962, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(vert.Value));
+        var set = new HncParameterSet(SetId);
+        set.SetFloat(40962, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(vert.Value));
 
         if (combo.SelectedIndex == 1)
         {
@@ -512,7 +503,7 @@ class InkVertMeasureFromActor : HslFrameActor
             {
 
                 var size = (Size)helpler.GetPageSize();
-                set.SetFloat(40980, (int)TalretecParameterType.VT_FLOAT, Convert.ToSingle(size.Height / 2.0d));
+                set.SetFloat(40980, (int)HncParameterType.VT_FLOAT, Convert.ToSingle(size.Height / 2.0d));
             }
         }
         bool ret = frame.ExecuteSetAction(ActionId, set);
@@ -538,10 +529,10 @@ class InkReplaceTextTitleActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var edit = args.Sender as Edit;
+        var edit = args.Sender as Hnc.Controls.Widgets.Edit;
         if (null == edit) return false;
 
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         set.SetString(40983, edit.Text);
 
         bool ret = frame.ExecuteSetAction(ActionId, set);
@@ -562,10 +553,10 @@ class InkReplaceTextMessageActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var edit = args.Sender as Edit;
+        var edit = args.Sender as Hnc.Controls.Widgets.Edit;
         if (null == edit) return false;
 
-        var set = new TalretecParameterSet(SetId);
+        var set = new HncParameterSet(SetId);
         set.SetString(40984, edit.Text);
 
         bool ret = frame.ExecuteSetAction(ActionId, set);

@@ -1,4 +1,3 @@
-using HitemModule;
 using HncParameterSetModule;
 using Hnc.Controls;
 using Hsl.Define;

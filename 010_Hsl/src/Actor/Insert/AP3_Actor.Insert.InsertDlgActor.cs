@@ -1,7 +1,7 @@
 using System;
 using Hnc.Office.Dlg;
-using Hnc.Office.App;
 using Hsl.Define;
+using Hsl.Dlg;
 using HslAppModule;
 using HslDlg = Hsl.Dlg;
 
@@ -289,9 +289,9 @@ namespace Hsl.Actor.Insert
 
 			private void ToEngineSetShowJump(HncParameterSetModule.HncParameterSet dlgSet, HncParameterSetModule.HncParameterSet engineSet)
 			{
-				// GetUInt returns an int here, and that value is written back unchanged with width
+				// The value GetUInt reads, taken as an int, is written back unchanged with width
 				// 8, as ToDlgSetShowJump reads it.
-				int startIndex = dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_ppt_nuber);
+				int startIndex = (int)dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_ppt_nuber);
 				HncParameterSetModule.HncParameterSet showJumpSet = new HncParameterSetModule.HncParameterSet((int)HncSoundModule.HncSoundParamSet.sp_hyperlink_slide_start);
 				showJumpSet.SetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_sp_start_index, 8, startIndex);
 				engineSet.SetItemSet((int)HncHyperlinkModule.HncHyperlink.hyperlink_i_sp_info, showJumpSet);
@@ -299,7 +299,7 @@ namespace Hsl.Actor.Insert
 
 			private void ToEngineSetCustomShow(HncParameterSetModule.HncParameterSet dlgSet, HncParameterSetModule.HncParameterSet engineSet)
 			{
-				int startIndex = dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_set_slide_show);
+				int startIndex = (int)dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_set_slide_show);
 				HncParameterSetModule.HncParameterSet customShowSet = new HncParameterSetModule.HncParameterSet((int)HncSoundModule.HncSoundParamSet.cs_hyperlink_slide_custom_set);
 				customShowSet.SetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_cs_start_index, 8, startIndex);
 				// Written unconditionally, unlike the optional copy in ToDlgSetCustomShow.
@@ -780,7 +780,7 @@ namespace Hsl.Actor.Insert
                 // The format index is read as UInt and stored with SetInt, keeping width 6 as in
                 // ToDlgSet.
                 if (dlgSet.ItemExist((int)HncHFModule.eHFDateTimeDlgSetID.HF_DATETIME_FORMAT_INDEX))
-                    engineSet.SetInt((int)HncHFModule.eHFParameterSetID.HF_UI_GC_DATA_IDX, 6, dlgSet.GetUInt((int)HncHFModule.eHFDateTimeDlgSetID.HF_DATETIME_FORMAT_INDEX));
+                    engineSet.SetInt((int)HncHFModule.eHFParameterSetID.HF_UI_GC_DATA_IDX, 6, (int)dlgSet.GetUInt((int)HncHFModule.eHFDateTimeDlgSetID.HF_DATETIME_FORMAT_INDEX));
 
 				return engineSet;
 			}

@@ -1,9 +1,7 @@
 using System.Text;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 namespace Hsl.Actor.Insert
 {

@@ -1,17 +1,10 @@
 using HslAppModule;
-using HslAppModule.Animation;
 using HncParameterSetModule;
-using HnAnimModule;
 using Hnc.Controls;
 using HncOfficeModule;
-using HncDrawingModule;
-using HncShapeModule;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using HncDrawingPackageIF;
-using HnDrawingIF;
 using Hsl.Define;
-using HslEffectModule;
 
 namespace Hsl.Actor.Insert
 {

@@ -2,8 +2,6 @@ using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hsl.Define;
 using Hsl.Controls;
-using Hsl.Action;
-using Hsl.Document;
 namespace Hsl.Actor.Insert {
 
 	/// <summary>

@@ -4,24 +4,18 @@ using System.Linq;
 using System.Text;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using System.IO;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 using System.Reflection;
 using Hnc.Office;
-using HncWordBaseModule;
-using HslAppModule.HslFrame;
 
 namespace Hsl.Actor.Insert
 {
@@ -296,7 +290,7 @@ namespace Hsl.Actor.Insert
             {
                 // The slide number is passed through as it is, with no range check against the
                 // slide count.
-                int showJumpPage = dlgSet.GetUInt((int)HslDlgActor.HslDlgPara.ShowJumpPage);
+                int showJumpPage = (int)dlgSet.GetUInt((int)HslDlgActor.HslDlgPara.ShowJumpPage);
                 HncParameterSetModule.HncParameterSet setShowJump = new HncParameterSetModule.HncParameterSet((int)HslDef.HslParaSet.ACTION_BUTTONPARA_TO_SHOWJUMP);
                 setShowJump.SetUInt((int)HslDef.HyperlinkPresShowJumpPara.SlideNumber, (int)HncParaType.hnc_uint, showJumpPage);
                 engineSet.SetItemSet((int)HslDef.HyperlinkPara.ShowJump, setShowJump);
@@ -304,7 +298,7 @@ namespace Hsl.Actor.Insert
 
             private void ToEngineSetCustomShow(HncParameterSetModule.HncParameterSet dlgSet, HncParameterSetModule.HncParameterSet engineSet)
             {
-                int customShowId = dlgSet.GetUInt((int)HslDlgActor.HslDlgPara.CustomShow);
+                int customShowId = (int)dlgSet.GetUInt((int)HslDlgActor.HslDlgPara.CustomShow);
                 HncParameterSetModule.HncParameterSet setCustomShow = new HncParameterSetModule.HncParameterSet((int)HslDef.HslParaSet.ACTION_BUTTONPARA_TO_CUSTOMSHOW);
                 setCustomShow.SetUInt((int)HslDef.HyperlinkPresCustomShowPara.CustomID, (int)HncParaType.hnc_uint, customShowId);
                 setCustomShow.SetUInt((int)HslDef.HyperlinkPresCustomShowPara.IsReturn, (int)HncParaType.hnc_bool, dlgSet.GetUInt((int)HslDlgActor.HslDlgPara.CustomShowIsReturn));

@@ -1,23 +1,18 @@
 using System;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using System.Windows.Controls;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using Hnc.Office;
-using HncWordBaseModule;
 
 namespace Hsl.Actor.Insert
 {

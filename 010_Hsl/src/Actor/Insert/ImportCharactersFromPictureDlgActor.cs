@@ -1,23 +1,17 @@
 using System;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 using System.Drawing;
 using Hnc.Office;
-using HncWordBaseModule;
-using HslAppModule.HslFrame;
 namespace Hsl.Actor.Insert
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 
 namespace Hsl.Actor.Insert
 {

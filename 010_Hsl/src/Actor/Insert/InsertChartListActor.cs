@@ -2,18 +2,14 @@ using System;
 using System.Linq;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 
 namespace Hsl.Actor.Insert
@@ -60,7 +56,7 @@ namespace Hsl.Actor.Insert
                 return null;
             }
 
-            HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet((int)Hsl.Define.HncParameterSetID.SheetCtr);
+            HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet((int)Hsl.HncParameterSetID.SheetCtr);
             // Part holds the chart family from OnGetGroupIndex and Index holds the position inside
             // that family. For example, the third line chart gives Part 2 and Index 2.
             engineSet.SetUInt((int)Hsl.Define.HslDef.ShowAddChartPara.Part, 9, groupIndex);

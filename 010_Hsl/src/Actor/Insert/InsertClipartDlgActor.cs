@@ -1,9 +1,10 @@
 using System;
 using Hsl.Define;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Office.Dlg;
-using Talretec.Office.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
+using Hnc.Office.Controls.Manager;
 
 namespace Hsl.Actor.Insert
 {
@@ -21,14 +22,14 @@ namespace Hsl.Actor.Insert
             // category files; every other build assumes they exist.
             if (!HslApp.ControlEngine.Framework.IsOption("TFOffice")
                   && HslApp.ControlEngine.Framework.IsOption("LightSize"))
-                hasClipartFile = Talretec.Office.Util.InternalAddin.TalretecExistInternalAddin(@"${SharedData}\Clipart\category.ini")
-                                 && Talretec.Office.Util.InternalAddin.TalretecExistInternalAddin(@"${SharedData}\Clipart\CommonClipart\category.ini");
+                hasClipartFile = Hnc.Office.Util.InternalAddin.HncExistInternalAddin(@"${SharedData}\Clipart\category.ini")
+                                 && Hnc.Office.Util.InternalAddin.HncExistInternalAddin(@"${SharedData}\Clipart\CommonClipart\category.ini");
 
             // When the files are missing the add-in download starts and the dialog is not opened;
             // the user has to run the command again after installing.
             if (!hasClipartFile)
             {
-                Talretec.Office.Util.InternalAddin.TalretecDownloadInternalAddin("IDS_InsertClipart");
+                Hnc.Office.Util.InternalAddin.HncDownloadInternalAddin("IDS_InsertClipart");
                 return false;
             }
 
@@ -68,7 +69,7 @@ namespace Hsl.Actor.Insert
             // from the engine is written back into the dialog set.
             converter.Add(0, 0x8001,
                             0x7000, 0x8001,
-                            false, ParameterSetConverter.ConvertDir.OnlyFromSrcToDst);
+                            false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.OnlyFromSrcToDst);
             return converter;
         }
 
@@ -81,8 +82,8 @@ namespace Hsl.Actor.Insert
             public InsertClipartDlg Dlg { get; private set; }
 
             private HslAppModule.HslDrawTemplateMgr clipartManager = null;
-            private Talretec.Controls.Widgets.List currentCatList;
-            private Talretec.Controls.Widgets.List currentImgList;
+            private Hnc.Controls.Widgets.List currentCatList;
+            private Hnc.Controls.Widgets.List currentImgList;
             private IParameterSetConverter converter = null;
             private int m_ActionID = 0;
 
@@ -158,7 +159,7 @@ namespace Hsl.Actor.Insert
                         strName = clipartManager.GetCategoryIdStr(this.Dlg.UserSectionName, i);
                         if (strName != null)
                             this.currentCatList.AddItem(
-                                new Talretec.Controls.Data(strName, null, null));
+                                new Hnc.Controls.Data(strName, null, null));
                     }
                 }
 
@@ -171,7 +172,7 @@ namespace Hsl.Actor.Insert
                 for (int i = 0; i < nCount; i++)
                 {
                     clipartDirectory = clipartManager.GetCategoryValueStr(this.Dlg.SysSectionName, i);
-                    path = TalretecOfficeModule.PathUtil.PathToAbsolute(clipartDirectory);
+                    path = Hnc.Office.Util.PathUtil.PathToAbsolute(clipartDirectory);
                     System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(path);
                     // A system category is listed only when its folder exists on disk.
                     if (di != null && di.Exists)
@@ -179,7 +180,7 @@ namespace Hsl.Actor.Insert
                         strName = clipartManager.GetCategoryIdStr(this.Dlg.SysSectionName, i);
                         if (!string.IsNullOrEmpty(strName))
                             this.currentCatList.AddItem(
-                                new Talretec.Controls.Data(strName, null, null));
+                                new Hnc.Controls.Data(strName, null, null));
                     }
                 }
 
@@ -239,10 +240,10 @@ namespace Hsl.Actor.Insert
                     if (string.IsNullOrEmpty(strName) || string.IsNullOrEmpty(clipartDirectory))
                         continue;
 
-                    clipartDirectory = TalretecOfficeModule.PathUtil.PathToAbsolute(clipartDirectory);
-                    Talretec.Controls.Image img = this.GetImage(clipartDirectory);
+                    clipartDirectory = Hnc.Office.Util.PathUtil.PathToAbsolute(clipartDirectory);
+                    Hnc.Controls.Image img = this.GetImage(clipartDirectory);
                     if (img != null)
-                        this.currentImgList.AddItem(new Talretec.Controls.Data(strName, img, clipartDirectory));
+                        this.currentImgList.AddItem(new Hnc.Controls.Data(strName, img, clipartDirectory));
                 }
 
                 // Selects the first picture of the freshly filled list.
@@ -257,7 +258,7 @@ namespace Hsl.Actor.Insert
 
                 // Deliberately shadows the field, so the download tab never changes the list used
                 // by the standard and user tabs.
-                Talretec.Controls.Widgets.List currentImgList = this.Dlg.DownloadImageList as List;
+                Hnc.Controls.Widgets.List currentImgList = this.Dlg.DownloadImageList as List;
                 if (currentImgList == null)
                     return false;
 
@@ -288,7 +289,7 @@ namespace Hsl.Actor.Insert
                     if (string.IsNullOrEmpty(strName) || string.IsNullOrEmpty(targetFilePath))
                         continue;
 
-                    targetFilePath = TalretecOfficeModule.PathUtil.PathToAbsolute(targetFilePath);
+                    targetFilePath = Hnc.Office.Util.PathUtil.PathToAbsolute(targetFilePath);
 
                     if (string.IsNullOrEmpty(targetFilePath))
                         continue;
@@ -296,9 +297,9 @@ namespace Hsl.Actor.Insert
                     if (!System.IO.File.Exists(targetFilePath))
                         continue;
 
-                    Talretec.Controls.Image img = this.GetImage(targetFilePath);
+                    Hnc.Controls.Image img = this.GetImage(targetFilePath);
                     if (img != null)
-                        currentImgList.AddItem(new Talretec.Controls.Data(strName, img, targetFilePath));
+                        currentImgList.AddItem(new Hnc.Controls.Data(strName, img, targetFilePath));
                 }
 
                 currentImgList.SelectedIndex = 0;
@@ -314,7 +315,7 @@ namespace Hsl.Actor.Insert
                 bool resource = (bool)HslApp.Instance.AppProperty.GetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_INIT_SEARCH_KEYWORD);
                 if (!resource)
                 {
-                    resource = TalretecOfficeModule.ClipartUtilProxy.InitKeySearch(1);
+                    resource = HncOfficeModule.ClipartUtilProxy.InitKeySearch(1);
                     HslApp.Instance.AppProperty.SetProperty(HslDef.HslFrameProperty.HSL_PROPERTY_INIT_SEARCH_KEYWORD, resource);
                 }
 
@@ -372,7 +373,7 @@ namespace Hsl.Actor.Insert
                 }
             }
 
-            public Talretec.Controls.Image GetImage(string path)
+            public Hnc.Controls.Image GetImage(string path)
             {
                 System.IO.FileInfo fi = new System.IO.FileInfo(path);
                 if (fi == null || !fi.Exists)
@@ -380,7 +381,7 @@ namespace Hsl.Actor.Insert
 
                 // A missing file gives null, so callers skip that item instead of adding an empty
                 // picture.
-                Talretec.Controls.Image img = new Talretec.Controls.Image(HslApp.ControlEngine, path);
+                Hnc.Controls.Image img = new Hnc.Controls.Image(HslApp.ControlEngine, path);
                 if (img == null)
                     return null;
 

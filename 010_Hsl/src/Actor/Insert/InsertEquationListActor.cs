@@ -4,8 +4,6 @@ using Hnc.Controls.Widgets;
 using Hsl.Define;
 using HncParameterSetModule;
 using HslAppModule;
-using Hsl.Controls.UnifiedUi;
-using Hsl.Service.Interface.Contract;
 namespace Hsl.Actor.Insert {
 	/// <summary>
 	/// 公式插入编辑

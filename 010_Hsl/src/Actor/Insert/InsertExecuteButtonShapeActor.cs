@@ -5,8 +5,6 @@ using Hsl.Define;
 using Hsl.Util;
 using HncParameterSetModule;
 using HslAppModule;
-using Hsl.Controls.UnifiedUi;
-using Hsl.Service.Interface.Contract;
 
 namespace Hsl.Actor.Insert {
     /// <summary>

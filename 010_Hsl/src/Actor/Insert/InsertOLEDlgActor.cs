@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
 using Hnc.Controls.Widgets;
 using Hsl.Define;
@@ -47,7 +46,7 @@ namespace Hsl.Actor.Insert
             {
                 // Files rejected by the image filter policy are never inserted. The user sees a
                 // security error instead.
-                if (!HncOfficeModule.DrawUtil.IsImageFilterEnabled(dlg.SelectedOLEInfo.FilePath))
+                if (!Hnc.Office.Util.DrawUtil.IsImageFilterEnabled(dlg.SelectedOLEInfo.FilePath))
                 {
                     ((Hnc.Controls.Framework)HslApp.Framework).ErrorMessageUsingKey("IDS_HNC_BASE_ERROR_PREVENT_BY_SECURITY");
                     dlg.Dispose();

@@ -1,22 +1,16 @@
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 using System.Drawing;
 using Hnc.Office;
-using HncWordBaseModule;
-using HslAppModule.HslFrame;
 using Hnc.Office.Util;
 namespace Hsl.Actor.Insert
 {
@@ -39,8 +33,8 @@ namespace Hsl.Actor.Insert
             }
 
             // The capture needs both the native window implementation and the view's engine. Both
-            // come from the frame's window cast to a View.
-            Hnc.Controls.Image image = CaptureWindowImpl.GetImage(((Hnc.Controls.Views.View)frame.FrameWindow).GetNativeImpl() as FrameWindowImpl, ((Hnc.Controls.Views.View)frame.FrameWindow).Engine);
+            // come from the frame's window.
+            Hnc.Controls.Image image = CaptureWindowImpl.GetImage(frame.FrameWindow.GetNativeImpl() as FrameWindowImpl, frame.FrameWindow.Engine);
             if (null != image)
             {
                 bool bResult = InsertScreenShotListActor.InsertImage(image, this.ActionId, this.SetId);

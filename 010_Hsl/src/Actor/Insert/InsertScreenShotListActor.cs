@@ -1,23 +1,17 @@
 using System.Collections.Generic;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 using System.Drawing;
 using Hnc.Office;
-using HncWordBaseModule;
-using HslAppModule.HslFrame;
 namespace Hsl.Actor.Insert
 {
     /// <summary>
@@ -96,7 +90,7 @@ namespace Hsl.Actor.Insert
             engineSet = null;
             // The temp file is deleted only after ExecuteSetAction returns. The engine reads the
             // file during the action, so deleting it earlier would break the import.
-            Hnc.Util.PathUtil.Remove(sPath);
+            Hnc.Office.Util.PathUtil.Remove(sPath);
             return true;
         }
     }

@@ -15,8 +15,8 @@ namespace Hsl.Actor.Insert {
 			// slot 1 has no mapping here.
 			ParameterSetConverter builder = new ParameterSetConverter(0, this.SetId);
 
-			builder.Add(0, 1, 28672, 1, false, ParameterSetConverter.ConvertDir.Both);			// 字符编号 设置
-			builder.Add(2, 1, 28674, 1, false, ParameterSetConverter.ConvertDir.Both);			// 字体样式设置，如：粗体、斜体 设置
+			builder.Add(0, 1, 28672, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);			// 字符编号 设置
+			builder.Add(2, 1, 28674, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);			// 字体样式设置，如：粗体、斜体 设置
 
 			return builder;
 		}

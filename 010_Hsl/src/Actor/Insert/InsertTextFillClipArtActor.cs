@@ -1,6 +1,5 @@
 using Hnc.Office.Dlg;
 using Hnc.Controls;
-using Hnc.Controls.Helpers;
 using Hnc.Controls.Widgets;
 
 using HncParameterSetModule;

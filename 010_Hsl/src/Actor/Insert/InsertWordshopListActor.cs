@@ -2,21 +2,16 @@ using System;
 using System.Linq;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
 using HslAppModule;
-using HncDrawingModule;
 using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Office.UI;
 using System.Security;
 using System.Windows;
-using HncTextModule;
 using Hnc.Office.Dlg;
 using Hnc.Office;
-using HncWordBaseModule;
 
 namespace Hsl.Actor.Insert
 {
@@ -32,7 +27,7 @@ namespace Hsl.Actor.Insert
                 return null;
             }
 
-            HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet((int)Hsl.Define.HncParameterSetID.SheetCtr);
+            HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet((int)Hsl.HncParameterSetID.SheetCtr);
             // groupIndex is ignored. The engine identifies the style by its index alone.
             engineSet.SetUInt((int)Hsl.Define.HslDef.ShowAddWordArtPara.Index, (int)HncParaType.hnc_uint, itemIndex);
 

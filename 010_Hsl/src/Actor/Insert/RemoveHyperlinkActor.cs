@@ -1,8 +1,6 @@
 using HslAppModule;
 using HncParameterSetModule;
 using HncOfficeModule;
-using HncShapeModule;
-using HslAppModule.Effect;
 using Hsl.Define;
 
 namespace Hsl.Actor.Insert

@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hsl.Dlg;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
-using Hnc.Controls.Documents;
 
 namespace Hsl.Actor.Launcher
 {

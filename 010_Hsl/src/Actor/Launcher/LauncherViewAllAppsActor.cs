@@ -1,4 +1,3 @@
-using AlbumMaker.Define;
 using HncParameterSetModule;
 using Hnc.Controls.Native;
 

@@ -2,13 +2,12 @@ using HncParameterSetModule;
 using Hsl;
 using HslAppModule;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Define;
 using Hnc.Office.Dlg;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Helpers;
 
 namespace Hsl.Actor.Master {
 	/// <summary>

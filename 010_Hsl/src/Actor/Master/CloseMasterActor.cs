@@ -1,4 +1,4 @@
-using Hsl.AppModule;
+using HslAppModule;
 
 namespace Hsl.Actor.Master {
 	/// <summary>

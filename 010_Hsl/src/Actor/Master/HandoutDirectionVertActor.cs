@@ -3,7 +3,7 @@ using HslAppModule;
 using Hnc.Controls;
 using HncParameterSetModule;
 
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Define;
 
 

@@ -3,7 +3,6 @@ using HncParameterSetModule;
 
 using Hsl.Controls;
 using Hsl.Define;
-using Hsl.Action;
 using HslAppModule;
 using Hnc.Office.Dlg;
 
@@ -26,10 +25,10 @@ namespace Hsl.Actor.Master
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
             // Slot order differs from engine id order. Slots 0 to 3 take 16388, 16386, 16389 and
             // 16387, so keep each pair together when editing.
-            converter.Add(0, 6, 16388, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(1, 6, 16386, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(2, 6, 16389, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(3, 6, 16387, 6, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(0, 6, 16388, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(1, 6, 16386, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(2, 6, 16389, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(3, 6, 16387, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

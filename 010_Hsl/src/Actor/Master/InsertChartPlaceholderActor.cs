@@ -17,7 +17,7 @@ namespace Hsl.Actor.Master {
 		/// parameterSetConverter
 		/// </summary>
 		protected override IParameterSetConverter OnCreateParameterSetConverter() {
-			ParameterSetConverter.ConvertDir bi = ParameterSetConverter.ConvertDir.Both;
+			Hnc.Office.Dlg.ParameterSetConverter.ConvertDir bi = Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both;
 			// Slots 0 and 1 map to chart item 28672 and smart graphic item 28673, both ways.
 			ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
 			/// 对argSet 来说，paramId就是：转换后的ParameId。

@@ -7,7 +7,7 @@ using Hnc.Controls;
 using Hsl.Define;
 using Hsl;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 
 
 namespace Hsl.Actor.Master {

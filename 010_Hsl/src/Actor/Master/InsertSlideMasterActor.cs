@@ -1,4 +1,4 @@
-using Hsl.AppModule;
+using HslAppModule;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;

@@ -4,7 +4,7 @@ using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Hsl.Define;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 
 namespace Hsl.Actor.Master {
 
@@ -21,7 +21,7 @@ namespace Hsl.Actor.Master {
 		/// parameterSetConverter
 		/// </summary>
 		protected override IParameterSetConverter OnCreateParameterSetConverter() {
-			ParameterSetConverter.ConvertDir bi = ParameterSetConverter.ConvertDir.Both;
+			Hnc.Office.Dlg.ParameterSetConverter.ConvertDir bi = Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both;
 			// Dialog slots 0 and 1 carry the row and column counts to engine items 28672 and
 			// 28673, both ways.
 			ParameterSetConverter converter = new ParameterSetConverter(0, SetId);

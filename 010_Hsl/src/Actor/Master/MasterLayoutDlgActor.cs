@@ -1,6 +1,6 @@
 using HslAppModule;
 
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
@@ -19,7 +19,7 @@ namespace Hsl.Actor.Master {
 		/// parameterSetConverter
 		/// </summary>
 		protected override IParameterSetConverter OnCreateParameterSetConverter() {
-			ParameterSetConverter.ConvertDir bi = ParameterSetConverter.ConvertDir.Both;
+			Hnc.Office.Dlg.ParameterSetConverter.ConvertDir bi = Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both;
 			ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
 			/// 对argSet 来说，paramId就是：转换后的ParameId。
 			/// 对engineSet 来说，paramId就是：原来的paramId。

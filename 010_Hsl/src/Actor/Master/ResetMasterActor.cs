@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using HslAppModule;
-using Hsl.Action;
 
 namespace Hsl.Actor.Master {
 

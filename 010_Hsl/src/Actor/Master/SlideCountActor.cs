@@ -4,7 +4,7 @@ using HslAppModule;
 using Hnc.Controls;
 
 using Hsl.Define;
-using Hsl.AppModule;
+using HslAppModule;
 
 
 namespace Hsl.Actor.Master {

@@ -2,7 +2,6 @@ using HslAppModule;
 
 using Hsl.Controls;
 using Hsl.Define;
-using Hsl.Action;
 using Hnc.Office.Dlg;
 using Hnc.Controls;
 using HncParameterSetModule;
@@ -26,12 +25,12 @@ namespace Hsl.Actor.Master
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
             // Slots 0 to 5 take 16388, 16386, 16390, 16391, 16389 and 16387. The slot order
             // deliberately does not follow the engine id order.
-            converter.Add(0, 6, 16388, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(1, 6, 16386, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(2, 6, 16390, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(3, 6, 16391, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(4, 6, 16389, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(5, 6, 16387, 6, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(0, 6, 16388, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(1, 6, 16386, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(2, 6, 16390, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(3, 6, 16391, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(4, 6, 16389, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(5, 6, 16387, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

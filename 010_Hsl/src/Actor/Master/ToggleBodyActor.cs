@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hsl.Controls;
-using Hsl.AppModule;
-using Hsl.Document;
+using HslAppModule;
 using Hsl.Define;
 using HslAppModule;
 

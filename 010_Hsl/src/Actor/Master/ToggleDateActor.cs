@@ -2,8 +2,7 @@ using Hnc.Controls;
 using HslAppModule;
 using HncParameterSetModule;
 
-using Hsl.AppModule;
-using Hsl.Document;
+using HslAppModule;
 using Hsl.Define;
 
 

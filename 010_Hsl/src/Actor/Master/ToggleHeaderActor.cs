@@ -3,7 +3,7 @@ using HncParameterSetModule;
 using HslAppModule;
 
 using Hsl;
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Define;
 
 

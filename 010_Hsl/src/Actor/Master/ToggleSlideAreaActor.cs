@@ -1,6 +1,6 @@
 using Hnc.Controls;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Define;
 using HslAppModule;
 using HncParameterSetModule;

@@ -5,7 +5,7 @@ using Hnc.Controls.Widgets;
 
 using Hsl.Controls;
 using Hsl.Define;
-using Hsl.AppModule;
+using HslAppModule;
 
 namespace Hsl.Actor.Media {
 	/// <summary>

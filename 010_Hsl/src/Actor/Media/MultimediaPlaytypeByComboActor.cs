@@ -1,7 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 using System.Windows;
 
 namespace Hsl.Actor.Media {

@@ -2,9 +2,8 @@ using HncParameterSetModule;
 using Hnc.Office.Dlg;
 
 using Hsl.Define;
-using Hsl.Controls.Office;
 using Hsl.Controls;
-using Hsl.AppModule;
+using HslAppModule;
 
 namespace Hsl.Actor.Media {
 	/// <summary>

@@ -1,5 +1,4 @@
 using HncParameterSetModule;
-using HShow.Controls;
 using Hsl.Define;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

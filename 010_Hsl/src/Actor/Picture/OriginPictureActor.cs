@@ -1,4 +1,3 @@
-using Hnc.Controls.Helpers;
 using Hnc.Controls;
 using Hsl.Define;
 

@@ -1,5 +1,4 @@
-using HslActor;
-using HslModule.Define;
+using Hsl.Actor;
 
 namespace Hsl.Actor.Picture
 {

@@ -1,10 +1,8 @@
 using System.Text;
 using Hsl;
-using HslActor;
+using Hsl.Actor;
 using HslDef = Hsl.Define.HslDef;
-using HslModule.Define;
 using Hsl.Define;
-using HslModule.UIDef;
 using HslAppModule;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
@@ -28,7 +26,7 @@ namespace Hsl.Actor.Picture
             // action.
             if(uiHelper.IsBackgroundRemovalNeedToResizeImage() )
             {
-                var rst = Hnc.Controls.MessageBox.Show(HslApp.ControlEngine,
+                var rst = (Hnc.Controls.MessageBox.Result)Hnc.Controls.MessageBox.Show(HslApp.ControlEngine,
                     HslApp.ControlEngine.StringManager.GetString("IDS_BackgroundRemovalQuestionResizeImage", false),
                     HslApp.ControlEngine.StringManager.AppName,
                                     Hnc.Controls.MessageBox.ButtonStyle.YesNo,

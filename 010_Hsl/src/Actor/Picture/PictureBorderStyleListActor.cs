@@ -3,7 +3,7 @@ using HncParameterSetModule;
 
 using Hsl.Controls;
 using Hsl.Define;
-using Hsl.AppModule;
+using HslAppModule;
 namespace Hsl.Actor.Picture {
 
 	/// <summary>

@@ -14,15 +14,15 @@ namespace Hsl.Actor.Picture
 
             // Each entry copies its value both ways, from set to dialog on open and back on OK;
             // adding a field needs a new pair at both ends.
-            converter.Add(0, 6, 0xA001, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(1, 6, 0xA002, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(2, 6, 0xA003, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(3, 6, 0xA004, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(4, 6, 0xA005, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(5, 6, 0xA006, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(6, 6, 0xA007, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(7, 6, 0xA008, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(8, 6, 0xA009, 6, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(0, 6, 0xA001, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(1, 6, 0xA002, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(2, 6, 0xA003, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(3, 6, 0xA004, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(4, 6, 0xA005, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(5, 6, 0xA006, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(6, 6, 0xA007, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(7, 6, 0xA008, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(8, 6, 0xA009, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

@@ -1,13 +1,11 @@
 using System.Windows;
 using Hnc.Controls;
-using Hnc.Controls.Helpers;
 using Hnc.Controls.Widgets;
 using Hsl.Controls;
 using Hsl.Define;
-using Hsl.AppModule;
+using HslAppModule;
 using Hsl.Actor.Shape;
 using HncParameterSetModule;
-using Hnc.ObjectModel;
 
 namespace Hsl.Actor.Picture {
     /// <summary>

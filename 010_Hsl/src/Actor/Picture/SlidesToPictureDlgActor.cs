@@ -1,15 +1,10 @@
 using Hnc.Controls;
-using Hnc.Controls.Graphics;
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hsl.Define;
-using HslActor;
+using Hsl.Actor;
 using HslAppModule;
-using HslModule.Define;
-using HslModule.UIDef;
-using HslUICommon;
 using System;
 using System.Text;
 namespace Hsl.Actor.Picture

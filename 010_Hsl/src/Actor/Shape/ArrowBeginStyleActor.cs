@@ -1,9 +1,6 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.MenuList;
-using Hsl.Define.Shape;
-using Talretec.Office.HShow;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
 
 namespace Hsl.Actor.Shape
@@ -17,9 +14,9 @@ namespace Hsl.Actor.Shape
         /// The item index is sent directly as the begin arrow style, so the menu order must match
         /// the engine's style values.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
-            TalretecParameterSet lineParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet lineParamSet = new HncParameterSet(SetId);
 
             lineParamSet.SetUInt((int)SkDef.HSL_PROPERTY_LINE_BEGIN_STYLE, 6, itemIndex);
             return lineParamSet;

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.ControlFunction;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HslAppModule;

@@ -1,10 +1,8 @@
 using System;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Hsl.Define.Properties;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -14,14 +12,14 @@ namespace Hsl.Actor.Shape
         /// <summary>
         /// Picture fill transparency from a percentage.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet patternParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
+            HncParameterSet patternParamSet = new HncParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
 
-            TalretecParameterSet sideParamSet = new  TalretecParameterSet((int)SkDef.HSL_SET_RECTCONTROLPOINT);
-            TalretecParameterSet spinParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_DOUBLE_SPIN);
+            HncParameterSet sideParamSet = new  HncParameterSet((int)SkDef.HSL_SET_RECTCONTROLPOINT);
+            HncParameterSet spinParamSet = new HncParameterSet((int)SkDef.HSL_SET_DOUBLE_SPIN);
 
             // value / 100 is a double division, so 40 gives 0.4 and not 0.
             spinParamSet.SetFloat((int)SkDef.HSL_PROPERTY_DOUBLE_SPIN_VALUE, 10, Convert.ToSingle(value / 100));

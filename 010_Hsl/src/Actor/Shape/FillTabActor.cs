@@ -1,13 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using tile = Talretec.Controls.Widgets.Tab;
-using spin = Talretec.Controls.Widgets.Spin;
-using Hsl.Define.Shape;
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using tile = Hnc.Controls.Widgets.Tab;
+using spin = Hnc.Controls.Widgets.Spin;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 using Hsl.Define;
-using Talretec.Office.HShow;
-using Hsl.Define.Properties;
 
 namespace Hsl.Actor.Shape
 {
@@ -23,7 +20,7 @@ namespace Hsl.Actor.Shape
         /// recently used brush of that kind, 6 sets the chart fill to automatic. Any other index
         /// returns false.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -85,7 +82,7 @@ namespace Hsl.Actor.Shape
                 }
                 // The last argument chooses the text (1) or shape (0) recent-brush history. False
                 // asks for a fill brush, not an outline brush.
-                TalretecParameterSet brushParamSet = uiHelper.GetRecentBrush(brushType, false, isTextTab ? 1 : 0);
+                HncParameterSet brushParamSet = uiHelper.GetRecentBrush(brushType, false, isTextTab ? 1 : 0);
                 if (brushParamSet == null)
                 {
                     return false;

@@ -1,19 +1,14 @@
 using Hsl;
-using HslActor;
+using Hsl.Actor;
 using HncParameterSetModule;
 using HslDef = Hsl.Define.HslDef;
-using HslModule.UIDef;
 using Hnc.Controls.Views;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
 using HslAppModule;
 using Hsl.Define;
-using HslUICommon.Define;
-using HslUICommon.Util;
 using static Hsl.Define.HslDef;
 using Hnc.Controls.Widgets;
-using HslUICommon;
-using Hnc.Controls.Graphics;
 using Hnc.Office.Util;
 
 

@@ -1,11 +1,8 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Properties;
-using Hsl.Define.Shape;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 using Hsl.Define;
-using Talretec.Office.UI.Resource;
 namespace Hsl.Actor.Shape
 {
     class GradientBrushAngleActor : HslNumberEditableActor
@@ -15,11 +12,11 @@ namespace Hsl.Actor.Shape
         /// Builds a gradient fill carrying only the shade angle, passed through unscaled. The brush
         /// type is set to gradient, so editing the angle switches the fill to gradient as well.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
             brushParamSet.SetFloat((int)SkDef.HSL_PROPERTY_BRUSH_GRADIENT_SHADE_ANGLE, 10, (float)value);
             fillParamSet.SetItemSet(40964, brushParamSet);
             fillParamSet.SetUInt((int)SkDef.HSL_PROPERTY_FILL_BRUSH_TYPE, 6, (int)SkDef.HSLENUM_BRUSH_VARY);

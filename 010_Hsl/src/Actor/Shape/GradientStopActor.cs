@@ -1,10 +1,8 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -23,7 +21,7 @@ namespace Hsl.Actor.Shape
         /// Rebuilds the whole gradient stop list from the slider and applies it through actionId.
         /// Subclasses choose the target by changing actionId.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -42,14 +40,14 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet gradientSet = new TalretecParameterSet(SetId);
-            TalretecParameterSet outlineParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
+            HncParameterSet gradientSet = new HncParameterSet(SetId);
+            HncParameterSet outlineParamSet = new HncParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
 
             // Every stop is sent each time, so the engine's list is replaced rather than edited
             // one stop at a time.
             GradientStopData[] data = slider.GetGradientStops();
 
-            TalretecParameterArray paramArray = new TalretecParameterArray(data.Length);
+            HncParameterArray paramArray = new HncParameterArray(data.Length);
             for (int i = 0; i < data.Length; i++)
             {
                 double offset = data[i].Offset;
@@ -57,9 +55,9 @@ namespace Hsl.Actor.Shape
                 float alpha = data[i].Alpha / 100.0f;
                 ColorInfo color = data[i].ColorInfo;
 
-                TalretecParameterSet colorParamSet = Talretec.Office.Util.ParameterSetUtil.ToColorParameterSet(color);
+                HncParameterSet colorParamSet = Hnc.Office.Util.ParameterSetUtil.ToColorParameterSet(color);
 
-                TalretecParameterSet infoParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HSL_GRADIENT_INFO);
+                HncParameterSet infoParamSet = new HncParameterSet((int)SkDef.HSL_SET_HSL_GRADIENT_INFO);
 
                 infoParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_COLOR, colorParamSet);
                 infoParamSet.SetFloat((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_ALPHA, 10, alpha);

@@ -1,12 +1,9 @@
 using Hnc.Controls;
-using Hnc.Controls.ControlFunction;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HslAppModule;
 using System.Collections.Generic;
 using Hnc.Office.Util;
-using Hnc.SimpleParamSet;
-using Hnc.Controls.EventParam;
 using Hsl.Define;
 
 namespace Hsl.Actor.Shape

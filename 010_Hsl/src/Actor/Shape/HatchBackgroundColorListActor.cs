@@ -1,9 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
-using Hsl.Define.Properties;
-using Hsl.Define.Shape;
-using Hsl.Define.Shape.Blocks;
-using HslActorProperty = Hsl.Define.Shape.ActorProperty;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -19,15 +15,15 @@ namespace Hsl.Actor.Shape
         /// Builds a hatch fill that sets only the background color. A null color returns null, so
         /// nothing is applied.
         /// </summary>
-        protected override TalretecParameterSet OnToParameterSet(Talretec.Controls.Widgets.ColorInfo colorInfo)
+        protected override HncParameterSet OnToParameterSet(Hnc.Controls.Widgets.ColorInfo colorInfo)
         {
             if(colorInfo == null)
             {
                 return null;
             }
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
-            TalretecParameterSet patternParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HATCH_BRUSH);
-            TalretecParameterSet colorParamSet = Talretec.Office.Util.ParameterSetUtil.ToColorParameterSet(colorInfo);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
+            HncParameterSet patternParamSet = new HncParameterSet((int)SkDef.HSL_SET_HATCH_BRUSH);
+            HncParameterSet colorParamSet = Hnc.Office.Util.ParameterSetUtil.ToColorParameterSet(colorInfo);
             patternParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_BRUSH_HATCH_BACK_COLOR, colorParamSet);
 
             // The hatch brush is sent under the texture brush type; the fill tab maps index 3 to

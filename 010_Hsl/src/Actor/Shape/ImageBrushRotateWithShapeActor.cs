@@ -1,9 +1,7 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 namespace Hsl.Actor.Shape
 {
     class ImageBrushRotateWithShapeActor : HslFrameActor
@@ -13,7 +11,7 @@ namespace Hsl.Actor.Shape
         /// Applies the check box state as the picture brush's rotate-with-shape flag: checked is 1,
         /// unchecked is 0.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -32,9 +30,9 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
             // IsChecked.Value throws if the check box is indeterminate, so this assumes a
             // two-state control.
             brushParamSet.SetUInt((int)SkDef.HSL_PROPERTY_BRUSH_PIC_IS_ROTATE_WITH_SHAPE, 6, check.IsChecked.Value ? 1 : 0);

@@ -1,12 +1,10 @@
 using System.Text;
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 using Hsl.Define;
-using Hsl.Define.Properties;
-using Hsl.Define.Shape;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Shape
 {
@@ -21,7 +19,7 @@ namespace Hsl.Actor.Shape
         /// insert-picture command. Returns 0 when there is no current frame or the clipboard fetch
         /// fails, so nothing is inserted.
         /// </summary>
-        protected override int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
@@ -29,7 +27,7 @@ namespace Hsl.Actor.Shape
                 return 0;
             }
 
-            TalretecParameterSet arrayItem = new TalretecParameterSet((int)SkDef.TALRETEC_SET_DIB);
+            HncParameterSet arrayItem = new HncParameterSet((int)SkDef.TALRETEC_SET_DIB);
             // On failure the temporary set is disposed before returning, so a failed fetch does
             // not leave it alive.
             if (!frame.ExecuteSetAction((int)SkDef.TALRETEC_ACTION_CLIPBOARD_DIB_GET, arrayItem))
@@ -39,11 +37,11 @@ namespace Hsl.Actor.Shape
             }
 
             string fileName = arrayItem.GetString((int)SkDef.HFC_PROPERTYID_DIB_NAME);
-            int dibId = arrayItem.GetUInt((int)SkDef.HFC_PROPERTYID_DIB_ID);
+            int dibId = (int)arrayItem.GetUInt((int)SkDef.HFC_PROPERTYID_DIB_ID);
 
             // The picture file name is passed as a one-element array, the shape the insert
             // property takes.
-            TalretecParameterArray dipArray = new TalretecParameterArray(1);
+            HncParameterArray dipArray = new HncParameterArray(1);
             dipArray.SetString(0, fileName);
 
             set.SetItemArray(((int)SkDef.HSL_PROPERTY_INS_PICTURE_FILE_NAME), dipArray);

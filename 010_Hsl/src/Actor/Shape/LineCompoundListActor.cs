@@ -1,9 +1,6 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.MenuList;
-using Hsl.Define.Shape;
-using Talretec.Office.HShow;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
 
 namespace Hsl.Actor.Shape
@@ -17,9 +14,9 @@ namespace Hsl.Actor.Shape
         /// The item index is sent directly as the compound line type, so the list order must follow
         /// the engine's type order.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
-            TalretecParameterSet lineParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet lineParamSet = new HncParameterSet(SetId);
 
             lineParamSet.SetUInt((int)SkDef.HSL_PROPERTY_LINE_PEN_COMPOUNT_TYPE, 6, itemIndex);
             return lineParamSet;

@@ -1,13 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using tile = Talretec.Controls.Widgets.Tab;
-using spin = Talretec.Controls.Widgets.Spin;
-using Hsl.Define.Shape;
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using tile = Hnc.Controls.Widgets.Tab;
+using spin = Hnc.Controls.Widgets.Spin;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 using Hsl.Define;
-using Talretec.Office.HShow;
-using Hsl.Define.Properties;
 namespace Hsl.Actor.Shape
 {
     /// <summary>
@@ -21,7 +18,7 @@ namespace Hsl.Actor.Shape
         /// Maps the outline tab index to an action. Index 0 removes the outline, 1 and 2 apply the
         /// recent outline brush of that type, 3 sets the chart line to automatic.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -62,7 +59,7 @@ namespace Hsl.Actor.Shape
             {
                 // True asks for the outline brush history. The tab index is used directly as the
                 // brush type.
-                TalretecParameterSet brushParamSet = uiHelper.GetRecentBrush(selectedIndex, true, isTextTab?1:0);
+                HncParameterSet brushParamSet = uiHelper.GetRecentBrush(selectedIndex, true, isTextTab?1:0);
                 if (brushParamSet == null)
                 {
                     return false;
@@ -70,7 +67,7 @@ namespace Hsl.Actor.Shape
 
                 // The current pen is read first so that only its brush is replaced and its width,
                 // dash and other settings stay as they are.
-                TalretecParameterSet penParamSet;
+                HncParameterSet penParamSet;
                 if (isTextTab)
                 {
                     penParamSet = uiHelper.GetParameterSet(HslAppModule.ParameterType.TextOutline, -1, -1);
@@ -83,7 +80,7 @@ namespace Hsl.Actor.Shape
                 // applied.
                 if (penParamSet == null)
                 {
-                    penParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_LINE);
+                    penParamSet = new HncParameterSet((int)SkDef.HSL_SET_LINE);
                 }
                 penParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_LINE_PEN_CONTENT, brushParamSet);
                 // Text applies through the font-outline action and shapes through the line action,

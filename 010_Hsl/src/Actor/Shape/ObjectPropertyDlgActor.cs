@@ -1,5 +1,6 @@
 namespace Hsl.Actor.Shape
 {
+    using Hnc.Controls;
     using Hnc.Controls.Views;
     using Hnc.Controls.Widgets;
     using Hsl.Define;

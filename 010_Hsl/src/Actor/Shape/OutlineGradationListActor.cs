@@ -1,11 +1,8 @@
-using TalretecParameterSetModule;
-using block = Hsl.Actor.Shape.Blocks;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
-using Hsl.Define.Shape;
-using Hsl.Define.Properties;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -20,7 +17,7 @@ namespace Hsl.Actor.Shape
         /// Returns null when there is no frame, no UI helper or no stored outline for the item, so
         /// the caller gets nothing to apply.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
@@ -35,7 +32,7 @@ namespace Hsl.Actor.Shape
 
             }
 
-            TalretecParameterSet outlineParamSet = uiHelper.GetParameterSet(this.ParameterType, groupIndex, itemIndex);
+            HncParameterSet outlineParamSet = uiHelper.GetParameterSet(this.ParameterType, groupIndex, itemIndex);
             if (outlineParamSet == null)
             {
                 return null;
@@ -43,7 +40,7 @@ namespace Hsl.Actor.Shape
 
             // The outline item is a brush, so it is wrapped as the pen content of a line set
             // before being returned.
-            TalretecParameterSet lineSet = new TalretecParameterSet((int)SkDef.HSL_SET_LINE);
+            HncParameterSet lineSet = new HncParameterSet((int)SkDef.HSL_SET_LINE);
             lineSet.SetItemSet((int)SkDef.HSL_PROPERTY_LINE_PEN_CONTENT, outlineParamSet);
 
             // The line set holds the brush now, so the looked-up set is disposed here.

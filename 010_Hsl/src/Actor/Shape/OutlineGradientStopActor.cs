@@ -1,11 +1,8 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
-using Hsl.Define.Properties;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -19,7 +16,7 @@ namespace Hsl.Actor.Shape
         /// Same as the fill gradient stops, but the gradient fill is nested as the pen content of a
         /// line set and applied through ActionId.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -38,15 +35,15 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet penParamSet = new TalretecParameterSet(SetId);
-            TalretecParameterSet gradientSet = new TalretecParameterSet((int)SkDef.HSL_SET_FILL);
-            TalretecParameterSet outlineParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
+            HncParameterSet penParamSet = new HncParameterSet(SetId);
+            HncParameterSet gradientSet = new HncParameterSet((int)SkDef.HSL_SET_FILL);
+            HncParameterSet outlineParamSet = new HncParameterSet((int)SkDef.HSL_SET_GRADIENT_BRUSH);
 
             GradientStopData[] data = slider.GetGradientStops();
 
             // The array holds one entry per slider stop, in slider order. An empty slider sends an
             // empty stop list.
-            TalretecParameterArray paramArray = new TalretecParameterArray(data.Length);
+            HncParameterArray paramArray = new HncParameterArray(data.Length);
             for (int i = 0; i < data.Length; i++)
             {
                 double offset = data[i].Offset;
@@ -54,9 +51,9 @@ namespace Hsl.Actor.Shape
                 float alpha = data[i].Alpha / 100.0f;
                 ColorInfo color = data[i].ColorInfo;
 
-                TalretecParameterSet colorParamSet = Talretec.Office.Util.ParameterSetUtil.ToColorParameterSet(color);
+                HncParameterSet colorParamSet = Hnc.Office.Util.ParameterSetUtil.ToColorParameterSet(color);
 
-                TalretecParameterSet infoParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HSL_GRADIENT_INFO);
+                HncParameterSet infoParamSet = new HncParameterSet((int)SkDef.HSL_SET_HSL_GRADIENT_INFO);
 
                 infoParamSet.SetItemSet((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_COLOR, colorParamSet);
                 infoParamSet.SetFloat((int)SkDef.HSL_PROPERTY_GRADIENT_INFO_ALPHA, 10, alpha);

@@ -1,12 +1,8 @@
 using System;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
-using Hsl.Define.Properties;
-using Talretec.Office.HShow;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -17,15 +13,15 @@ namespace Hsl.Actor.Shape
         /// Same as the solid fill alpha, but the fill is wrapped as the pen content of a line set
         /// so it changes the outline. 40 becomes 0.4.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet fillParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_FILL);
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_SOLID_BRUSH);
+            HncParameterSet fillParamSet = new HncParameterSet((int)SkDef.HSL_SET_FILL);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_SOLID_BRUSH);
             brushParamSet.SetFloat((int)SkDef.HSL_PROPERTY_BRUSH_SOLID_ALPHA, 10, Convert.ToSingle(value / 100.0));
             fillParamSet.SetItemSet(40963, brushParamSet);
             fillParamSet.SetUInt((int)SkDef.HSL_PROPERTY_FILL_BRUSH_TYPE, 6, (int)SkDef.HSLENUM_BRUSH_SOLID);
 
-            TalretecParameterSet lineSet = new TalretecParameterSet(SetId);
+            HncParameterSet lineSet = new HncParameterSet(SetId);
             lineSet.SetItemSet((int)SkDef.HSL_PROPERTY_LINE_PEN_CONTENT, fillParamSet);
             // Both inner sets are disposed after nesting; only the outer line set is returned.
             brushParamSet.Dispose(); brushParamSet = null;

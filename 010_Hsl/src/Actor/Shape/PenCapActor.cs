@@ -1,10 +1,7 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.MenuList;
-using Hsl.Define.Shape;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
-using Talretec.Office.HShow;
 
 namespace Hsl.Actor.Shape
 {
@@ -17,9 +14,9 @@ namespace Hsl.Actor.Shape
         /// The item index is sent directly as the begin cap, so the menu order must match the
         /// engine's cap values.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
-            TalretecParameterSet lineParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet lineParamSet = new HncParameterSet(SetId);
             lineParamSet.SetUInt((int)SkDef.HSL_PROPERTY_LINE_PEN_BEGIN_CAP, 6, itemIndex);
             return lineParamSet;
         }

@@ -1,9 +1,6 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.MenuList;
-using Hsl.Define.Shape;
-using Talretec.Office.HShow;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
 
 namespace Hsl.Actor.Shape
@@ -17,11 +14,11 @@ namespace Hsl.Actor.Shape
         /// Maps the menu position to the engine's join value: item 0 sends 1, item 1 sends 2, item
         /// 2 sends 0. An index above 2 throws IndexOutOfRangeException.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             int[] penJoin = new int[3] { 1, 2, 0 };
 
-            TalretecParameterSet lineParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet lineParamSet = new HncParameterSet(SetId);
             lineParamSet.SetUInt((int)SkDef.HSL_PROPERTY_LINE_PEN_JOIN, 6, penJoin[itemIndex]);
             return lineParamSet;
         }

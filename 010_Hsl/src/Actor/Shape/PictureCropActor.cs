@@ -1,9 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using TalretecParameterSetModule;
-using TalretecMathConfig;
-using TalretecMathCommand;
+using HncParameterSetModule;
 
 using Hsl.Actor;
 using HslAppModule;
@@ -36,7 +34,7 @@ namespace Hsl.Actor.Shape
             // The current crop values come from the frame's property cache. Without a
             // transformation set there is nothing to offset, so the handler stops and reports
             // failure.
-            TalretecParameterSet parameterSet = frame.PropertyCache.GetTransformationSet();
+            HncParameterSet parameterSet = frame.PropertyCache.GetTransformationSet();
             if (parameterSet == null)
             {
                 return false;
@@ -49,7 +47,7 @@ namespace Hsl.Actor.Shape
 
             // The delta set carries only the crop coordinates found in the cache. A coordinate
             // missing from the current set is left out rather than sent as the offset alone.
-            TalretecParameterSet deltaSet = new TalretecParameterSet(SetId);
+            HncParameterSet deltaSet = new HncParameterSet(SetId);
 
             if (parameterSet.ItemExist((int)EHmiPID.hmiTransformCropBRx))
             {
@@ -118,7 +116,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = frame.PropertyCache.GetTransformationSet();
+            HncParameterSet parameterSet = frame.PropertyCache.GetTransformationSet();
             if (parameterSet == null)
             {
                 return false;
@@ -129,7 +127,7 @@ namespace Hsl.Actor.Shape
             float offsetX = 36000f;
             float offsetY = 36000f;
 
-            TalretecParameterSet deltaSet = new TalretecParameterSet(SetId);
+            HncParameterSet deltaSet = new HncParameterSet(SetId);
 
             if (parameterSet.ItemExist((int)EHmiPID.hmiTransformCropBRx))
             {

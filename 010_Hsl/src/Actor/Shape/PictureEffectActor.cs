@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 using Hsl.Actor;
 using HslAppModule;
@@ -17,9 +17,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureBrightnessActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int deviceBrightness = (int)EHmiPID.hmiPictureEffectBrightness;
             
@@ -37,9 +37,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureColorTemperatureActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int deviceTemperature = (int)EHmiPID.hmiPictureEffectTemperature;
 
@@ -56,9 +56,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureSharpenSoftenActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int deviceSharpness = (int)EHmiPID.hmiPictureEffectSharpness;
 
@@ -74,9 +74,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureColorSaturationActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int deviceSaturation = (int)EHmiPID.hmiPictureEffectSaturation;
 
@@ -92,9 +92,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureContrastActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int iPictureEffectContrast = (int)EHmiPID.hmiPictureEffectContrast;
 
@@ -130,7 +130,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int deviceBrightness = (int)EHmiPID.hmiPictureEffectBrightness;
             int deviceContrast = (int)EHmiPID.hmiPictureEffectContrast;
@@ -171,9 +171,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureEffectTransparencyActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int effectTransparency = (int)EHmiPID.hmiPictureEffectEffectTransparency;
 
@@ -190,9 +190,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureEffectMarkerSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int markerSize = (int)EHmiPID.hmiPictureEffectPaintMarkerSize;
             int value_ = Convert.ToInt32(value);            
@@ -204,9 +204,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectPaintBrushSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int paintBrushSize = (int)EHmiPID.hmiPictureEffectPaintBrushSize;
             int value_ = Convert.ToInt32(value);
@@ -218,9 +218,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectIntensityActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int effectIntensity = (int)EHmiPID.hmiPictureEffectEffectIntensity;
             int value_ = Convert.ToInt32(value);
@@ -232,9 +232,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectFrequencyActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int effectFrequency = (int)EHmiPID.hmiPictureEffectEffectFrequency;
             int value_ = Convert.ToInt32(value);
@@ -246,9 +246,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectRadiusActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int effectRadius = (int)EHmiPID.hmiPictureEffectEffectRadius;
             int value_ = Convert.ToInt32(value);
@@ -260,9 +260,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectBlurActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int effectBlur = (int)EHmiPID.hmiPictureEffectEffectBlur;
             int value_ = Convert.ToInt32(value);
@@ -274,9 +274,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectPatchWorkBlurActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int patchWorkBlur = (int)EHmiPID.hmiPictureEffectPatchworkBlur;
             int value_ = Convert.ToInt32(value);
@@ -288,9 +288,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectPatchWorkGridSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int patchWorkGridSize = (int)EHmiPID.hmiPictureEffectPatchworkGridSize;
             int value_ = Convert.ToInt32(value);
@@ -302,9 +302,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectFilmGrainSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int filmGrainSize = (int)EHmiPID.hmiPictureEffectFilmGrainSize;
             int value_ = Convert.ToInt32(value);
@@ -316,9 +316,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectScalingActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int patchWorkScaling = (int)EHmiPID.hmiPictureEffectPatchworkScaling;
             int value_ = Convert.ToInt32(value);
@@ -330,9 +330,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectDetailActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int devicePictureEffectDetail = (int)EHmiPID.hmiPictureEffectDetail;
             int value_ = Convert.ToInt32(value);
@@ -344,9 +344,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectSmoothnessActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int devicePictureEffectSmoothness = (int)EHmiPID.hmiPictureEffectSmoothness;
             int value_ = Convert.ToInt32(value);
@@ -358,9 +358,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectDistanceActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePhotoEffectDistance = (int)EHmiPID.hmiPictureEffectDistance;
             int value_ = Convert.ToInt32(value);
@@ -375,9 +375,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class PictureEffectAngleActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int devicePhotoEffectAngle = (int)EHmiPID.hmiPictureEffectAngle;
             float value_ = Convert.ToSingle(value);
@@ -389,9 +389,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectPrintOutFrequencyActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePhotoEffectFrequency = (int)EHmiPID.hmiPictureEffectPrintOutFrequency;
             int value_ = Convert.ToInt32(value);
@@ -403,9 +403,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectWaterColorRadiusActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWaterColorRadiuse = (int)EHmiPID.hmiPictureEffectWaterColorRadius;
             int value_ = Convert.ToInt32(value);
@@ -416,9 +416,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectBrushSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectBrushSize = (int)EHmiPID.hmiPictureEffectBrushSize;
             int value_ = Convert.ToInt32(value);
@@ -429,9 +429,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectSketchBrushSizeActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectSketchBrushSize = (int)EHmiPID.hmiPictureEffectSketchBrushSize;
             int value_ = Convert.ToInt32(value);
@@ -442,9 +442,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectSoftnessActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectSoftness = (int)EHmiPID.hmiPictureEffectSoftness;
             int value_ = Convert.ToInt32(value);
@@ -455,9 +455,9 @@ namespace Hsl.Actor.Shape
 
     class PictureEffectWarmthActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiPictureEffectWarmth;
             int value_ = Convert.ToInt32(value);
@@ -471,9 +471,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class ObjectRotationActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiTransformRotateAngle;
             float radicalValue = Convert.ToSingle(value);
@@ -499,7 +499,7 @@ namespace Hsl.Actor.Shape
 
             // The mode is read again on every run, before base.OnRun builds the parameter set.
             // OnGetParameterSet depends on m_Type being current at that point.
-            Combo combo = ((Talretec.Controls.Views.View)args.Sender).Parent.Find("IDC_HorizMeasureFrom", true) as Combo;
+            Combo combo = ((Hnc.Controls.Views.View)args.Sender).Parent.Find("IDC_HorizMeasureFrom", true) as Combo;
             if (combo == null)
             {
                 return false;
@@ -519,9 +519,9 @@ namespace Hsl.Actor.Shape
             return base.OnRun(args);
         }
 
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiTransformLeftTopX;
             float radicalValue = Convert.ToSingle(value);
@@ -564,7 +564,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Combo combo = ((Talretec.Controls.Views.View)args.Sender).Parent.Find("IDC_VertMeasureFrom", true) as Combo;
+            Combo combo = ((Hnc.Controls.Views.View)args.Sender).Parent.Find("IDC_VertMeasureFrom", true) as Combo;
             if (combo == null)
             {
                 return false;
@@ -583,9 +583,9 @@ namespace Hsl.Actor.Shape
             return base.OnRun(args);
         }
 
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiTransformLeftTopY;
             float radicalValue = Convert.ToSingle(value);
@@ -615,9 +615,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class ShapeWidthRatioActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiTransformSetWidthRatio;
             float radicalValue = Convert.ToSingle(value / 100);
@@ -632,9 +632,9 @@ namespace Hsl.Actor.Shape
     /// </summary>
     class ShapeHeightRatioActor : HslNumberEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             int DevicePictureEffectWarmth = (int)EHmiPID.hmiTransformSetHeightRatio;
             float radicalValue = Convert.ToSingle(value / 100);
@@ -685,7 +685,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             // The helper returns percentages. For example, a width of 80 with ratio 0.5 gives 80 /
             // 100 * 0.5 = 0.4.
             parameterSet.SetFloat((int)EHmiPID.hmiTransformSetWidthRatio, 10, widthRatio.Value / 100 * GetRatio());
@@ -753,7 +753,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             // One means the ratios are relative to the original size and zero means they are not.
             parameterSet.SetUInt((int)EHmiPID.hmiTransformRelativeOriginalSize, 6, check.IsChecked.Value ? 1 : 0);
 
@@ -784,7 +784,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             HslFileDialogManager.HslFileDialogInfo info = null;
             bool ret = HslFileDialogManager.Instance.OnPopupDialog(HslFileDialogManager.Type.ChangeToImage, "", out info);
@@ -792,7 +792,7 @@ namespace Hsl.Actor.Shape
             {
                 // The array is sized by the number of selected files, but only slot 0 is filled,
                 // with the primary file name.
-                TalretecParameterArray picFiles = new TalretecParameterArray(info.FileNames.Length);
+                HncParameterArray picFiles = new HncParameterArray(info.FileNames.Length);
                 picFiles.SetString(0, info.FileName);
                 parameterSet.SetItemArray((int)EHmiPID.hmiModifyFilledBitmapFilename, picFiles);
 
@@ -821,7 +821,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Edit sender = args.Sender as Edit;
+            Hnc.Controls.Widgets.Edit sender = args.Sender as Hnc.Controls.Widgets.Edit;
             if (sender == null)
             {
                 return false;
@@ -833,7 +833,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             // The whole text of the edit box replaces the picture title on every run. An empty box
             // sends an empty title.
             parameterSet.SetString((int)EHmiPID.hmiModifyFilledBitmapTitle, sender.Text);            
@@ -855,7 +855,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Edit sender = args.Sender as Edit;
+            Hnc.Controls.Widgets.Edit sender = args.Sender as Hnc.Controls.Widgets.Edit;
             if (sender == null)
             {
                 return false;
@@ -867,7 +867,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             // The whole text of the edit box replaces the picture comment on every run. An empty
             // box sends an empty comment.
             parameterSet.SetString((int)EHmiPID.hmiModifyFilledBitmapComments, sender.Text);
@@ -907,14 +907,14 @@ namespace Hsl.Actor.Shape
 
             // The spin sits two levels up from the combo, unlike the lookup in
             // ObjectPositionXActor, which goes one level up.
-            Spin spin = ((Talretec.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionX", true) as Spin;
+            Spin spin = ((Hnc.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionX", true) as Spin;
             if (spin == null)
             {
                 return false;
             }
 
             bool result = false;
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             parameterSet.SetFloat((int)EHmiPID.hmiTransformLeftTopX, 10, Convert.ToSingle(spin.Value));
             // In absolute mode the horizontal page centre is added. For example, a width of 960
             // gives 480.
@@ -961,14 +961,14 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Spin spin = ((Talretec.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionY", true) as Spin;
+            Spin spin = ((Hnc.Controls.Views.View)args.Sender).Parent.Parent.Find("IDC_ObjectPositionY", true) as Spin;
             if (spin == null)
             {
                 return false;
             }
 
             bool result = false;
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
             parameterSet.SetFloat((int)EHmiPID.hmiTransformLeftTopY, 10, Convert.ToSingle(spin.Value));
             // In absolute mode the vertical page centre is added. For example, a height of 540
             // gives 270.

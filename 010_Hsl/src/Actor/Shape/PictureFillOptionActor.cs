@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using TalretecParameterSetModule;
-using TalretecMathConfig;
-using TalretecMathCommand;
+using HncParameterSetModule;
 
 using Hsl.Actor;
 
@@ -28,11 +26,11 @@ namespace Hsl.Actor.Shape
     
     class FillTextureListActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             // The set id is fixed to the fill set rather than taken from SetId. The selected list
             // index becomes the fill type.
-            TalretecParameterSet parameterSet = new TalretecParameterSet((int)EHmiSetID.hmiFillSet);
+            HncParameterSet parameterSet = new HncParameterSet((int)EHmiSetID.hmiFillSet);
             parameterSet.SetUInt((int)EHmiPID.hmiInterFillType, 9, itemIndex);
 
             return parameterSet;
@@ -71,7 +69,7 @@ namespace Hsl.Actor.Shape
             ParameterType = HslAppModule.ParameterType.STROKESTYLE;
         }
 
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (itemIndex == -1)
             {
@@ -110,13 +108,13 @@ namespace Hsl.Actor.Shape
         /// An index of -1 with a SpinCombo means a width was typed rather than picked. That value
         /// is sent unconverted.
         /// </summary>
-        protected TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex, Widget widget)
+        protected HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex, Widget widget)
         {
             float floatValue = 0f;
             float points = 914400f;
 
             SpinCombo spinCombo = widget as SpinCombo;
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             if (spinCombo != null && itemIndex == -1)
             {
@@ -178,7 +176,7 @@ namespace Hsl.Actor.Shape
 
             // The raw sender is passed as the widget, so a typed value is read only when the
             // sender itself is a SpinCombo.
-            TalretecParameterSet parameterSet = OnGetParameterSet(groupIndex, itemIndex, args.Sender);
+            HncParameterSet parameterSet = OnGetParameterSet(groupIndex, itemIndex, args.Sender);
             if (parameterSet != null)
             {
                 frame.ExecuteSetAction(ActionId, parameterSet);

@@ -1,10 +1,8 @@
 using System;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -19,7 +17,7 @@ namespace Hsl.Actor.Shape
         /// <summary>
         /// Switches the picture fill between tiled and stretched using the check box.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -38,9 +36,9 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
             // The mapping is inverted: checked sends 0 and unchecked sends 1. The stretch offset
             // actor always sends 1.
             brushParamSet.SetUInt((int)SkDef.HSL_PROPERTY_BRUSH_PIC_STRETCH_STYLE, 6, check.IsChecked.Value ? 0 : 1);
@@ -69,7 +67,7 @@ namespace Hsl.Actor.Shape
         /// Reads the four stretch offsets from the panel and applies them as a stretched picture
         /// fill.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
 
             Hsl.HslFrame frame = Hsl.HslApp.Instance.Current;
@@ -78,7 +76,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Talretec.Controls.Panels.Linear panel = args.Sender as Talretec.Controls.Panels.Linear;
+            Hnc.Controls.Panels.Linear panel = args.Sender as Hnc.Controls.Panels.Linear;
             if (panel == null)
             {
                 return false;
@@ -97,10 +95,10 @@ namespace Hsl.Actor.Shape
             float top = Convert.ToSingle(spinTop.Value / 100.0);
             float bottom = Convert.ToSingle(spinBottom.Value / 100.0);
 
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
-            TalretecParameterSet sideParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_HSLRECT);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
+            HncParameterSet sideParamSet = new HncParameterSet((int)SkDef.HSL_SET_HSLRECT);
             sideParamSet.SetFloat((int)SkDef.HSL_PROPERTY_HSLRECT_LEFT, 10, left);
             sideParamSet.SetFloat((int)SkDef.HSL_PROPERTY_HSLRECT_BOTTOM, 10, bottom);
             sideParamSet.SetFloat((int)SkDef.HSL_PROPERTY_HSLRECT_RIGHT, 10, right);
@@ -136,7 +134,7 @@ namespace Hsl.Actor.Shape
         /// Reads alignment, offset, scale and mirror settings from the panel and applies them as
         /// one picture-tile fill.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             Hsl.HslFrame frame = Hsl.HslApp.Instance.Current;
             if (frame == null)
@@ -144,7 +142,7 @@ namespace Hsl.Actor.Shape
                 return false;
             }
 
-            Talretec.Controls.Panels.Linear panel = args.Sender as Talretec.Controls.Panels.Linear;
+            Hnc.Controls.Panels.Linear panel = args.Sender as Hnc.Controls.Panels.Linear;
             if (panel == null)
             {
                 return false;
@@ -240,9 +238,9 @@ namespace Hsl.Actor.Shape
             }
 
 
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_PIC_BRUSH);
 
             brushParamSet.SetFloat(40967, 10, xOffset);
             brushParamSet.SetFloat(40968, 10, yOffset);

@@ -1,7 +1,6 @@
 using Hsl;
-using HslActor;
+using Hsl.Actor;
 using HslDef = Hsl.Define.HslDef;
-using HslModule.Define;
 
 using Hnc.Controls;
 using HslAppModule;
@@ -10,13 +9,10 @@ using Hnc.Controls.Widgets;
 
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
-using Hnc.Office.FrameUI.Visualization;
 using Hnc.Office.Util;
 
 using static Hsl.Define.HslDef;
-using ParameterId = Hsl.Define.HslDef.ParameterId;
 
-using Hnc.Foundation.Interface;
 
 namespace Hsl.Actor.Shape
 {

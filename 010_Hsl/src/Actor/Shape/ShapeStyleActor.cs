@@ -1,8 +1,6 @@
 using System;
-using Hnc.Controls.Resources;
 using HncParameterSetModule;
 using Hnc.Controls;
-using Hnc.Controls.Text;
 using Hsl.Define;
 using HslAppModule;
 namespace Hsl.Actor.Shape

@@ -1,11 +1,8 @@
 using System;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
-using Hsl.Define.Properties;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {
@@ -15,11 +12,11 @@ namespace Hsl.Actor.Shape
         /// <summary>
         /// Builds a solid fill from a percentage. For example, 75 becomes an alpha of 0.75.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet fillParamSet = new TalretecParameterSet(SetId);
+            HncParameterSet fillParamSet = new HncParameterSet(SetId);
 
-            TalretecParameterSet brushParamSet = new TalretecParameterSet((int)SkDef.HSL_SET_SOLID_BRUSH);
+            HncParameterSet brushParamSet = new HncParameterSet((int)SkDef.HSL_SET_SOLID_BRUSH);
             brushParamSet.SetFloat((int)SkDef.HSL_PROPERTY_BRUSH_SOLID_ALPHA, 10, System.Convert .ToSingle( value/100.0));
             // The brush type is also set to solid, so changing alpha switches the fill to solid as
             // well.

@@ -1,11 +1,8 @@
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using Talretec.Office.UI.Resource;
-using Hsl.Define.Properties;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Office.Util;
 
 namespace Hsl.Actor.Shape
 {

@@ -1,8 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Hsl.Define.Shape;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Shape
 {

@@ -1,8 +1,6 @@
 using HncParameterSetModule;
 using Hsl;
-using HslActor;
-using HslDlg;
-using HslModule.Define;
+using Hsl.Actor;
 using HslDef = Hsl.Define.HslDef;
 
 namespace Hsl.Actor.SlideShow

@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 
-using TalretecCoreModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using Hsl.Define.HslDef.HslPptDef;
+using Hsl.Define;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Actor.SlideShow
 {

@@ -1,13 +1,12 @@
 using System;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
+using Hsl.Define;
+using static Hsl.Define.HslDef;
 
-using TalretecParameterSetModule;
-using TalretecCoreModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.SlideShow
 {
@@ -21,21 +20,21 @@ namespace Hsl.Actor.SlideShow
         {
         }
 
-        protected override TalretecParameterSet OnToParameterSet(ColorInfo colorInfo)
+        protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
         {
-            var set = new TalretecParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_ARGB);
+            var set = new HncParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_ARGB);
 
             // Packs the bytes little endian as R, G, B, 0, so R ends up in the low byte and the
             // top byte is always 0.
             uint newValue = BitConverter.ToUInt32(new byte[] { colorInfo.Argb.R, colorInfo.Argb.G, colorInfo.Argb.B, 0 }, 0);
-            set.SetInt((int)HslDef.HslParSetItemId.HSL_PARID_ARGB_ARGB, (int)TalretecParameterSet.ValueType.UInt8, (int)newValue);
+            set.SetInt((int)HslDef.HslParSetItemId.HSL_PARID_ARGB_ARGB, (int)HncParameterSet.ValueType.UInt8, (int)newValue);
             return set;
         }
 
         /// <summary>
         /// Intentionally empty, so this picker saves no colour set.
         /// </summary>
-        protected override void OnSaveColorSet(TalretecParameterSet set)
+        protected override void OnSaveColorSet(HncParameterSet set)
         {
 
         }

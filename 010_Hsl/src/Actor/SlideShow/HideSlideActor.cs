@@ -1,11 +1,6 @@
 using System;
 using HncParameterSetModule;
-using HslEventManagerModule;
-using HslFloatBallModule;
-using HncKeyWnd;
-using VelvaTro;
 using Hnc.Controls;
-using HMath = Hnc.Controls.Widgets.Math;
 
 
 namespace Hsl.Actor.SlideShow

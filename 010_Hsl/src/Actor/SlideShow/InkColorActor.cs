@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Actor.SlideShow
 {

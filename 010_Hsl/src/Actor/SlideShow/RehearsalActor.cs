@@ -1,12 +1,8 @@
 using System;
 using HslAppModule;
 using HncParameterSetModule;
-using HslEventManagerModule;
-using HncKeyWnd;
 using Hnc.Controls;
 using HncOfficeModule;
-using HMath = Hnc.Controls.Widgets.Math;
-using HncOfficeModule.Timer;
 
 namespace Hsl.Actor.SlideShow
 {

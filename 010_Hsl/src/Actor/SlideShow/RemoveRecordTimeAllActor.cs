@@ -1,6 +1,5 @@
-using Hsl.Schema;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.SlideShow
 {
@@ -9,7 +8,7 @@ namespace Hsl.Actor.SlideShow
     /// </summary>
     class RemoveRecordTimeAllActor : HslActor
     {
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             bool ret = base.OnExecute(set);
             HslFrame frame = HslApp.Instance.Current;

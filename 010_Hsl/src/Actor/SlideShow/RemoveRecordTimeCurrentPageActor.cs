@@ -1,6 +1,5 @@
-using Hsl.Schema;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.SlideShow
 {
@@ -10,7 +9,7 @@ namespace Hsl.Actor.SlideShow
     /// </summary>
     class RemoveRecordTimeCurrentPageActor : HslActor
     {
-        protected override bool OnExecute(TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSet set)
         {
             bool ret = base.OnExecute(set);
             HslFrame frame = HslApp.Instance.Current;

@@ -2,9 +2,7 @@ using System.Runtime.CompilerServices;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Hsl.Define;
-using Hsl.Show.Recorder;
-using HslActor;
-using HslModule.Define;
+using Hsl.Actor;
 
 namespace Hsl.Actor.SlideShow
 {

@@ -1,17 +1,15 @@
 using System;
 using System.Text;
 
-using TalretecCoreModule;
-using TalretecParameterSetModule;
-using TalretecOfficeModule;
+using HncParameterSetModule;
+using HncOfficeModule;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using Talretec.Office.Dlg;
+using Hsl.Define;
+using Hnc.Office.Dlg;
 using HslAppModule;
 
 namespace Hsl.Actor.SlideShow
@@ -99,20 +97,20 @@ namespace Hsl.Actor.SlideShow
             /// Builds the dialog set from the engine set. Optional engine subsets (the gif, memo
             /// and notify memo subsets) are copied only when they are present.
             /// </summary>
-            public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+            public HncParameterSet ToDlgSet(HncParameterSet engineSet)
             {
-                TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_GLOBALPEN_OVERLAP, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_GLOBALPEN_OVERLAP));
+                HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_GLOBALPEN_OVERLAP, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_GLOBALPEN_OVERLAP));
                 // Only the stamp dialog gets this marker, set to 1. The plain show setup dialog
                 // leaves it unset.
                 if (true == m_IsSetupStamp)
                 {
-                    dlgSet.SetUInt((int)HslDef.HslBaseProperty.HSL_ID_ID, (int)TalretecParameterSet.ValueType.UInt32, 1);
+                    dlgSet.SetUInt((int)HslDef.HslBaseProperty.HSL_ID_ID, (int)HncParameterSet.ValueType.UInt32, 1);
                 }
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_POINTERTYPE, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_POINTERTYPE));
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_POINTERTYPE, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_POINTERTYPE));
 
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_PLAYCONTINUOUS, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_PLAYCONTINUOUS));
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE2, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE2));
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_PLAYCONTINUOUS, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_PLAYCONTINUOUS));
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE2, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE2));
 
                 // The pointer colour subset is passed through as is, under a dialog key that has a
                 // different id.
@@ -120,54 +118,54 @@ namespace Hsl.Actor.SlideShow
                 dlgSet.SetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_POINTERCOLOR, pointerColorSet);
 
 
-                dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_FROMX, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTX));
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE));
-                dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_DEVICENO, (int)TalretecParameterSet.ValueType.UInt8, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY));
+                dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_FROMX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTX));
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE));
+                dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_DEVICENO, (int)HncParameterSet.ValueType.UInt8, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY));
                 // The target extents depend on the show type. Type 1 adds the NEXTW and NEXTH
                 // sizes to NEXTY. Any other type derives TOY from NEXTY + NEXTX - 1; for example,
                 // 5 and 3 give 7.
                 if (engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE) == 1)
                 {
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW));
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH));
                 }
                 else
                 {
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY));
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTX) - 1);
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTX) - 1);
                 }
                 // WIDTH is written only when the engine holds NEXTWIDTH, so the dialog keeps its
                 // own default otherwise.
                 if (true == engineSet.ItemExist((int)HslDef.HslPPTProperty.HSL_PPT_NEXTWIDTH))
                 {
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_WIDTH, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTWIDTH));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_WIDTH, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTWIDTH));
                 }
-                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_TITLESHOW, (int)TalretecParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TITLESHOW));
-                dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_SCREENCOLOR, (int)TalretecParameterSet.ValueType.UInt32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLOR));
-                TalretecParameterSet gifSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_GIF);
+                dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_TITLESHOW, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TITLESHOW));
+                dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_SCREENCOLOR, (int)HncParameterSet.ValueType.UInt32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLOR));
+                HncParameterSet gifSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_GIF);
                 if (null != gifSet)
                 {
-                    dlgSet.SetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_TYPE, (int)TalretecParameterSet.ValueType.Int32, gifSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKSHOW));
-                    dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_EDGESCORE, (int)TalretecParameterSet.ValueType.UInt8, gifSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLORSHOW));
+                    dlgSet.SetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_TYPE, (int)HncParameterSet.ValueType.Int32, gifSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKSHOW));
+                    dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_EDGESCORE, (int)HncParameterSet.ValueType.UInt8, gifSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLORSHOW));
                 }
-                dlgSet.SetUInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_STAMPCOLOR, (int)TalretecParameterSet.ValueType.UInt32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_STAMPCOLOR));
-                TalretecParameterSet memoInfoSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_MEMO);
+                dlgSet.SetUInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_STAMPCOLOR, (int)HncParameterSet.ValueType.UInt32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_STAMPCOLOR));
+                HncParameterSet memoInfoSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_MEMO);
                 if (null != memoInfoSet)
                 {
                     dlgSet.SetString((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLOR, memoInfoSet.GetString((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLOR));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLORARGB, (int)TalretecParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_INPUTLMT, (int)TalretecParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORHMON, (int)TalretecParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORVMON, (int)TalretecParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLORARGB, (int)HncParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_INPUTLMT, (int)HncParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORHMON, (int)HncParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORVMON, (int)HncParameterSet.ValueType.Int32, memoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON));
                 }
-                TalretecParameterSet notifyMemoInfoSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_NOTIFYMEMO);
+                HncParameterSet notifyMemoInfoSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_NOTIFYMEMO);
                 if (null != notifyMemoInfoSet)
                 {
                     dlgSet.SetString((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLOR, notifyMemoInfoSet.GetString((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLOR));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLORARGB, (int)TalretecParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYINPUTLMT, (int)TalretecParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORHMON, (int)TalretecParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON));
-                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORVMON, (int)TalretecParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLORARGB, (int)HncParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYINPUTLMT, (int)HncParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORHMON, (int)HncParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON));
+                    dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORVMON, (int)HncParameterSet.ValueType.Int32, notifyMemoInfoSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON));
                 }
 
                 // Without a current frame or UI helper, the set returns early. It then lacks the
@@ -185,8 +183,8 @@ namespace Hsl.Actor.SlideShow
 
                 // The stored monitor array is forwarded only when the engine has one. The list of
                 // connected monitors is always rebuilt from the UI helper.
-                TalretecParameterSet connectedMonitorSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_PROMPTERMONITORINFO_ARRAY);
-                TalretecParameterArray monitorArray;
+                HncParameterSet connectedMonitorSet = engineSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_PROMPTERMONITORINFO_ARRAY);
+                HncParameterArray monitorArray;
                 if (null != connectedMonitorSet)
                 {
                     monitorArray = connectedMonitorSet.GetItemArray((int)HslDef.HslParameterSetItemId.HSL_PARAM_SET_ARRAY);
@@ -195,7 +193,7 @@ namespace Hsl.Actor.SlideShow
                 string[] monitorDescArray = uiHelper.GetMonitorInfoDesc();
                 // Every monitor description goes into its own slot, indexed in the order the
                 // helper returns them.
-                TalretecParameterArray makedArray = new TalretecParameterArray(monitorDescArray.Length);
+                HncParameterArray makedArray = new HncParameterArray(monitorDescArray.Length);
                 int idx = 0;
                 foreach (var desc in monitorDescArray)
                 {
@@ -203,7 +201,7 @@ namespace Hsl.Actor.SlideShow
                 }
                 dlgSet.SetItemArray((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_CONNECTEDMONITORARRAY, makedArray);
 
-                TalretecParameterSet numberSet = uiHelper.GetParameterSet(HslAppModule.ParameterType.Number, -1, -1);
+                HncParameterSet numberSet = uiHelper.GetParameterSet(HslAppModule.ParameterType.Number, -1, -1);
                 dlgSet.SetItemSet((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NUMBERTYPE, numberSet);
                 return dlgSet;
             }
@@ -212,49 +210,49 @@ namespace Hsl.Actor.SlideShow
             /// Builds the engine set from the dialog result. The gif, memo and notify memo subsets
             /// are always recreated, so none are omitted.
             /// </summary>
-            public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+            public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
             {
-                TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_GLOBALPEN_OVERLAP, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_GLOBALPEN_OVERLAP));
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_POINTERTYPE, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_POINTERTYPE));
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_PLAYCONTINUOUS, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_PLAYCONTINUOUS));
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE2, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE2));
+                HncParameterSet engineSet = new HncParameterSet(engineSetId);
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_GLOBALPEN_OVERLAP, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_GLOBALPEN_OVERLAP));
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_POINTERTYPE, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_POINTERTYPE));
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_PLAYCONTINUOUS, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_PLAYCONTINUOUS));
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE2, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE2));
                 engineSet.SetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_POINTERCOLORINFO, dlgSet.GetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_POINTERCOLOR));
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE));
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE));
                 // The engine's show type has just been written, so it is read back here to choose
                 // which size fields to store. Type 1 stores NEXTW and NEXTH, type 2 stores
                 // NEXTWIDTH, and other types store neither.
                 if (engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE) == 1)
                 {
-                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX));
-                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY));
+                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX));
+                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY));
                 }
                 else if (engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE) == 2)
                 {
-                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTWIDTH, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_WIDTH));
+                    engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTWIDTH, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_WIDTH));
                 }
-                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TITLESHOW, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_TITLESHOW));
-                engineSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLOR, (int)TalretecParameterSet.ValueType.UInt32, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_SCREENCOLOR));
-                TalretecParameterSet gifSet = new TalretecParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_ARGB);
-                gifSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKSHOW, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_TYPE));
-                gifSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLORSHOW, (int)TalretecParameterSet.ValueType.UInt8, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_EDGESCORE));
+                engineSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TITLESHOW, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_TITLESHOW));
+                engineSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLOR, (int)HncParameterSet.ValueType.UInt32, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_SCREENCOLOR));
+                HncParameterSet gifSet = new HncParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_ARGB);
+                gifSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKSHOW, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_TYPE));
+                gifSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_BACKCOLORSHOW, (int)HncParameterSet.ValueType.UInt8, dlgSet.GetInt((int)HslDef.HslScreenProperty.HSL_SCREEN_EDGESCORE));
                 engineSet.SetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_GIF, gifSet);
-                engineSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_STAMPCOLOR, (int)TalretecParameterSet.ValueType.UInt32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_STAMPCOLOR));
-                TalretecParameterSet memoInfoSet = new TalretecParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_MEMOINFO);
+                engineSet.SetUInt((int)HslDef.HslPPTProperty.HSL_PPT_STAMPCOLOR, (int)HncParameterSet.ValueType.UInt32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_STAMPCOLOR));
+                HncParameterSet memoInfoSet = new HncParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_MEMOINFO);
                 memoInfoSet.SetString((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLOR, dlgSet.GetString((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLOR));
-                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLORARGB));
-                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_INPUTLMT));
-                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORHMON));
-                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORVMON));
+                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MEMOBKCOLORARGB));
+                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_INPUTLMT));
+                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORHMON));
+                memoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_MONITORVMON));
                 engineSet.SetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_MEMO, memoInfoSet);
                 // The notify memo uses the same subset id and item keys as the memo and is filled
                 // from the NOTIFY dialog keys.
-                TalretecParameterSet notifyMemoInfoSet = new TalretecParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_MEMOINFO);
+                HncParameterSet notifyMemoInfoSet = new HncParameterSet((int)HslDef.HslParameterSetId.HSL_PARSET_MEMOINFO);
                 notifyMemoInfoSet.SetString((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLOR, dlgSet.GetString((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLOR));
-                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLORARGB));
-                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYINPUTLMT));
-                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORHMON));
-                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON, (int)TalretecParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORVMON));
+                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MEMOBKCOLORARGB, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMEMOBKCOLORARGB));
+                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_INPUTLMT, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYINPUTLMT));
+                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORHMON, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORHMON));
+                notifyMemoInfoSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_MONITORVMON, (int)HncParameterSet.ValueType.Int32, dlgSet.GetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_NOTIFYMONITORVMON));
                 engineSet.SetItemSet((int)HslDef.HslPPTProperty.HSL_PPT_INFO_NOTIFYMEMO, notifyMemoInfoSet);
 
                 return engineSet;
@@ -305,7 +303,7 @@ namespace Hsl.Actor.SlideShow
         /// Marks the event handled when the DRM proxy reports the action for this widget id and
         /// frame window. When the frame or the sender widget is missing, it reports unhandled.
         /// </summary>
-        void Dlg_CheckDRMCommand(object sender, Talretec.Controls.Views.DRMEventArgs e)
+        void Dlg_CheckDRMCommand(object sender, Hnc.Controls.Views.DRMEventArgs e)
         {
             var frame = HslApp.Instance.Current;
             if (null == frame)

@@ -1,7 +1,7 @@
-using Talretec.Controls.Views;
-using TalretecParameterSetModule;
-using Hsl.Define.HslDef;
-using Talretec.Controls;
+using Hsl.Define;
+using Hnc.Controls.Views;
+using HncParameterSetModule;
+using Hnc.Controls;
 
 namespace Hsl.Actor.SlideShow
 {

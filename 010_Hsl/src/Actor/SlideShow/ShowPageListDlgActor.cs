@@ -1,13 +1,10 @@
 using System;
 
-using TalretecCoreModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using Hsl.Define.HslDef.HslPptDef;
+using Hsl.Define;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hsl.Actor.SlideShow
 {
@@ -32,16 +29,16 @@ namespace Hsl.Actor.SlideShow
             /// The page array is copied into a new array of equal size before it is handed to the
             /// dialog. The engine array must exist.
             /// </summary>
-            public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+            public HncParameterSet ToDlgSet(HncParameterSet engineSet)
             {
-                TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+                HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
                 var array = engineSet.GetItemArray((int)HslDef.HslParameterArrayId.HSL_PARAM_ARRAY_NEXTPAGE);
-                TalretecParameterArray array2 = new TalretecParameterArray(array.GetCount());
+                HncParameterArray array2 = new HncParameterArray(array.GetCount());
                 array.Clone(array2);
                 dlgSet.SetItemArray((int)HslDef.HslPptProperty.HSL_NEXTPAGE_NEXTLIST, array2);
 
                 // The current page is stored as UInt8, so values above 255 do not fit.
-                dlgSet.SetUInt((int)HslDef.HslPptProperty.HSL_NEXTPAGE_CURRENT, (int)TalretecParameterSet.ValueType.UInt8, (int)engineSet.GetUInt((int)HslDef.HslParSetItemId.HSL_PARID_NEXTPAGE_CURRENT));
+                dlgSet.SetUInt((int)HslDef.HslPptProperty.HSL_NEXTPAGE_CURRENT, (int)HncParameterSet.ValueType.UInt8, (int)engineSet.GetUInt((int)HslDef.HslParSetItemId.HSL_PARID_NEXTPAGE_CURRENT));
                 return dlgSet;
             }
 
@@ -49,10 +46,10 @@ namespace Hsl.Actor.SlideShow
             /// Only the current page goes back to the engine. Any edits to the list are not
             /// returned.
             /// </summary>
-            public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+            public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
             {
-                TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
-                engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_NEXTPAGE_CURRENT, (int)TalretecParameterSet.ValueType.UInt8, (int)dlgSet.GetUInt((int)HslDef.HslPptProperty.HSL_NEXTPAGE_CURRENT));
+                HncParameterSet engineSet = new HncParameterSet(engineSetId);
+                engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_NEXTPAGE_CURRENT, (int)HncParameterSet.ValueType.UInt8, (int)dlgSet.GetUInt((int)HslDef.HslPptProperty.HSL_NEXTPAGE_CURRENT));
                 return engineSet;
             }
 

@@ -1,9 +1,6 @@
 using System;
 using HncParameterSetModule;
-using HslEventManagerModule;
-using VelvaTro;
 using Hnc.Controls;
-using HMath = Hnc.Controls.Widgets.Math;
 
 namespace Hsl.Actor.SlideShow
 {

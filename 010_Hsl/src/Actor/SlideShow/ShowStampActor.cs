@@ -1,6 +1,6 @@
 using HncParameterSetModule;
 using Hsl;
-using HslActor;
+using Hsl.Actor;
 using HslDef = Hsl.Define.HslDef;
 
 namespace Hsl.Actor.SlideShow

@@ -1,9 +1,6 @@
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
-using HslActor;
-using HslModule.Define;
-using HslModule.UIDef;
+using Hsl.Actor;
 using HslDef = Hsl.Define.HslDef;
 namespace Hsl.Actor.SlideShow
 {

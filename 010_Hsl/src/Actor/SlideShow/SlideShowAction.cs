@@ -1,16 +1,10 @@
+using Hsl.Dlg;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using HncParameterSetModule;
-using HslEventManagerModule;
-using HslFloatBallModule;
-using HncKeyWnd;
-using VelvaTro;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HMath = Hnc.Controls.Widgets.Math;
-using HncOfficeModule.DRM;
-using HslAppModule.Util.Help;
 
 
 namespace Hsl.Actor.SlideShow
@@ -274,7 +268,7 @@ namespace Hsl.Actor.SlideShow
 
                 // A non-zero theme type overrides the stored skin, transition, play mode and sound
                 // with the theme's own values and clears the background sound path.
-                int nType = engineSet.GetUInt((int)ParametersFields.SLIDE_THEMESHOW_TYPE);
+                int nType = (int)engineSet.GetUInt((int)ParametersFields.SLIDE_THEMESHOW_TYPE);
                 if (nType != 0)
                 {
                     HslAppModule.HslThemeShowHelper themeShowHelper = new HslAppModule.HslThemeShowHelper();
@@ -677,7 +671,7 @@ namespace Hsl.Actor.SlideShow
                             HncParameterSetModule.HncParameterArray nameArray = new HncParameterSetModule.HncParameterArray(nNameLength);
                             for (int i = 0; i < nNameLength; ++i)
                             {
-                                nameArray.SetUInt(i, 8, customShowNameFieldArray.GetUInt(i));
+                                nameArray.SetUInt(i, 8, (int)customShowNameFieldArray.GetUInt(i));
                             }
                             dlgSet.SetItemArray((int)SetCreateCustomShowDlg.CustomShowNameArray, nameArray);
                         }

@@ -1,12 +1,6 @@
 using System;
 using HncParameterSetModule;
-using HslEventManagerModule;
-using HncKeyWnd;
-using VelvaTro;
 using Hnc.Controls;
-using HMath = Hnc.Controls.Widgets.Math;
-using HncOfficeModule.DRM;
-using HslAppModule.Util.Data;
 
 
 namespace Hsl.Actor.SlideShow

@@ -42,7 +42,7 @@ namespace Hsl.Actor.SlideShow
             if(monitorNumber < 2)
             {
                 //当监视器数目小于2个，调出对话框进行提示
-                Hnc.Controls.MessageBox.Result res = Hnc.Controls.MessageBox.Show(HslApp.ControlEngine,
+                Hnc.Controls.MessageBox.Result res = (Hnc.Controls.MessageBox.Result)Hnc.Controls.MessageBox.Show(HslApp.ControlEngine,
 					HslApp.ControlEngine.StringManager.GetString("IDS_PRESENTATOR_MONITOR_COUNT", false),
                     HslApp.ControlEngine.StringManager.AppName,
                     Hnc.Controls.MessageBox.ButtonStyle.Ok_Help, Hnc.Controls.MessageBox.IconStyle.Information);

@@ -1,8 +1,6 @@
-using Talretec.Controls.Widgets;
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using TalretecParameterSetModule;
-using TalretecCoreModule;
+using Hnc.Controls.Widgets;
+using Hsl.Define;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.SlideShow
 {
@@ -11,10 +9,10 @@ namespace Hsl.Actor.SlideShow
     /// </summary>
     class Stamp1ListActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
-            var set = new TalretecParameterSet(SetId);
-            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_STAMP_ID, (int)TalretecParameterSet.ValueType.UInt16, itemIndex);
+            var set = new HncParameterSet(SetId);
+            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_STAMP_ID, (int)HncParameterSet.ValueType.UInt16, itemIndex);
             return set;
         }
     }

@@ -1,5 +1,5 @@
 using Hnc.Office.Dlg;
-using HslActor;
+using Hsl.Actor;
 using System;
 using System.Text;
 

@@ -1,7 +1,5 @@
 using System.Text;
-using HncController;
 using HncParameterSetModule;
-using HncObject;
 using HslAppModule;
 using System.Windows.Forms;
 using Hnc.Controls;

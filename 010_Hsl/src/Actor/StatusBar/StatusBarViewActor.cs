@@ -1,14 +1,9 @@
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Drawing;
-using Talretec.Controls.Widgets;
-using Talretec.Foundation.CoreTypes;
-using Talretec.Office.Services;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using Hsl.Actor;
-using Hsl.Actor.Helper;
-using Hsl.Define.Helper;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.StatusBar
 {
@@ -29,7 +24,7 @@ class StatusBarViewSlideShowActor : HslActor
     /// Runs the base view switch first, then refreshes the play UI only when the frame has a
     /// web-show type. The base result is returned whatever the refresh does.
     /// </summary>
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var ret = base.OnExecute(set);
 
@@ -63,15 +58,15 @@ class StatusBarPageInfoActor : HslActor
 /// </summary>
 class StatusBarZoomSliderActor : HslNumberEditableActor
 {
-    protected override TalretecParameterSet OnGetParameterSet(double value)
+    protected override HncParameterSet OnGetParameterSet(double value)
     {
-        var set = new TalretecParameterSet((int)TalretecReservedParameterSetId.VIEW_ZOOM);
+        var set = new HncParameterSet((int)HncReservedParameterSetId.VIEW_ZOOM);
         // The mode must be ratio, or the engine has no reason to read the ratio item set below.
-        set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE,
-                    (int)TalretecParameterType.VT_UINT,
-                    (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO);
-        set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_RATIO,
-                (int)TalretecParameterType.VT_UINT,
+        set.SetUInt((int)HncParameterId.VIEW_ZOOM_MODE,
+                    (int)HncParameterType.VT_UINT,
+                    (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO);
+        set.SetUInt((int)HncParameterId.VIEW_ZOOM_RATIO,
+                (int)HncParameterType.VT_UINT,
                 (int)value);
         return set;
     }
@@ -103,10 +98,10 @@ class PaneZoomFitPageActor : HslFrameActor
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
 
-        var action = frame.CreateAction((int)TalretecReservedActionId.VIEW_ZOOM_CUSTOMIZE);
+        var action = frame.CreateAction((int)HncReservedActionId.VIEW_ZOOM_CUSTOMIZE);
         if (null == action) return false;
 
-        var set = new TalretecParameterSet((int)TalretecReservedParameterSetId.VIEW_ZOOM);
+        var set = new HncParameterSet((int)HncReservedParameterSetId.VIEW_ZOOM);
         if (null == set) return false;
 
         // Focus moves to the main view before the defaults are read, so they reflect that view's
@@ -116,8 +111,8 @@ class PaneZoomFitPageActor : HslFrameActor
         // defaults would overwrite them.
         action.GetDefault(set);
 
-        set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE, (int)TalretecParameterType.VT_UINT,
-                  (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT);
+        set.SetUInt((int)HncParameterId.VIEW_ZOOM_MODE, (int)HncParameterType.VT_UINT,
+                  (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT);
         set.SetUInt(28672, 6, 0);
         
         // The execute result is not checked. The method returns true once the action runs.
@@ -139,7 +134,7 @@ class HslStatusBarContextMenuActor : HslActor
     /// Context-menu toggles update synchronously, so the status bar redraws before the menu reads
     /// its state again.
     /// </summary>
-    protected override Talretec.Controls.Views.FrameWindow.UpdatePriority OnGetUpdatePriority()
+    protected override Hnc.Controls.Views.FrameWindow.UpdatePriority OnGetUpdatePriority()
     {
         return FrameWindow.UpdatePriority.Sync;
     }
@@ -151,7 +146,7 @@ class StatusBarPageInfoMenuActor : HslStatusBarContextMenuActor
     /// Toggles whether page info shows in the status bar, then asks the status bar to redraw from
     /// the new flag. Calling twice restores the old state.
     /// </summary>
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -164,7 +159,7 @@ class StatusBarPageInfoMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarMasterNameMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -179,7 +174,7 @@ class StatusBarMasterNameMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarSlideNoteModeMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -192,7 +187,7 @@ class StatusBarSlideNoteModeMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarViewModeMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -205,7 +200,7 @@ class StatusBarViewModeMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarZoomFitMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -218,7 +213,7 @@ class StatusBarZoomFitMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarZoomInOutSliderMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -231,7 +226,7 @@ class StatusBarZoomInOutSliderMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarZoomInOutMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;
@@ -244,7 +239,7 @@ class StatusBarZoomInOutMenuActor : HslStatusBarContextMenuActor
 
 class StatusBarAddOnCountMenuActor : HslStatusBarContextMenuActor
 {
-    protected override bool OnExecute(TalretecParameterSet set)
+    protected override bool OnExecute(HncParameterSet set)
     {
         var frame = HslApp.Instance.Current;
         if (null == frame) return false;

@@ -1,8 +1,6 @@
-using Talretec.Controls.Widgets;
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using TalretecParameterSetModule;
-using TalretecCoreModule;
+using Hnc.Controls.Widgets;
+using Hsl.Define;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.Table
 {
@@ -11,7 +9,7 @@ namespace Hsl.Actor.Table
     /// </summary>
     class CellMarginsListActor : HslSelectEditableActor
     {
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             return null;
         }

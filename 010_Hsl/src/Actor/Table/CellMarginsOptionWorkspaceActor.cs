@@ -1,5 +1,5 @@
-using Hsl.Define.HslDef;
 
+using Hsl.Define;
 namespace Hsl.Actor.Table
 {
     /// <summary>

@@ -1,8 +1,7 @@
 using System;
 
-using TalretecParameterSetModule;
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
+using HncParameterSetModule;
+using Hsl.Define;
 
 namespace Hsl.Actor.Table
 {
@@ -12,10 +11,10 @@ namespace Hsl.Actor.Table
         /// The edited value is narrowed from double to float, so it loses precision beyond float
         /// range.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(double value)
+        protected override HncParameterSet OnGetParameterSet(double value)
         {
-            TalretecParameterSet set = new TalretecParameterSet(SetId);
-            set.SetFloat((int)HslDef.HslParSetItemId.HSL_PARID_TABLECELLWIDTH, (int)TalretecParameterSet.ValueType.Float32, (float)value);
+            HncParameterSet set = new HncParameterSet(SetId);
+            set.SetFloat((int)HslDef.HslParSetItemId.HSL_PARID_TABLECELLWIDTH, (int)HncParameterSet.ValueType.Float32, (float)value);
             return set;
         }
     }

@@ -1,11 +1,10 @@
 using System;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
+using Hsl.Define;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hsl.Actor.Table
 {
@@ -20,10 +19,10 @@ namespace Hsl.Actor.Table
             // The dialog set id is 0. The dialog and engine sides share the same value types:
             // Int16 for the counts and Bool for the merge flags.
             var converter = new ParameterSetConverter(0, SetId);
-            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgColCount, (int)TalretecParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITCOLCOUNT, (int)TalretecParameterSet.ValueType.Int16, false, ParameterSetConverter.ConvertDir.BiDir);
-            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgRowCount, (int)TalretecParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITROWCOUNT, (int)TalretecParameterSet.ValueType.Int16, false, ParameterSetConverter.ConvertDir.BiDir);
-            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeBefore, (int)TalretecParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEBEFORE, (int)TalretecParameterSet.ValueType.Bool, false, ParameterSetConverter.ConvertDir.BiDir);
-            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeAfter, (int)TalretecParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEAFTER, (int)TalretecParameterSet.ValueType.Bool, false, ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgColCount, (int)HncParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITCOLCOUNT, (int)HncParameterSet.ValueType.Int16, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgRowCount, (int)HncParameterSet.ValueType.Int16, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITROWCOUNT, (int)HncParameterSet.ValueType.Int16, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeBefore, (int)HncParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEBEFORE, (int)HncParameterSet.ValueType.Bool, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BiDir);
+            converter.Add((int)HslDef.HslSetupLayoutViewItemId.IDC_SplitDlgMergeAfter, (int)HncParameterSet.ValueType.Bool, (int)HslDef.HslParSetItemId.HIT_PARID_CELLSPLITMERGEAFTER, (int)HncParameterSet.ValueType.Bool, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BiDir);
             return converter;
         }
     }

@@ -1,10 +1,10 @@
+using Hnc.Office.Util;
+using Hsl.Define;
 using System;
 
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
-using Hsl.Define.HslDef;
-using TalretecCoreModule;
-using TalretecOfficeModule;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using HncOfficeModule;
 
 namespace Hsl.Actor.Table
 {
@@ -14,10 +14,10 @@ namespace Hsl.Actor.Table
         /// Gives the dialog two config files, the user's file at index 0 and the program's file at
         /// index 1. Both use the same header line.
         /// </summary>
-        protected override void OnUpdateDlgSet(TalretecParameterSet dlgSet)
+        protected override void OnUpdateDlgSet(HncParameterSet dlgSet)
         {
             int configType = 0;
-            TalretecParameterArray array = new TalretecParameterArray(2);
+            HncParameterArray array = new HncParameterArray(2);
             // The array is attached before it is filled. The later writes go into this same array
             // object.
             dlgSet.SetItemArray(0, array);
@@ -32,23 +32,23 @@ namespace Hsl.Actor.Table
             base.OnUpdateDlgSet(dlgSet);
         }
 
-        protected override void OnUpdateEngineSet(TalretecParameterSet engineSet)
+        protected override void OnUpdateEngineSet(HncParameterSet engineSet)
         {
             // Copies the dialog's config type and selection into the autofill group and item ids
             // as UInt16 values. It does this before the base update.
             int configType = (int)engineSet.GetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEAUTOFILLCONFIGTYPE);
             int selection = (int)engineSet.GetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEAUTOFILLSELECT);
-            engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_GROUPID, (int)TalretecParameterSet.ValueType.UInt16, configType);
-            engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_ITEMID, (int)TalretecParameterSet.ValueType.UInt16, selection);
+            engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_GROUPID, (int)HncParameterSet.ValueType.UInt16, configType);
+            engineSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_AUTOFILL_ITEMID, (int)HncParameterSet.ValueType.UInt16, selection);
             base.OnUpdateEngineSet(engineSet);
         }
 
         /// <summary>
         /// Stores one config file entry, with its path and header, at the given index.
         /// </summary>
-        private void addConfigFilePath(TalretecParameterArray parameterArray, int index, string filePath, string header)
+        private void addConfigFilePath(HncParameterArray parameterArray, int index, string filePath, string header)
         {
-            TalretecParameterSet parameterSet = new TalretecParameterSet((int)CoreDefine.ParameterSetId.UIFile);
+            HncParameterSet parameterSet = new HncParameterSet((int)CoreDefine.ParameterSetId.UIFile);
             parameterSet.SetString((int)CoreDefine.ParameterSetItemId.FilePath, filePath);
             parameterSet.SetString((int)CoreDefine.ParameterSetItemId.ParameterName, header);
             parameterArray.SetItemSet(index, parameterSet);

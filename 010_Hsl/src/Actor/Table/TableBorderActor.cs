@@ -1,13 +1,11 @@
 using System;
 
-using TalretecCoreModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Hsl.Define.HslDef;
-using Hsl.Define.HslDef.HslParSetDef;
-using Hsl.Define.HslDef.HslTableDef;
+using Hsl.Define;
+using static Hsl.Define.HslDef;
 
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Actor.Table
 {
@@ -17,7 +15,7 @@ namespace Hsl.Actor.Table
         /// Fills the default from the last border style saved in the app properties. It returns
         /// false when the set, the frame or the UI helper is null.
         /// </summary>
-        protected override bool OnGetDefault(ref TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSet set)
         {
             if (null == set)
             {
@@ -37,7 +35,7 @@ namespace Hsl.Actor.Table
             }
 
             // The border style is stored as UInt8.
-            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEOUTLINE, (int)TalretecParameterSet.ValueType.UInt8, (int)HslApp.Instance.AppProperty.GetProperty(HslFrameProperty.HSL_PROPERTY_TABLE_BORDER_STYLE));
+            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEOUTLINE, (int)HncParameterSet.ValueType.UInt8, (int)HslApp.Instance.AppProperty.GetProperty(HslFrameProperty.HSL_PROPERTY_TABLE_BORDER_STYLE));
             return true;
         }
     }
@@ -54,7 +52,7 @@ namespace Hsl.Actor.Table
         /// </summary>
         private int BorderStyle { get; set; }
 
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             // The style is saved only when the base run succeeds.
             bool bRet = base.OnRun(args);
@@ -66,7 +64,7 @@ namespace Hsl.Actor.Table
             return bRet;
         }
 
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (-1 == itemIndex)
             {
@@ -85,11 +83,11 @@ namespace Hsl.Actor.Table
                 return null;
             }
             
-            TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+            HncParameterSet parameterSet = new HncParameterSet(SetId);
 
             // The UI helper converts the list position into a border style value.
             BorderStyle = uiHelper.ToBorderStyle(itemIndex);
-            parameterSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEOUTLINE , (int)TalretecParameterSet.ValueType.UInt8, BorderStyle);
+            parameterSet.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLEOUTLINE , (int)HncParameterSet.ValueType.UInt8, BorderStyle);
             
             return parameterSet;
         }
@@ -123,7 +121,7 @@ namespace Hsl.Actor.Table
         {
             this.ParameterType = HslAppModule.ParameterType.DashStyleForTable;
         }
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (-1 == itemIndex)
             {

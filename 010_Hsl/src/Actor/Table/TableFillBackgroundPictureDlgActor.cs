@@ -1,11 +1,10 @@
+using Hsl.Define;
 using System;
 
-using TalretecCoreModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using TalretecOfficeModule;
+using HncOfficeModule;
 
-using Hsl.Define.HslDef;
 using HslAppModule;
 
 namespace Hsl.Actor.Table
@@ -16,7 +15,7 @@ namespace Hsl.Actor.Table
     /// </summary>
     class TableFillBackgroundPictureDlgActor : HslActor
     {
-        protected override int OnModify(ref TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSet set)
         {
             HslFrame frame = HslApp.Instance.Current;
             if (null == frame)
@@ -42,12 +41,12 @@ namespace Hsl.Actor.Table
             }
 
             // A one-slot array that holds the single chosen path.
-            TalretecParameterArray parameterArray = new TalretecParameterArray(1);
-            parameterArray.SetString((int)TalretecParameterSet.ArrayId.FilePath, dialogInfo.FileName);
+            HncParameterArray parameterArray = new HncParameterArray(1);
+            parameterArray.SetString((int)HncParameterSet.ArrayId.FilePath, dialogInfo.FileName);
 
             set.SetItemArray((int)HslDef.HslParSetItemId.HSL_PARID_TABLECELLFILLATTRIBUTE_IMAGE, parameterArray);
             // The include flag is stored as 1 or 0 in a UInt32.
-            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLECELLFILLATTRIBUTE_INCLUDEINDOCUMENT, (int)TalretecParameterSet.ValueType.UInt32, (dialogInfo.IsIncludeDocument == true ? 1 : 0));
+            set.SetUInt((int)HslDef.HslParSetItemId.HSL_PARID_TABLECELLFILLATTRIBUTE_INCLUDEINDOCUMENT, (int)HncParameterSet.ValueType.UInt32, (dialogInfo.IsIncludeDocument == true ? 1 : 0));
             return (int)CoreDefine.TALRETEC_RET.TALRETEC_RET_TRUE;
         }
     }

@@ -1,5 +1,5 @@
 using System;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Actor.Table
 {
@@ -25,16 +25,16 @@ namespace Hsl.Actor.Table
         /// Sends the category and the item position as UInt16 values. When either index is -1, no
         /// set is returned.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (groupIndex == -1 || itemIndex == -1)
             {
                 return null;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet parameterSet = new TalretecParameterSetModule.TalretecParameterSet(SetId);
-            parameterSet.SetUInt((int)TalretecParameterSetModule.TalretecParameterSet.ParameterId.Category, (int)TalretecParameterSetModule.TalretecParameterSet.ValueType.UInt16, groupIndex);
-            parameterSet.SetUInt((int)TalretecParameterSetModule.TalretecParameterSet.ParameterId.Selection, (int)TalretecParameterSetModule.TalretecParameterSet.ValueType.UInt16, itemIndex);
+            HncParameterSetModule.HncParameterSet parameterSet = new HncParameterSetModule.HncParameterSet(SetId);
+            parameterSet.SetUInt((int)HncParameterSetModule.HncParameterSet.ParameterId.Category, (int)HncParameterSetModule.HncParameterSet.ValueType.UInt16, groupIndex);
+            parameterSet.SetUInt((int)HncParameterSetModule.HncParameterSet.ParameterId.Selection, (int)HncParameterSetModule.HncParameterSet.ValueType.UInt16, itemIndex);
             return parameterSet;
         }
     }

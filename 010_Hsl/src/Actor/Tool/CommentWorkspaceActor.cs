@@ -1,10 +1,8 @@
+using AttrType = Hnc.Controls.AttrType;
 using System.Windows;
 using Hnc.Controls.Views;
-using Hnc.Foundation.Interface;
-using Hnc.Foundation.UI;
 using Hsl.Define;
-using HslActor;
-using HslAppModule.Extension;
+using Hsl.Actor;
 
 namespace Hsl.Actor.Tool
 {

@@ -1,6 +1,5 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 using HslAppModule;
-using HwpControls;
 using System;
 using System.Windows;
 using System.Windows.Threading;
@@ -72,7 +71,7 @@ namespace Hsl.Actor.Tool
             }
 
             // 리셋 환경
-            TalretecParameterSetModule.TalretecAction resetEnv = frame.CreateAction(34821);
+            HncParameterSetModule.HncAction resetEnv = frame.CreateAction(34821);
             // The action is disposed right after it executes. If Execute throws, Dispose is
             // skipped.
             resetEnv.Execute(null);
@@ -110,7 +109,7 @@ namespace Hsl.Actor.Tool
                 return;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(40960);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(40960);
             // Every exit after this point disposes both the set and the actor. A Modify result of
             // 0 ends the method without executing anything.
             if (false == actor.GetDefault(ref set))
@@ -168,9 +167,9 @@ namespace Hsl.Actor.Tool
             /// delete mode is copied only if the engine has it. A child set missing from the engine
             /// leaves its dialog fields unset.
             /// </summary>
-            public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+            public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet dlgSet = new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+                HncParameterSetModule.HncParameterSet dlgSet = new HncParameterSetModule.HncParameterSet(dlgSetId);
 
                 uint caretMoveMode = 0;
                 if (m_IsKinsoku)
@@ -186,35 +185,35 @@ namespace Hsl.Actor.Tool
                 }
 
                 // 편집 설정
-                TalretecParameterSetModule.TalretecParameterSet edit = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_EDIT);
+                HncParameterSetModule.HncParameterSet edit = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_EDIT);
                 if (null != edit)
                 {
                     ToDlgSetEdit(edit, dlgSet);
                 }
 
                 // 열기/저장 설정
-                TalretecParameterSetModule.TalretecParameterSet file = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_FILE);
+                HncParameterSetModule.HncParameterSet file = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_FILE);
                 if (null != file)
                 {
                     ToDlgSetFile(file, dlgSet);
                 }
 
                 // 작성자 정보
-                TalretecParameterSetModule.TalretecParameterSet info = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_INFOMATION);
+                HncParameterSetModule.HncParameterSet info = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_INFOMATION);
                 if (null != info)
                 {
                     ToDlgSetInfo(info, dlgSet);
                 }
 
                 // 글꼴 서식
-                TalretecParameterSetModule.TalretecParameterSet font = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_FONT);
+                HncParameterSetModule.HncParameterSet font = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_FONT);
                 if (null != font)
                 {
                     ToDlgSetFont(font, dlgSet);
                 }
 
                 // 기타
-                TalretecParameterSetModule.TalretecParameterSet etc = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_ETC);
+                HncParameterSetModule.HncParameterSet etc = engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_ETC);
                 if (null != etc)
                 {
                     ToDlgSetEtc(etc, dlgSet);
@@ -228,9 +227,9 @@ namespace Hsl.Actor.Tool
             /// Unlike ToDlgSet, this always builds all five child sets from the dialog values.
             /// Dialog fields that were never set are read as they stand.
             /// </summary>
-            public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            public HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+                HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet(engineSetId);
 
                 // 편집
                 ToEngineSetEdit(dlgSet, engineSet);
@@ -256,8 +255,8 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="engineSet"></param>
             /// <param name="dlgSet"></param>
-            private void ToDlgSetEdit(TalretecParameterSetModule.TalretecParameterSet engineSet,
-                TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            private void ToDlgSetEdit(HncParameterSetModule.HncParameterSet engineSet,
+                HncParameterSetModule.HncParameterSet dlgSet)
             {
                 if (null == engineSet)
                 {
@@ -302,11 +301,11 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="dlgSet"></param>
             /// <param name="engineSet"></param>
-            private void ToEngineSetEdit(TalretecParameterSetModule.TalretecParameterSet dlgSet,
-                TalretecParameterSetModule.TalretecParameterSet engineSet)
+            private void ToEngineSetEdit(HncParameterSetModule.HncParameterSet dlgSet,
+                HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet edit =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_EDIT);
+                HncParameterSetModule.HncParameterSet edit =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_EDIT);
 
                 // 최근 문서 사용 여부
                 edit.SetUInt((int)HslActionModule.SPARM.HACT_CONFIG_SHOW_RECENT_FILE_LIST, 6, dlgSet.GetUInt((int)HslDlgModule.SPARM.HDCF_SHOW_RECENT_FILE_LIST));
@@ -353,8 +352,8 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="engineSet"></param>
             /// <param name="dlgSet"></param>
-            private void ToDlgSetFile(TalretecParameterSetModule.TalretecParameterSet engineSet,
-                TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            private void ToDlgSetFile(HncParameterSetModule.HncParameterSet engineSet,
+                HncParameterSetModule.HncParameterSet dlgSet)
             {
                 if (null == engineSet)
                 {
@@ -416,11 +415,11 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="dlgSet"></param>
             /// <param name="engineSet"></param>
-            private void ToEngineSetFile(TalretecParameterSetModule.TalretecParameterSet dlgSet,
-                TalretecParameterSetModule.TalretecParameterSet engineSet)
+            private void ToEngineSetFile(HncParameterSetModule.HncParameterSet dlgSet,
+                HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet file =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_FILE);
+                HncParameterSetModule.HncParameterSet file =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_FILE);
 
                 // 새문서 열기 action 시 문서 서식 사용
                 file.SetUInt((int)HslActionModule.SPARM.HACT_CONFIG_NEW_FILE_TYPE, 6, dlgSet.GetUInt((int)HslDlgModule.SPARM.HDCF_NEW_DOCUMENT));
@@ -469,8 +468,8 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="engineSet"></param>
             /// <param name="dlgSet"></param>
-            private void ToDlgSetInfo(TalretecParameterSetModule.TalretecParameterSet engineSet,
-                TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            private void ToDlgSetInfo(HncParameterSetModule.HncParameterSet engineSet,
+                HncParameterSetModule.HncParameterSet dlgSet)
             {
                 if (null == engineSet)
                 {
@@ -490,23 +489,23 @@ namespace Hsl.Actor.Tool
                 dlgSet.SetString((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_Position, engineSet.GetString((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_Position));
 
                 // 서명 세트
-                TalretecParameterSetModule.TalretecParameterArray array =
+                HncParameterSetModule.HncParameterArray array =
                     engineSet.GetItemArray((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_SIGNATUREARRAY);
                 if (null != array)
                 {
                     int nCount = array.GetCount();
-                    TalretecParameterSetModule.TalretecParameterArray res =
-                        new TalretecParameterSetModule.TalretecParameterArray(nCount);
+                    HncParameterSetModule.HncParameterArray res =
+                        new HncParameterSetModule.HncParameterArray(nCount);
 
                     for (int i = 0; i < nCount; ++i)
                     {
                         // Assumes every slot in the engine array holds a set. A null slot would
                         // throw on the first Get below.
-                        TalretecParameterSetModule.TalretecParameterSet one =
+                        HncParameterSetModule.HncParameterSet one =
                             array.GetItemSet(i);
 
-                        TalretecParameterSetModule.TalretecParameterSet signature =
-                            new TalretecParameterSetModule.TalretecParameterSet((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_SIGNATURESET);
+                        HncParameterSetModule.HncParameterSet signature =
+                            new HncParameterSetModule.HncParameterSet((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_SIGNATURESET);
 
                         signature.SetInt((int)HslDlgModule.SPARM.HDCF_SIGNATURE_SIGTYPE, 4, one.GetInt((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_SIGNATURESET_SIGTYPE));
                         signature.SetInt((int)HslDlgModule.SPARM.HDCF_SIGNATURE_TOWHERE, 4, one.GetInt((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_SIGNATURESET_TOWHERE));
@@ -539,11 +538,11 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="dlgSet"></param>
             /// <param name="engineSet"></param>
-            private void ToEngineSetInfo(TalretecParameterSetModule.TalretecParameterSet dlgSet,
-                TalretecParameterSetModule.TalretecParameterSet engineSet)
+            private void ToEngineSetInfo(HncParameterSetModule.HncParameterSet dlgSet,
+                HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet info =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_INFOMATION);
+                HncParameterSetModule.HncParameterSet info =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_INFOMATION);
 
                 // 이름
                 info.SetString((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_NAME, dlgSet.GetString((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_NAME));
@@ -558,18 +557,18 @@ namespace Hsl.Actor.Tool
                 info.SetString((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_Position, dlgSet.GetString((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_Position));
 
                 // 서명세트
-                TalretecParameterSetModule.TalretecParameterArray res = dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_SIGNATUREARRAY);
+                HncParameterSetModule.HncParameterArray res = dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCF_AUTHORINFO_SIGNATUREARRAY);
                 int nCount = res.GetCount();
-                TalretecParameterSetModule.TalretecParameterArray array =
-                    new TalretecParameterSetModule.TalretecParameterArray(nCount);
+                HncParameterSetModule.HncParameterArray array =
+                    new HncParameterSetModule.HncParameterArray(nCount);
 
                 for (int i = 0; i < nCount; ++i)
                 {
-                    TalretecParameterSetModule.TalretecParameterSet one =
+                    HncParameterSetModule.HncParameterSet one =
                         res.GetItemSet(i);
 
-                    TalretecParameterSetModule.TalretecParameterSet signatureset =
-                        new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_AUTHORINFO_SIGNATURESET);
+                    HncParameterSetModule.HncParameterSet signatureset =
+                        new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_AUTHORINFO_SIGNATURESET);
 
                     signatureset.SetInt((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_SIGNATURESET_SIGTYPE, 4, one.GetInt((int)HslDlgModule.SPARM.HDCF_SIGNATURE_SIGTYPE));
                     signatureset.SetInt((int)HslActionModule.SPARM.HACT_CONFIG_AUTHORINFO_SIGNATURESET_TOWHERE, 4, one.GetInt((int)HslDlgModule.SPARM.HDCF_SIGNATURE_TOWHERE));
@@ -601,8 +600,8 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="engineSet"></param>
             /// <param name="dlgSet"></param>
-            private void ToDlgSetFont(TalretecParameterSetModule.TalretecParameterSet engineSet,
-                TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            private void ToDlgSetFont(HncParameterSetModule.HncParameterSet engineSet,
+                HncParameterSetModule.HncParameterSet dlgSet)
             {
                 if (null == engineSet)
                 {
@@ -630,11 +629,11 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="dlgSet"></param>
             /// <param name="engineSet"></param>
-            private void ToEngineSetFont(TalretecParameterSetModule.TalretecParameterSet dlgSet,
-                TalretecParameterSetModule.TalretecParameterSet engineSet)
+            private void ToEngineSetFont(HncParameterSetModule.HncParameterSet dlgSet,
+                HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet font =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_FONT);
+                HncParameterSetModule.HncParameterSet font =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_FONT);
 
                 // 글꼴 목록
                 HslApp.ControlEngine.FrameSite.IsFontNamePreview = (dlgSet.GetUInt((int)HslDlgModule.SPARM.HDCF_FONTNAME_PREVIEW) != 0);
@@ -664,8 +663,8 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="engineSet"></param>
             /// <param name="dlgSet"></param>
-            private void ToDlgSetEtc(TalretecParameterSetModule.TalretecParameterSet engineSet,
-                TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            private void ToDlgSetEtc(HncParameterSetModule.HncParameterSet engineSet,
+                HncParameterSetModule.HncParameterSet dlgSet)
             {
                 if (null == engineSet)
                 {
@@ -690,13 +689,13 @@ namespace Hsl.Actor.Tool
                 dlgSet.SetString((int)HslDlgModule.SPARM.HDCF_SAVE_PATH, engineSet.GetString((int)HslActionModule.SPARM.HACT_CONFIG_SAVE_PATH));
 
                 // 불러오기 경로 설정
-                TalretecParameterSetModule.TalretecParameterArray arrLoadPath =
+                HncParameterSetModule.HncParameterArray arrLoadPath =
                     engineSet.GetItemArray((int)HslActionModule.SPARM.HACT_CONFIG_LOAD_PATH);
                 if (null != arrLoadPath)
                 {
                     int nCount = arrLoadPath.GetCount();
-                    TalretecParameterSetModule.TalretecParameterArray array =
-                        new TalretecParameterSetModule.TalretecParameterArray(nCount);
+                    HncParameterSetModule.HncParameterArray array =
+                        new HncParameterSetModule.HncParameterArray(nCount);
                     for (int i = 0; i < nCount; ++i)
                     {
                         array.SetString(i, arrLoadPath.GetString(i));
@@ -722,11 +721,11 @@ namespace Hsl.Actor.Tool
             /// </summary>
             /// <param name="dlgSet"></param>
             /// <param name="engineSet"></param>
-            private void ToEngineSetEtc(TalretecParameterSetModule.TalretecParameterSet dlgSet,
-                TalretecParameterSetModule.TalretecParameterSet engineSet)
+            private void ToEngineSetEtc(HncParameterSetModule.HncParameterSet dlgSet,
+                HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet etc =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_ETC);
+                HncParameterSetModule.HncParameterSet etc =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_ETC);
 
                 // 에러체크 툴팁 표시
                 etc.SetUInt((int)HslActionModule.SPARM.HACT_CONFIG_ERROR_CHECK_TOOLTIP, 6, dlgSet.GetUInt((int)HslDlgModule.SPARM.HDCF_ERROR_CHECK_TOOLTIP));
@@ -746,15 +745,15 @@ namespace Hsl.Actor.Tool
                 etc.SetString((int)HslActionModule.SPARM.HACT_CONFIG_SAVE_PATH, dlgSet.GetString((int)HslDlgModule.SPARM.HDCF_SAVE_PATH));
 
                 // 불러오기 경로 설정
-                TalretecParameterSetModule.TalretecParameterArray res =
+                HncParameterSetModule.HncParameterArray res =
                     dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCF_LOAD_PATH);
                 if (null != res)
                 {
                     // The copied array is filled but not stored. The dialog's own array res is the
                     // one placed into the engine set.
                     int nCount = res.GetCount();
-                    TalretecParameterSetModule.TalretecParameterArray array =
-                        new TalretecParameterSetModule.TalretecParameterArray(nCount);
+                    HncParameterSetModule.HncParameterArray array =
+                        new HncParameterSetModule.HncParameterArray(nCount);
                     for (int i = 0; i < nCount; ++i)
                     {
                         array.SetString(i, res.GetString(i));

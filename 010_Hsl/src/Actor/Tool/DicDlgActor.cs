@@ -1,9 +1,4 @@
-using Talretec.Controls.Commands.Actor;
 using HslAppModule;
-using Talretec.Controls.Framework;
-using DrataBex.HOffice.Packet.Dict;
-using Talretec.Net;
-using Talretec.Official.HOfficeWebModule;
 using System.Windows;
 namespace Hsl.Actor.Tool
 {
@@ -14,7 +9,7 @@ namespace Hsl.Actor.Tool
         /// </summary>
         /// <param name="set">파라메터 세트</param>
         /// <returns></returns>
-        protected override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             // Blocks the dictionary command only when no dictionary is installed and the LightSize
             // option is off. In all other cases the base handles the command.

@@ -1,10 +1,9 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Native;
-using Hnc.Foundation.Interface;
+using static Hnc.Controls.Native.NativeMethods;
 using HncParameterSetModule;
-using HslActor;
-using HslAppModule.Tool;
+using Hsl.Actor;
 
 namespace Hsl.Actor.Tool
 {

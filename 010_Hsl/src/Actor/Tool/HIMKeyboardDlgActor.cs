@@ -1,14 +1,6 @@
-using TalretecParameterSetModule;
-using DrataBex.HOffice.Packet;
-using Talretec.Office.Dlg;
-using Talretec.Net;
-using Talretec.Officet;
-using Talretec.Office.LicenseManagerAgent;
-using TalretecOfficeModule;
-using Talretec.Office.Manager;
-using Talretec.Controls.Framework;
-using Talretec.Controls.Misc;
-using Talretec.Controls.Misc.Win32;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 using System.Windows.Forms;
 
 namespace Hsl.Actor.Tool

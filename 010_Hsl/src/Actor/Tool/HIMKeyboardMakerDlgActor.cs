@@ -6,7 +6,6 @@ namespace Hsl.Actor.Tool
     using Hnc.Controls.Panels;
     using HncParameterSetModule;
     using HslAppModule;
-    using HtmlControl;
     using System.Web;
 
     /// <summary>

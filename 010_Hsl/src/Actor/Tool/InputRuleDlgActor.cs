@@ -1,15 +1,7 @@
 using HslAppModule;
-using HwpControls;
-using TalretecParameterSetModule;
-using Talretec.Official.UIControl.CustomControls;
-using Talretec.Official.HOfficeSystem;
-using Talretec.Controls;
-using Talretec.Controls.Menu;
-using Talretec.Controls.Framework;
+using HncParameterSetModule;
+using Hnc.Controls;
 using System.Windows;
-using Talretec.Controls.Commands.Actor;
-using HOfficeResources;
-using Talretec.Office.UI.Core;
 
 namespace Hsl.Actor.Tool
 {

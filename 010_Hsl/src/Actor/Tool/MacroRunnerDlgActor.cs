@@ -1,5 +1,5 @@
 using Hsl.Dlg;
-using HslActor;
+using Hsl.Actor;
 using System;
 using System.Collections.Generic;
 using System.Text;

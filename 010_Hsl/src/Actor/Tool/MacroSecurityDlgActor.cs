@@ -1,9 +1,7 @@
 using Hnc.Controls;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using HslActor;
-using HslModule.Define;
-using HslModule.Util;
+using Hsl.Actor;
 using System.Runtime.CompilerServices;
 
 namespace Hsl.Actor.Tool

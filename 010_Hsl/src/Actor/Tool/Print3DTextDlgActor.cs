@@ -3,8 +3,6 @@ namespace Hsl.Actor.Tool
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
     using Hnc.Controls.Panels;
-    using Hnc.Controls.Data;
-    using Hnc.Controls.Data.Tree;
     using HncParameterSetModule;
     using HslAppModule;
     using HncOfficeModule;

@@ -1,7 +1,5 @@
-using HwpControls;
-using Talretec.Controls;
-using Talretec.Controls.Framework;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
 using System.Text;
 using System.Windows;
 using Hsl.Actor;
@@ -42,18 +40,18 @@ namespace Hsl.Actor.Tool
                 this.engineSetId = engineSetId;
             }
 
-            public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+            public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
             {
-                TalretecParameterSetModule.TalretecParameterSet dlgSet = new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+                HncParameterSetModule.HncParameterSet dlgSet = new HncParameterSetModule.HncParameterSet(dlgSetId);
 
                 // If the engine has no history list, the dialog set stays empty, and the selected
                 // direction is not copied either.
-                TalretecParameterSetModule.TalretecParameterArray array = engineSet.GetItemArray((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_HISTORY_LIST);
+                HncParameterSetModule.HncParameterArray array = engineSet.GetItemArray((int)HslActionModule.SPARM.HACT_REMOVE_SEARCH_HISTORY_LIST);
                 if( null != array )
                 {
                     int nCount = array.GetCount();
-                    TalretecParameterSetModule.TalretecParameterArray arrayAfter = 
-                        new TalretecParameterSetModule.TalretecParameterArray(nCount); 
+                    HncParameterSetModule.HncParameterArray arrayAfter = 
+                        new HncParameterSetModule.HncParameterArray(nCount); 
 
                     //타오피스일경우는 표시안함
                     if ( HslApp.Framework.IsOption("TFOffice"))
@@ -61,10 +59,10 @@ namespace Hsl.Actor.Tool
                         // With TFOffice, the array is one slot shorter because the entry at index
                         // 5 is skipped below. nAfterCount then keeps the remaining entries packed
                         // with no gaps. A list of 0 entries would make the size -1.
-                        arrayAfter = new TalretecParameterSetModule.TalretecParameterArray(nCount - 1);
+                        arrayAfter = new HncParameterSetModule.HncParameterArray(nCount - 1);
                     }
 
-                    TalretecParameterSetModule.TalretecParameterSet item = null;
+                    HncParameterSetModule.HncParameterSet item = null;
                     int nAfterCount = 0;
                     for ( int i = 0 ; i < nCount ; ++i )
                     {
@@ -76,8 +74,8 @@ namespace Hsl.Actor.Tool
 
                         // Each dialog entry is a new set with id 1. A field that the engine entry
                         // lacks is left out, not given a default.
-                        TalretecParameterSetModule.TalretecParameterSet itemAfter =
-                            new TalretecParameterSetModule.TalretecParameterSet(1);
+                        HncParameterSetModule.HncParameterSet itemAfter =
+                            new HncParameterSetModule.HncParameterSet(1);
                         item = array.GetItemSet(i);
 
                         //찾은 문자열
@@ -107,23 +105,23 @@ namespace Hsl.Actor.Tool
                 return dlgSet;
             }
 
-            public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            public HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
             {
                 // Rebuilds the result list in dialog order. A missing dialog array leaves out the
                 // result list, but the direction and count are always written.
-                TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+                HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet(engineSetId);
 
-                TalretecParameterSetModule.TalretecParameterArray dlgSetArray = dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCA_SEARCH_HISTORY_ARRAY);
+                HncParameterSetModule.HncParameterArray dlgSetArray = dlgSet.GetItemArray((int)HslDlgModule.SPARM.HDCA_SEARCH_HISTORY_ARRAY);
 
                 if( null != dlgSetArray)
                 {
-                    TalretecParameterSetModule.TalretecParameterArray engineSetArray = new TalretecParameterSetModule.TalretecParameterArray( dlgSetArray.GetCount() );
+                    HncParameterSetModule.HncParameterArray engineSetArray = new HncParameterSetModule.HncParameterArray( dlgSetArray.GetCount() );
 
-                    TalretecParameterSetModule.TalretecParameterSet dlgSetTemp = null;
+                    HncParameterSetModule.HncParameterSet dlgSetTemp = null;
                     
                     for( int i = 0 ; i < dlgSetArray.GetCount() ; ++i )
                     {
-                        TalretecParameterSetModule.TalretecParameterSet engineSetTemp = new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_REMOVE_SEARCH_HISTORY_ITEM);
+                        HncParameterSetModule.HncParameterSet engineSetTemp = new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_REMOVE_SEARCH_HISTORY_ITEM);
                         
                         dlgSetTemp = dlgSetArray.GetItemSet( i ) ;
 

@@ -1,27 +1,8 @@
-using Hsl.Constants;
-using Talretec.Controls.Commands.Actor;
-using Talretec.Controls.Framework;
-using HOfficeResources;
-using Talretec.Controls;
-using HVy;
-using HwpControls;
-using Hwp.UI;
-using TalretecMathEditorModule;
+using Hnc.Controls;
 using System.Windows;
 using System.Net.NetworkInformation;
-using Talretec.Net;
 using System.Windows.Controls;
-using Talretec.Controls.Menu;
-using Hwp.UI.ViewModel;
-using Hwp.UI.View;
-using Talretec.Controls.Framework.Dock;
-using HMagic;
-using TalretecOfficeModule;
-using Hwp.UI.ViewModel.View;
-using Talretec.Office.Manager;
-using Talretec.Controls.Framework.Command;
-using Talretec.Controls.Command.View;
-using HslDocViewModule;
+using HncOfficeModule;
 
 namespace Hsl.Actor.Tool
 {

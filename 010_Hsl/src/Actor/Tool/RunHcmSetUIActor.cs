@@ -1,5 +1,4 @@
-using HslActor;
-using HslAppModule.Tool;
+using Hsl.Actor;
 using System.Windows.Forms;
 
 namespace Hsl.Actor.Tool

@@ -6,8 +6,6 @@ namespace Hsl.Actor.Tool
     using Hnc.Controls;
     using HslAppModule;
     using HncParameterSetModule;
-    using Hnc.Core;
-    using DrataBex.SnsConnector;
 
     /// <summary>
     /// The SNS dialog actors have no members of their own.

@@ -1,12 +1,7 @@
-using HwpControls;
-using Talretec.Controls;
-using Talretec.Controls.Framework;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
 using System.Text;
 using System.Windows;
-using Hsl.Constants.Menu;
-using Hsl.Constants.Option;
-using Talretec.Controls.Menu;
 
 namespace Hsl.Actor.Tool
 {
@@ -46,7 +41,7 @@ namespace Hsl.Actor.Tool
                 this.engineSetId = engineSetId;
             }
 
-            public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+            public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
             {
                 // A null engine set gives a null dialog set, not an empty one. A missing file
                 // child set gives an empty dialog set.
@@ -55,11 +50,11 @@ namespace Hsl.Actor.Tool
                     return null;
                 }
 
-                TalretecParameterSetModule.TalretecParameterSet dlgSet =
-                    new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+                HncParameterSetModule.HncParameterSet dlgSet =
+                    new HncParameterSetModule.HncParameterSet(dlgSetId);
 
                 // 열기/저장 설정
-                TalretecParameterSetModule.TalretecParameterSet file =
+                HncParameterSetModule.HncParameterSet file =
                     engineSet.GetItemSet((int)HslActionModule.SPARM.HACT_CONFIG_FILE);
 
                 if (null != file)
@@ -100,16 +95,16 @@ namespace Hsl.Actor.Tool
                 return dlgSet;
             }
 
-            public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+            public HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
             {
                 // Every value is written under the FILE key. The new-document path is kept only
                 // while the new-document type is not 0. POINTTEXTBOOK is not written back.
-                TalretecParameterSetModule.TalretecParameterSet engineSet =
-                    new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+                HncParameterSetModule.HncParameterSet engineSet =
+                    new HncParameterSetModule.HncParameterSet(engineSetId);
 
                 // 열기/저장 설정
-                TalretecParameterSetModule.TalretecParameterSet file =
-                    new TalretecParameterSetModule.TalretecParameterSet((int)HslActionModule.ACT.HACT_CONFIG_EDIT);
+                HncParameterSetModule.HncParameterSet file =
+                    new HncParameterSetModule.HncParameterSet((int)HslActionModule.ACT.HACT_CONFIG_EDIT);
 
                 // 새문서 열기 action 시 문서 서식 사용
                 file.SetUInt((int)HslActionModule.SPARM.HACT_CONFIG_NEW_FILE_TYPE, 6, dlgSet.GetUInt((int)HslDlgModule.SPARM.HDCA_NEW_DOCUMENT));

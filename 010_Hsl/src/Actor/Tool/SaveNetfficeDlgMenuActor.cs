@@ -4,8 +4,6 @@ namespace Hsl.Actor.Tool
     using Hnc.Controls.Widgets;
     using Hnc.Controls.Panels;
     using Hnc.Controls.Views;
-    using Hnc.Core;
-    using DrataBex.SnsConnector;
     using HslAppModule;
     using HncParameterSetModule;
     using HncOfficeModule;

@@ -1,17 +1,7 @@
-using Hsl.Constants;
-using Talretec.Controls.Commands.Actor;
-using Talretec.Controls.Framework;
-using HOfficeResources;
-using Talretec.Controls;
-using HVy;
-using HwpControls;
-using Hwp.UI;
-using TalretecMathEditorModule;
+using Hnc.Controls;
 using System.Windows;
 using System.Net.NetworkInformation;
-using Talretec.Net;
 using System.Windows.Controls;
-using Talretec.Controls.Menu;
 using HslAppModule;
 
 namespace Hsl.Actor.Tool
@@ -31,7 +21,7 @@ namespace Hsl.Actor.Tool
         /// Only opens the shared translate workspace. The web check comes first, and the method
         /// returns true whether or not base.OnRun succeeded.
         /// </summary>
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (!NetfficeUtil.CheckEnableWeb())
             {

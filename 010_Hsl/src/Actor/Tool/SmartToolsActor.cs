@@ -4,10 +4,8 @@ namespace Hsl.Actor.Tool
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
     using Hnc.Controls.Panels;
-    using Hnc.Controls.Dlg;
     using Hnc.Frame;
     using System.ServiceModel;
-    using DrataBex.Host.Contract.Service;
 
     /// <summary>
     /// Asks for the companion tools service connection, then reports the result through a one-shot

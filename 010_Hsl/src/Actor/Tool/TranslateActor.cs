@@ -47,7 +47,7 @@ namespace Hsl.Actor.Tool
                 return false;
             }
 
-            int transType = manager.GetTranslateState();
+            int transType = (int)manager.GetTranslateState();
 
             if (transType != 3)
             {
@@ -65,7 +65,7 @@ namespace Hsl.Actor.Tool
 
             // State 3 means a translation is running. Running the command again stops it and
             // detaches the handlers that were just attached.
-            if (manager.GetTranslateState() == 3)
+            if ((int)manager.GetTranslateState() == 3)
             {
                 if (worker.IsBusy == true && worker.WorkerSupportsCancellation == true)
                 {

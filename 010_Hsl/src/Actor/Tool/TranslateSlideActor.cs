@@ -1,22 +1,10 @@
-using Hsl.Constants;
-using Talretec.Controls.Commands.Actor;
-using Talretec.Controls.Framework;
-using HOfficeResources;
-using Talretec.Controls;
-using HVy;
-using HwpControls;
-using Hwp.UI;
-using TalretecMathEditorModule;
+using Hnc.Controls;
 using System;
 using System.Windows;
 using System.Windows.Documents;
 using System.Net.NetworkInformation;
-using Talretec.Net;
 using System.Windows.Controls;
-using Talretec.Controls.Menu;
-using TalretecOfficeModule;
-using Talretec.Office.Manager;
-using Talretec.Controls.Framework.Command;
+using HncOfficeModule;
 using HslAppModule;
 using System.Windows.Threading;
 

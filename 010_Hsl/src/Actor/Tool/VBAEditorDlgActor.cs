@@ -1,4 +1,4 @@
-using HslActor;
+using Hsl.Actor;
 
 namespace Hsl.Actor.Tool
 {

@@ -4,7 +4,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 using HncParameterSetModule;
-using Hsl.AppModule.ModuleFileDialog;
 using Hsl.Define;
 using Hsl.Util;
 

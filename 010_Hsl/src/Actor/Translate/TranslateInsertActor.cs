@@ -1,4 +1,3 @@
-using Hnc.Controls.Documents;
 using Hnc.Controls.Widgets;
 using Hsl.Dlg;
 using HncParameterSetModule;

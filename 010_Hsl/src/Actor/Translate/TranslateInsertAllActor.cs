@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Documents;
 using Hnc.Controls.Native;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
@@ -92,7 +91,7 @@ namespace Hsl.Actor.Translate
 
                 // On a slide mismatch nothing is inserted. The second button clears the results,
                 // and true is still returned.
-                if (MessageBox.Show(HslApp.ControlEngine, message,
+                if ((Hnc.Controls.MessageBox.Result)MessageBox.Show(HslApp.ControlEngine, message,
                     HslApp.ControlEngine.StringManager.AppName, MessageBox.ButtonStyle.OK_CANCEL_IMAGE_ICON,
                     MessageBox.IconStyle.INFO) == MessageBox.Result.BUTTON2)
                 {

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Documents;
 using Hnc.Controls.Widgets;
 using Hsl.Dlg;
 using HncParameterSetModule;

@@ -152,7 +152,7 @@ namespace Hsl.Actor.Translate
 
                 // State 3 is the one case that skips OnTranslateReady. The same state is tested
                 // again after the worker handlers are attached.
-                int transType = manager.GetTranslateState();
+                int transType = (int)manager.GetTranslateState();
 
                 if (transType != 3)
                 {
@@ -164,15 +164,15 @@ namespace Hsl.Actor.Translate
                 {
                     return false;
                 }
-                // The handlers are added on every run. Every path that ends the run must remove
-                // them, or later runs would fire the DoWork and completion handlers twice.
+                // The handlers are added on every run; every path that does not start the work
+                // removes them again, and completion removes them after it.
                 worker.WorkerSupportsCancellation = true;
                 worker.DoWork += new DoWorkEventHandler(translateWorker_DoWork);
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(translateWorker_RunWorkerCompleted);
 
                 // With state 3, pressing the button again cancels the work. The busy worker is
                 // stopped, the handlers are detached and the action reports failure.
-                if (manager.GetTranslateState() == 3)
+                if ((int)manager.GetTranslateState() == 3)
                 {
                     if (worker.IsBusy == true && worker.WorkerSupportsCancellation == true)
                     {
@@ -186,18 +186,25 @@ namespace Hsl.Actor.Translate
                     return false;
                 }
 
-                // An unsupported language pair returns without starting, and the handlers stay
-                // attached until a later stop or completion removes them.
+                // An unsupported language pair returns without starting, and the handlers added
+                // above are detached again.
                 if (false == manager.CheckSelectedLanguagePair())
                 {
+                    worker.DoWork -= new DoWorkEventHandler(translateWorker_DoWork);
+                    worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(translateWorker_RunWorkerCompleted);
                     return false;
                 }
 
-                // If the worker is already busy, no second run is queued. The handlers added above
-                // stay attached.
+                // If the worker is already busy, no second run is queued and the pair added above is
+                // detached, so the running work keeps one pair.
                 if (false == worker.IsBusy)
                 {
                     worker.RunWorkerAsync();
+                }
+                else
+                {
+                    worker.DoWork -= new DoWorkEventHandler(translateWorker_DoWork);
+                    worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(translateWorker_RunWorkerCompleted);
                 }
 
                 worker = null;
@@ -443,7 +450,7 @@ namespace Hsl.Actor.Translate
                     string message = HslApp.StringManager.GetString("IDS_TraslateSlideErrorMsg");
                     // Only No clears the results. Yes and Cancel keep them, and the method still
                     // returns true.
-                    if (MessageBox.Show(HslApp.ControlEngine, message, HslApp.ControlEngine.StringManager.AppName, MessageBox.ButtonStyle.YesNoCancel, MessageBox.IconStyle.Question) == MessageBox.Result.No)
+                    if ((Hnc.Controls.MessageBox.Result)MessageBox.Show(HslApp.ControlEngine, message, HslApp.ControlEngine.StringManager.AppName, MessageBox.ButtonStyle.YesNoCancel, MessageBox.IconStyle.Question) == MessageBox.Result.No)
                     {
                         frame.FrameProxy.GetTranslateManager().OnTranslateReset();
                     }

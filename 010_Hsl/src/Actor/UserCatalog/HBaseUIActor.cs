@@ -3,19 +3,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Talretec.Office.UI;
-using Talretec.Office.Util;
-using Talretec.Office.Dlg;
-using Talretec.Controls.Util;
-using Talretec.Controls;
-using Talretec.Controls.Std;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Runtime;
-using Talretec.Controls.Views;
-using Talretec.Controls.Document;
-using DocRuntime = Talretec.Controls.Document.Runtime;
-using Talretec.Controls.Drawing;
+using Hnc.Office.Util;
+using Hnc.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
 using Hsl.Actor.Chart;
 using HslAppModule;
 
@@ -30,8 +23,8 @@ namespace Hsl.Actor.UserCatalog
         /// Remembers how the last run was triggered; it is overwritten on every non-null run and
         /// read nowhere in this class.
         /// </summary>
-        private Talretec.Controls.CommandType commandType = Talretec.Controls.CommandType.Mouse;
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        private Hnc.Controls.CommandType commandType = Hnc.Controls.CommandType.Mouse;
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -67,7 +60,7 @@ namespace Hsl.Actor.UserCatalog
         }
 
        
-        protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             // An item index of -1 means nothing is picked, so no parameter set is built and the
             // caller gets null.
@@ -80,16 +73,16 @@ namespace Hsl.Actor.UserCatalog
             // the GetHashCode call below throws.
             Linear linear = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Linear;
 
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(this.SetId);
-            TalretecParameterSetModule.TalretecParameterSet listSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SpecialAction);
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(this.SetId);
+            HncParameterSetModule.HncParameterSet listSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SpecialAction);
             // Group and item indexes are packed as uint8, so values above 255 will not fit the
             // declared width.
-            listSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
-            listSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, itemIndex);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_2, listSet);
+            listSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
+            listSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, itemIndex);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_2, listSet);
             // The panel's hash code serves as the identity that ties the action to this catalog
             // panel; the save, load, add and remove actors send the same value.
-            set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
+            set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
          
             return set;
         }
@@ -116,7 +109,7 @@ namespace Hsl.Actor.UserCatalog
         /// Returns 1 only when a non-empty folder was chosen and the set was filled; 0 cancels,
         /// both for a missing frame or helper and for a dismissed dialog.
         /// </summary>
-        protected override int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             HslFrame currentFrame = HslApp.Instance.Current;
             if (currentFrame == null)
@@ -152,16 +145,16 @@ namespace Hsl.Actor.UserCatalog
                 string foldPath = fbd.SelectedPath;
                 if (!string.IsNullOrEmpty(foldPath))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet storePathSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.AcitonConfig);
+                    HncParameterSetModule.HncParameterSet storePathSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.AcitonConfig);
 
                     // A one-element array carries the single chosen folder path.
-                    TalretecParameterSetModule.TalretecParameterArray pathList = new TalretecParameterSetModule.TalretecParameterArray(1);
+                    HncParameterSetModule.HncParameterArray pathList = new HncParameterSetModule.HncParameterArray(1);
                     pathList.SetString(0, foldPath);
-                    storePathSet.SetItemArray((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, pathList);
+                    storePathSet.SetItemArray((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, pathList);
 
-                    set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, storePathSet);
+                    set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, storePathSet);
 
-                    set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
+                    set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
 
                     return 1;
                 }
@@ -179,7 +172,7 @@ namespace Hsl.Actor.UserCatalog
         /// Unlike the store actor, this records no expand states before loading; a redraw is
         /// requested before the load has run.
         /// </summary>
-        protected override int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             HslFrame currentFrame = HslApp.Instance.Current;
             if (currentFrame == null)
@@ -195,19 +188,19 @@ namespace Hsl.Actor.UserCatalog
                 string foldPath = fbd.SelectedPath;
                 if (!string.IsNullOrEmpty(foldPath))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet loadPathSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.AcitonConfig);
+                    HncParameterSetModule.HncParameterSet loadPathSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.AcitonConfig);
 
-                    TalretecParameterSetModule.TalretecParameterArray pathList = new TalretecParameterSetModule.TalretecParameterArray(1);
+                    HncParameterSetModule.HncParameterArray pathList = new HncParameterSetModule.HncParameterArray(1);
                     pathList.SetString(0, foldPath);
-                    loadPathSet.SetItemArray((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, pathList);
+                    loadPathSet.SetItemArray((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, pathList);
 
-                    set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, loadPathSet);
+                    set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, loadPathSet);
                     Linear linear = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find("IDC_UserCatalogLinear", true) as Linear;
-                    set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
+                    set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
 
                     // Only the display is refreshed here; the load itself runs when the caller
                     // acts on the filled set and the returned 1.
-                    HslApp.Framework.Update((Int32)Talretec.Controls.UpdateType.Redraw, false);
+                    HslApp.Framework.Update((Int32)Hnc.Controls.UpdateType.Redraw, false);
 
                     return 1;
                 }
@@ -221,7 +214,7 @@ namespace Hsl.Actor.UserCatalog
     /// </summary>
     class SaveUsertCatalogActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -230,7 +223,7 @@ namespace Hsl.Actor.UserCatalog
 
             // The sender is cast directly to View, so a sender of another type throws; the panel
             // is found two parents up from the button.
-            Linear owner = ((Talretec.Controls.Views.View)args.Sender).Parent.Parent as Linear;
+            Linear owner = ((Hnc.Controls.Views.View)args.Sender).Parent.Parent as Linear;
             if (owner == null)
             {
                 return false;
@@ -257,12 +250,12 @@ namespace Hsl.Actor.UserCatalog
                 i++;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SaveUserCatalog);
-            set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, ItemLinear.GetHashCode());
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SaveUserCatalog);
+            set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, ItemLinear.GetHashCode());
             // The set is not disposed after execution, unlike the trendline actors further down.
             bool res = currentFrame.ExecuteSetAction(this.ActionId, set);
 
-            HslApp.Framework.Update((Int32)Talretec.Controls.UpdateType.Redraw, false);
+            HslApp.Framework.Update((Int32)Hnc.Controls.UpdateType.Redraw, false);
 
             return res;
         }
@@ -278,7 +271,7 @@ namespace Hsl.Actor.UserCatalog
         /// The reset only runs after the user answers Yes; any other answer returns false and
         /// changes nothing.
         /// </summary>
-        protected override bool OnExecute(TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnExecute(HncParameterSetModule.HncParameterSet set)
         {
             string ct = HslApp.StringManager.GetString("IDS_UserCatalogConfirm", ContainerType.Symbol);
             string ct2 = HslApp.StringManager.GetString("IDS_UserCatalog", ContainerType.SetupTitle);
@@ -289,12 +282,12 @@ namespace Hsl.Actor.UserCatalog
 
                 // The incoming set is replaced by a fresh SaveUserCatalog set, so anything the
                 // caller put in it is ignored.
-                set = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SaveUserCatalog);
-                set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, owner.GetHashCode());
+                set = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SaveUserCatalog);
+                set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, owner.GetHashCode());
 
                 bool ret = base.OnExecute(set);
 
-                HslApp.Framework.Update((Int32)Talretec.Controls.UpdateType.Redraw, false);
+                HslApp.Framework.Update((Int32)Hnc.Controls.UpdateType.Redraw, false);
 
                 return ret;
             }
@@ -307,7 +300,7 @@ namespace Hsl.Actor.UserCatalog
     /// </summary>
     class AddUsertCatalogItemActor : HslActor
     {
-        protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             if(null == set)
             {
@@ -326,7 +319,7 @@ namespace Hsl.Actor.UserCatalog
 
             // The catalog workspace is opened first when hidden, so the panel lookup below can
             // find it.
-            bool isUserWorkspaceVisible = currentFrame.WorkspaceSite.IsVisible((Int32)Talretec.Controls.StringTable.UserCatalogWorkspace);
+            bool isUserWorkspaceVisible = currentFrame.WorkspaceSite.IsVisible((Int32)Hnc.Controls.StringTable.UserCatalogWorkspace);
             if (!isUserWorkspaceVisible)
             {
                 HslApp.ActorManager.Run("UserCatalogWorkspace", null);
@@ -359,20 +352,20 @@ namespace Hsl.Actor.UserCatalog
 
             }
 
-            TalretecParameterSetModule.TalretecParameterSet itemSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SpecialAction);
-            itemSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, 0);//添加到最后一种类别中
+            HncParameterSetModule.HncParameterSet itemSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SpecialAction);
+            itemSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, 0);//添加到最后一种类别中
 
             // Gets the current entry count of group 0; it is sent as the item index, so the new
             // entry goes after the existing ones.
             var groupIndex = helper.GetUserCatalogCount(0,linear.GetHashCode());
-            itemSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_2, itemSet);
+            itemSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_2, itemSet);
 
-            set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
+            set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
             // New entries get the localized default label, which the user can then rename.
-            set.SetString((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, HslApp.StringManager.GetString("IDS_UserCatalog", ContainerType.EditLabel));//添加时默认名字
+            set.SetString((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, HslApp.StringManager.GetString("IDS_UserCatalog", ContainerType.EditLabel));//添加时默认名字
 
-            HslApp.Framework.Update((Int32)Talretec.Controls.UpdateType.Redraw, false);
+            HslApp.Framework.Update((Int32)Hnc.Controls.UpdateType.Redraw, false);
 
             return true;
         }
@@ -383,7 +376,7 @@ namespace Hsl.Actor.UserCatalog
     /// </summary>
     class RemoveUsertCatalogItemActor : HslSelectEditableActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             if (args == null)
             {
@@ -413,7 +406,7 @@ namespace Hsl.Actor.UserCatalog
 
             // Removal always targets group 0, the default catalog list.
             int groupIndex = 0;
-            TalretecParameterSetModule.TalretecParameterSet set = OnGetParameterSet(groupIndex, itemIndex);
+            HncParameterSetModule.HncParameterSet set = OnGetParameterSet(groupIndex, itemIndex);
             int action = OnGetActionId(groupIndex, itemIndex);
 
             int i = 0;
@@ -428,7 +421,7 @@ namespace Hsl.Actor.UserCatalog
             // The identity is attached only when a set exists, that is when an item is selected.
             if (set != null)
             {
-                set.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.Identity, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
+                set.SetUInt((Int32)HncParameterSetModule.IdentityDefine.Identity, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint32, linear.GetHashCode());
             }
 
             if (action != -1)
@@ -448,7 +441,7 @@ namespace Hsl.Actor.UserCatalog
                 }
             }
 
-            HslApp.Framework.Update((Int32)Talretec.Controls.UpdateType.Redraw, false);
+            HslApp.Framework.Update((Int32)Hnc.Controls.UpdateType.Redraw, false);
 
             return true;
         }
@@ -457,18 +450,18 @@ namespace Hsl.Actor.UserCatalog
     /// Same layout as the selection actor's set but with no identity; the caller adds it after
     /// building the set.
     /// </summary>
-    protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+    protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
     {
         if (itemIndex == -1)
         {
             return null;
         }
 
-        TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(this.SetId);
-        TalretecParameterSetModule.TalretecParameterSet listSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SpecialAction);
-        listSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
-        listSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, itemIndex);
-        set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_2, listSet);
+        HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(this.SetId);
+        HncParameterSetModule.HncParameterSet listSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SpecialAction);
+        listSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, groupIndex);
+        listSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, itemIndex);
+        set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_2, listSet);
 
         return set;
     }
@@ -478,7 +471,7 @@ namespace Hsl.Actor.UserCatalog
     /// </summary>
     class RenameUsertCatalogItemActor : HslActor
     {
-        protected override bool OnGetDefault(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSetModule.HncParameterSet set)
         {
             if (null == set)
             {
@@ -489,12 +482,12 @@ namespace Hsl.Actor.UserCatalog
             int lastgroupIndex = 0;
             int lastitemIndex = 0;    //可根据自己需要来确定lastroupIndex和lastitemIndex
 
-            TalretecParameterSetModule.TalretecParameterSet itemSet = new TalretecParameterSetModule.TalretecParameterSet((Int32)TalretecParameterSetModule.FacilityId.SpecialAction);
-            itemSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, lastgroupIndex);
-            itemSet.SetUInt((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_1, (Int32)TalretecParameterSetModule.PrimitivesType.PrimType_uint8, lastitemIndex);
-            set.SetItemSet((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_2, itemSet);
+            HncParameterSetModule.HncParameterSet itemSet = new HncParameterSetModule.HncParameterSet((Int32)HncParameterSetModule.FacilityId.SpecialAction);
+            itemSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, lastgroupIndex);
+            itemSet.SetUInt((Int32)HncParameterSetModule.IdentityDefine.UInt32_1, (Int32)HncParameterSetModule.PrimitivesType.PrimType_uint8, lastitemIndex);
+            set.SetItemSet((Int32)HncParameterSetModule.IdentityDefine.UInt32_2, itemSet);
 
-            set.SetString((Int32)TalretecParameterSetModule.IdentityDefine.UInt32_0, HslApp.StringManager.GetString("IDS_UserCatalog", ContainerType.EditLabel));
+            set.SetString((Int32)HncParameterSetModule.IdentityDefine.UInt32_0, HslApp.StringManager.GetString("IDS_UserCatalog", ContainerType.EditLabel));
 
             return true;
         }

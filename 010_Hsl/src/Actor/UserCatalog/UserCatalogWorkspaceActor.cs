@@ -1,4 +1,3 @@
-using Hnc.Controls.Container;
 
 namespace Hsl.Actor.UserCatalog
 {

@@ -1,6 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Dlg;
-using Hnc.Foundation.Util;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using HncParameterSetModule;

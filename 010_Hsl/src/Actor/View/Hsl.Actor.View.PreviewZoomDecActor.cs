@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Util;
 using Hsl.Define;
 using Hsl.Util;
 

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 using HncParameterSetModule;

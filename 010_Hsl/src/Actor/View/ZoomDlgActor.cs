@@ -1,6 +1,6 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 using Hsl.Actor;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Actor.View
 {
@@ -32,33 +32,33 @@ class ZoomDlgActor : HslDlgActor
             this.engineSetId = engineSetId;
         }
 
-        public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+        public HncParameterSet ToDlgSet(HncParameterSet engineSet)
         {
-            TalretecParameterSet set = new TalretecParameterSet(dlgSetId);
+            HncParameterSet set = new HncParameterSet(dlgSetId);
 
             //ratio
-            set.SetUInt(1, (int)TalretecParameterType.VT_UINT, engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_RATIO));
+            set.SetUInt(1, (int)HncParameterType.VT_UINT, engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_RATIO));
 
             //dialog style
-            bool userFocus = (engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_SET_USER_FOCUS) == 0) ? false : true;
+            bool userFocus = (engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_SET_USER_FOCUS) == 0) ? false : true;
             // The style is mapped before the mode. The mode and the index are then derived in
             // order, because the index depends on the dialog mode.
             int dlgStyle = GetDialogStyle(engineSet, set);
-            set.SetUInt(3, (int)TalretecParameterType.VT_UINT, dlgStyle);
+            set.SetUInt(3, (int)HncParameterType.VT_UINT, dlgStyle);
 
             //mode
             int dlgMode = GetZoomMode(engineSet, set, userFocus);
-            set.SetUInt(2, (int)TalretecParameterType.VT_UINT, dlgMode);
+            set.SetUInt(2, (int)HncParameterType.VT_UINT, dlgMode);
 
             //enum
             int index = GetZoomIndex(engineSet, set, userFocus, dlgMode);
-            set.SetUInt(0, (int)TalretecParameterType.VT_UINT, index);
+            set.SetUInt(0, (int)HncParameterType.VT_UINT, index);
 
             // Item 4 is always written and defaults to 0 when the engine set lacks a percent size,
             // so the dialog can always read it.
-            if (engineSet.ItemExist((int)TalretecParameterId.VIEW_ZOOM_PERCENT_SIZE))
+            if (engineSet.ItemExist((int)HncParameterId.VIEW_ZOOM_PERCENT_SIZE))
             {
-                set.SetUInt(4, 6, engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_PERCENT_SIZE));
+                set.SetUInt(4, 6, engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_PERCENT_SIZE));
             }
             else
             {
@@ -70,36 +70,36 @@ class ZoomDlgActor : HslDlgActor
         /// Maps the engine dialog style to dialog enum 0 to 4. Swiper and sorter share 1, and any
         /// unknown style becomes 4.
         /// </summary>
-        private int GetDialogStyle(TalretecParameterSet engineSet, TalretecParameterSet dlgSet)
+        private int GetDialogStyle(HncParameterSet engineSet, HncParameterSet dlgSet)
         {
-            int engineStyle = (int)engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_DIALOG_STYLE);
+            int engineStyle = (int)engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_DIALOG_STYLE);
             int dlgStyle = 0;
             switch (engineStyle)
             {
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_NORMAL:
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_NORMAL:
                     {
-                        dlgStyle = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_0;
+                        dlgStyle = (int)HncReservedParameterEnum.VT_UINT_ENUM_0;
                     }
                     break;
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_SWIPER:
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_SORTER:
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_SWIPER:
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_SORTER:
                     {
-                        dlgStyle = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_1;
+                        dlgStyle = (int)HncReservedParameterEnum.VT_UINT_ENUM_1;
                     }
                     break;
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_ATTACH:
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_ATTACH:
                     {
-                        dlgStyle = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_2;
+                        dlgStyle = (int)HncReservedParameterEnum.VT_UINT_ENUM_2;
                     }
                     break;
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_APPENDABLE:
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_DIALOG_DLGSTYLE_APPENDABLE:
                     {
-                        dlgStyle = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_3;
+                        dlgStyle = (int)HncReservedParameterEnum.VT_UINT_ENUM_3;
                     }
                     break;
                 default:
                     {
-                        dlgStyle = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_4;
+                        dlgStyle = (int)HncReservedParameterEnum.VT_UINT_ENUM_4;
                     }
                     break;
             }
@@ -110,25 +110,25 @@ class ZoomDlgActor : HslDlgActor
         /// Engine mode ratio, fit and fit-width become 0, 1 and 2. An unknown mode stays 0, and
         /// user focus overrides the result to 0.
         /// </summary>
-        private int GetZoomMode(TalretecParameterSet engineSet, TalretecParameterSet dlgSet, bool userFocus)
+        private int GetZoomMode(HncParameterSet engineSet, HncParameterSet dlgSet, bool userFocus)
         {
-            int engineMode = (int)engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE);
+            int engineMode = (int)engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_MODE);
             int dlgMode = 0;
             switch (engineMode)
             {
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO:
-                    dlgMode = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_0;
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO:
+                    dlgMode = (int)HncReservedParameterEnum.VT_UINT_ENUM_0;
                     break;
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT:
-                    dlgMode = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_1;
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT:
+                    dlgMode = (int)HncReservedParameterEnum.VT_UINT_ENUM_1;
                     break;
-                case (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FITWIDTH_WITH_PAGEMARGIN:
-                    dlgMode = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_2;
+                case (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FITWIDTH_WITH_PAGEMARGIN:
+                    dlgMode = (int)HncReservedParameterEnum.VT_UINT_ENUM_2;
                     break;
             }
             if (userFocus)
             {
-                dlgMode = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_0;
+                dlgMode = (int)HncReservedParameterEnum.VT_UINT_ENUM_0;
             }
             return dlgMode;
         }
@@ -137,55 +137,55 @@ class ZoomDlgActor : HslDlgActor
         /// Picks the preset entry. Modes 1 and 2 map to indexes 6 and 7. In ratio mode, the six
         /// known zoom enums map to 0 to 5, and any other ratio or user focus maps to 8.
         /// </summary>
-        private int GetZoomIndex(TalretecParameterSet engineSet, TalretecParameterSet dlgSet, bool userFocus, int dlgMode)
+        private int GetZoomIndex(HncParameterSet engineSet, HncParameterSet dlgSet, bool userFocus, int dlgMode)
         {
-            int engineRatio = (int)engineSet.GetUInt((int)TalretecParameterId.VIEW_ZOOM_RATIO);
+            int engineRatio = (int)engineSet.GetUInt((int)HncParameterId.VIEW_ZOOM_RATIO);
             int index = 0;
 
             if (userFocus)
             {
-                index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_8;
+                index = (int)HncReservedParameterEnum.VT_UINT_ENUM_8;
             }
             else
             {
-                if (dlgMode == (int)TalretecReservedParameterEnum.VT_UINT_ENUM_1)
+                if (dlgMode == (int)HncReservedParameterEnum.VT_UINT_ENUM_1)
                 {
-                    index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_6;
+                    index = (int)HncReservedParameterEnum.VT_UINT_ENUM_6;
                 }
-                else if (dlgMode == (int)TalretecReservedParameterEnum.VT_UINT_ENUM_2)
+                else if (dlgMode == (int)HncReservedParameterEnum.VT_UINT_ENUM_2)
                 {
-                    index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_7;
+                    index = (int)HncReservedParameterEnum.VT_UINT_ENUM_7;
                 }
                 else
                 {
                     // if enum
-                    if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_1)
+                    if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_1)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_0;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_0;
                     }
-                    else if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_2)
+                    else if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_2)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_1;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_1;
                     }
-                    else if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_3)
+                    else if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_3)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_2;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_2;
                     }
-                    else if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_4)
+                    else if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_4)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_3;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_3;
                     }
-                    else if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_5)
+                    else if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_5)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_4;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_4;
                     }
-                    else if (engineRatio == (int)TalretecReservedParameterEnum.VE_UINT_ZOOM_ENUM_6)
+                    else if (engineRatio == (int)HncReservedParameterEnum.VE_UINT_ZOOM_ENUM_6)
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_5;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_5;
                     }
                     else
                     {
-                        index = (int)TalretecReservedParameterEnum.VT_UINT_ENUM_8;
+                        index = (int)HncReservedParameterEnum.VT_UINT_ENUM_8;
                     }
                 }
             }
@@ -196,23 +196,23 @@ class ZoomDlgActor : HslDlgActor
         /// Only dialog modes 0 to 2 set an engine mode. Any other value leaves the mode out, but
         /// the ratio from item 1 is always copied.
         /// </summary>
-        public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+        public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
         {
-            TalretecParameterSet set = new TalretecParameterSet(engineSetId);
+            HncParameterSet set = new HncParameterSet(engineSetId);
             int dlgIndex = (int)dlgSet.GetUInt(2);
-            if (dlgIndex == (int)TalretecReservedParameterEnum.VT_UINT_ENUM_0)
+            if (dlgIndex == (int)HncReservedParameterEnum.VT_UINT_ENUM_0)
             {
-                set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE, (int)TalretecParameterType.VT_UINT, (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO);
+                set.SetUInt((int)HncParameterId.VIEW_ZOOM_MODE, (int)HncParameterType.VT_UINT, (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_RATIO);
             }
-            else if (dlgIndex == (int)TalretecReservedParameterEnum.VT_UINT_ENUM_1)
+            else if (dlgIndex == (int)HncReservedParameterEnum.VT_UINT_ENUM_1)
             {
-                set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE, (int)TalretecParameterType.VT_UINT, (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT);
+                set.SetUInt((int)HncParameterId.VIEW_ZOOM_MODE, (int)HncParameterType.VT_UINT, (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FIT);
             }
-            else if (dlgIndex == (int)TalretecReservedParameterEnum.VT_UINT_ENUM_2)
+            else if (dlgIndex == (int)HncReservedParameterEnum.VT_UINT_ENUM_2)
             {
-                set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_MODE, (int)TalretecParameterType.VT_UINT, (int)TalretecReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FITWIDTH_WITH_PAGEMARGIN);
+                set.SetUInt((int)HncParameterId.VIEW_ZOOM_MODE, (int)HncParameterType.VT_UINT, (int)HncReservedParameterEnum.VIEW_ZOOM_MODE_TYPE_FITWIDTH_WITH_PAGEMARGIN);
             }
-            set.SetUInt((int)TalretecParameterId.VIEW_ZOOM_RATIO, (int)TalretecParameterType.VT_UINT, dlgSet.GetUInt(1));
+            set.SetUInt((int)HncParameterId.VIEW_ZOOM_RATIO, (int)HncParameterType.VT_UINT, dlgSet.GetUInt(1));
 
             return set;
         }

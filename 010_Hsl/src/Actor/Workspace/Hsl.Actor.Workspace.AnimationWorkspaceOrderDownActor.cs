@@ -1,4 +1,3 @@
-using Hnc.Foundation.Util;
 using Hsl.Define;
 using Hsl.Util;
 

@@ -55,7 +55,7 @@ namespace Hsl.Actor.Workspace
 			if (timelineList == null && args.Sender != null &&
 				args.Sender.Parent != null && args.Sender.Parent.Parent != null)
 			{
-				Hnc.Controls.Views.View view = args.Sender.Parent.Parent.Find("TimeLine_ME", true);
+				Hnc.Controls.Views.View view = args.Sender.Parent.Parent.Find("TimeLine_ME", true) as Hnc.Controls.Views.View;
 				if (view != null)
 				{
 					timelineList = view as HslAnimationTimelineList;

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Hnc.Controls;
-using Hnc.Foundation.Util;
 using HncParameterSetModule;
 using Hsl.Util;
 namespace Hsl.Actor.Workspace

@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Foundation.Util;
 using Hnc.Office.Util;
 using HncParameterSetModule;
 using Hsl.Define;

@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using Hsl.Define;
-using TalretecParameterSetModule;
-using TalretecOfficeModule;
+using HncParameterSetModule;
+using HncOfficeModule;
 using System.Collections.Generic;
 using HslAppModule;
 
@@ -245,7 +245,7 @@ namespace Hsl.Actor.Workspace
         /// Returns null when there is no selected item or its tag is not design data, so no
         /// parameter set is built.
         /// </summary>
-        protected override TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+        protected override HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
         {
             if (DataItem == null)
             {
@@ -260,7 +260,7 @@ namespace Hsl.Actor.Workspace
 
             // The numeric set and item ids are engine parameter identifiers and are used as they
             // stand.
-            TalretecParameterSet parameterSet = new TalretecParameterSet(12307);
+            HncParameterSet parameterSet = new HncParameterSet(12307);
             parameterSet.SetString(28672, designData.m_FilePath);
             return parameterSet;
         }

@@ -12,7 +12,7 @@ namespace Hsl.Controls.Widget
     /// Widget that the UX XML element of the same name creates (see Loader/HslAnimationTimelineListLoader); it runs
     /// the command bound to it.
     /// </summary>
-    public class HslAnimationTimelineList : Hnc.Controls.Widgets.Widget
+    public partial class HslAnimationTimelineList : Hnc.Controls.Widgets.Widget
     {
         public HslAnimationTimelineList(Engine engine)
             : base(engine)

@@ -11,7 +11,7 @@ namespace Hsl.Controls.Widget
     /// Widget that the UX XML element of the same name creates (see Loader/HslAnimationTimelineRulerLoader); it runs
     /// the command bound to it.
     /// </summary>
-    public class HslAnimationTimelineRuler : Hnc.Controls.Widgets.Widget
+    public partial class HslAnimationTimelineRuler : Hnc.Controls.Widgets.Widget
     {
         public HslAnimationTimelineRuler(Engine engine)
             : base(engine)

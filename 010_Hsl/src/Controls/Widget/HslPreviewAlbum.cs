@@ -19,5 +19,7 @@ namespace Hsl.Controls.Widget
 
         /// <summary> Whether the preview draws its border; set from the element's HasBorder attribute. </summary>
         public bool BorderVisibility { get; set; }
+        /// <summary> Draws the album page; the preview asks it each time it repaints. </summary>
+        public IHslPreviewAlbum DrawPreviewIntf { get; set; }
     }
 }

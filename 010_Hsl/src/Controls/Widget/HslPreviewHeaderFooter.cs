@@ -19,5 +19,19 @@ namespace Hsl.Controls.Widget
 
         /// <summary> Whether the preview draws its border; set from the element's HasBorder attribute. </summary>
         public bool BorderVisibility { get; set; }
+        /// <summary> Draws the page; the preview asks it for the picture each time it repaints. </summary>
+        public IHslDrawPreviewHeaderFooter DrawPreviewIntf { get; set; }
+        public int ActiveIndex { get; set; }
+        public bool IsHeader { get; set; }
+        public bool IsFooter { get; set; }
+        public bool IsSlideNum { get; set; }
+        public bool IsDateTime { get; set; }
+        protected override void OnRender(System.Windows.Media.DrawingContext drawingContext)
+        {
+        base.OnRender(drawingContext);
+        Hnc.Controls.Image image = DrawPreviewIntf == null ? null : DrawPreviewIntf.GetPageImage(ActiveIndex, ActualWidth, ActualHeight, IsHeader, IsFooter, IsSlideNum, IsDateTime);
+        if (image != null && image.Source != null)
+        drawingContext.DrawImage(image.Source, new Rect(0, 0, ActualWidth, ActualHeight));
+        }
     }
 }

@@ -19,5 +19,14 @@ namespace Hsl.Controls.Widget
 
         /// <summary> Whether the preview draws its border; set from the element's HasBorder attribute. </summary>
         public bool BorderVisibility { get; set; }
+        /// <summary> Picture file the stamp preview shows. </summary>
+        public string ImageFilePath { get { return imageFilePath; } set { imageFilePath = value; InvalidateVisual(); } }
+        private string imageFilePath;
+        protected override void OnRender(System.Windows.Media.DrawingContext drawingContext)
+        {
+        base.OnRender(drawingContext);
+        if (!string.IsNullOrEmpty(imageFilePath) && System.IO.File.Exists(imageFilePath))
+        drawingContext.DrawImage(new BitmapImage(new System.Uri(imageFilePath)), new Rect(0, 0, ActualWidth, ActualHeight));
+        }
     }
 }

@@ -19,5 +19,9 @@ namespace Hsl.Controls.Widget
 
         /// <summary> Whether the preview draws its border; set from the element's HasBorder attribute. </summary>
         public bool BorderVisibility { get; set; }
+        /// <summary> Scheme whose colours the preview shows. </summary>
+        public Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
+        /// <summary> Whether the preview shows the scheme on its dark background. </summary>
+        public bool IsDark { get; set; }
     }
 }

@@ -28,5 +28,9 @@ namespace Hsl.Controls.Widget
             LATIN,
             EA,
         }
+        /// <summary> Heading font the preview shows. </summary>
+        public string MajorFontName { get; set; }
+        /// <summary> Body font the preview shows. </summary>
+        public string MinorFontName { get; set; }
     }
 }

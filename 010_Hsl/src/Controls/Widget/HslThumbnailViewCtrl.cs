@@ -50,7 +50,7 @@ namespace Hsl.Controls.Widget
         public bool IsEventLock { get; set; }
         public bool IsExistNewItem { get; set; }
         public bool IsStopMeasureVirtualPanel { get; set; }
-        public enum ItemStyle { Normal, ItemOnly, PreviewShow }
+        public enum ItemStyle { Normal, ItemOnly, PreviewShow, FullPage }
         public Hsl.Controls.ViewModel.HslThumbnailViewCtrlItem MoveDummyItem { get; set; } = new Hsl.Controls.ViewModel.HslThumbnailViewCtrlItem();
         public Hsl.Controls.ViewModel.HslThumbnailViewCtrlItem NewItem { get; set; }
         public void RemoveItem(Hsl.Controls.ViewModel.HslThumbnailViewCtrlItem item) { Items.Remove(item); }
@@ -74,5 +74,13 @@ namespace Hsl.Controls.Widget
         public event RoutedEventHandler ViewLoadedEvent;
         public IHslThumbnailViewCtrlSite ViewSite { get; set; }
         public HslThumbnailZoomModel ZoomModel { get; } = new HslThumbnailZoomModel();
+        public enum InsertBarStyle { Line, UpArrow }
+        /// <summary> How the insert position between thumbnails is drawn. </summary>
+        public InsertBarStyle InsertBarType { get; set; }
+        /// <summary> Whether several thumbnails can be selected at once. </summary>
+        public bool IsSupportSelection { get; set; }
+        /// <summary> Scrolls the thumbnails one page up (true) or down (false). </summary>
+        public void ScrollPage(bool isUp) { System.Windows.Controls.ScrollViewer viewer = FindScrollViewer(this); if (viewer == null) return; if (isUp) viewer.PageUp(); else viewer.PageDown(); }
+        private static System.Windows.Controls.ScrollViewer FindScrollViewer(System.Windows.DependencyObject parent) { for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent); i++) { System.Windows.DependencyObject child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i); System.Windows.Controls.ScrollViewer viewer = child as System.Windows.Controls.ScrollViewer ?? FindScrollViewer(child); if (viewer != null) return viewer; } return null; }
     }
 }

@@ -8,5 +8,6 @@ namespace Hsl.Controls.Widget
     {
         public int Index { get; set; }
         public int? TimenodeID { get; set; }
+        public string Contents { get; set; }
     }
 }

@@ -1,13 +1,13 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-namespace Lannelia.Updater
+namespace Hsl.Updater
 {
     /// <summary>
     /// Sets the checked state from the current frame's record for ActionId; widgets that are not
     /// ICheckable are ignored.
     /// </summary>
-    class LanneliaCheckableUpdater : LanneliaUpdater
+    class HslCheckableUpdater : HslUpdater
     {
         #region Methods
 
@@ -24,7 +24,7 @@ namespace Lannelia.Updater
 
         protected virtual bool OnIsChecked()
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
 
             // With no current frame, the widget shows as unchecked.
             if (frame == null)

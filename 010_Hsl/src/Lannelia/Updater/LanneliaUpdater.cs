@@ -1,16 +1,16 @@
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
-namespace Lannelia.Updater
+namespace Hsl.Updater
 {
     #region DocCount upda
     /// <summary>
     /// Base rule for toolbar widgets: layout check, then DRM check, then derived check, then the
     /// command's own IsEnabled. A disabled widget also loses its list selection.
     /// </summary>
-    internal class LanneliaUpdater : IUpdater
+    internal class HslUpdater : IUpdater
     {
         #region fields
         #endregion
@@ -26,6 +26,14 @@ namespace Lannelia.Updater
             get;
             private set;
         }
+
+        /// <summary>
+        /// The application, whose current frame the derived checks read.
+        /// </summary>
+        protected HslApp Instance
+        {
+            get { return HslApp.Instance; }
+        }
         #endregion
 
         #region Methods
@@ -37,13 +45,13 @@ namespace Lannelia.Updater
                 return;
             }
 
-            LanneliaCommand command = null;
-            if (widget.CommandRef is LanneliaCommand)
+            HslCommand command = null;
+            if (widget.CommandRef is HslCommand)
             {
-                command =  widget.CommandRef as LanneliaCommand;
+                command =  widget.CommandRef as HslCommand;
                 ActionId = command.ActionId;
                 // A flag of -1 forces the update; otherwise it runs only if the flag contains the
-                // command's UpdateFlag. Widgets without a LanneliaCommand skip this filter.
+                // command's UpdateFlag. Widgets without a HslCommand skip this filter.
                 if (!IsUpdaterRun(flag, command.UpdateFlag)) {
                     return;
                 }
@@ -94,7 +102,7 @@ namespace Lannelia.Updater
         #region DRM 相关
         protected virtual bool OnIsDRMEnabled(string drmCommandName)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
 
             if (frame == null)
             {
@@ -103,9 +111,9 @@ namespace Lannelia.Updater
             // A positive ActionId takes precedence over the command name for the rights check.
             if (ActionId > 0)
             {
-                return LanneliaAppModule.LanneliaDRMManagerProxy.GetInstance().CheckActionEnable(ActionId, frame.FrameWindow.GetWindowHandle(true));
+                return HslAppModule.HslDRMManagerProxy.GetInstance().CheckActionEnable(ActionId, frame.FrameWindow.GetWindowHandle(true));
             }
-            return LanneliaAppModule.LanneliaDRMManagerProxy.GetInstance().CheckActionEnable(drmCommandName, frame.FrameWindow.GetWindowHandle(true));
+            return HslAppModule.HslDRMManagerProxy.GetInstance().CheckActionEnable(drmCommandName, frame.FrameWindow.GetWindowHandle(true));
         }
 
         protected virtual string GetDRMCommandName()
@@ -114,7 +122,7 @@ namespace Lannelia.Updater
         }
         #endregion
 
-        private bool IsEnabled(LanneliaCommand command)
+        private bool IsEnabled(HslCommand command)
         {
             // check current layout
             bool isCheckLayout = OnIsCheckLayout();
@@ -154,7 +162,7 @@ namespace Lannelia.Updater
 
         private bool IsNullLayout()
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
             {
                 return true;
@@ -181,28 +189,28 @@ namespace Lannelia.Updater
             {
                 return;
             }
-            if (widget is Talretec.Controls.Widgets.Button)
+            if (widget is Hnc.Controls.Widgets.Button)
             {
-                var button = widget as Talretec.Controls.Widgets.Button;
+                var button = widget as Hnc.Controls.Widgets.Button;
                 // A checked button is left alone; only lists actually get their selection cleared.
                 if (button.IsChecked == true)
                 {
                     return;
                 }
             }
-            else if (widget is Talretec.Controls.Widgets.List)
+            else if (widget is Hnc.Controls.Widgets.List)
             {
-                var list = widget as Talretec.Controls.Widgets.List;
+                var list = widget as Hnc.Controls.Widgets.List;
                 list.SelectedIndex = -1;
             }
         }
 
         private bool IsUpdaterRun(int flag, int checkFlag) {
-            if (LanneliaUpdaterFlag.IsEqual(flag, -1))
+            if (HslUpdaterFlag.IsEqual(flag, -1))
             {
                 return true;
             }
-            if (LanneliaUpdaterFlag.IsContain(flag, checkFlag))
+            if (HslUpdaterFlag.IsContain(flag, checkFlag))
             {
                 return true;
             }

@@ -1,6 +1,4 @@
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 using Hsl.Define;

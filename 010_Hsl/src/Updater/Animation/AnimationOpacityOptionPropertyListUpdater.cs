@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;

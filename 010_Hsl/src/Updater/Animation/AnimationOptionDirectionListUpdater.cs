@@ -1,15 +1,9 @@
 using System.Collections.Generic;
 using System.Text;
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -53,7 +47,7 @@ namespace Hsl.Updater.Animation
                 animationset.Dispose();
                 return;
             }
-            int animationType = animationset.GetUInt(28672);
+            int animationType = (int)animationset.GetUInt(28672);
             // When the out flag is absent, the animation is treated as not out. The flag picks the
             // names and images for each direction.
             bool bOut = false;
@@ -77,7 +71,7 @@ namespace Hsl.Updater.Animation
 
             if (animationadditionset.ItemExist(28672))
             {
-                int animationAct = animationadditionset.GetUInt(28672);
+                int animationAct = (int)animationadditionset.GetUInt(28672);
 
                 // The nested kind decides which list is built. Any other kind leaves the list as
                 // it was.

@@ -1,12 +1,6 @@
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -59,7 +53,7 @@ namespace Hsl.Updater.Animation
                 animationset.Dispose();
                 return;
             }
-            int animationType = animationset.GetUInt(28672);
+            int animationType = (int)animationset.GetUInt(28672);
 
             if (!animationset.ItemExist(28676))
             {
@@ -78,7 +72,7 @@ namespace Hsl.Updater.Animation
 
             if (animationadditionset.ItemExist(28672))
             {
-                int animationEm = animationadditionset.GetUInt(28672);
+                int animationEm = (int)animationadditionset.GetUInt(28672);
 
                 switch (animationEm)
                 {

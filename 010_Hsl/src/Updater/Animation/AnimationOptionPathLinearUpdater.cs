@@ -1,12 +1,6 @@
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -60,14 +54,14 @@ namespace Hsl.Updater.Animation
 
             // Item 28679 must equal the dance value, otherwise the group stays hidden whatever the
             // animation type.
-            int type = animationset.GetUInt(28679);
+            int type = (int)animationset.GetUInt(28679);
             if (type != (int)AnimationSquParam.eAnimationSqu_AuthorCode_Dance)
             {
                 animationset.Dispose();
                 return;
             }
 
-            int animationType = animationset.GetUInt(28672);
+            int animationType = (int)animationset.GetUInt(28672);
             if (!animationset.ItemExist(28676))
             {
                 animationset.Dispose();

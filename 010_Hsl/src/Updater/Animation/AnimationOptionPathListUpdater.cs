@@ -1,14 +1,8 @@
 using System.Collections.Generic;
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -53,11 +47,11 @@ namespace Hsl.Updater.Animation
                 animationset.Dispose();
                 return;
             }
-            int animationType = animationset.GetUInt(28672);
+            int animationType = (int)animationset.GetUInt(28672);
             int animationsubType = 0;
             if (animationset.ItemExist(28673))
             {
-                animationsubType = animationset.GetUInt(28673);
+                animationsubType = (int)animationset.GetUInt(28673);
             }
 
             if (!animationset.ItemExist(28676))

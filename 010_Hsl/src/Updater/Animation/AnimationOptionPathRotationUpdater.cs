@@ -1,9 +1,9 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using TalretecParameterSetModule;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Foundation.Interface;
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Animation
 {
@@ -12,7 +12,7 @@ namespace Hsl.Updater.Animation
 	/// </summary>
 	class AnimationOptionPathRotationUpdater : HslCheckableUpdater
 	{
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			HslFrame selectFrame = HslApp.Instance.Current;
 			if (selectFrame == null)
@@ -21,7 +21,7 @@ namespace Hsl.Updater.Animation
 			if (selectFrame.FrameProxy == null)
 				return;
 
-			TalretecParameterSet animation = new TalretecParameterSet((int)CommandItem.AnimationOption);
+			HncParameterSet animation = new HncParameterSet((int)CommandItem.AnimationOption);
 			int selectAnimationCount = selectFrame.GetSelectShapeAnimationProperty(animation);
 			if (animation == null)
 				return;
@@ -35,7 +35,7 @@ namespace Hsl.Updater.Animation
 				return;
 			}
 
-			((View)addSetBtn).Visibility = AttrType.Visibility.Collapse;
+			((Hnc.Controls.Views.View)addSetBtn).Visibility = AttrType.Visibility.Collapse;
 					
 			// No animated shape in the selection keeps the option hidden.
 			if (selectAnimationCount == 0)
@@ -57,7 +57,7 @@ namespace Hsl.Updater.Animation
 				return;
 			}
 
-			((View)addSetBtn).Visibility = AttrType.Visibility.Visible;
+			((Hnc.Controls.Views.View)addSetBtn).Visibility = AttrType.Visibility.Visible;
 			animation.Dispose();
 		}
 	}

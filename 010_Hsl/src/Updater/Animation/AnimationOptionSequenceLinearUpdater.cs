@@ -1,12 +1,6 @@
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -72,12 +66,12 @@ namespace Hsl.Updater.Animation
             // missing item counts as off.
             if (animationadditionset.ItemExist(28682))
             {
-                int num = animationadditionset.GetUInt(28682);
+                int num = (int)animationadditionset.GetUInt(28682);
                 if (num != 0)
                 {
                     if (animationadditionset.ItemExist(28683))
                     {
-                        int num1 = animationadditionset.GetUInt(28693);
+                        int num1 = (int)animationadditionset.GetUInt(28693);
                         if (num1 != 0)
                         {
                             optionLinear.Visibility = Hnc.Controls.AttrType.Visibility.Visible;

@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using Hnc.Office;
-using Hnc.Office.FrameManager;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Text;
-using Hnc.Controls.Support.Enums;
-using Hnc.Controls.Support.Markup;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
 using Hnc.Controls.Manager;
 using Hnc.Controls.AttrType;
@@ -69,7 +63,7 @@ namespace Hsl.Updater.Animation
             // otherwise.
             if (animationadditionset.ItemExist(28682))
             {
-                int num = animationadditionset.GetUInt(28682);
+                int num = (int)animationadditionset.GetUInt(28682);
                 if (num != 0)
                 {
                     optionList.SelectedIndex = HslAnimationUtil.GetSquenceSelectIndex(animationadditionset);

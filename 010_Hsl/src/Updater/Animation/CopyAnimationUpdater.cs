@@ -1,9 +1,7 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using TalretecParameterSetModule;
-using Talretec.Controls;
-using Talretec.Foundation.Interface;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 using HslAppModule;
 
 namespace Hsl.Updater.Animation

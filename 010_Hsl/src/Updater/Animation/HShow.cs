@@ -1,27 +1,17 @@
 using System.Collections.Generic;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.AttrType;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
 using Hsl.Util;
 using HslAppModule;
-using Hsl.Define.PicturePropertyDef;
 using Hsl.Define;
-using Hsl.UI.Edit.Comm;
-using Hsl.Define.HslDef;
-using Hsl.Protocol;
-using TalretecParameterSetModule;
-using KeyValueParamType = System.Collections.Generic.KeyValuePair<TALRETECAppSdkModule.ParameterType, System.Collections.Generic.List<TalretecParameterSetModule.TalretecParameterSet>>;
-using KeyValuePara = System.Collections.Generic.KeyValuePair<int, HslProtocolModule.ProtocolFrameRef.HslViewCorePropertyParam>;
-using Hsl.Define.ViewCoreProperty;
-using Hsl.Define.RenderPara;
-using Talretec.Office.Widget;
+using static Hsl.Define.HslDef;
+using HncParameterSetModule;
 using Hsl.Updater.Animation;
-using Hsl.Updater.Text;
-using Talretec.Controls.Foundation;
 
 namespace Hsl.Updater.Animation
 {
@@ -55,7 +45,7 @@ namespace Hsl.Updater.Animation
             // hidden or shown.
             AnimationOptionDirectionLinearUpdater.UpdatePopupMeasure(linear);
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             // The returned count is checked instead of the set; a count of 0 means no selected
             // shape has an animation property.
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
@@ -96,7 +86,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -162,7 +152,7 @@ namespace Hsl.Updater.Animation
                 return;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             if (paraSet == null)
             {
@@ -194,7 +184,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -239,7 +229,7 @@ namespace Hsl.Updater.Animation
             linear.Visibility = Visibility.Dontcare;
             AnimationOptionDirectionLinearUpdater.UpdatePopupMeasure(linear);
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             if (paraSet == null)
             {
@@ -272,7 +262,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -324,7 +314,7 @@ namespace Hsl.Updater.Animation
                 return;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             if (paraSet == null)
             {
@@ -352,7 +342,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -396,7 +386,7 @@ namespace Hsl.Updater.Animation
             linear.Visibility = Visibility.Dontcare;
             AnimationOptionDirectionLinearUpdater.UpdatePopupMeasure(linear);
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             if (paraSet == null)
             {
@@ -413,7 +403,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -469,7 +459,7 @@ namespace Hsl.Updater.Animation
                 return;
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             if (paraSet == null)
             {
@@ -486,7 +476,7 @@ namespace Hsl.Updater.Animation
                 paraSet.Dispose();
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
+            HncParameterSetModule.HncParameterSet itemContent = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_CONTENT);
             if (itemContent == null)
             {
                 paraSet.Dispose();
@@ -837,11 +827,11 @@ namespace Hsl.Updater.Animation
                 {
                     // A shape whose name lookup fails is skipped, which shifts the positions of
                     // the later entries.
-                    list.AddItem(new Data(name, (Talretec.Controls.Image)null, null));
+                    list.AddItem(new Data(name, (Hnc.Controls.Image)null, null));
                 }
             }
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet = new TalretecParameterSetModule.TalretecParameterSet((int)HslParameterType.NONE);
+            HncParameterSetModule.HncParameterSet paraSet = new HncParameterSetModule.HncParameterSet((int)HslParameterType.NONE);
             int itemCount = frame.GetSelectShapeAnimationProperty(paraSet);
             // The selection is set from the trigger shape only when the animation has a
             // trigger-shape id; every other case falls through to clear it.
@@ -849,7 +839,7 @@ namespace Hsl.Updater.Animation
             {
                 if (paraSet.ItemExist((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_TRIGGER_SHAPE))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet triggerPara = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_TRIGGER_SHAPE);
+                    HncParameterSetModule.HncParameterSet triggerPara = paraSet.GetItemSet((int)AnimationPropertyItemType.ANIMATION_PROPERTY_ITEM_TRIGGER_SHAPE);
                     if (triggerPara.ItemExist((int)AnimationPropertyTriggerShapeItemType.ANIMATION_PROPERTY_TRIGGER_SHAPE_ID))
                     {
                         // Stays 0, selecting the first entry, if no page index is written for the

@@ -1,5 +1,5 @@
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 
 namespace Hsl.Updater.Background
 {

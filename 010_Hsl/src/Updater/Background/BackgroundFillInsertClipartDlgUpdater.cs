@@ -1,4 +1,4 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using Hsl.Updater.Insert;
 
 namespace Hsl.Updater.Background

@@ -1,7 +1,5 @@
-using Talretec.Controls.Widgets;
-using HslFrameModule;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Controls.Frame;
 
 namespace Hsl.Updater.Background
 {

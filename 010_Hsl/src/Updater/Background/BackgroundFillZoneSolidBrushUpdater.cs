@@ -1,7 +1,5 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
 using HslAppModule;
-using Talretec.Foundation.Interface;
 
 namespace Hsl.Updater.Background
 {

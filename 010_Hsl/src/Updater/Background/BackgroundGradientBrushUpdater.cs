@@ -1,3 +1,4 @@
+using Hnc.Controls;
 using System.Collections.Generic;
 using System.Text;
 using Hsl.Updater.Shape;

@@ -1,6 +1,6 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using Hsl.Updater;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Background
 {
@@ -18,7 +18,7 @@ namespace Hsl.Updater.Background
         /// </summary>
         protected override ColorInfo OnGetColorInfo()
         {
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return null;
 
@@ -27,21 +27,21 @@ namespace Hsl.Updater.Background
                 return null;
 
             ColorInfo colorInfo = null;
-            TalretecParameterSetModule.TalretecParameterSet backgroundBrushSet = uiHelper.GetBackgroundBrushSet();
+            HncParameterSetModule.HncParameterSet backgroundBrushSet = uiHelper.GetBackgroundBrushSet();
             if (backgroundBrushSet == null)
                 return colorInfo;
 
-            TalretecParameterSetModule.TalretecParameterSet item = backgroundBrushSet.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushHatchStyle);
+            HncParameterSetModule.HncParameterSet item = backgroundBrushSet.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushHatchStyle);
             if (item == null)
                 return colorInfo;
 
-            TalretecParameterSetModule.TalretecParameterSet paraSet_bgColor = item.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushHatchBkColor);
+            HncParameterSetModule.HncParameterSet paraSet_bgColor = item.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushHatchBkColor);
             if (paraSet_bgColor == null)
                 return colorInfo;
 
             // The colour set sits three levels down: background brush set, hatch style, hatch
             // background colour, then the colour item itself.
-            TalretecParameterSetModule.TalretecParameterSet backgroundColorSet = paraSet_bgColor.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushColor);
+            HncParameterSetModule.HncParameterSet backgroundColorSet = paraSet_bgColor.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushColor);
 
             if (paraSet_bgColor == null)
                 return colorInfo;

@@ -5,7 +5,6 @@ using Hnc.Office.Util;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
-using Hnc.Foundation;
 using HslAppModule;
 using Hsl.Updater.Shape;
 

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Background
 {
@@ -19,7 +20,7 @@ namespace Hsl.Updater.Background
                 return;
             }
             //获取背景框架
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
             {
                 return;
@@ -32,13 +33,13 @@ namespace Hsl.Updater.Background
                 return;
             }
             //获取画笔属性
-            TalretecParameterSetModule.TalretecParameterSet paraSet = uiHelper.GetParameterSet(HslAppModule.ParameterType.FormatBackgroundPropertyBrush, -1, -1);
+            HncParameterSetModule.HncParameterSet paraSet = uiHelper.GetParameterSet(HslAppModule.ParameterType.FormatBackgroundPropertyBrush, -1, -1);
             if (paraSet == null)
             {
                 return;
             }
             //获取画笔集
-            TalretecParameterSetModule.TalretecParameterSet paraSetBrush = paraSet.GetItemSet(HslAppModule.BrushParaItemID.AttrBrush);
+            HncParameterSetModule.HncParameterSet paraSetBrush = paraSet.GetItemSet(HslAppModule.BrushParaItemID.AttrBrush);
             if (paraSetBrush == null)
             {
                 return;
@@ -46,17 +47,17 @@ namespace Hsl.Updater.Background
             //获取画笔纹理属性值
             if (paraSetBrush.ItemExist(HslAppModule.BrushParaItemID.AttrBrushTexture))
             {
-                TalretecParameterSetModule.TalretecParameterSet paraSetTexture = paraSetBrush.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushTexture);
+                HncParameterSetModule.HncParameterSet paraSetTexture = paraSetBrush.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushTexture);
                 if (paraSetTexture != null)
                 {
                     //图片透明度
                     float alphapara = 0;
                     if (paraSetTexture.ItemExist(HslAppModule.BrushParaItemID.AttrBrushTransparency))
                     {
-                        TalretecParameterSetModule.TalretecParameterSet alphaParameterSet = paraSetTexture.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushTransparency);
+                        HncParameterSetModule.HncParameterSet alphaParameterSet = paraSetTexture.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushTransparency);
                         if ((alphaParameterSet != null) && alphaParameterSet.ItemExist(HslAppModule.HslCommonParaItem.AttrParaValue + 1))
                         {
-                            TalretecParameterSetModule.TalretecParameterSet paraSetValue = alphaParameterSet.GetItemSet(HslAppModule.HslCommonParaItem.AttrParaValue + 1);
+                            HncParameterSetModule.HncParameterSet paraSetValue = alphaParameterSet.GetItemSet(HslAppModule.HslCommonParaItem.AttrParaValue + 1);
                             if ((paraSetValue != null) && paraSetValue.ItemExist(HslAppModule.HslCommonParaItem.AttrParaValue))
                             {
                                 // The stored value is a fraction, so 0.25 shows as 25 on the
@@ -260,7 +261,7 @@ namespace Hsl.Updater.Background
                                     //拉伸
                                     if (paraSetTexture.ItemExist(HslAppModule.BrushParaItemID.AttrBrushRect))
                                     {
-                                        TalretecParameterSetModule.TalretecParameterSet parameterSetStretch = paraSetTexture.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushRect);
+                                        HncParameterSetModule.HncParameterSet parameterSetStretch = paraSetTexture.GetItemSet(HslAppModule.BrushParaItemID.AttrBrushRect);
                                         if (parameterSetStretch.ItemExist(HslAppModule.HslCommonParaItem.AttrParaValue))
                                         {
                                             // Item offsets 0 to 3 hold left, top, right and

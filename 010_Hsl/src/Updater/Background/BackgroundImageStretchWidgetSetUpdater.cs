@@ -1,4 +1,4 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.Background
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using HslAppModule;
 
 namespace Hsl.Updater.Background
@@ -13,11 +13,11 @@ namespace Hsl.Updater.Background
         /// </summary>
         protected override KeyValuePair<bool, float> OnGetValue()
         {
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return new KeyValuePair<bool, float>(false, 0f);
 
-            TalretecParameterSetModule.TalretecParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
+            HncParameterSetModule.HncParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
             if (image_effect_set == null)
                 return new KeyValuePair<bool, float>(false, 0f);
 
@@ -26,7 +26,7 @@ namespace Hsl.Updater.Background
                 return new KeyValuePair<bool, float>(true, 0f);
             }
 
-            TalretecParameterSetModule.TalretecParameterSet image_property_set = image_effect_set.GetItemSet((int)BackgroundImageParaItemID.AttrBackgroundImageProperty);
+            HncParameterSetModule.HncParameterSet image_property_set = image_effect_set.GetItemSet((int)BackgroundImageParaItemID.AttrBackgroundImageProperty);
             if (null == image_property_set)
             {
                 return new KeyValuePair<bool, float>(true, 0f);

@@ -1,4 +1,3 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
 using HslAppModule;
 

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Controls.VisualStyle;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
 using HslAppModule;
-using HslFrameModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Updater.Background
 {

@@ -1,7 +1,7 @@
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using TalretecParameterSetModule;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncParameterSetModule;
 
 namespace Hsl.Updater.Background
 {
@@ -11,13 +11,13 @@ namespace Hsl.Updater.Background
         /// Returns the background image effect set of the current frame, or null when either is
         /// missing.
         /// </summary>
-        protected TalretecParameterSetModule.TalretecParameterSet GetParameterSet()
+        protected HncParameterSetModule.HncParameterSet GetParameterSet()
         {
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return null;
 
-            TalretecParameterSetModule.TalretecParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
+            HncParameterSetModule.HncParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
             if (image_effect_set == null)
                 return null;
 
@@ -31,7 +31,7 @@ namespace Hsl.Updater.Background
                 return false;
             }
 
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
             {
                 return false;
@@ -57,7 +57,7 @@ namespace Hsl.Updater.Background
                 return;
             }
 
-            HslFrameModule.HslFrame frame = HslApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
             {
                 return;
@@ -70,7 +70,7 @@ namespace Hsl.Updater.Background
             }
 
             int image_effect = 0;
-            TalretecParameterSetModule.TalretecParameterSet image_effect_set = GetParameterSet();
+            HncParameterSetModule.HncParameterSet image_effect_set = GetParameterSet();
             if (null != image_effect_set)
             {
                 if (image_effect_set.ItemExist((uint)HslAppModule.BackgroundImageParaItemID.AttrBackgroundImageEffect))
@@ -99,7 +99,7 @@ namespace Hsl.Updater.Background
                 if ((null != image_effect_set)
                 && image_effect_set.ItemExist((uint)HslAppModule.BackgroundImageParaItemID.AttrBackgroundImageDuotone))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet duotone_set = image_effect_set.GetItemSet(
+                    HncParameterSetModule.HncParameterSet duotone_set = image_effect_set.GetItemSet(
                         (uint)HslAppModule.BackgroundImageParaItemID.AttrBackgroundImageDuotone);
                     bSepia = uiHelper.IsSepia(duotone_set);
                 }

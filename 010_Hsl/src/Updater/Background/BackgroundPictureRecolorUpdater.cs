@@ -1,5 +1,4 @@
-using Hslcomm.Color;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Background
 {

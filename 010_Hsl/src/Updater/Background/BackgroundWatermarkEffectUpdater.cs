@@ -1,9 +1,7 @@
 using System;
-using Talretec.Controls.Widgets;
-using Hspi;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using HslFrameModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 
 namespace Hsl.Updater.Background
@@ -29,7 +27,7 @@ namespace Hsl.Updater.Background
 
             double brightness = 0;
             double contrast = 0;
-            TalretecParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
+            HncParameterSet image_effect_set = frame.PropertyCache.GetBackgroundImageEffectSet();
             if (null == image_effect_set)
             {
                 check.IsChecked = false;
@@ -42,7 +40,7 @@ namespace Hsl.Updater.Background
             }
 
             //获取背景图片属性参数集
-            TalretecParameterSet image_property_set = image_effect_set.GetItemSet(
+            HncParameterSet image_property_set = image_effect_set.GetItemSet(
                 (uint)BackgroundImageParaItemID.AttrBackgroundImageProperty
             );
             if (null == image_property_set)

@@ -1,15 +1,15 @@
 using System;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
 using HslAppModule;
 using Hsl.Define;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using Hsl.Updater.Background;
 using Hsl.Updater.Shape;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hsl.Updater.Background
 {
@@ -59,7 +59,7 @@ namespace Hsl.Updater.Background
                 return;
             }
             //处理点击菜单 获取焦点之外的地方后,再次打开TAB菜单项相同的情况
-            View tabProperty = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find(HslActionIdCore.IDC_BackgroundProperty, true);
+            Hnc.Controls.Views.View tabProperty = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find(HslActionIdCore.IDC_BackgroundProperty, true);
             if (tabProperty != null)
             {
                 if (frame.GetSelectPageCount() == 0)
@@ -167,7 +167,7 @@ namespace Hsl.Updater.Shape
             ColorInfo colorRef = new ColorInfo(scheme, null, null, null);
             // Without a scheme set the colour stays a bare scheme reference with no scheme
             // attached.
-            TalretecParameterSet colorRefPara = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
+            HncParameterSet colorRefPara = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME_REF);
             if (colorRefPara != null)
             {
                 ColorScheme colorScheme = ParameterSetUtil.ToColorScheme(colorRefPara);
@@ -248,7 +248,7 @@ namespace Hsl.Updater.Background
                 return null;
             }
             ColorInfo colorInfo = null;
-            TalretecParameterSetModule.TalretecParameterSet paraSetBg = uiHelper.GetParameterSet(HslAppModule.ParameterType.BACKGROUND_BRUSH);
+            HncParameterSetModule.HncParameterSet paraSetBg = uiHelper.GetParameterSet(HslAppModule.ParameterType.BACKGROUND_BRUSH);
             if (paraSetBg != null)
             {
                 colorInfo = ParameterSetUtil.ToColorInfo(paraSetBg);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using HnzBaseHost;
 using HslAppModule;
 using Hnc.Controls.Views;
 

@@ -1,4 +1,3 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
 
 namespace Hsl.Updater.Diagram

@@ -1,9 +1,7 @@
 using System.Text;
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Foundation.Interface;
 using System.Windows.Threading;
 
 namespace Hsl.Updater.Diagram

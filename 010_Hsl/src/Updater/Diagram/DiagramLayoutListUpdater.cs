@@ -1,8 +1,6 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Foundation.Interface;
 
 namespace Hsl.Updater.Diagram
 {

@@ -1,7 +1,6 @@
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using HslFrameModule;
 
 namespace Hsl.Updater.Diagram
 {

@@ -1,10 +1,9 @@
-using Talretec.Office.Controls.Native;
 
 namespace Hsl.Updater.DicSearch
 {
-    using Talretec.Controls.Widgets;
-    using Talretec.Controls.Views;
-    using Talretec.Office.Controls.Widgets;
+    using Hnc.Controls.Widgets;
+    using Hnc.Controls.Views;
+    using Hnc.Office.Controls.Widgets;
 
     /// <summary>
     /// These statics are shared by all subclasses and hold the latest menu and view states.

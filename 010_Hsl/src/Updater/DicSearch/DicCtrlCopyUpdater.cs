@@ -5,12 +5,7 @@ using Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Controls;
-using Hnc.Office.Controls.Events;
 using Hnc.Office.Controls.Widgets;
-using Hnc.Office.Document;
-using Hnc.Office.History;
-using Hnc.Office.HML;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 using Hsl.Updater;
 

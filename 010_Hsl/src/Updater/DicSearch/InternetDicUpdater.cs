@@ -1,8 +1,7 @@
-using Talretec.Controls.Widgets;
-using Talretec.Office.AppModule;
+using Hnc.Controls.Widgets;
 namespace Hsl.Updater.DicSearch
 {
-    using Talretec.Controls.AttrType;
+    using Hnc.Controls.AttrType;
 
     class InternetDicUpdater : HslUpdater
     {

@@ -1,7 +1,7 @@
 namespace Hsl.Updater.DicSearch
 {
-    using Talretec.Controls.Widgets;
-    using Talretec.Controls.AttrType;
+    using Hnc.Controls.Widgets;
+    using Hnc.Controls.AttrType;
 
     class SearchDicUpdater : HslUpdater
     {

@@ -1,6 +1,6 @@
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
 
 namespace Hsl.Updater.DicSearch
 {

@@ -1,9 +1,8 @@
-using Talretec.Office.Controls.Native;
-using Talretec.Office.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
 using System;
 namespace Hsl.Updater.DicSearch
 {
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls.Widgets;
     using System;
 
     class SearchResultUpdater : DicCtrlContextMenuUpdater

@@ -1,5 +1,5 @@
-using Talretec.Office.Controls.Widgets;
-using Talretec.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Controls.Widgets;
 namespace Hsl.Updater.DicSearch
 {
     class SelectDicUpdater : HslUpdater

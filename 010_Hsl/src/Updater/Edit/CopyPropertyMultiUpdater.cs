@@ -1,10 +1,8 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using TalretecParameterSetModule;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Foundation.Interface;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hsl.Updater.Edit
 {

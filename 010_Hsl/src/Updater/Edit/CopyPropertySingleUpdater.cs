@@ -1,11 +1,9 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using TalretecParameterSetModule;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Foundation.Interface;
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 
 namespace Hsl.Updater.Edit
 {

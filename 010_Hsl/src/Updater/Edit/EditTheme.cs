@@ -3,9 +3,9 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.OwnerDraw;
 using Hnc.Controls.Views;
 using Hsl.Util;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Edit
 {

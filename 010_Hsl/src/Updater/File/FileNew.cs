@@ -4,7 +4,7 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.OwnerDraw;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.File
 {
@@ -691,7 +691,7 @@ namespace Hsl.Updater.File
             // The widget is assumed to be a Button; any other widget makes button null and throws
             // when the caption is set.
             Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
-            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.Dropbox);
+            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HslAppModule.CloudServiceType.HslCloudDropbox);
             if (proxy.FindSession() == true)
             {
                 button.Caption = HslApp.ControlEngine.StringManager.GetString("IDS_LogOutDropbox", false);
@@ -753,7 +753,7 @@ namespace Hsl.Updater.File
         {
             base.OnUpdate(widget, flag);
             Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
-            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.GoogleDrive);
+            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HslAppModule.CloudServiceType.HslCloudGoogleDrive);
             if (proxy.FindSession() == true)
             {
                 button.Caption = HslApp.ControlEngine.StringManager.GetString("IDS_LogOutGoogleDrive", false);
@@ -814,7 +814,7 @@ namespace Hsl.Updater.File
         {
             base.OnUpdate(widget, flag);
             Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
-            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.YandexDisk);
+            HncOfficeModule.HncCloudServiceUtilProxy proxy = new HncOfficeModule.HncCloudServiceUtilProxy(HslAppModule.CloudServiceType.HslCloudYandexDisk);
             if (proxy.FindSession() == true)
             {
                 button.Caption = HslApp.ControlEngine.StringManager.GetString("IDS_LogOutYandexDisk", false);

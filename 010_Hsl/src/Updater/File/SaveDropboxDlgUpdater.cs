@@ -1,4 +1,3 @@
-using Hsl.UpdaterModule;
 
 namespace Hsl.Updater.File
 {

@@ -2,10 +2,9 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using HslAppModule;
 using Hsl.Updater;
-using Hnc.Foundation.Document.Info;
 
 namespace Hsl.Updater.Format
 {

@@ -4,20 +4,13 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
 
-using Hnc.Foundation.Common.Log;
-using Hnc.Foundation.Common.Util;
-using Hnc.Foundation.Document.Info;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Contract.Data;
-using Hnc.Controls.Widgets.Data;
-using Hnc.Controls.Gallery;
-using Hnc.Office.Ds;
 using Hnc.Office.Dlg;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using Hsl.Updater;
 using HncParameterSetModule;
 using HslAppModule;
@@ -109,7 +102,7 @@ namespace Hsl.Updater.Format
             // 字库Id
             int _fontId = _parameterBullet.GetInt((int)BulletInfo.TypeFaceID);
             // 项目符号
-            int _bulletId = _parameterBullet.GetUInt((int)BulletInfo.TextCode);
+            int _bulletId = (int)_parameterBullet.GetUInt((int)BulletInfo.TextCode);
             // The raw code depends on the bullet's font. It is converted before being turned into
             // a character.
             _bulletId = _helper.ConvertBulletCode(_bulletId, _fontId);

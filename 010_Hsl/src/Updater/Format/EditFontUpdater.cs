@@ -5,10 +5,8 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HslAppModule;
 using Hsl.Updater;
-using Hnc.Controls.Util;
+using static Hnc.Controls.Util;
 using Hnc.Controls;
-using Hnc.Controls.Gallery;
-using Hnc.Controls.Widgets.Data;
 
 namespace Hsl.Updater.Format
 {

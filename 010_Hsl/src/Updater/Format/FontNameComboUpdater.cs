@@ -1,5 +1,5 @@
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using Hsl;
 using HslAppModule;
 
@@ -29,7 +29,7 @@ namespace Hsl.Updater.Format
             if (null == frame)
                 return;
 
-            Talretec.Office.Controls.Widgets.FontNameCombo fontCombo = widget as Talretec.Office.Controls.Widgets.FontNameCombo;
+            Hnc.Office.Controls.Widgets.FontNameCombo fontCombo = widget as Hnc.Office.Controls.Widgets.FontNameCombo;
             if (null == fontCombo)
                 return;
 

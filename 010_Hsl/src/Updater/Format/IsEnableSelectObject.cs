@@ -2,10 +2,9 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Ds;
 using HslAppModule;
 using Hsl.Updater;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 
 namespace Hsl.Updater.Format
 {

@@ -1,14 +1,10 @@
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using HslAppModule;
 using Hsl.Updater;
-using Hnc.Foundation.Log;
 using Hnc.Controls;
-using Hnc.Foundation.Document.Info;
-using Hnc.Office.Ds;
-using Hnc.Foundation.Document;
 
 namespace Hsl.Updater.Format
 {

@@ -1,10 +1,9 @@
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Contract.Data;
 
 using HslAppModule;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using Hsl.Updater;
 
 namespace Hsl.Updater.Format

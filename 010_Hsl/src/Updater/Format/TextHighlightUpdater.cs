@@ -6,7 +6,7 @@ using Hnc.Controls.Widgets;
  
 using HslAppModule;
 
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 
 using Hsl.Updater;
 

@@ -1,5 +1,5 @@
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using Hsl;
 using Hsl.Define;
 

@@ -1,14 +1,14 @@
 using System;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls;
 using Hsl;
 using Hsl.Define;
 using HslAppModule;
 using Hsl.Controls;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Controls.Widget;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Format
 {
@@ -253,17 +253,17 @@ namespace Hsl.Updater.Format
 
             for (int index = 0; index < count; ++index)
             {
-                TalretecParameterSet parameterSet = uihelper.GetColorScheme(type, index);
+                HncParameterSet parameterSet = uihelper.GetColorScheme(type, index);
                 // A null scheme is skipped, so the list can hold fewer items than count and item
                 // positions shift after it.
                 if (null == parameterSet)
                     continue;
 
-                Talretec.Controls.Widgets.ColorScheme colorSceme=Talretec.Office.Util.ParameterSetUtil.ToColorScheme(parameterSet);
+                Hnc.Controls.Widgets.ColorScheme colorSceme=Hnc.Office.Util.ParameterSetUtil.ToColorScheme(parameterSet);
                 
                 Data data = new Data(null, null, null);
                 data.Caption = colorSceme.Name;
-                data.Image = new Talretec.Controls.Image(HslApp.ControlEngine, HslColorSchemeImage.GetBitmap(HslApp.StringManager,colorSceme));
+                data.Image = new Hnc.Controls.Image(HslApp.ControlEngine, HslColorSchemeImage.GetBitmap(HslApp.StringManager,colorSceme));
 
                 list.AddItem(data);
             }
@@ -344,7 +344,7 @@ namespace Hsl.Updater.Format
             // Only user-defined schemes get Edit and Remove entries added to the loaded menu.
             if (IsUserGroup(linear, list))
             {
-                Talretec.Controls.Views.ContextMenu contextMenu = HslApp.ContextMenuManager.Load(strContextMenuName, false);
+                Hnc.Controls.Views.ContextMenu contextMenu = HslApp.ContextMenuManager.Load(strContextMenuName, false);
                 
                 string strEdit = HslApp.StringManager.GetString("IDS_Edit");
                 // An entry is added only when its caption string is non-empty.

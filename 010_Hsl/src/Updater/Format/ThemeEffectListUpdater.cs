@@ -1,6 +1,6 @@
 using System;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
 using Hsl;
 using HslAppModule;
 using Hsl.Define;

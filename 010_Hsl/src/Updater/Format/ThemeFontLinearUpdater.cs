@@ -1,8 +1,7 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Hsl.Controls.Images;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
 using Hsl.Define;
 using HslAppModule;
 
@@ -138,7 +137,7 @@ namespace Hsl.Updater.Format
                 {
                     Data data = new Data(null, null, null);
                     data.Caption = "";
-                    data.Image = Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
+                    data.Image = Hnc.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
                     // Each blank image carries its group and linear so the draw callback can
                     // render the matching scheme on demand.
                     data.Image.Tag = new HslOwnerDrawingInfo(group, data, 0, linear);
@@ -171,7 +170,7 @@ namespace Hsl.Updater.Format
             {
                 Data data = new Data(null, null, null);
                 data.Caption = "";
-                data.Image = Talretec.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
+                data.Image = Hnc.Controls.Image.CreateNullImage(HslApp.ControlEngine, ImageWidth, ImageHeight);
 
                 data.Image.Tag = new HslOwnerDrawingInfo(group, data, 0, linear);
 
@@ -242,7 +241,7 @@ namespace Hsl.Updater.Format
                     string strEdit = HslApp.StringManager.GetString("IDS_Edit");
                     string strDel = HslApp.StringManager.GetString("IDS_Remove");
 
-                    Talretec.Controls.Views.ContextMenu contextMenu = HslApp.ContextMenuManager.Load(strContextMenuName, false);
+                    Hnc.Controls.Views.ContextMenu contextMenu = HslApp.ContextMenuManager.Load(strContextMenuName, false);
                     if (false == string.IsNullOrEmpty(strEdit))
                         contextMenu.Add(strEdit, "EditFont", null);
 

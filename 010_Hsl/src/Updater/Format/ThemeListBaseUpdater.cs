@@ -1,10 +1,9 @@
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls;
 using Hsl;
 using Hsl.Define;
 using HslAppModule;
-using HslControlModule;
 using Hsl.Controls;
 using Hsl.Controls.Widget;
 

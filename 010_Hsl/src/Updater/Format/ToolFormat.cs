@@ -6,8 +6,8 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.OwnerDraw;
 using Hsl.Define;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Format
 {

@@ -5,10 +5,8 @@ using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Office.Document;
 using Hsl.Updater;
 using HslAppModule;
-using HslContentModule;
 using HncOfficeModule;
 
 namespace Hsl.Updater.Frame

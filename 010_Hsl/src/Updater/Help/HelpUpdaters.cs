@@ -107,7 +107,7 @@ namespace Hsl.Updater.Help
 	/// <summary>
 	/// Visible only when the PrivateLabel option exists and its value is 2; otherwise it is hidden.
 	/// </summary>
-	class MypageMelteVanActor : HslUpdater
+	class MypageMelteVanUpdater : HslUpdater
 	{
 		protected override void OnVisible(Widget widget)
 		{

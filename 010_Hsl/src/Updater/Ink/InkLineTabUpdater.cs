@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.Events;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HslAppModule;

@@ -1,20 +1,13 @@
 using System.Windows;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Ribbon;
-using Talretec.Controls.Core;
-using HParameterSetModule;
-using Talretec.Controls.Graphics.Themes;
-using Talretec.Controls.Structs;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 using HslAppModule;
-using TalretecParameterSetModule;
-using TalretecKernelApi32;
+using HncParameterSetModule;
 
-using Talretec.Office.Proxies.Ids;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Ink
 {
@@ -44,7 +37,7 @@ namespace Hsl.Updater.Ink
             bool? isAspectRatio = null;
             // The parameter set is disposed when the block ends, so it is read only inside this
             // block.
-            using (TalretecParameterSet parameterSet = hslUIHelper.GetInkNvprSet())
+            using (HncParameterSet parameterSet = hslUIHelper.GetInkNvprSet())
             {
                 if (parameterSet != null)
                 {

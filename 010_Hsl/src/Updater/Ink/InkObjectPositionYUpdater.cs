@@ -5,19 +5,12 @@ using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Office.Document;
 
 using Hsl.Updater;
 using HslAppModule;
-using HslContentModule.Controls.Widgets;
 
 using HncParameterSetModule;
 
-using InkBrushType = HslAppModule.InkBrushType;
-using PopupInkOption = HslAppModule.PopupInkOption;
-using PopupInkButton = HslContentModule.Controls.Widgets.PopupInkButton;
-using PopupInkButtonBackstageUpdater = HslContentModule.Updater.PopupInkButtonBackstageUpdater;
-using PopupInkButtonRecentUpdater = HslContentModule.Updater.PopupInkButtonRecentUpdater;
 
 namespace Hsl.Updater.Ink
 {

@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Document;
 using HslAppModule;
 using Hsl.Updater;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.Events;
 using Hnc.Controls.Widgets;
 using HslAppModule;
 using Hsl.Updater.Shape;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
-using Hnc.Controls.Events;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;

@@ -2,7 +2,6 @@ using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Controls.Events;
 using HslAppModule;
 using HncParameterSetModule;
 using Hsl.Updater.Shape;

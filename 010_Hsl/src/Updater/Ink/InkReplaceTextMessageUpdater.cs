@@ -1,17 +1,11 @@
 using System.Windows;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Ribbon;
-using Talretec.Controls.Core;
-using HParameterSetModule;
-using Talretec.Controls.Graphics.Themes;
-using Talretec.Controls.Structs;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 using HslAppModule;
-using TalretecParameterSetModule;
-using TalretecKernelApi32;
+using HncParameterSetModule;
 
 namespace Hsl.Updater.Ink
 {
@@ -23,7 +17,7 @@ namespace Hsl.Updater.Ink
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            Edit edit = widget as Edit;
+            Hnc.Controls.Widgets.Edit edit = widget as Hnc.Controls.Widgets.Edit;
             if (edit == null)
             {
                 return;

@@ -1,19 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Ribbon;
-using Talretec.Controls.Core;
-using HParameterSetModule;
-using Talretec.Controls.Graphics.Themes;
-using Talretec.Controls.Structs;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 using HslAppModule;
-using TalretecParameterSetModule;
-using TalretecKernelApi32;
-using Talretec.Office.Util;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 
 
 namespace Hsl.Updater.Ink

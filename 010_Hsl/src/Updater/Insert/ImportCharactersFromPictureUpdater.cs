@@ -1,7 +1,5 @@
 using HslAppModule;
-using HshowsApp;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Shape;
 using Hnc.Controls;
 
 namespace Hsl.Updater.Insert

@@ -3,10 +3,8 @@ using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Manager;
 using HncOfficeModule;
 using HslAppModule;
-using Symbol = Hnc.Controls.Widgets.Symbol;
 
 namespace Hsl.Updater.Insert
 {

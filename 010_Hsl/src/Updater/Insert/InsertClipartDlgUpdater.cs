@@ -1,5 +1,5 @@
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.Insert
 {

@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Manager;
 
 namespace Hsl.Updater.Insert
 {

@@ -1,12 +1,10 @@
 using System;
 using Hnc.Controls;
-using Hnc.Controls.Attr;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hsl.Updater.Shape;
 using HslAppModule;
-using PresentationLayer;
 
 namespace Hsl.Updater.Insert
 {

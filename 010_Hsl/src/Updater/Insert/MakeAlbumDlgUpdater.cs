@@ -1,4 +1,5 @@
 using Hnc.Controls.Widgets;
+using Hnc.Controls;
 
 namespace Hsl.Updater.Insert
 {

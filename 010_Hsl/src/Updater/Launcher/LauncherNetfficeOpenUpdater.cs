@@ -1,10 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Graphics;
-using Talretec.Controls.Graphics.Themes;
-using TalretecOfficeModule;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using HncOfficeModule;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Launcher
 {

@@ -1,14 +1,10 @@
 using System.Windows.Controls;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Structs;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Ribbon;
-using Talretec.Controls.Graphics;
-using Talretec.Controls.Graphics.Themes;
-using TalretecOfficeModule;
-using Talretec.Office.Util;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using HncOfficeModule;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Launcher
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Manager;
 using HslAppModule;
 
 namespace Hsl.Updater.Master
@@ -321,7 +320,7 @@ namespace Hsl.Updater.Master
     {
     }
 
-    class InsertPictureObjectPlaceholder : HslUpdater
+    class InsertPictureObjectPlaceholderUpdater : HslUpdater
     {
     }
 }

@@ -1,5 +1,4 @@
-using Talretec.Controls.Widgets;
-using Hsl.UpdaterModule;
+using Hnc.Controls.Widgets;
 using Hsl.Updater;
 using HslAppModule;
 using System.Collections.Generic;
@@ -29,7 +28,7 @@ namespace Hsl.Updater.Media
 				return;
 
 			float totalDuration = uiHelper.GetSelectMediaTotalDuration();
-			KeyValuePair<bool, float> fadeOutValue = uiHelper.GetValue((int)TalretecParameterSetModule.CommandItem.MediaFadeOut);
+			KeyValuePair<bool, float> fadeOutValue = uiHelper.GetValue((int)HncParameterSetModule.CommandItem.MediaFadeOut);
 			// Example: total 10 and fade-out 3 give a fade-in maximum of 7. If fade-out is unset
 			// or not shorter than the total, Max stays as it was.
 			if (fadeOutValue.Key && totalDuration > fadeOutValue.Value)

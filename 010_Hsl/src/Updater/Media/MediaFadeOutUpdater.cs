@@ -1,5 +1,4 @@
-using Talretec.Controls.Widgets;
-using Hsl.UpdaterModule;
+using Hnc.Controls.Widgets;
 using Hsl.Updater;
 using HslAppModule;
 using System.Collections.Generic;
@@ -29,7 +28,7 @@ namespace Hsl.Updater.Media
 				return;
 
 			float totalDuration = uiHelper.GetSelectMediaTotalDuration();
-			KeyValuePair<bool, float> fadeInValue = uiHelper.GetValue((int)TalretecParameterSetModule.CommandItem.MediaFadeIn);
+			KeyValuePair<bool, float> fadeInValue = uiHelper.GetValue((int)HncParameterSetModule.CommandItem.MediaFadeIn);
 			// Example: total 10 and fade-in 4 give a fade-out maximum of 6. If fade-in is unset or
 			// not shorter than the total, Max stays as it was.
 			if (fadeInValue.Key && totalDuration > fadeInValue.Value)

@@ -1,13 +1,8 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HslAppModule;
-using Talretec.Log;
 using System.Windows;
-using Talretec.Controls.Views;
-using TalretecVideoModule;
-using TalretecCommonModule;
-using Talretec.Foundation.Interface;
+using Hnc.Controls.Views;
 
 namespace Hsl.Updater.Media
 {

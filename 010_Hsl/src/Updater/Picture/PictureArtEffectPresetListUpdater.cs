@@ -1,4 +1,3 @@
-using Hnc.Foundation.Interface;
 using HncOfficeModule;
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Hsl.Updater.Picture
 {
-    class PictureBrightnessListUpdater : Hsl.Controls.Commons.HslSelectEditableUpdater
+    class PictureBrightnessListUpdater : HslSelectEditableUpdater
     {
         protected override int OnGetSelectedIndex(string id)
         {

@@ -2,26 +2,25 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
-using Hnc.Controls.Dialogs;
 
 namespace Hsl.Updater.Picture
 {
-    class BrightnessNoneUpdater : Hsl.Controls.Commons.HslCheckableUpdater
+    class BrightnessNoneUpdater : HslCheckableUpdater
     {
 
     }
 
-    class ContrastNoneUpdater : Hsl.Controls.Commons.HslCheckableUpdater
+    class ContrastNoneUpdater : HslCheckableUpdater
     {
 
     }
 
-    class PictureEffectOptionDlgUpdater : Hsl.Controls.Commons.HslUpdater
+    class PictureEffectOptionDlgUpdater : HslUpdater
     {
 
     }
 
-    class PictureArtEffectZoneHeaderUpdater : Hsl.Controls.Commons.HslUpdater
+    class PictureArtEffectZoneHeaderUpdater : HslUpdater
     {
         /// <summary>
         /// Clears all five effect checks, then checks the one matching the current art effect
@@ -91,7 +90,7 @@ namespace Hsl.Updater.Picture
         }
     }
 
-    class PictureArtEffectListUpdater : Hsl.Controls.Commons.HslSelectEditableUpdater
+    class PictureArtEffectListUpdater : HslSelectEditableUpdater
     {
         protected override int OnGetSelectedIndex(string id)
         {
@@ -112,7 +111,7 @@ namespace Hsl.Updater.Picture
         }
     }
 
-    class ArtEffectNoneUpdater : Hsl.Controls.Commons.HslUpdater
+    class ArtEffectNoneUpdater : HslUpdater
     {
         /// <summary>
         /// A checkable shows the action's state; a combo box selects item 0 when checked and
@@ -154,12 +153,12 @@ namespace Hsl.Updater.Picture
         }
     }
 
-    class ArtEffectDlgUpdater : Hsl.Controls.Commons.HslUpdater
+    class ArtEffectDlgUpdater : HslUpdater
     {
 
     }
 
-    class EditPicHanPhotoUpdater : Hsl.Controls.Commons.HslUpdater
+    class EditPicHanPhotoUpdater : HslUpdater
     {
         /// <summary>
         /// The picture edit command is hidden only when both framework options are set, and shown
@@ -184,32 +183,32 @@ namespace Hsl.Updater.Picture
         }
     }
 
-    class EditAlbumMakerPicHanPhotoUpdater : Hsl.Controls.Commons.HslUpdater
+    class EditAlbumMakerPicHanPhotoUpdater : HslUpdater
     {
 
     }
 
-    class PictureCropUpdater : Hsl.Controls.Commons.HslCheckableUpdater
+    class PictureCropUpdater : HslCheckableUpdater
     {
 
     }
 
-    class ImagePathCropUpdater : Hsl.Controls.Commons.HslCheckableUpdater
+    class ImagePathCropUpdater : HslCheckableUpdater
     {
 
     }
 
-    class ResetPictureSizeUpdater : Hsl.Controls.Commons.HslUpdater
+    class ResetPictureSizeUpdater : HslUpdater
     {
 
     }
 
-    class SavePictureDlgUpdater : Hsl.Controls.Commons.HslUpdater
+    class SavePictureDlgUpdater : HslUpdater
     {
 
     }
 
-    class InkSavePictureDlgUpdater : Hsl.Controls.Commons.HslUpdater
+    class InkSavePictureDlgUpdater : HslUpdater
     {
 
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Hsl.Updater.Picture
 {
-    class PictureContrastListUpdater : Hsl.Controls.Commons.HslSelectEditableUpdater
+    class PictureContrastListUpdater : HslSelectEditableUpdater
     {
         protected override int OnGetSelectedIndex(string id)
         {

@@ -1,4 +1,3 @@
-using Hnc.Foundation.Interface;
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;
 using System;

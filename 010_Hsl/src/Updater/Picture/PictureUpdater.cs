@@ -1,17 +1,13 @@
 using System.Collections.Generic;
 using System.Drawing;
 using Hnc.Controls;
-using Hnc.Controls.Attr;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Manager;
 using Hsl.Updater.Shape;
 using HncOfficeModule;
 using HslAppModule;
-using PresentationLayer;
 using Image = Hnc.Controls.Image;
 using List = Hnc.Controls.Widgets.List;
-using Symbol = Hnc.Controls.Widgets.Symbol;
 
 namespace Hsl.Updater.Picture
 {

@@ -3,13 +3,6 @@ using HslAppModule;
 using Hnc.Controls.Views;
 using Hnc.Controls.AttrType;
 using Hsl.Updater;
-using Hsl.Updater.Equation;
-using Office.Com;
-using Hsl.Updater.Tabular;
-using HncTableModule;
-using Hsl.Updater.Text;
-using Hsl.Updater.Position;
-using Hsl.Updater.Misc;
 
 namespace Hsl.Updater.Shape
 {
@@ -40,15 +33,15 @@ namespace Hsl.Updater.Shape
                 selectedChartForm == 22 || selectedChartForm == 23 ||
                 selectedChartForm == 26 || selectedChartForm == 27)
             {
-                ((View)widget).Visibility = Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
             }
             else if (selectedChartForm >= 1000 && selectedChartForm < 10000)
             {
-                ((View)widget).Visibility = Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
             }
             else
             {
-                ((View)widget).Visibility = Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Collapsed;
             }
 		}
 	}

@@ -167,7 +167,7 @@ namespace Hsl.Updater.Shape
                 {
                     // Collapsing one of two visible sections shrinks the popup, so its cached
                     // height is reset only when the number of visible sections is about to change.
-                    PopupBorder border = Util.FindParent<PopupBorder>(panel.GetNativeImpl());
+                    PopupBorder border = Hnc.Controls.Util.FindParent<PopupBorder>(panel.GetNativeImpl());
                     if (border != null)
                         border.ResetHeightMeasure();
                 }
@@ -192,7 +192,7 @@ namespace Hsl.Updater.Shape
                 // visible, and it takes the generic gradation caption.
                 if (dark_visible && bright_visible)
                 {
-                    PopupBorder border = Util.FindParent<PopupBorder>(panel.GetNativeImpl());
+                    PopupBorder border = Hnc.Controls.Util.FindParent<PopupBorder>(panel.GetNativeImpl());
                     if (border != null)
                         border.ResetHeightMeasure();
                 }
@@ -217,7 +217,7 @@ namespace Hsl.Updater.Shape
                 // one was visible before, which means the popup is about to grow.
                 if ((dark_visible && !bright_visible) || (!dark_visible && bright_visible))
                 {
-                    PopupBorder border = Util.FindParent<PopupBorder>(panel.GetNativeImpl());
+                    PopupBorder border = Hnc.Controls.Util.FindParent<PopupBorder>(panel.GetNativeImpl());
                     if (border != null)
                         border.ResetHeightMeasure();
                 }

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Text;
 
 using Hnc.Controls;
-using Hsl.Controls.Commons;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Dialogs;
 
 namespace Hsl.Updater.Shape
 {
@@ -31,7 +29,7 @@ namespace Hsl.Updater.Shape
         }
     }
 
-    class InsertShapeListUpdater : Hsl.Controls.Commons.HslSelectEditableUpdater
+    class InsertShapeListUpdater : HslSelectEditableUpdater
     {
         /// <summary>
         /// Fills or refreshes the recent shapes list; other lists keep only the base setup.
@@ -995,7 +993,7 @@ namespace Hsl.Updater.Shape
         }
     }
 
-    class OutlineColorUpdater : Hsl.Controls.Commons.HslColorButtonUpdater
+    class OutlineColorUpdater : HslColorButtonUpdater
     {
         /// <summary>
         /// Binds the color button to the outline color property of the frame.

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Hnc.Controls.Widgets;
 using Hsl.Updater;
 using HslAppModule;
-using Office.Com;
-using Hnc.HncOfficeModule;
 
 
 namespace Hsl.Updater.Shape

@@ -32,25 +32,25 @@ namespace Hsl.Updater.Shape
             // whether the zone is enabled.
             if (null != parameterSet)
             {
-                ((View)widget).Visibility = Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
             }
             else
             {
-                ((View)widget).Visibility = Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Collapsed;
             }
             if (null != parameterSet)
             {
                 // If 40961 is absent, IsEnabled keeps its previous state and is not reset to true.
                 if (parameterSet.ItemExist(40961))
                 {
-                    int value = parameterSet.GetUInt(40961);
+                    int value = (int)parameterSet.GetUInt(40961);
                     if (value == 10)
                     {
-                        ((View)widget).IsEnabled = false;
+                        ((Hnc.Controls.Views.View)widget).IsEnabled = false;
                     }
                     else
                     {
-                        ((View)widget).IsEnabled = true;
+                        ((Hnc.Controls.Views.View)widget).IsEnabled = true;
                     }
                 }
                 // This updater disposes the Marker set it fetched, on every path where one was

@@ -2,8 +2,6 @@ using Hnc.Controls.Widgets;
 using System.Windows;
 using Hsl.Updater;
 using HncParameterSetModule;
-using Office.Com;
-using Hnc.HncOfficeModule;
 using Hnc.Office.Util;
 using Hnc.Controls.Views;
 using HslAppModule;

@@ -1,11 +1,7 @@
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
-using HncMetaFile.Element;
 using HncParameterSetModule;
-using Hsl.Updater.Fill;
 using HslAppModule;
-using Office.Com;
-using Hnc.HncOfficeModule;
 
 
 namespace Hsl.Updater.Shape

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Hnc.Controls.Widgets;
 using System.Windows;
-using Hsl.Updater.Position;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
 using HslAppModule;
@@ -21,7 +20,7 @@ namespace Hsl.Updater.Shape
 			// set before base.OnUpdate, which calls OnGetValue.
 			this.m_Type = 0;
 			// If the parent has no combo with this id, combo is null and the next line throws.
-			Combo combo = ((View)widget).Parent.Find("IDC_HorizMeasureFrom", true) as Combo;
+			Combo combo = ((Hnc.Controls.Views.View)widget).Parent.Find("IDC_HorizMeasureFrom", true) as Combo;
 			if (combo.SelectedIndex == 1)
 			{
 				this.m_Type = 1;

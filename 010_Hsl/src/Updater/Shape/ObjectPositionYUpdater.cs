@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Hnc.Controls.Widgets;
 using System.Windows;
-using Hsl.Updater.Position;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
 using HslAppModule;
@@ -20,7 +19,7 @@ namespace Hsl.Updater.Shape
 			// The mode is reset on every update and set before base.OnUpdate, which reads it
 			// through OnGetValue.
 			this.m_Type = 0;
-			Combo combo = ((View)widget).Parent.Find("IDC_VertMeasureFrom", true) as Combo;
+			Combo combo = ((Hnc.Controls.Views.View)widget).Parent.Find("IDC_VertMeasureFrom", true) as Combo;
 			if (combo.SelectedIndex == 1)
 			{
 				this.m_Type = 1;

@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hsl.Updater.Position;
 using HncParameterSetModule;
 
 

@@ -7,10 +7,6 @@ using Hnc.Controls;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Attrs;
-using Hnc.Controls.Expressions;
-using Hnc.Graphics;
-using Hnc.Model;
 
 using HncParameterSetModule;
 

@@ -1,9 +1,7 @@
 using Hnc.Controls.Widgets;
-using Office.Com;
 using Hnc.Controls.Views;
 using HslAppModule;
 using HncParameterSetModule;
-using Hnc.HncOfficeModule;
 using Hnc.Office.Util;
 using Hsl.Updater;
 using System.Windows;

@@ -3,12 +3,12 @@ namespace Hsl.Updater.Shape
     #region
 
 
-    using Talretec.Controls.AttrType;
-    using Talretec.Controls.Panels;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls.AttrType;
+    using Hnc.Controls.Panels;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
 
-    using TalretecParameterSetModule;
+    using HncParameterSetModule;
 
     #endregion
 
@@ -22,7 +22,7 @@ namespace Hsl.Updater.Shape
         /// </summary>
         /// <param name="widget">菜单Widget</param>
         /// <param name="flag">当前修改的内容</param>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             // A null widget returns at once, before anything is collapsed, so the panel keeps its
             // previous state.
@@ -58,14 +58,14 @@ namespace Hsl.Updater.Shape
             }
 
             // 获取当前属性集
-            TalretecParameterSetModule.TalretecParameterSet pSet = frame.PropertyCache.GetImageEffectSet();
+            HncParameterSetModule.HncParameterSet pSet = frame.PropertyCache.GetImageEffectSet();
             if (pSet == null)
             {
                 return;
             }
 
             // 判断当前属性集是否有图片效果属性集合
-            if (!pSet.ItemExist((int)TalretecPropertyId.pidImageEffect))
+            if (!pSet.ItemExist((int)HncPropertyId.pidImageEffect))
             {
                 // A set without an image effect entry, such as a picture with no artistic effect
                 // applied, leaves every control collapsed.
@@ -74,7 +74,7 @@ namespace Hsl.Updater.Shape
             }
 
             // 获取当前图片效果属性集
-            TalretecParameterSetModule.TalretecParameterSet imgSet = pSet.GetItemSet((int)TalretecPropertyId.pidImageEffect);
+            HncParameterSetModule.HncParameterSet imgSet = pSet.GetItemSet((int)HncPropertyId.pidImageEffect);
             if (imgSet == null)
             {
                 pSet = null;
@@ -82,7 +82,7 @@ namespace Hsl.Updater.Shape
             }
 
             // 判断图片效果属性集中是否包含效果名称属性
-            if (!imgSet.ItemExist((int)TalretecPropertyId.pidEffectName))
+            if (!imgSet.ItemExist((int)HncPropertyId.pidEffectName))
             {
                 // With no effect name in the set there is nothing to select, so the image effect
                 // set is released and all controls stay collapsed, transparency included.
@@ -92,7 +92,7 @@ namespace Hsl.Updater.Shape
                 return;
             }
 
-            int effectName = imgSet.GetUInt((int)TalretecPropertyId.pidEffectName);
+            int effectName = (int)imgSet.GetUInt((int)HncPropertyId.pidEffectName);
 
             // 透明度（模糊效果除外）
             if (effectName != 3)
@@ -114,7 +114,7 @@ namespace Hsl.Updater.Shape
 
                 // If the transparency property is absent, the three controls stay collapsed and
                 // keep whatever value they last held, because nothing assigns them.
-                if (imgSet.ItemExist((int)TalretecPropertyId.pidTransparency))
+                if (imgSet.ItemExist((int)HncPropertyId.pidTransparency))
                 {
                     transparencySlider.Visibility = Visibility.Visible;
                     transparencySpin.Visibility = Visibility.Visible;
@@ -123,8 +123,8 @@ namespace Hsl.Updater.Shape
                     // Transparency is stored as a fraction and shown as a percentage: a stored
                     // 0.25 appears as 25. The slider and spin are given the same value so the two
                     // stay in step.
-                    transparencySlider.Value = imgSet.GetFloat((int)TalretecPropertyId.pidTransparency) * 100f;
-                    transparencySpin.Value = imgSet.GetFloat((int)TalretecPropertyId.pidTransparency) * 100f;
+                    transparencySlider.Value = imgSet.GetFloat((int)HncPropertyId.pidTransparency) * 100f;
+                    transparencySpin.Value = imgSet.GetFloat((int)HncPropertyId.pidTransparency) * 100f;
                 }
             }
 
@@ -151,7 +151,7 @@ namespace Hsl.Updater.Shape
 
                     // A group is shown only when its property exists in the effect set. Without
                     // the property the group stays hidden, and its stale value is not updated.
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidMarkerSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidMarkerSize))
                     {
                         markerSizeSlider.Visibility = Visibility.Visible;
                         markerSizeSpin.Visibility = Visibility.Visible;
@@ -159,8 +159,8 @@ namespace Hsl.Updater.Shape
 
                         // The slider and the spin read the same property separately so that both
                         // show an identical whole-number value.
-                        markerSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidMarkerSize);
-                        markerSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidMarkerSize);
+                        markerSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidMarkerSize);
+                        markerSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidMarkerSize);
                     }
 
                     break;
@@ -178,14 +178,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidPaintBrushSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidPaintBrushSize))
                     {
                         paintBrushSizeSlider.Visibility = Visibility.Visible;
                         paintBrushSizeSpin.Visibility = Visibility.Visible;
                         paintBrushSizeLabel.Visibility = Visibility.Visible;
 
-                        paintBrushSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPaintBrushSize);
-                        paintBrushSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPaintBrushSize);
+                        paintBrushSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidPaintBrushSize);
+                        paintBrushSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidPaintBrushSize);
                     }
 
                     break;
@@ -203,7 +203,7 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidIntensity))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidIntensity))
                     {
                         intensitySlider.Visibility = Visibility.Visible;
                         intensitySpin.Visibility = Visibility.Visible;
@@ -211,8 +211,8 @@ namespace Hsl.Updater.Shape
 
                         // Intensity and frequency are handled independently. Either one can be
                         // shown without the other, depending on which properties the set holds.
-                        intensitySlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidIntensity);
-                        intensitySpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidIntensity);
+                        intensitySlider.Value = imgSet.GetUInt((int)HncPropertyId.pidIntensity);
+                        intensitySpin.Value = imgSet.GetUInt((int)HncPropertyId.pidIntensity);
                     }
 
                     Slider frequencySlider =
@@ -230,7 +230,7 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidFrequency))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidFrequency))
                     {
                         frequencySlider.Visibility = Visibility.Visible;
                         frequencySpin.Visibility = Visibility.Visible;
@@ -238,8 +238,8 @@ namespace Hsl.Updater.Shape
 
                         // Frequency is read as an unsigned integer and copied to the slider and
                         // spin unscaled, just like intensity.
-                        frequencySlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidFrequency);
-                        frequencySpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidFrequency);
+                        frequencySlider.Value = imgSet.GetUInt((int)HncPropertyId.pidFrequency);
+                        frequencySpin.Value = imgSet.GetUInt((int)HncPropertyId.pidFrequency);
                     }
 
                     break;
@@ -257,14 +257,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidBlur))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidBlur))
                     {
                         blurSlider.Visibility = Visibility.Visible;
                         blurSpin.Visibility = Visibility.Visible;
                         blurLabel.Visibility = Visibility.Visible;
 
-                        blurSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidBlur);
-                        blurSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidBlur);
+                        blurSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidBlur);
+                        blurSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidBlur);
                     }
 
                     break;
@@ -296,24 +296,24 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidPatchWorkGridSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidPatchWorkGridSize))
                     {
                         patchWorkGridSizeSlider.Visibility = Visibility.Visible;
                         patchWorkGridSizeSpin.Visibility = Visibility.Visible;
                         patchWorkGridSizeLabel.Visibility = Visibility.Visible;
 
-                        patchWorkGridSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPatchWorkGridSize);
-                        patchWorkGridSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPatchWorkGridSize);
+                        patchWorkGridSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidPatchWorkGridSize);
+                        patchWorkGridSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidPatchWorkGridSize);
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidPatchWorkBlur))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidPatchWorkBlur))
                     {
                         patchWorkBlurSlider.Visibility = Visibility.Visible;
                         patchWorkBlurSpin.Visibility = Visibility.Visible;
                         patchWorkBlurLabel.Visibility = Visibility.Visible;
 
-                        patchWorkBlurSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPatchWorkBlur);
-                        patchWorkBlurSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPatchWorkBlur);
+                        patchWorkBlurSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidPatchWorkBlur);
+                        patchWorkBlurSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidPatchWorkBlur);
                     }
 
                     break;
@@ -331,7 +331,7 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidFilmGrainSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidFilmGrainSize))
                     {
                         filmGrainSizeLabel.Visibility = Visibility.Visible;
                         // For this effect the label is made visible before the slider and spin.
@@ -339,8 +339,8 @@ namespace Hsl.Updater.Shape
                         filmGrainSizeSlider.Visibility = Visibility.Visible;
                         filmGrainSizeSpin.Visibility = Visibility.Visible;
 
-                        filmGrainSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidFilmGrainSize);
-                        filmGrainSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidFilmGrainSize);
+                        filmGrainSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidFilmGrainSize);
+                        filmGrainSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidFilmGrainSize);
                     }
 
                     break;
@@ -358,7 +358,7 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidScaling))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidScaling))
                     {
                         ScalingSlider.Visibility = Visibility.Visible;
                         ScalingSpin.Visibility = Visibility.Visible;
@@ -366,8 +366,8 @@ namespace Hsl.Updater.Shape
 
                         // Scaling is shown as the raw stored integer. No percentage conversion is
                         // applied, unlike transparency.
-                        ScalingSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidScaling);
-                        ScalingSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidScaling);
+                        ScalingSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidScaling);
+                        ScalingSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidScaling);
                     }
 
                     break;
@@ -385,14 +385,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidDetail))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidDetail))
                     {
                         detailSlider.Visibility = Visibility.Visible;
                         detailSpin.Visibility = Visibility.Visible;
                         detailLabel.Visibility = Visibility.Visible;
 
-                        detailSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidDetail);
-                        detailSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidDetail);
+                        detailSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidDetail);
+                        detailSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidDetail);
                     }
 
                     break;
@@ -410,14 +410,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidSmoothness))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidSmoothness))
                     {
                         smoothnessSlider.Visibility = Visibility.Visible;
                         smoothnessSpin.Visibility = Visibility.Visible;
                         smoothnessLabel.Visibility = Visibility.Visible;
 
-                        smoothnessSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSmoothness);
-                        smoothnessSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSmoothness);
+                        smoothnessSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidSmoothness);
+                        smoothnessSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidSmoothness);
                     }
 
                     break;
@@ -449,17 +449,17 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidDistance))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidDistance))
                     {
                         distanceSlider.Visibility = Visibility.Visible;
                         distanceSpin.Visibility = Visibility.Visible;
                         distanceLabel.Visibility = Visibility.Visible;
 
-                        distanceSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidDistance);
-                        distanceSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidDistance);
+                        distanceSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidDistance);
+                        distanceSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidDistance);
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidAngle))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidAngle))
                     {
                         angleSlider.Visibility = Visibility.Visible;
                         angleSpin.Visibility = Visibility.Visible;
@@ -468,8 +468,8 @@ namespace Hsl.Updater.Shape
                         // Angle is the only effect-specific value read as a float. Every other
                         // effect property here is read with GetUInt, and unlike transparency it is
                         // not scaled.
-                        angleSlider.Value = imgSet.GetFloat((int)TalretecPropertyId.pidAngle);
-                        angleSpin.Value = imgSet.GetFloat((int)TalretecPropertyId.pidAngle);
+                        angleSlider.Value = imgSet.GetFloat((int)HncPropertyId.pidAngle);
+                        angleSpin.Value = imgSet.GetFloat((int)HncPropertyId.pidAngle);
                     }
 
                     break;
@@ -487,14 +487,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidPrintOutFrequency))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidPrintOutFrequency))
                     {
                         printOutFrequencySlider.Visibility = Visibility.Visible;
                         printOutFrequencySpin.Visibility = Visibility.Visible;
                         printOutFrequencyLabel.Visibility = Visibility.Visible;
 
-                        printOutFrequencySlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPrintOutFrequency);
-                        printOutFrequencySpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidPrintOutFrequency);
+                        printOutFrequencySlider.Value = imgSet.GetUInt((int)HncPropertyId.pidPrintOutFrequency);
+                        printOutFrequencySpin.Value = imgSet.GetUInt((int)HncPropertyId.pidPrintOutFrequency);
                     }
 
                     break;
@@ -528,26 +528,26 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidWaterColorRadius))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidWaterColorRadius))
                     {
                         // In this case the label is made visible after the values are set, not
                         // before. This order has no effect beyond the final visible state.
                         waterColorRadiusSlider.Visibility = Visibility.Visible;
                         waterColorRadiusSpin.Visibility = Visibility.Visible;
 
-                        waterColorRadiusSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidWaterColorRadius);
-                        waterColorRadiusSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidWaterColorRadius);
+                        waterColorRadiusSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidWaterColorRadius);
+                        waterColorRadiusSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidWaterColorRadius);
 
                         waterColorRadiusLabel.Visibility = Visibility.Visible;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidBrushSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidBrushSize))
                     {
                         brushSizeSlider.Visibility = Visibility.Visible;
                         brushSizeSpin.Visibility = Visibility.Visible;
 
-                        brushSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidBrushSize);
-                        brushSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidBrushSize);
+                        brushSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidBrushSize);
+                        brushSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidBrushSize);
 
                         brushSizeLabel.Visibility = Visibility.Visible;
                     }
@@ -568,14 +568,14 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidSketchBrushSize))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidSketchBrushSize))
                     {
                         SketchBrushSizeSlider.Visibility = Visibility.Visible;
                         SketchBrushSizeSpin.Visibility = Visibility.Visible;
                         SketchBrushSizeLabel.Visibility = Visibility.Visible;
 
-                        SketchBrushSizeSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSketchBrushSize);
-                        SketchBrushSizeSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSketchBrushSize);
+                        SketchBrushSizeSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidSketchBrushSize);
+                        SketchBrushSizeSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidSketchBrushSize);
                     }
 
                     break;
@@ -609,24 +609,24 @@ namespace Hsl.Updater.Shape
                         return;
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidSoftness))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidSoftness))
                     {
                         SoftnessSlider.Visibility = Visibility.Visible;
                         SoftnessSpin.Visibility = Visibility.Visible;
                         SoftnessLabel.Visibility = Visibility.Visible;
 
-                        SoftnessSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSoftness);
-                        SoftnessSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidSoftness);
+                        SoftnessSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidSoftness);
+                        SoftnessSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidSoftness);
                     }
 
-                    if (imgSet.ItemExist((int)TalretecPropertyId.pidWarmth))
+                    if (imgSet.ItemExist((int)HncPropertyId.pidWarmth))
                     {
                         WarmthSlider.Visibility = Visibility.Visible;
                         WarmthSpin.Visibility = Visibility.Visible;
                         WarmthLabel.Visibility = Visibility.Visible;
 
-                        WarmthSlider.Value = imgSet.GetUInt((int)TalretecPropertyId.pidWarmth);
-                        WarmthSpin.Value = imgSet.GetUInt((int)TalretecPropertyId.pidWarmth);
+                        WarmthSlider.Value = imgSet.GetUInt((int)HncPropertyId.pidWarmth);
+                        WarmthSpin.Value = imgSet.GetUInt((int)HncPropertyId.pidWarmth);
                     }
 
                     break;

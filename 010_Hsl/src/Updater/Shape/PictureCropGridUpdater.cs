@@ -3,12 +3,9 @@ using System.Windows;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
 using Hsl.Updater;
-using Hsl.Updater.Position;
 using HslAppModule;
 using Hnc.Controls.Panels;
-using Hnc.Controls.GraphicsEx;
 using Hnc.Office.Util;
-using Hnc.HncOfficeModule;
 
 
 namespace Hsl.Updater.Shape
@@ -57,25 +54,25 @@ namespace Hsl.Updater.Shape
 			transformationSet.GetFloat(40971);
 			// Each spin is written only when it is found in the grid and its own item exists. A
 			// missing margin item leaves that spin's previous value in place.
-			Spin spin = ((View)grid).Find("IDC_Left", true) as Spin;
+			Spin spin = ((Hnc.Controls.Views.View)grid).Find("IDC_Left", true) as Spin;
 			if (spin != null && transformationSet.ItemExist(40972))
 			{
 				float value = transformationSet.GetFloat(40972);
 				spin.Value = (double)value;
 			}
-			Spin spin2 = ((View)grid).Find("IDC_Top", true) as Spin;
+			Spin spin2 = ((Hnc.Controls.Views.View)grid).Find("IDC_Top", true) as Spin;
 			if (spin2 != null && transformationSet.ItemExist(40973))
 			{
 				float value = transformationSet.GetFloat(40973);
 				spin2.Value = (double)value;
 			}
-			Spin spin3 = ((View)grid).Find("IDC_Right", true) as Spin;
+			Spin spin3 = ((Hnc.Controls.Views.View)grid).Find("IDC_Right", true) as Spin;
 			if (spin3 != null && transformationSet.ItemExist(40974))
 			{
 				float value = transformationSet.GetFloat(40974);
 				spin3.Value = (double)value;
 			}
-			Spin spin4 = ((View)grid).Find("IDC_Bottom", true) as Spin;
+			Spin spin4 = ((Hnc.Controls.Views.View)grid).Find("IDC_Bottom", true) as Spin;
 			if (spin4 != null && transformationSet.ItemExist(40975))
 			{
 				float value = transformationSet.GetFloat(40975);

@@ -12,7 +12,7 @@ namespace Hsl.Updater.Shape
 	{
 		protected override void OnUpdate(Widget widget, int flag)
 		{
-			Edit edit = widget as Edit;
+			Hnc.Controls.Widgets.Edit edit = widget as Hnc.Controls.Widgets.Edit;
 			if (edit == null)
 			{
 				return;
@@ -31,7 +31,7 @@ namespace Hsl.Updater.Shape
 			// disabled.
 			if (uiHelper.GetSelectedChartForm() != -1)
 			{
-				((View)widget).IsEnabled = false;
+				((Hnc.Controls.Views.View)widget).IsEnabled = false;
 				return;
 			}
 			string replaceTextContent = uiHelper.GetReplaceTextContent();

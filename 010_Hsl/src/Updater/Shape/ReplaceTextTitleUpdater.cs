@@ -13,7 +13,7 @@ namespace Hsl.Updater.Shape
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            Edit edit = widget as Edit;
+            Hnc.Controls.Widgets.Edit edit = widget as Hnc.Controls.Widgets.Edit;
             if (edit == null)
             {
                 return;
@@ -32,7 +32,7 @@ namespace Hsl.Updater.Shape
             // here, so it stays disabled once disabled.
             if (uiHelper.GetSelectedChartForm() != -1)
             {
-                ((View)widget).IsEnabled = false;
+                ((Hnc.Controls.Views.View)widget).IsEnabled = false;
                 return;
             }
             string replaceTextTitle = uiHelper.GetReplaceTextTitle();

@@ -3,9 +3,7 @@ using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Manager;
 using HncOfficeModule;
-using Symbol = Hnc.Controls.Widgets.Symbol;
 
 namespace Hsl.Updater.Shape
 {

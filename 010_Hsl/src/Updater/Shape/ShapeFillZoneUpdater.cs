@@ -23,10 +23,10 @@ namespace Hsl.Updater.Shape
 			// With no current frame, the zone keeps whatever visibility it had before.
 			if (current.IsEnabledAction(45443, true))
 			{
-				((View)widget).Visibility = Visibility.Visible;
+				((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
 				return;
 			}
-			((View)widget).Visibility = Visibility.Collapsed;
+			((Hnc.Controls.Views.View)widget).Visibility = Visibility.Collapsed;
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Hnc.Office.UI;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hsl.Define;
@@ -101,7 +100,7 @@ namespace Hsl.Updater.Shape
                 {
                     return;
                 }
-                Hnc.Controls.Views.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
+                Hnc.Controls.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
                 (btnView as ICheckable).IsChecked = true;
             }
 
@@ -211,7 +210,7 @@ namespace Hsl.Updater.Shape
 
             if (clickButtonIndex >= 0 && clickButtonIndex < buttonIDs.Length)
             {
-                Hnc.Controls.Views.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
+                Hnc.Controls.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
                 (btnView as ICheckable).IsChecked = true;
             }
         }
@@ -413,7 +412,7 @@ namespace Hsl.Updater.Shape
 
                 if (clickButtonIndex >= 0 && clickButtonIndex < buttonIDs.Length)
                 {
-                    Hnc.Controls.Views.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
+                    Hnc.Controls.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
                     (btnView as ICheckable).IsChecked = true;
                 }
             }
@@ -494,7 +493,7 @@ namespace Hsl.Updater.Shape
 
             if (clickButtonIndex >= 0 && clickButtonIndex < buttonIDs.Length)
             {
-                Hnc.Controls.Views.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
+                Hnc.Controls.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
                 (btnView as ICheckable).IsChecked = true;
             }
         }
@@ -684,7 +683,7 @@ namespace Hsl.Updater.Shape
 
             if (clickButtonIndex >= 0 && clickButtonIndex < buttonIDs.Length)
             {
-                Hnc.Controls.Views.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
+                Hnc.Controls.IView btnView = widget.Find(buttonIDs[clickButtonIndex], true);
                 (btnView as ICheckable).IsChecked = true;
             }
         }

@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.HncOfficeModule;
 using Hnc.Office.Util;
 using HncParameterSetModule;
 using Hsl.Updater;
@@ -25,10 +24,10 @@ namespace Hsl.Updater.Shape
             }
             if (current.IsEnabledAction(45451, true))
             {
-                ((View)widget).Visibility = Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
                 return;
             }
-            ((View)widget).Visibility = Visibility.Collapsed;
+            ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Collapsed;
         }
     }
 }

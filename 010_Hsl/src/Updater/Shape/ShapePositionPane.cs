@@ -1,6 +1,6 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hsl.Updater.Shape;
-using Talretec.Office.Util;
+using Hnc.Office.Util;
 
 namespace Hsl.Updater.Shape
 {
@@ -29,7 +29,7 @@ namespace Hsl.Updater.Shape
 		/// Shows the aspect-ratio lock from item 40963 of the NvPr set; a null result shows the
 		/// check box as indeterminate.
 		/// </summary>
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
 		{
 			HslFrame frame = HslApp.Instance.Current;
 			if (frame == null)
@@ -43,7 +43,7 @@ namespace Hsl.Updater.Shape
 			}
 			bool? result = null;
 			// The set is disposed by using, even when it is null.
-			using (TalretecParameterSet ps1 = uiHelper.GetNvPrSet())
+			using (HncParameterSet ps1 = uiHelper.GetNvPrSet())
 			{
 				if (ps1 != null)
 				{
@@ -52,7 +52,7 @@ namespace Hsl.Updater.Shape
 					result = NvPrUtil.GetCheck(ps1, 40963);
 				}
 			}
-			(widget as Talretec.Controls.Widgets.ICheckable).IsChecked = result;
+			(widget as Hnc.Controls.Widgets.ICheckable).IsChecked = result;
 		}
 
 	}

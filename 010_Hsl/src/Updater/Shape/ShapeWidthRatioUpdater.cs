@@ -1,3 +1,4 @@
+using HslAppModule;
 using System;
 using System.Windows;
 using Hnc.Controls.Widgets;

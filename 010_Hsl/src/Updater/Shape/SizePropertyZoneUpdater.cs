@@ -4,7 +4,6 @@ using Hnc.Controls.AttrType;
 using Hnc.Office.Util;
 using HncParameterSetModule;
 using HslAppModule;
-using Hsl.Updater.Position;
 
 namespace Hsl.Updater.Shape
 {
@@ -29,11 +28,11 @@ namespace Hsl.Updater.Shape
             int selectedChartForm = uiHelper.GetSelectedChartForm();
             if(selectedChartForm == 2 || selectedChartForm == -1)
             {
-                ((View)widget).Visibility = Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Visible;
             }
             else
             {
-                ((View)widget).Visibility = Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Visibility.Collapsed;
             }
 		}
 	}

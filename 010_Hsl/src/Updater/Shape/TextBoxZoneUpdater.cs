@@ -38,7 +38,7 @@ namespace Hsl.Updater.Shape
 				visibility = Visibility.Collapsed;
 			}
 
-            ((View)widget).Visibility = visibility;
+            ((Hnc.Controls.Views.View)widget).Visibility = visibility;
 		}
 	}
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 using HslAppModule;
 
 namespace Hsl.Updater.Shape
@@ -52,7 +52,7 @@ namespace Hsl.Updater.Shape
 		/// Returns null when there is no current frame or UI helper, so callers must handle a null
 		/// set.
 		/// </summary>
-		protected override TalretecParameterSet GetParameterSet()
+		protected override HncParameterSet GetParameterSet()
 		{
 			HslFrame frame = HslApp.Instance.Current;
 			if (frame == null)
@@ -98,7 +98,7 @@ namespace Hsl.Updater.Shape
 			if (ps == null)
 				return;
 
-			TalretecParameterSet paramBackCol = null;
+			HncParameterSet paramBackCol = null;
 			if (ps.ItemExist(40963))
 			{
 				paramBackCol = ps.GetItemSet(40963);
@@ -212,7 +212,7 @@ namespace Hsl.Updater.Shape
 		/// Returns null unless the text fill holds item 40964, so the gradient editor only
 		/// populates for fills that carry gradient data.
 		/// </summary>
-		protected override TalretecParameterSet GetParameterSet()
+		protected override HncParameterSet GetParameterSet()
 		{
 			HslFrame frame = HslApp.Instance.Current;
 			if (frame == null)
@@ -224,7 +224,7 @@ namespace Hsl.Updater.Shape
 			{
 				return null;
 			}
-			TalretecParameterSet ps = uiHelper.GetParameterSet(ParameterType.PT_ID_TEXT_FILL, -1, -1);
+			HncParameterSet ps = uiHelper.GetParameterSet(ParameterType.PT_ID_TEXT_FILL, -1, -1);
 			if (ps == null)
 			{
 				return null;
@@ -248,7 +248,7 @@ namespace Hsl.Updater.Shape
 		/// <summary>
 		/// Same lookup as the gradient brush updater; the angle editor also needs item 40964.
 		/// </summary>
-		protected override TalretecParameterSet GetParameterSet()
+		protected override HncParameterSet GetParameterSet()
 		{
 			HslFrame frame = HslApp.Instance.Current;
 			if (frame == null)
@@ -330,7 +330,7 @@ namespace Hsl.Updater.Shape
 			{
 				return;
 			}
-			TalretecParameterSet ps = null;
+			HncParameterSet ps = null;
 			if (isTextTab)
 			{
 				ps = uiHelper.GetParameterSet(ParameterType.PT_ID_TEXT_FILL, -1, -1);
@@ -551,7 +551,7 @@ namespace Hsl.Updater.Shape
 			{
 				return;
 			}
-			TalretecParameterSet ps = null;
+			HncParameterSet ps = null;
 			if (isTextTab)
 			{
 				ps = uiHelper.GetParameterSet(ParameterType.PT_ID_TEXT_FILL, -1, -1);
@@ -582,12 +582,12 @@ namespace Hsl.Updater.Shape
 			float lucent = 0.0f;
 			if (paramPicture.ItemExist(40974))
 			{
-				TalretecParameterSet param = paramPicture.GetItemSet(40974);
+				HncParameterSet param = paramPicture.GetItemSet(40974);
 				if (param != null)
 				{
 					if (param.ItemExist(40962))
 					{
-						TalretecParameterSet param1 = param.GetItemSet(40962);
+						HncParameterSet param1 = param.GetItemSet(40962);
 						if (param1 != null)
 						{
 							if (param1.ItemExist(40961))
@@ -642,21 +642,21 @@ namespace Hsl.Updater.Shape
 				// With no mode, both option panels are collapsed and the tile box is cleared.
 				if (bitmapMode == -1)
 				{
-					var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Talretec.Controls.Panels.Linear);
+					var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Hnc.Controls.Panels.Linear);
 					if (stretchPanel != null)
 					{
 						foreach (var w in stretchPanel.Children)
 						{
-							w.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+							w.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 						}
 					}
 
-					var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Talretec.Controls.Panels.Linear);
+					var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Hnc.Controls.Panels.Linear);
 					if (tilePanel != null)
 					{
 						foreach (var w in tilePanel.Children)
 						{
-							w.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+							w.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 						}
 					}
 
@@ -714,25 +714,25 @@ namespace Hsl.Updater.Shape
 								}
 							}
 
-							var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Talretec.Controls.Panels.Linear);
+							var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Hnc.Controls.Panels.Linear);
 							if (tilePanel != null)
 							{
 								foreach (var w in tilePanel.Children)
 								{
-									w.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+									w.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 								}
 							}
 
 
-							var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Talretec.Controls.Panels.Linear);
+							var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Hnc.Controls.Panels.Linear);
 							if (stretchPanel != null)
 							{
-								Talretec.Controls.AttrType.Visibility vv = Talretec.Controls.AttrType.Visibility.Visible;
+								Hnc.Controls.AttrType.Visibility vv = Hnc.Controls.AttrType.Visibility.Visible;
 								// On the text tab the stretch controls stay collapsed even in
 								// stretch mode.
 								if (isTextTab)
 								{
-									vv = Talretec.Controls.AttrType.Visibility.Collapsed;
+									vv = Hnc.Controls.AttrType.Visibility.Collapsed;
 								}
 								foreach (var w in stretchPanel.Children)
 								{
@@ -865,21 +865,21 @@ namespace Hsl.Updater.Shape
 
 
 					// 拉伸锚点Panel
-					var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Talretec.Controls.Panels.Linear);
+					var stretchPanel = (widget.Find("IDC_StretchWidgetSet", true) as Hnc.Controls.Panels.Linear);
 					if (stretchPanel != null)
 					{
 						foreach (var w in stretchPanel.Children)
 						{
-							w.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+							w.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 						}
 					}
 
-					var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Talretec.Controls.Panels.Linear);
+					var tilePanel = (widget.Find("IDC_TileWidgetSet", true) as Hnc.Controls.Panels.Linear);
 					if (tilePanel != null)
 					{
 						foreach (var w in tilePanel.Children)
 						{
-							w.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+							w.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 						}
 					}
 				}

@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using System.Windows;
-using Hsl.Updater.Misc;
 using Hnc.Controls.Views;
 using System.Windows.Controls;
 using HncParameterSetModule;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 using Hnc.Controls.AttrType;
 using Hsl.Define;
 using HncParameterSetModule;

@@ -1,11 +1,9 @@
 using Hnc.Controls;
-using Hnc.Controls.Attrs;
 using Hnc.Controls.Widgets;
 
 using HncParameterSetModule;
 
 using Hsl;
-using Hsl.Schema;
 
 using HslAppModule;
 
@@ -15,7 +13,6 @@ using Hnc.Controls.Panels;
 
 using Hnc.Office.Util;
 
-using HPlugIn;
 
 namespace Hsl.Updater.Shape
 {

@@ -1,7 +1,6 @@
 using Hsl;
 using Hnc;
 using Hnc.Controls.Widgets;
-using Hnc.Model;
 using HslAppModule;
 
 namespace Hsl.Updater.Shape

@@ -1,7 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Structs;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.StatusBar
 {

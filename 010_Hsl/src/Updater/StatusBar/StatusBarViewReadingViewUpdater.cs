@@ -1,6 +1,5 @@
-using Hsl.UpdaterModule;
 using Hsl.Updater;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HslAppModule;
 
 namespace Hsl.Updater.StatusBar

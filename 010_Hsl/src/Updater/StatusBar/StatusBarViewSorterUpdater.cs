@@ -1,11 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Structs;
-using Talretec.Controls.Widgets.Ribbon;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.StatusBar
 {

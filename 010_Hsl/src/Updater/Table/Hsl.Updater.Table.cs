@@ -3,12 +3,8 @@ using Hsl.Define;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Panels;
-using Hnc.Controls.Designer;
-using Hnc.Controls.Interop;
-using Hnc.Controls.Scrolls;
 using Hnc.Office.Util;
 using HslAppModule;
-using Hsl.Common.Helper;
 using System.Collections;
 
 namespace Hsl.Updater.Table

@@ -7,7 +7,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.AttrType;
 
 using Hsl;
-using Hsl.Shell;
 
 using Hnc.Office.Util;
 

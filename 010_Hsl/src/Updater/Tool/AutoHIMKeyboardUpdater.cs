@@ -1,5 +1,6 @@
 using Hnc.Controls.Widgets;
 using HslAppModule;
+using Hnc.Controls;
 
 namespace Hsl.Updater.Tool
 {

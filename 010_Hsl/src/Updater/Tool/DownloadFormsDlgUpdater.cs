@@ -1,5 +1,6 @@
 using HslAppModule;
 using Hnc.Controls.Widgets;
+using Hnc.Controls;
 
 namespace Hsl.Updater.Tool
 {

@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using HncAsset = Hnc.Office.Asset;
 using Hnc.Controls;
 
 namespace Hsl.Updater.Tool

@@ -13,9 +13,9 @@ namespace Hsl.Updater.Tool
                 return;
 
             if (widget.Engine.IsShowAdView)
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Show;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
             else
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Hide;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 
             // The separator is found by ID under the parent; if it is absent, nothing else
             // changes.

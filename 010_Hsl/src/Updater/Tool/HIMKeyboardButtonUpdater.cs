@@ -34,7 +34,7 @@ namespace Hsl.Updater.Tool
 
             // The separator is searched only in the direct parent (non-recursive) and may be
             // absent; the null checks below allow for that.
-            Hnc.Controls.Views.IView viewSeparator = widget.Parent.Find("IDC_HIMKeyboardButtonSeparator", false);
+            Hnc.Controls.IView viewSeparator = widget.Parent.Find("IDC_HIMKeyboardButtonSeparator", false);
 
             if (!IsVisible(widget))
             {

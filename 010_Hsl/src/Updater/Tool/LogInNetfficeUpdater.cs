@@ -1,7 +1,6 @@
 using System.Text;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using HshowsApp;
 using HslAppModule;
 using Hnc.Controls.Manager;
 using HncOfficeModule;

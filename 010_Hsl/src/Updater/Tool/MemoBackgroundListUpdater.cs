@@ -2,7 +2,6 @@ using HslAppModule;
 using Hnc.Controls.Widgets;
 using System.Windows;
 using System.Windows.Controls;
-using HShow;
 
 namespace Hsl.Updater.Tool
 {

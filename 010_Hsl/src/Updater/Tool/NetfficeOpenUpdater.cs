@@ -1,7 +1,5 @@
 using Hnc.Controls.Widgets;
 using HslAppModule;
-using SbDataType;
-using Hnc.Office.Util.MDocInfo;
 
 namespace Hsl.Updater.Tool
 {

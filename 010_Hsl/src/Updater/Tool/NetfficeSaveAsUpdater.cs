@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using HshowsApp;
 
 namespace Hsl.Updater.Tool
 {

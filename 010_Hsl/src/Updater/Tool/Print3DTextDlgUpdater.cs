@@ -1,5 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Tool
 {

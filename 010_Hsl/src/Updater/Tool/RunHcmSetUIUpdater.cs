@@ -12,8 +12,8 @@ namespace Hsl.Updater.Tool
                 return false;
 
             // 경량HE, TF버전에서는 표시 제한
-            if (widget.Engine.Framework.IsOption(HslApp.Option.LightSize) &&
-                widget.Engine.Framework.IsOption(HslApp.Option.TFOffice))
+            if (widget.Engine.Framework.IsOption(Hnc.Controls.OptionDef.LightSize) &&
+                widget.Engine.Framework.IsOption(Hnc.Controls.OptionDef.TFOffice))
                 return false;
 
             return true;
@@ -26,9 +26,9 @@ namespace Hsl.Updater.Tool
                 return;
 
             if (!IsVisible(widget))
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Hide;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
             else
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Show;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
         }
     }
 }

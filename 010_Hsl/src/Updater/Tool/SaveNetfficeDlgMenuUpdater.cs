@@ -1,6 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncOfficeModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Tool
 {

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Hnc.Controls.Widgets;
-using HShow;
 
 namespace Hsl.Updater.Tool
 {

@@ -1,9 +1,5 @@
 using Hnc.Controls.Widgets;
-using HShow;
-using Hnc.Office.HSCheckSpell;
-using Hnc.Controls.Xml;
 using Hnc.Controls.Views;
-using Hnc.Controls.Xbap;
 
 namespace Hsl.Updater.Tool
 {

@@ -1,4 +1,3 @@
-using HshowsApp;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 

@@ -1,8 +1,6 @@
 using HslAppModule;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hnc.Office.HTranslate;
-using HShow;
 using Hnc.Controls.AttrType;
 
 namespace Hsl.Updater.Tool

@@ -1,10 +1,7 @@
 using HslAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Office.HTranslate;
-using HShow;
 using Hnc.Controls.AttrType;
-using HSprite;
 using Hnc.Controls.Manager;
 
 namespace Hsl.Updater.Tool

@@ -4,11 +4,10 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Controls.Panels;
-using HnzBaseHost;
 using HncOfficeModule;
 using Hnc.Controls.Manager;
 using HslAppModule;
-using Hnc.Foundation.UI.Strings;
+using AttrType = Hnc.Controls.AttrType;
 
 
 namespace Hsl.Updater.Translate
@@ -67,7 +66,7 @@ namespace Hsl.Updater.Translate
 
                 // The manager is fetched again here without the null check used above, so a null
                 // manager would throw at this line.
-                int state = frame.FrameProxy.GetTranslateManager().GetTranslateState();
+                int state = (int)frame.FrameProxy.GetTranslateManager().GetTranslateState();
                 int save = frame.FrameProxy.GetTranslateManager().GetTranslateRemainChargedAmount();
 
                 // In either trial state the caption keeps its previous text; only other states
@@ -506,7 +505,7 @@ namespace Hsl.Updater.Translate
             
             string fileFullName = frame.FrameProxy.GetTranslateManager().GetPreviousTempPath();
             // A null or empty path disables the item before File.Exists is reached.
-            if (!string.IsNullOrEmpty(fileFullName) && File.Exists(fileFullName))
+            if (!string.IsNullOrEmpty(fileFullName) && System.IO.File.Exists(fileFullName))
                 return true;
             return false;
         }

@@ -1,11 +1,10 @@
+using HslAppModule;
 using System;
 using System.Windows;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Structs;
-using Talretec.Controls.Widgets.Ribbon;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.Translate
 {
@@ -31,7 +30,7 @@ namespace Hsl.Updater.Translate
 
             // The three values are read separately. They can change between reads if a translation
             // is under way.
-            int state = frame.FrameProxy.GetTranslateManager().GetTranslateState();
+            int state = (int)frame.FrameProxy.GetTranslateManager().GetTranslateState();
             int totalAmount = frame.FrameProxy.GetTranslateManager().GetTranslateTotalAmount();
             int remainAmount = frame.FrameProxy.GetTranslateManager().GetTranslateRemainAmount();
 

@@ -1,27 +1,25 @@
 namespace Hsl.Updater.Translate
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Native;
-    using Talretec.Controls.Panels;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
+    using Hnc.Controls;
+    using Hnc.Controls.Native;
+    using Hnc.Controls.Panels;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
     using Hsl;
     using Hsl.Actor.Tool;
-    using Hsl.TalretecOfficeUI;
     using HslApp = Hsl.HslApp;
     using HslAppModule;
     using System;
     using System.Collections.Generic;
     using System.Windows.Media;
-    using HnOffice;
     using System.Diagnostics;
-    using TalretecOfficeModule;
-    using Visibility = Talretec.Controls.AttrType.Visibility;
+    using HncOfficeModule;
+    using Visibility = Hnc.Controls.AttrType.Visibility;
     using MessageBoxButton = System.Windows.MessageBoxButton;
 
-    internal class TranslateWSResultUpdater : HslUpdater
+    internal partial class TranslateWSResultUpdater : HslUpdater
     {
-        private static Talretec.Controls.Views.View FindControl(string id, bool descendant)
+        private static Hnc.Controls.Views.View FindControl(string id, bool descendant)
         {
             return HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find(id, descendant);
         }
@@ -54,7 +52,7 @@ namespace Hsl.Updater.Translate
             return true;
         }
 
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             HslFrame hslFrame = HslApp.Instance.Current;
             if (hslFrame == null)
@@ -72,11 +70,11 @@ namespace Hsl.Updater.Translate
             if (progress == null)
                 return;
 
-            Talretec.Controls.Widgets.Label progressLabel = FindControl("IDC_Translate_ProgressLabel", true) as Talretec.Controls.Widgets.Label;
+            Hnc.Controls.Widgets.Label progressLabel = FindControl("IDC_Translate_ProgressLabel", true) as Hnc.Controls.Widgets.Label;
             if (progressLabel == null)
                 return;
 
-            Talretec.Controls.Widgets.Button progressStopButton = FindControl("IDC_BUTTON_RESET_TRANSLATE", true) as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button progressStopButton = FindControl("IDC_BUTTON_RESET_TRANSLATE", true) as Hnc.Controls.Widgets.Button;
             if (progressStopButton == null)
                 return;
 
@@ -97,7 +95,7 @@ namespace Hsl.Updater.Translate
                 return;
             }
 
-            int iTranslateState = translateManager.GetTranslateState();
+            int iTranslateState = (int)translateManager.GetTranslateState();
 
             List<TranslateData> dataList = new List<TranslateData>();
 
@@ -179,7 +177,7 @@ namespace Hsl.Updater.Translate
             if (clickedList == null)
                 return;
 
-            var expander = clickedList.Parent as Talretec.Controls.Widgets.Expander;
+            var expander = clickedList.Parent as Hnc.Controls.Widgets.Expander;
             if (expander == null)
                 return;
 
@@ -191,7 +189,7 @@ namespace Hsl.Updater.Translate
             // selected item.
             foreach (var widget in linear.Children)
             {
-                var ex = widget as Talretec.Controls.Widgets.Expander;
+                var ex = widget as Hnc.Controls.Widgets.Expander;
                 if (ex != null)
                 {
                     var list = ex.Child as List;
@@ -262,7 +260,7 @@ namespace Hsl.Updater.Translate
             if (menu == null)
                 return;
 
-            Talretec.Controls.Widgets.Widget widget = sender as Talretec.Controls.Widgets.Widget;
+            Hnc.Controls.Widgets.Widget widget = sender as Hnc.Controls.Widgets.Widget;
             if (widget == null)
                 return;
 
@@ -290,7 +288,7 @@ namespace Hsl.Updater.Translate
 
             for (int i = 0; i < dataList.Count; ++i)
             {
-                var expander = new Talretec.Controls.Widgets.Expander(HslApp.ControlEngine);
+                var expander = new Hnc.Controls.Widgets.Expander(HslApp.ControlEngine);
                 if (expander == null)
                     return;
 
@@ -304,11 +302,11 @@ namespace Hsl.Updater.Translate
                 clickedList.ColCount = 1;
                 clickedList.IsFixColCount = true;
                 clickedList.ExecuteContextMenu += new EventHandler(list_ExecuteContextMenu);
-                clickedList.ContainerType = Talretec.Controls.ContainerType.Horizontal;
+                clickedList.ContainerType = Hnc.Controls.ContainerType.Horizontal;
                 clickedList.Commanding += new EventHandler(list_Commanding);
 
                 expander.Caption = dataList[i].shapeName;
-                expander.ContainerType = Talretec.Controls.ContainerType.Horizontal;
+                expander.ContainerType = Hnc.Controls.ContainerType.Horizontal;
 
                 string strText = dataList[i].translatedText;
 
@@ -325,7 +323,7 @@ namespace Hsl.Updater.Translate
                 // panel.
                 foreach (Widget widget in linear.Children)
                 {
-                    Talretec.Controls.Widgets.Expander exp = (Talretec.Controls.Widgets.Expander)widget;
+                    Hnc.Controls.Widgets.Expander exp = (Hnc.Controls.Widgets.Expander)widget;
 
                     if (exp.Id == dataList[i].itemID.ToString())
                     {
@@ -369,7 +367,7 @@ namespace Hsl.Updater.Translate
 
             for (int i = 0; i < linear.Count; ++i)
             {
-                Talretec.Controls.Widgets.Expander expander = linear.GetAt(i) as Talretec.Controls.Widgets.Expander;
+                Hnc.Controls.Widgets.Expander expander = linear.GetAt(i) as Hnc.Controls.Widgets.Expander;
 
                 if (expander == null)
                     continue;
@@ -395,14 +393,14 @@ namespace Hsl.Updater.Translate
         /// A value of -1 means no translation is in progress. Any other value shows the bar and the
         /// label and enables the reset button.
         /// </summary>
-        private void UpdateProgressBar(Talretec.Controls.Widgets.Progress progress, Talretec.Controls.Widgets.Label progressLabel, Talretec.Controls.Widgets.Button resetButton, double progressValue)
+        private void UpdateProgressBar(Hnc.Controls.Widgets.Progress progress, Hnc.Controls.Widgets.Label progressLabel, Hnc.Controls.Widgets.Button resetButton, double progressValue)
         {
             progress.Cur = progressValue;
 
             if (progressValue != -1)
             {
-                progress.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-                progressLabel.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                progress.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                progressLabel.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 // The label shows the bar's current value followed by a percent sign, for example
                 // 42.5 gives "42.5%".
                 progressLabel.Caption = String.Format("{0}%", progress.Cur.ToString());
@@ -438,7 +436,7 @@ namespace Hsl.Updater.Translate
             if (String.IsNullOrEmpty(strLastErrorMessage))
                 return;
 
-            TalretecTranslatorSessionUIProxy sessionProxy = new TalretecTranslatorSessionUIProxy();
+            HncTranslatorSessionUIProxy sessionProxy = new HncTranslatorSessionUIProxy();
             if (sessionProxy == null)
                 return;
 
@@ -658,12 +656,12 @@ namespace Hsl.Updater.Translate
                 return true;
             }
 
-            protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+            protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
             {
-                if ((widget is Talretec.Controls.Widgets.Button) == false)
+                if ((widget is Hnc.Controls.Widgets.Button) == false)
                     return;
 
-                Talretec.Controls.Widgets.Button buttonWidget = widget as Talretec.Controls.Widgets.Button;
+                Hnc.Controls.Widgets.Button buttonWidget = widget as Hnc.Controls.Widgets.Button;
                 if (buttonWidget == null)
                     return;
 
@@ -671,13 +669,13 @@ namespace Hsl.Updater.Translate
                 if (hslFrame == null)
                     return;
 
-                Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+                Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
                 if (button == null)
                     return;
 
                 // Button widgets are disabled while the translation state is at or below the init
                 // state.
-                if (hslFrame.FrameProxy.GetTranslateManager().GetTranslateState() <= (int)TranslationState.KTRANS_STATUS_INIT)
+                if ((int)hslFrame.FrameProxy.GetTranslateManager().GetTranslateState() <= (int)TranslationState.KTRANS_STATUS_INIT)
                 {
                     button.IsEnabled = false;
                 }
@@ -693,17 +691,17 @@ namespace Hsl.Updater.Translate
         /// </summary>
         private class TranslateWSHelpUpdater : HslUpdater
         {
-            protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+            protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
             {
                 base.OnVisible(widget);
 
                 if (widget.Engine.Framework.IsOption("TFOffice"))
                 {
-                    widget.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                    widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
                 }
                 else
                 {
-                    widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
             }
 
@@ -774,7 +772,7 @@ namespace Hsl.Updater.Translate
                 return true;
             }
 
-            protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+            protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
             {
                 base.OnVisible(widget);
 
@@ -789,7 +787,7 @@ namespace Hsl.Updater.Translate
                     : Visibility.Collapsed;
             }
 
-            protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+            protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
             {
                 if (widget.Engine.Framework.IsOption("TFOffice"))
                     return;
@@ -802,11 +800,11 @@ namespace Hsl.Updater.Translate
                 if (translateManager == null)
                     return;
 
-                TalretecTranslatorSessionUIProxy sessionProxy = new TalretecTranslatorSessionUIProxy();
+                HncTranslatorSessionUIProxy sessionProxy = new HncTranslatorSessionUIProxy();
                 if (sessionProxy == null)
                     return;
 
-                Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+                Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
                 if (button != null)
                 {
                     string strUserId = string.Empty;
@@ -831,18 +829,18 @@ namespace Hsl.Updater.Translate
                             {
                                 button.Add("TranslateUserInfo", "TranslateUserInfo", null, null);
                                 button.Add(HslApp.StringManager.GetString("IDS_TranslateAccountManagement"), "TranslateAccountManagement", null, "A");
-                                button.Add(new Talretec.Controls.Widgets.Separator(HslApp.ControlEngine), "");
+                                button.Add(new Hnc.Controls.Widgets.Separator(HslApp.ControlEngine), "");
 
                                 // The expert entry is added only when the expert payment flag is
                                 // set.
                                 if (hslFrame.FrameProxy.GetTranslateManager().GetIsPaymentFlag((int)HslUserPaymentApiType.kUserPaymentApiType_Expert))
                                 {
                                     button.Add(HslApp.StringManager.GetString("IDS_TranslateExpert"), "TranslateExpert", null, "E");
-                                    button.Add(new Talretec.Controls.Widgets.Separator(HslApp.ControlEngine), "");
+                                    button.Add(new Hnc.Controls.Widgets.Separator(HslApp.ControlEngine), "");
                                 }
 
                                 button.Add(HslApp.StringManager.GetString("IDS_TranslateRefresh"), "TranslateRefresh", null, "R");
-                                button.Add(new Talretec.Controls.Widgets.Separator(HslApp.ControlEngine), "");
+                                button.Add(new Hnc.Controls.Widgets.Separator(HslApp.ControlEngine), "");
                                 button.Add(HslApp.StringManager.GetString("IDS_Logout"), "TranslateLogOut", null, "L");
                             }
                         }
@@ -898,7 +896,7 @@ namespace Hsl.Updater.Translate
                 if (linear.Children.Count == 0)
                     return false;
 
-                Talretec.Controls.Widgets.Expander expander = linear.Children[0] as Talretec.Controls.Widgets.Expander;
+                Hnc.Controls.Widgets.Expander expander = linear.Children[0] as Hnc.Controls.Widgets.Expander;
                 if (expander == null)
                     return false;
 
@@ -923,13 +921,13 @@ namespace Hsl.Updater.Translate
         /// </summary>
         private class TranslateUserInfoUpdater : HslUpdater
         {
-            protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+            protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
             {
                 if (widget.Engine.Framework.IsOption("TFOffice"))
                     return;
 
-                TalretecTranslatorSessionUIProxy sessionProxy = new TalretecTranslatorSessionUIProxy();
-                Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+                HncTranslatorSessionUIProxy sessionProxy = new HncTranslatorSessionUIProxy();
+                Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
 
                 if (sessionProxy != null && button != null)
                 {

@@ -1,11 +1,10 @@
+using HslAppModule;
 using System.Text;
 using System.Windows;
 
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Structs;
-using Talretec.Controls.Widgets.Ribbon;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.Translate
 {
@@ -101,7 +100,7 @@ namespace Hsl.Updater.Translate
 
             // While a translation is running, the button turns into a cancel command with the stop
             // image.
-            if (frame.FrameProxy.GetTranslateManager().GetTranslateState() == (int)TranslateState.Translating)
+            if ((int)frame.FrameProxy.GetTranslateManager().GetTranslateState() == (int)TranslateState.Translating)
             {
                 button.Caption = HslApp.StringManager.GetString("IDS_CancelTranslate");
                 button.Image = HslApp.ImageManager.GetImage("ws_translate_stop.png");

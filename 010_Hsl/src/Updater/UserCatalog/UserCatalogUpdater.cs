@@ -5,7 +5,6 @@ using Hnc.Controls.Panels;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 
-using HnzBaseHost;
 using HslAppModule;
 
 

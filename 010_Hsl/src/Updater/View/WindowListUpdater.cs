@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hsl.Updater.View
 {

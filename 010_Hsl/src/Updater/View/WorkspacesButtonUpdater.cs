@@ -1,5 +1,5 @@
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using System.Windows;
 
 namespace Hsl.Updater.View

@@ -1,7 +1,7 @@
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 
 namespace Hsl.Updater.View
 {

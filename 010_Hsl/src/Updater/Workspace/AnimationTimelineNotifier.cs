@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Framework;
-using HCode = Talretec.Controls.Commands.Code;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using HCode = Hnc.Controls.Commands.Code;
 using Hsl.Controls.Widget;
-using Hsl.Define.HslDef;
+using static Hsl.Define.HslDef;
 using HslAppModule;
 
 namespace Hsl.Updater.Workspace
@@ -128,14 +127,14 @@ namespace Hsl.Updater.Workspace
         /// </summary>
         public void Notify_PopUp_Context()
         {
-            Talretec.Controls.Views.ContextMenu contextMenu = null;
+            Hnc.Controls.Views.ContextMenu contextMenu = null;
             if (myList.IsShowTimelinebar == true)
             {
-                contextMenu = HslApp.ContextMenuManager.Load("IDC_Workspace_HideTimelineMenu", true) as Talretec.Controls.Views.ContextMenu;
+                contextMenu = HslApp.ContextMenuManager.Load("IDC_Workspace_HideTimelineMenu", true) as Hnc.Controls.Views.ContextMenu;
             }
             else
             {
-                contextMenu = HslApp.ContextMenuManager.Load("IDC_Workspace_ShowTimelineMenu", true) as Talretec.Controls.Views.ContextMenu;
+                contextMenu = HslApp.ContextMenuManager.Load("IDC_Workspace_ShowTimelineMenu", true) as Hnc.Controls.Views.ContextMenu;
             }
             if (contextMenu == null)
             {
@@ -182,7 +181,7 @@ namespace Hsl.Updater.Workspace
         /// Binds the menu to the list and its last selected row; returns false only when there is
         /// no menu.
         /// </summary>
-        public bool OpenContextMenu(Talretec.Controls.Views.ContextMenu contextMenu, HslAnimationTimelineList list, Widget commandTarget)
+        public bool OpenContextMenu(Hnc.Controls.Views.ContextMenu contextMenu, HslAnimationTimelineList list, Widget commandTarget)
         {
             if (contextMenu != null)
             {
@@ -251,7 +250,7 @@ namespace Hsl.Updater.Workspace
                     {
                         // The ruler moves by ten times the list step, e.g. a unit size of 2
                         // scrolls the ruler by 20.
-                        double abstractScroll = HslApp.Instance.WorkspaceProperty.GetProperty(HslWorkspaceProperty.HSL_TIMELINE_SECONDS_UNITSIZE);
+                        double abstractScroll = HslApp.Instance.WorkspaceProperty.GetProperty(Hsl.Define.HslDef.HslWorkspaceProperty.HSL_TIMELINE_SECONDS_UNITSIZE);
                         if (positive == true)
                         {
                             this.myList.UpdateAbstractScrollPos(abstractScroll, true); // 오른쪽 방향스크롤

@@ -5,14 +5,11 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using Talretec.Base;
-using Talretec.Base.Type;
-using Talretec.Controls;
-using Talretec.Controls.Commands;
-using Talretec.Controls.Consts;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Presenter;
+using Hnc.Base;
+using Hnc.Base.Type;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 using Hsl.Controls.Widget;
 using Hsl.Define;
@@ -182,7 +179,7 @@ namespace Hsl.Updater.Workspace
             }
         }
 
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
             {
@@ -987,7 +984,7 @@ namespace Hsl.Updater.Workspace
             }
         }
 
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
             {
@@ -1034,7 +1031,7 @@ namespace Hsl.Updater.Workspace
 	class AnimationWorkspaceButtonBase : HslUpdater
 	{
         protected HslAnimationTimelineList timelineList;
-        private View timelineListParent;
+        private Hnc.Controls.Views.View timelineListParent;
 
         protected override bool OnIsEnabled()
         {
@@ -1069,7 +1066,7 @@ namespace Hsl.Updater.Workspace
         /// </summary>
         protected override void OnVisible(Widget widget)
         {
-            View parent = (View)widget.Parent;
+            Hnc.Controls.Views.View parent = (Hnc.Controls.Views.View)widget.Parent;
             if (parent == null)
             {
                 return;

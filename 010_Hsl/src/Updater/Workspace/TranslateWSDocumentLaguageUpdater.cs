@@ -1,7 +1,6 @@
 using Hnc.Controls.Widgets;
 using HncOfficeModule;
 using Hnc.Office;
-using HslCtrls;
 using HslAppModule;
 using System.Windows.Controls;
 using Hnc.Controls;

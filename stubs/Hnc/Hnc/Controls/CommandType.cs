@@ -8,5 +8,16 @@ namespace Hnc.Controls
     {
         Invoke,
         exFromControl,
+        Check,
+        Continue,
+        Edit,
+        Execute,
+        ExecuteDecrease,
+        ExecuteIncrease,
+        ExecuteSelect,
+        Menu,
+        Mouse,
+        Run,
+        Preview,
     }
 }

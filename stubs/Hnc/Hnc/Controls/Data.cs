@@ -19,5 +19,10 @@ namespace Hnc.Controls
         public override string ToString() { return Caption; }
         public Data(string caption) : this(caption, null, null) { }
         public bool IsEnabled { get; set; }
+        public Hnc.Controls.Image LabelImage { get; set; }
+        public int DataSourceIndex { get; set; }
+        public System.Windows.Media.Brush CaptionColor { get; set; }
+        public Data() { }
+        public Data(string caption, HncParameterSetModule.IHncImage image) : this(caption, image as Image, null) { }
     }
 }

@@ -21,5 +21,6 @@ namespace Hnc.Controls
         // The index of the first item whose caption is caption, or -1.
         public int GetIndex(string caption) { return FindIndex(data => data.Caption == caption); }
         public void Add(string caption) { Add(new Data(caption)); }
+        public void RemoveRef(int index) { RemoveAt(index); }
     }
 }

@@ -36,5 +36,6 @@ namespace Hnc.Controls
         public Hnc.Controls.Manager.LogManager LogManager { get; set; } = new Hnc.Controls.Manager.LogManager();
         public Hnc.Controls.UnitType DefaultUnit { get; set; }
         public Hnc.Controls.Manager.SmartTagManager SmartTagManager { get; set; } = new Hnc.Controls.Manager.SmartTagManager();
+        public bool IsShowAdView { get; set; }
     }
 }

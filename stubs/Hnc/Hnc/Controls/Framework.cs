@@ -62,5 +62,18 @@ namespace Hnc.Controls
         // Runs the site's work at once and completes it (position -2 closes the dialog of that id).
         public virtual void ProgressDlg(int id, string info, string title, int position, Hnc.Controls.ProgressDlg.IProgressEngineSite site, bool isModal) { if (site == null || position == -2) return; site.Id = id; site.Complete(site.Run()); }
         public int InfoMessage(string text, string caption, int buttons, string helpFile, int helpId, string checkText) { return (int)MessageBox.Show(Engine, text, caption, (MessageBox.ButtonStyle)buttons, MessageBox.IconStyle.Info); }
+        public virtual int GetOption(string name) { int value; return optionValues.TryGetValue(name, out value) ? value : 0; }
+        public virtual bool IsKoKR() { return GetCulture() == "ko-KR"; }
+        public int WarningMessage(string text) { return WarningMessage(text, "", 0); }
+        public int WarningMessage(string text, string caption, int buttons, string helpFile) { return WarningMessage(text, caption, buttons); }
+        public int InfoMessageUsingKey(string id, string caption) { return InfoMessageUsingKey(id, caption, 0); }
+        public int InfoMessageUsingKey(string id, string caption, int buttons) { return InfoMessageUsingKey(id, caption, buttons, null, 0, null); }
+        public int ErrorMessage(string text, string caption, int buttons, string helpFile) { return ErrorMessage(text, caption, buttons, helpFile, 0, null); }
+        // The forms the commands call with the trailing help and check-box arguments left out.
+        public int InfoMessage(string text, string caption, int buttons) { return InfoMessage(text, caption, buttons, null, 0, null); }
+        public int InfoMessage(string text, string caption, int buttons, string helpFile, int helpId) { return InfoMessage(text, caption, buttons, helpFile, helpId, null); }
+        public void ShowMessageBox(string message) { ShowMessageBox(message, Engine.StringManager.AppName, System.Windows.MessageBoxButton.OK, null, 0, null); }
+        public int WarningMessageUsingKey(string id, string captionId, int buttons, string helpFile, int helpId) { return WarningMessageUsingKey(id, captionId, buttons, helpFile, helpId, null); }
+        public int WarningMessage(string text, string caption, int buttons, object owner, int icon, string helpKey) { return WarningMessage(text, caption, buttons); }
     }
 }

@@ -19,5 +19,8 @@ namespace Hnc.Controls
         bool IsBallonTip { get; set; }
         bool IsCategoryFontNameCombo { get; set; }
         bool UseFontNameOwnerDrawImage { get; set; }
+        bool IsFontNamePreview { get; set; }
+        bool HasRecentFontName { get; set; }
+        void ChangeSkin(string skinName, bool isPreview);
     }
 }

@@ -6,5 +6,7 @@ namespace Hnc.Controls
         bool IsEnabled { get; set; }
         Hnc.Controls.AttrType.Visibility Visibility { get; set; }
         void Update(int flag);
+        Hnc.Controls.Views.View Parent { get; }
+        Hnc.Controls.IView Find(string id, bool descendant);
     }
 }

@@ -14,5 +14,12 @@ namespace Hnc.Controls
         public Engine Engine { get; private set; }
         public CommandType CommandType { get; private set; }
         public System.Collections.Generic.Dictionary<string, string> Args { get; private set; }
+        // The same arguments under the name the actors read them by.
+        public System.Collections.Generic.Dictionary<string, string> ArgDic { get { return Args; } }
+        // Kept as object so that the arguments load where WPF does not (tests under Mono).
+        private object sender;
+        public Hnc.Controls.Widgets.Widget Sender { get { return (Hnc.Controls.Widgets.Widget)sender; } set { sender = value; } }
+        public System.Collections.IList AddedDatas { get; set; }
+        public System.Collections.IList PreviewDatas { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace Hnc.Controls
 {
     public enum UnitType
     {
+        INCH,
+        MM,
+        PT,
+        Percent,
+        Second,
     }
 }

@@ -40,5 +40,9 @@ namespace Hnc.Frame
         public void StartHNetHostService(string argument) { HNetHostServiceArgument = argument; }
         public void StartHNetHostServiceManual(string argument) { HNetHostServiceArgument = argument; }
         public void SetDrataBexmunicateHandler(HNetDataCommunicateHandler dataHandler, HNetStatusCommunicateHandler statusHandler) { HNetDataHandler = dataHandler; HNetStatusHandler = statusHandler; }
+        // Raised when a service started for an actor reports back; the companion tools service is absent here, so it reports nothing and stays disabled.
+        public event Action<object> actorUpdateHandler;
+        public void SetActorUpdateHandler(Action<object> handler) { actorUpdateHandler += handler; }
+        public bool GetEnableSmartTools() { return false; }
     }
 }

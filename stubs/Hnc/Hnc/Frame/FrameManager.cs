@@ -58,5 +58,6 @@ namespace Hnc.Frame
         public void DisableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = false; }
         public void EnableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = true; }
         public static IntPtr FindFirstFrameWindowImplHandle(System.Diagnostics.Process process, string appName) { return process == null ? IntPtr.Zero : process.MainWindowHandle; }
+        public List<Hnc.Controls.Views.FrameWindow> GetSortedFrames() { return new List<Hnc.Controls.Views.FrameWindow>(frames); }
     }
 }

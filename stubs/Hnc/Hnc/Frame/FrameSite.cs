@@ -19,5 +19,9 @@ namespace Hnc.Frame
         public bool IsBallonTip { get; set; } = true;
         public bool IsCategoryFontNameCombo { get; set; }
         public bool UseFontNameOwnerDrawImage { get; set; } = true;
+        public bool IsFontNamePreview { get; set; }
+        public bool HasRecentFontName { get; set; }
+        public string SkinName { get; private set; }
+        public void ChangeSkin(string skinName, bool isPreview) { SkinName = skinName; }
     }
 }

@@ -19,5 +19,7 @@ namespace Hnc.SplashScreen
         public void Hide() { IsShown = false; }
         public void Close() { IsShown = false; IsClosed = true; }
         public void ChangeSplashImage() { ImageIndex++; }
+        // The picture file beside the program.
+        public static string GetImageUri(string appName, string uxXmlName, string defaultUxXmlName, string cultureName, bool isRtl, string exeDir, string fileName) { return System.IO.Path.Combine(exeDir, fileName); }
     }
 }

@@ -1,25 +1,22 @@
-using Talretec.Controls;
-using Talretec.DocObject.Property;
-using Talretec.Office;
-using Talretec.Office.UI.Controls;
-using Talretec.Office.UI.Util;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using Lannelia.Define;
-using LanneliaAppModule;
+using Hnc.Controls;
+using Hnc.Office;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hsl.Define;
+using HslAppModule;
 using System.Windows;
 
-namespace Lannelia.Actor.File
+namespace Hsl.Actor.File
 {
     /// <summary>
     /// Checks the product licence and runs "Exit" only when both checks pass; every path returns
     /// false.
     /// </summary>
-    class MellevanConnectDlgActor : LanneliaFrameActor
+    class MellevanConnectDlgActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
-            TalretecCertificationProxy cert = new TalretecCertificationProxy();
+            HncCertificationProxy cert = new HncCertificationProxy();
 
             // If the first check fails, the proxy is disposed and the app keeps running.
             if (!cert.InvalidateProductID())
@@ -36,7 +33,7 @@ namespace Lannelia.Actor.File
             }
 
             cert.Dispose();
-            LanneliaApp.ControlEngine.ActorManager.Run("Exit", null);
+            HslApp.ControlEngine.ActorManager.Run("Exit", null);
 
             return false;
         }

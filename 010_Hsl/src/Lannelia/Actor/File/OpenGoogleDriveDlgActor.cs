@@ -1,21 +1,19 @@
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Office;
-using Talretec.Office.UI.Controls;
-using Talretec.Office.UI.Util;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using Lannelia.Define;
-using LanneliaAppModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Office;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hsl.Define;
+using HslAppModule;
 using System.Windows;
 
-namespace Lannelia.Actor.File
+namespace Hsl.Actor.File
 {
-    class OpenGoogleDriveDlgActor : LanneliaFrameActor
+    class OpenGoogleDriveDlgActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
-            return NetworkFileDlgUtil.ShowNetworkFileOpenDlg(CloudServiceType.LanneliaCloudGoogleDrive);
+            return NetworkFileDlgUtil.ShowNetworkFileOpenDlg(CloudServiceType.HslCloudGoogleDrive);
         }
     }
     /// <summary>
@@ -29,18 +27,18 @@ namespace Lannelia.Actor.File
     /// </summary>
     class SaveGoogleDriveDlgActor : SaveActor
     {
-        protected override int OnPopup(ref TalretecParameterSetModule.TalretecParameterSet engineSet)
+        protected override int OnPopup(ref HncParameterSetModule.HncParameterSet engineSet)
         {
-            return NetworkFileDlgUtil.ShowNetworkFileSaveDlg(CloudServiceType.LanneliaCloudGoogleDrive, engineSet);
+            return NetworkFileDlgUtil.ShowNetworkFileSaveDlg(CloudServiceType.HslCloudGoogleDrive, engineSet);
         }
     }
 
-    class LogInGoogleDriveDlgActor : LanneliaFrameActor
+    class LogInGoogleDriveDlgActor : HslFrameActor
     {
-        protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+        protected override bool OnRun(Hnc.Controls.RunEventArgs args)
         {
             // Toggles the login state for the service, then runs the base handler.
-            NetworkFileDlgUtil.LogInOut(CloudServiceType.LanneliaCloudGoogleDrive);
+            NetworkFileDlgUtil.LogInOut(CloudServiceType.HslCloudGoogleDrive);
             return base.OnRun(args);
         }
     }

@@ -1,23 +1,23 @@
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Office.Util;
-using TalretecParameterSetModule;
-using Lannelia.Define;
-using LanneliaAppModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Office.Util;
+using HncParameterSetModule;
+using Hsl.Define;
+using HslAppModule;
 
-namespace Lannelia.Actor.File
+namespace Hsl.Actor.File
 {
     /// <summary>
     /// Shares the open deck through the messenger when its registry entry says it is installed, and
     /// otherwise offers to install it.
     /// </summary>
-    class SendToTalkafeActor : LanneliaFrameActor
+    class SendToTalkafeActor : HslFrameActor
     {
         protected override bool OnRun(RunEventArgs args)
         {
             bool isInstalled = false;
-            Talretec.Controls.Registry reg = TalkafeUtil.GetTalkafeRegistry();
+            Hnc.Controls.Registry reg = TalkafeUtil.GetTalkafeRegistry();
             if (reg.IsValid())
             {
                 // The "installed" value must parse as an integer; only 1 counts as installed, and
@@ -29,16 +29,16 @@ namespace Lannelia.Actor.File
             if (isInstalled)
             {
                 string path = MakeTempDoc();
-                TalkafeUtil.SendToTalkafe(LanneliaApp.ControlEngine, path);
+                TalkafeUtil.SendToTalkafe(HslApp.ControlEngine, path);
             }
             else
             {
-                int retVal = ((Talretec.Controls.Framework)(LanneliaApp.Framework)).WarningMessageUsingKey("IDS_TalkafeInstallMsg", "IDS_NeedInstall", 4);
+                int retVal = ((Hnc.Controls.Framework)(HslApp.Framework)).WarningMessageUsingKey("IDS_TalkafeInstallMsg", "IDS_NeedInstall", 4);
                 // The prompt uses button style 4 and only a return of 6 starts the install; any
                 // other answer does nothing.
                 if (retVal == 6)
                 {
-                    Talretec.Office.Util.TalkafeUtil.InstallTalkafe(LanneliaApp.ControlEngine);
+                    Hnc.Office.Util.TalkafeUtil.InstallTalkafe(HslApp.ControlEngine);
                 }
             }
 
@@ -54,7 +54,7 @@ namespace Lannelia.Actor.File
         {
             string path = "";
 
-            LanneliaFrame slide = LanneliaApp.Instance.Current;
+            HslFrame slide = HslApp.Instance.Current;
             if (slide == null) return null;
 
             string sourcePath = slide.GetDocumentPath();
@@ -69,7 +69,7 @@ namespace Lannelia.Actor.File
             // the copy is saved as a deck.
             if (!System.IO.Path.HasExtension(name) || System.IO.Path.GetExtension(name) == ".pdf")
             {
-                ext = LanneliaApp.StringManager.GetString("IDS_SlideFileExt");
+                ext = HslApp.StringManager.GetString("IDS_SlideFileExt");
                 name = System.IO.Path.ChangeExtension(name, ext);
             }
 
@@ -89,13 +89,13 @@ namespace Lannelia.Actor.File
 
             // The copy goes through the save-a-copy command, so the open document keeps its own
             // path and title.
-            using (TalretecAction action = slide.CreateAction((int)LanneliaCommand.LANNELIA_COMMAND_SAVE_A_COPY))
+            using (HncAction action = slide.CreateAction((int)HslCommand.LANNELIA_COMMAND_SAVE_A_COPY))
             {
                 if (action != null)
                 {
-                    using (TalretecParameterSet set = new TalretecParameterSet(ActionSetID.ID_ACTION_SAVE_A_COPY))
+                    using (HncParameterSet set = new HncParameterSet(ActionSetID.ID_ACTION_SAVE_A_COPY))
                     {
-                        TalretecParameterArray files = new TalretecParameterArray(1);
+                        HncParameterArray files = new HncParameterArray(1);
                         files.SetString(0, path);
                         set.SetItemArray(DialogItemID.ID_SAVEACOPY_FILES, files);
 

@@ -1,52 +1,52 @@
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
-using Lannelia.Define;
-using Talretec.Controls.Views;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using Hsl.Define;
+using Hnc.Controls.Views;
 
 
-namespace Lannelia.Actor.Format
+namespace Hsl.Actor.Format
 {
     /// <summary>
     /// Background gallery; unlike the theme galleries, masters and layouts get separate commands
     /// here.
     /// </summary>
-    class ThemeBackgroundListActor : LanneliaSelectEditableActor
+    class ThemeBackgroundListActor : HslSelectEditableActor
     {
         public ThemeBackgroundListActor()
         {
-            this.ParameterType = (LanneliaAppModule.ParameterType)38;
+            this.ParameterType = (HslAppModule.ParameterType)38;
         }
         protected override int OnGetActionId(int groupIndex, int itemIndex)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return -1;
             int actionId = 0;
-            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            HslDef.HslSlideType type = frame.GetWorkPageSlideType();
             switch (type)
             {
-                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                case HslDef.HslSlideType.HslSlidePage:
                     {
                         if(frame.GetSlideMasterCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDESET;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDESET;
                         else
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDE;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_SLIDE;
                     }
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_MASTER;
+                case HslDef.HslSlideType.HslSlideMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_LAYOUT;
+                case HslDef.HslSlideType.HslSlideLayout:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_LAYOUT;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideNote:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE;
+                case HslDef.HslSlideType.HslSlideNote:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaNoteMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE_MASTER;
+                case HslDef.HslSlideType.HslNoteMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_NOTE_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaHandoutMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_HANDOUT_MASTER;
+                case HslDef.HslSlideType.HslHandoutMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_BACKGROUND_HANDOUT_MASTER;
                     break;
                 default:
                     return -1;
@@ -60,7 +60,7 @@ namespace Lannelia.Actor.Format
     /// Opens the object property pane; clearing the selection first makes the pane show slide
     /// background settings, not a selected object's.
     /// </summary>
-    class BackgroundDlgActor : LanneliaWorkspaceViewActor
+    class BackgroundDlgActor : HslWorkspaceViewActor
     {
         public BackgroundDlgActor()
         {
@@ -69,10 +69,10 @@ namespace Lannelia.Actor.Format
 
         protected override void OnVisibleWorkSpaceItem(WorkspaceItem workspaceitem)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame != null)
             {
-                LanneliaAppModule.LanneliaMarker marker = frame.GetMarker();
+                HslAppModule.HslMarker marker = frame.GetMarker();
                 if (marker != null)
                     marker.UnselectAll(true);
             }
@@ -81,7 +81,7 @@ namespace Lannelia.Actor.Format
 
     }
 
-    class OriginSlideBackgroundActor : LanneliaActor
+    class OriginSlideBackgroundActor : HslActor
     {
         public OriginSlideBackgroundActor()
         {
@@ -89,7 +89,7 @@ namespace Lannelia.Actor.Format
         }
     }
 
-    class HideBackgroundGraphicsActor : LanneliaActor
+    class HideBackgroundGraphicsActor : HslActor
     {
         public HideBackgroundGraphicsActor()
         {
@@ -102,7 +102,7 @@ namespace Lannelia.Actor.Format
     /// Slide size change. Sizes are in EMU, at 914400 per inch, so 9144000 x 6858000 is 10 x 7.5
     /// in, a 4:3 page.
     /// </summary>
-    class SlideSizeBaseActor : LanneliaDlgActor
+    class SlideSizeBaseActor : HslDlgActor
     {
         public SlideSizeBaseActor()
         {
@@ -120,7 +120,7 @@ namespace Lannelia.Actor.Format
         protected int SizeType { get; set; }
         protected int SizeWidth { get; set; }
         protected int SizeHeight { get; set; }
-        protected override bool OnGetDefault(ref TalretecParameterSet set)
+        protected override bool OnGetDefault(ref HncParameterSet set)
         {
             if (!base.OnGetDefault(ref set))
                 return false;
@@ -138,29 +138,29 @@ namespace Lannelia.Actor.Format
         /// Returns 1 without running the base modify when the new size needs no content scaling,
         /// and 0 when the current size cannot be read.
         /// </summary>
-        protected override int OnModify(ref TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSet set)
         {
-            Lannelia.LanneliaFrame lanneliaFrame = Lannelia.LanneliaApp.Instance.Current;
+            Hsl.HslFrame lanneliaFrame = Hsl.HslApp.Instance.Current;
             if (lanneliaFrame == null)
                 return 0;
 
-            LanneliaAppModule.LanneliaMarker marker = lanneliaFrame.GetMarker();
+            HslAppModule.HslMarker marker = lanneliaFrame.GetMarker();
             if (marker == null)
                 return 0;
 
-            TalretecParameterSet send = new TalretecParameterSet((int)CommonCtrlID.ID_SET_GET_SLIDE_SIZE);
+            HncParameterSet send = new HncParameterSet((int)CommonCtrlID.ID_SET_GET_SLIDE_SIZE);
             if (!marker.GetSlideSize(send))
                 return 0;
 
-            int orgType = send.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
-            int orgWidth = send.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
-            int orgHeight = send.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
+            int orgType = (int)send.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
+            int orgWidth = (int)send.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
+            int orgHeight = (int)send.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
 
             send.Dispose();
 
-            int newType = set.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
-            int newWidth = set.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
-            int newHeight = set.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
+            int newType = (int)set.GetUInt(DialogItemID.ID_SLIDE_SIZE_CONFIG);
+            int newWidth = (int)set.GetUInt(DialogItemID.ID_SLIDE_WIDTH);
+            int newHeight = (int)set.GetUInt(DialogItemID.ID_SLIDE_HEIGHT);
 
             // Going from 4:3 (10 x 7.5 in) to widescreen (13.333 x 7.5 in) keeps the height, so it
             // is let through directly.
@@ -186,21 +186,21 @@ namespace Lannelia.Actor.Format
             // dialog item 0.
             ParameterSetConverter converter = new ParameterSetConverter(0, this.SetId);
 
-            converter.Add(0, Type.UInt, LanneliaDef.ID_PAGE_SCALE, (NetType)Type.UInt,
-                false, ParameterSetConverter.ConvertDir.DIR_D2E);
+            converter.Add(0, Type.UInt, HslDef.ID_PAGE_SCALE, (NetType)Type.UInt,
+                false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.DIR_D2E);
             return converter;
         }
 
         private bool IsScreen43(int type, int width, int height)
         {
-            if (type == (int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3 && width == 9144000 && height == 6858000)
+            if (type == (int)HslDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3 && width == 9144000 && height == 6858000)
                 return true;
 
             return false;
         }
         private bool IsWideScreen(int type, int width, int height)
         {
-            if (type == (int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_custom && width == 12192000 && height == 6858000)
+            if (type == (int)HslDef.ST_SlideSizeType.ST_SlideSizeType_custom && width == 12192000 && height == 6858000)
                 return true;
 
             return false;
@@ -209,7 +209,7 @@ namespace Lannelia.Actor.Format
     class SlideSize43Actor : SlideSizeBaseActor
     {
         public SlideSize43Actor()
-            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3, 9144000, 6858000)
+            : base((int)HslDef.ST_SlideSizeType.ST_SlideSizeType_screen4x3, 9144000, 6858000)
         {
         }
     }
@@ -219,7 +219,7 @@ namespace Lannelia.Actor.Format
         /// 9144000 x 5143500 EMU is 10 x 5.625 in, which is 16:9.
         /// </summary>
         public SlideSize169Actor()
-            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_screen16x9, 9144000, 5143500)
+            : base((int)HslDef.ST_SlideSizeType.ST_SlideSizeType_screen16x9, 9144000, 5143500)
         {
         }
     }
@@ -230,7 +230,7 @@ namespace Lannelia.Actor.Format
         /// 7.5 in.
         /// </summary>
         public SlideSizeWideScreenActor()
-            : base((int)LanneliaDef.ST_SlideSizeType.ST_SlideSizeType_custom, 12192000, 6858000)
+            : base((int)HslDef.ST_SlideSizeType.ST_SlideSizeType_custom, 12192000, 6858000)
         {
         }
     }

@@ -1,23 +1,22 @@
-using LanneliaAppModule;
-using Lannelia;
+using HslAppModule;
+using Hsl;
 using System.Windows;
-using Talretec;
-using Lannelia.Define;
-using Talretec.Graph;
+using Hnc;
+using Hsl.Define;
 using System.Windows.Controls;
-using Lannelia.Actor;
+using Hsl.Actor;
 
-namespace Lannelia.Actor.Format
+namespace Hsl.Actor.Format
 {
     /// <summary>
     /// Shared base for the theme galleries; the engine command depends on the kind of page being
     /// edited.
     /// </summary>
-    class ThemeListBaseActor : LanneliaSelectEditableActor
+    class ThemeListBaseActor : HslSelectEditableActor
     {
         public ThemeListBaseActor()
         {
-            this.ParameterType = (LanneliaAppModule.ParameterType)39;
+            this.ParameterType = (HslAppModule.ParameterType)39;
         }
 
         /// <summary>
@@ -25,29 +24,29 @@ namespace Lannelia.Actor.Format
         /// </summary>
         protected override int OnGetActionId(int groupIndex, int itemIndex)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return -1;
             int actionId = 0;
-            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            HslDef.HslSlideType type = frame.GetWorkPageSlideType();
             switch (type)
             {
-                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                case HslDef.HslSlideType.HslSlidePage:
                     {
                         // More than one selected slide takes priority over more than one master,
                         // so a multi-slide selection always uses the slide-set command.
                         if(frame.GetSelectPageCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_SLIDESET;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_SLIDESET;
                         else if(frame.GetSlideMasterCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_MASTER;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_MASTER;
                         else
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SELECT_THEME;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SELECT_THEME;
                     }
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
+                case HslDef.HslSlideType.HslSlideLayout:
                 // Layouts and masters share one command.
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_LAYOUT;
+                case HslDef.HslSlideType.HslSlideMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SELECT_THEME_LAYOUT;
                     break;
                 default:
                     return -1;
@@ -95,12 +94,12 @@ namespace Lannelia.Actor.Format
     {
         protected override int OnGetGroupIndex(string id)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             // With no frame or helper, the list falls back to group 1.
             if (frame == null)
                 return 1;
 
-            LanneliaUIHelper helper = frame.GetUIHelper();
+            HslUIHelper helper = frame.GetUIHelper();
             if (helper == null)
                 return 1;
 
@@ -116,11 +115,11 @@ namespace Lannelia.Actor.Format
     /// Colour gallery; the item id must parse as an integer group index, and anything else gives
     /// -1.
     /// </summary>
-    class ThemeColorListActor : LanneliaSelectEditableActor
+    class ThemeColorListActor : HslSelectEditableActor
     {
         public ThemeColorListActor()
         {
-            this.ParameterType = (LanneliaAppModule.ParameterType)40;
+            this.ParameterType = (HslAppModule.ParameterType)40;
         }
         protected override int OnGetGroupIndex(string id)
         {
@@ -131,37 +130,37 @@ namespace Lannelia.Actor.Format
         }
         protected override int OnGetActionId(int groupIndex, int itemIndex)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return -1;
             int actionId = 0;
-            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            HslDef.HslSlideType type = frame.GetWorkPageSlideType();
             switch (type)
             {
                 // On slides the slide-set command is used only when the deck has more than one
                 // master; the current selection does not matter here.
-                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                case HslDef.HslSlideType.HslSlidePage:
                     {
                         if(frame.GetSlideMasterCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_SLIDESET;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_SLIDESET;
                         else
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_SLIDE;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_SLIDE;
                     }
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
+                case HslDef.HslSlideType.HslSlideLayout:
                 // Layouts and masters share the master command; notes, note master and handout
                 // master each have their own.
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_MASTER;
+                case HslDef.HslSlideType.HslSlideMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideNote:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_NOTE;
+                case HslDef.HslSlideType.HslSlideNote:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_NOTE;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaNoteMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_NOTE_MASTER;
+                case HslDef.HslSlideType.HslNoteMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_NOTE_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaHandoutMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_COLOR_HANDOUT_MASTER;             
+                case HslDef.HslSlideType.HslHandoutMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_COLOR_HANDOUT_MASTER;             
                     break;
                 default:
                     return -1;
@@ -174,11 +173,11 @@ namespace Lannelia.Actor.Format
     /// <summary>
     /// Font gallery; it follows the same id parsing and page-type rules as the colour gallery.
     /// </summary>
-    class ThemeFontListActor : LanneliaSelectEditableActor
+    class ThemeFontListActor : HslSelectEditableActor
     {
         public ThemeFontListActor()
         {
-            this.ParameterType = (LanneliaAppModule.ParameterType)0;
+            this.ParameterType = (HslAppModule.ParameterType)0;
         }
         protected override int OnGetGroupIndex(string id)
         {
@@ -189,33 +188,33 @@ namespace Lannelia.Actor.Format
         }
         protected override int OnGetActionId(int groupIndex, int itemIndex)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return -1;
             int actionId = 0;
-            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            HslDef.HslSlideType type = frame.GetWorkPageSlideType();
             switch (type)
             {
-                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                case HslDef.HslSlideType.HslSlidePage:
                     {
                         if (frame.GetSlideMasterCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_SLIDESET;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_SLIDESET;
                         else
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_SLIDE;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_SLIDE;
                     }
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_MASTER;
+                case HslDef.HslSlideType.HslSlideLayout:
+                case HslDef.HslSlideType.HslSlideMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideNote:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_NOTE;
+                case HslDef.HslSlideType.HslSlideNote:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_NOTE;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaNoteMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_NOTE_MASTER;
+                case HslDef.HslSlideType.HslNoteMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_NOTE_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaHandoutMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_FONT_HANDOUT_MASTER;
+                case HslDef.HslSlideType.HslHandoutMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_FONT_HANDOUT_MASTER;
                     break;
                 default:
                     return -1;
@@ -228,41 +227,41 @@ namespace Lannelia.Actor.Format
     /// Effect gallery; it keeps the base group lookup and has the same per-page-type commands as
     /// fonts.
     /// </summary>
-    class ThemeEffectListActor : LanneliaSelectEditableActor
+    class ThemeEffectListActor : HslSelectEditableActor
     {
         public ThemeEffectListActor()
         {
-            this.ParameterType = (LanneliaAppModule.ParameterType)0;
+            this.ParameterType = (HslAppModule.ParameterType)0;
         }
         protected override int OnGetActionId(int groupIndex, int itemIndex)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return -1;
             int actionId = 0;
-            LanneliaDef.LanneliaSlideType type = frame.GetWorkPageSlideType();
+            HslDef.HslSlideType type = frame.GetWorkPageSlideType();
             switch (type)
             {
-                case LanneliaDef.LanneliaSlideType.LanneliaSlidePage:
+                case HslDef.HslSlideType.HslSlidePage:
                     {
                         if (frame.GetSlideMasterCount() > 1)
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_SLIDESET;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_SLIDESET;
                         else
-                            actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_SLIDE;
+                            actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_SLIDE;
                     }
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideLayout:
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_MASTER;
+                case HslDef.HslSlideType.HslSlideLayout:
+                case HslDef.HslSlideType.HslSlideMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaSlideNote:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_NOTE;
+                case HslDef.HslSlideType.HslSlideNote:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_NOTE;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaNoteMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_NOTE_MASTER;
+                case HslDef.HslSlideType.HslNoteMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_NOTE_MASTER;
                     break;
-                case LanneliaDef.LanneliaSlideType.LanneliaHandoutMaster:
-                    actionId = (int)LanneliaCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_HANDOUT_MASTER;
+                case HslDef.HslSlideType.HslHandoutMaster:
+                    actionId = (int)HslCommand.LANNELIA_COMMAND_EXT_SET_EFFECT_HANDOUT_MASTER;
                     break;
                 default:
                     return -1;

@@ -1,37 +1,33 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Talretec.Controls;
-using AlbumMaker;
+using Hnc.Controls;
 
-using LanneliaTableCore;
-using LanneliaCore;
-using LanneliaAppModule;
-using MelvanorPPTCore;
+using HslAppModule;
 
-namespace Lannelia.Actor.Table
+namespace Hsl.Actor.Table
 {
     /// <summary>
     /// 表格,全部设置方案
     /// </summary>
-    internal class TableZoneHeaderActor : Lannelia.Actor.Shape.ShapeEffectZoneHeaderActor
+    internal class TableZoneHeaderActor : Hsl.Actor.Shape.ShapeEffectZoneHeaderActor
     {
         /// <summary>
         /// Builds the parameter set for a table border command from the button id. Returns null
         /// when there is no current frame or UI helper, so the command gets no parameters.
         /// </summary>
-        protected override TalretecParameterSetModule.TalretecParameterSet GetParameterSet(string id)
+        protected override HncParameterSetModule.HncParameterSet GetParameterSet(string id)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return null;
-            LanneliaUIHelper ui = frame.GetUIHelper();
+            HslUIHelper ui = frame.GetUIHelper();
             if (ui == null)
                 return null;
 
             // Stays -1 for any id not listed below, and that -1 is still passed to ToBorderStyle.
             // New border buttons must be added to this switch.
             int nTableBorderType = -1;
-            TalretecParameterSet set;
+            HncParameterSet set;
             int pos;
             switch (id)
             {
@@ -77,7 +73,7 @@ namespace Lannelia.Actor.Table
 
             // A new set is built on every call, so no border choice carries over from an earlier
             // call.
-            set = new TalretecParameterSet(SetId);
+            set = new HncParameterSet(SetId);
             pos = ui.ToBorderStyle(nTableBorderType);
             // Item 16384 carries the style value returned by ToBorderStyle, not the raw border
             // type code.
@@ -96,14 +92,14 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,拖动到下一下单元格
     /// </summary>
-    internal class CtrlTabShortcutActor : LanneliaActor
+    internal class CtrlTabShortcutActor : HslActor
     {
     }
 
     /// <summary>
     /// 表格,拖动到上一行单元格中
     /// </summary>
-    internal class CtrlUpShortcutActor : LanneliaActor
+    internal class CtrlUpShortcutActor : HslActor
     {
 
     }
@@ -111,7 +107,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,拖动到右边单元格
     /// </summary>
-    internal class CtrlRightShortcutActor : LanneliaActor
+    internal class CtrlRightShortcutActor : HslActor
     {
 
     }
@@ -119,7 +115,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,拖动到下一行单元格中
     /// </summary>
-    internal class CtrlDownShortcutActor : LanneliaActor
+    internal class CtrlDownShortcutActor : HslActor
     {
 
     }
@@ -127,35 +123,35 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,变小表宽度
     /// </summary>
-    internal class ForcedResizeDecWidthActor : LanneliaActor
+    internal class ForcedResizeDecWidthActor : HslActor
     {
     }
 
     /// <summary>
     /// 表格,变小表高度
     /// </summary>
-    internal class ForcedResizeDecHeightActor : LanneliaActor
+    internal class ForcedResizeDecHeightActor : HslActor
     {
     }
 
     /// <summary>
     /// 表格,变大表宽度
     /// </summary>
-    internal class ForcedResizeIncWidthActor : LanneliaActor
+    internal class ForcedResizeIncWidthActor : HslActor
     {
     }
 
     /// <summary>
     /// 表格,变大表高度
     /// </summary>
-    internal class ForcedResizeIncHeightActor : LanneliaActor
+    internal class ForcedResizeIncHeightActor : HslActor
     {
     }
 
     /// <summary>
     /// 表格,单元格左移一个单元格
     /// </summary>
-    internal class MoveCellLeftActor : LanneliaActor
+    internal class MoveCellLeftActor : HslActor
     {
 
     }
@@ -163,7 +159,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,单元格上移一个单元格
     /// </summary>
-    internal class MoveCellTopActor : LanneliaActor
+    internal class MoveCellTopActor : HslActor
     {
 
     }
@@ -171,7 +167,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,单元格右移一个单元格
     /// </summary>
-    internal class MoveCellRightActor : LanneliaActor
+    internal class MoveCellRightActor : HslActor
     {
 
     }
@@ -179,7 +175,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,单元格下移一个单元格
     /// </summary>
-    internal class MoveCellBottomActor : LanneliaActor
+    internal class MoveCellBottomActor : HslActor
     {
 
     }
@@ -187,7 +183,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,选择表格的第一个单元格
     /// </summary>
-    internal class SelectFirstCellActor : LanneliaActor
+    internal class SelectFirstCellActor : HslActor
     {
 
     }
@@ -195,7 +191,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,在当前单元格的后面插入一行
     /// </summary>
-    internal class TableInsertLineActor : LanneliaActor
+    internal class TableInsertLineActor : HslActor
     {
 
     }
@@ -203,7 +199,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,删除当前单元格所在行
     /// </summary>
-    internal class TableDeleteLineActor : LanneliaActor
+    internal class TableDeleteLineActor : HslActor
     {
 
     }
@@ -211,7 +207,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,整体左移动一格
     /// </summary>
-    internal class MoveCellBlockLeftActor : LanneliaActor
+    internal class MoveCellBlockLeftActor : HslActor
     {
 
     }
@@ -219,7 +215,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,整体上移动一格
     /// </summary>
-    internal class MoveCellBlockUpActor : LanneliaActor
+    internal class MoveCellBlockUpActor : HslActor
     {
 
     }
@@ -227,7 +223,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,整体右移动一格
     /// </summary>
-    internal class MoveCellBlockRightActor : LanneliaActor
+    internal class MoveCellBlockRightActor : HslActor
     {
 
     }
@@ -235,7 +231,7 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,整体下一行
     /// </summary>
-    internal class MoveCellBlockDownActor : LanneliaActor
+    internal class MoveCellBlockDownActor : HslActor
     {
 
     }
@@ -243,22 +239,22 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// Keeps the base actor behaviour unchanged, like the other empty table actors here.
     /// </summary>
-    internal class SelectCellBlockExtActor : LanneliaActor
+    internal class SelectCellBlockExtActor : HslActor
     {
 
     }
 
-    internal class SelectAllColCellActor : LanneliaActor
+    internal class SelectAllColCellActor : HslActor
     {
 
     }
 
-    internal class SelectAllRowCellActor : LanneliaActor
+    internal class SelectAllRowCellActor : HslActor
     {
 
     }
 
-    internal class CurrentCellEditActor : LanneliaActor
+    internal class CurrentCellEditActor : HslActor
     {
 
     }
@@ -266,15 +262,15 @@ namespace Lannelia.Actor.Table
     /// <summary>
     /// 表格,选中整个表格
     /// </summary>
-    internal class SelectTableActor : LanneliaActor
+    internal class SelectTableActor : HslActor
     {
-        #region LanneliaActor
+        #region HslActor
         /// <summary>
         /// Refreshes the frame with code 7 and false instead of using the base update.
         /// </summary>
         protected override void OnUpdate()
         {
-            LanneliaApp.Framework.Update(7, false);
+            HslApp.Framework.Update(7, false);
         }
         #endregion
     }

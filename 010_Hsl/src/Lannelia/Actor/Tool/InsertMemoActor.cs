@@ -1,114 +1,113 @@
-using LanneliaAppModule;
-using Lannelia.Dlg;
-using Talretec.Office.Com;
-using Talretec.Office.Util;
+using HslAppModule;
+using Hsl.Dlg;
+using Hnc.Office.Util;
 
-namespace Lannelia.Actor.Tool
+namespace Hsl.Actor.Tool
 {
     /// <summary>
     /// 插入批注
     /// </summary>
-    internal class InsertMemoActor : LanneliaActor
+    internal class InsertMemoActor : HslActor
     {
     }
 
     /// <summary>
     /// 修改批注
     /// </summary>
-    internal class EditMemoActor : LanneliaActor
+    internal class EditMemoActor : HslActor
     {
     }
 
     /// <summary>
     /// 批注背景颜色
     /// </summary>
-    internal class MemoBackgroundListActor : LanneliaSelectEditableActor
+    internal class MemoBackgroundListActor : HslSelectEditableActor
     {
     }
 
     /// <summary>
     /// 批注不透明度
     /// </summary>
-    internal class MemoOpacityListActor : LanneliaSelectEditableActor
+    internal class MemoOpacityListActor : HslSelectEditableActor
     {
     }
 
     /// <summary>
     /// 删除批注
     /// </summary>
-    internal class DeleteMemoActor : LanneliaActor
+    internal class DeleteMemoActor : HslActor
     {
     }
 
     /// <summary>
     /// 删除所有批注
     /// </summary>
-    internal class DeleteMemoAllActor : LanneliaActor
+    internal class DeleteMemoAllActor : HslActor
     {
     }
 
     /// <summary>
     /// 前一批注
     /// </summary>
-    internal class PrevMemoActor : LanneliaActor
+    internal class PrevMemoActor : HslActor
     {
     }
 
     /// <summary>
     /// 下一批注
     /// </summary>
-    internal class NextMemoActor : LanneliaActor
+    internal class NextMemoActor : HslActor
     {
     }
 
     /// <summary>
     /// 显示批注
     /// </summary>
-    internal class MemoShowAllActor : LanneliaActor
+    internal class MemoShowAllActor : HslActor
     {
     }
 
     /// <summary>
     /// 保存批注到剪贴板
     /// </summary>
-    internal class SaveMemoToClipboardActor : LanneliaActor
+    internal class SaveMemoToClipboardActor : HslActor
     {
     }
 
     /// <summary>
     /// 保存所有批注到剪贴板
     /// </summary>
-    internal class SaveMemoAllToClipboardActor : LanneliaActor
+    internal class SaveMemoAllToClipboardActor : HslActor
     {
     }
 
     /// <summary>
     /// 选择文件
     /// </summary>
-    internal class SaveMemoAllToFileActor : LanneliaActor
+    internal class SaveMemoAllToFileActor : HslActor
     {
         /// <summary>
         /// Returns Success_NotModified and leaves item 16384 unchanged when the dialog is
         /// cancelled, gives no info or gives an empty name. Only a chosen file name is written back
         /// into the set.
         /// </summary>
-        protected override int OnModify(ref TalretecParameterSetModule.TalretecParameterSet set)
+        protected override int OnModify(ref HncParameterSetModule.HncParameterSet set)
         {
             // Item 16384 holds the starting path on input and the chosen file name on output.
             string inputPath = set.GetString(16384);
-            LanneliaFileDialogManager.LanneliaFileDialogInfo fileDialog = null;
-            if (!LanneliaFileDialogManager.Instance.OnPopupDialog(
-               LanneliaFileDialogManager.Type.SaveMemo, inputPath, out fileDialog, true, false))
+            HslFileDialogManager.HslFileDialogInfo fileDialog = null;
+            if (!HslFileDialogManager.Instance.OnPopupDialog(
+               HslFileDialogManager.Type.SaveMemo, inputPath, out fileDialog, true, false))
             {
-                return (int)LanneliaRetType.Success_NotModified;
+                return (int)HslRetType.Success_NotModified;
             }
             if (fileDialog == null)
-                return (int)LanneliaRetType.Success_NotModified;
+                return (int)HslRetType.Success_NotModified;
             if (string.IsNullOrEmpty(fileDialog.FileName))
-                return (int)LanneliaRetType.Success_NotModified;
+                return (int)HslRetType.Success_NotModified;
 
             set.SetString(16384, fileDialog.FileName);
-            return (int)LanneliaRetType.Success_Modified;
+            return (int)HslRetType.Success_Modified;
         }
     }
 }

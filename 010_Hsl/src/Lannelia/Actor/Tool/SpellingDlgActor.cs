@@ -1,15 +1,14 @@
 using System.Collections.Generic;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Office.Res;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Office.Dlg;
 
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using LanneliaAppModule;
+using HncOfficeModule;
+using HncParameterSetModule;
+using HslAppModule;
 
-namespace Lannelia.Actor.Tool
+namespace Hsl.Actor.Tool
 {
     /// <summary>
     /// Passes spelling dialog calls to a helper bound to the frame that is current when SetSite
@@ -17,7 +16,7 @@ namespace Lannelia.Actor.Tool
     /// </summary>
     public class SpellingDlgSite : SpellingDlg.ISpellDlgSite
     {
-        private LanneliaSpellingHelper spellingHelper = null;
+        private HslSpellingHelper spellingHelper = null;
 
         /// <summary>
         /// With no current frame the helper stays null, and the null-guarded calls then return
@@ -25,10 +24,10 @@ namespace Lannelia.Actor.Tool
         /// </summary>
         public void SetSite()
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
-            spellingHelper = new LanneliaSpellingHelper(frame.FrameProxy);
+            spellingHelper = new HslSpellingHelper(frame.FrameProxy);
         }
 
         public bool IsExistDirection()
@@ -38,7 +37,7 @@ namespace Lannelia.Actor.Tool
 
         public void OnSkip(bool isReStart)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
             
@@ -53,7 +52,7 @@ namespace Lannelia.Actor.Tool
 
         public void OnSkipAll()
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
 
@@ -65,7 +64,7 @@ namespace Lannelia.Actor.Tool
 
         public void OnReplace(string replaceWord)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
 
@@ -77,7 +76,7 @@ namespace Lannelia.Actor.Tool
 
         public void OnReplaceAll(string replaceWord)
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
 
@@ -201,7 +200,7 @@ namespace Lannelia.Actor.Tool
         }
     }
 
-    internal class SpellingDlgActor : LanneliaDlgActor
+    internal class SpellingDlgActor : HslDlgActor
     {
         private SpellingDlgSite site;
 
@@ -209,12 +208,12 @@ namespace Lannelia.Actor.Tool
         /// If a modeless dialog with this name already exists, it is shown again and false is
         /// returned, so a second dialog is not created.
         /// </summary>
-        protected override bool OnInit(LanneliaCommand command)
+        protected override bool OnInit(HslCommand command)
         {
             // IsInit is read before base.OnInit, which may change it, so setup below runs only on
             // the first initialization.
             bool init = this.IsInit;
-            Dialog dlg = LanneliaApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            Dialog dlg = HslApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
             if (dlg != null)
             {
                 dlg.Show();

@@ -1,14 +1,14 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Util;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using HncOfficeModule;
 
-namespace Lannelia.Updater.Addon
+namespace Hsl.Updater.Addon
 {
     /// <summary>
     /// 二次开发工具条
     /// </summary>
-    class AddonActionUpdater : LanneliaUpdater
+    class AddonActionUpdater : HslUpdater
     {
         /// <summary>
         /// Update the specified widget and flag.
@@ -44,14 +44,14 @@ namespace Lannelia.Updater.Addon
                 }
                 return;
             }
-            if (widget != null && widget.CommandRef is LanneliaCommand)
+            if (widget != null && widget.CommandRef is HslCommand)
             {
-                var command = widget.CommandRef as LanneliaCommand;
+                var command = widget.CommandRef as HslCommand;
                 // The DRM check in the base updater uses the shared add-on starting id rather than
                 // the widget's own resolved id.
                 command.ActionId = AddonActionManagerProxy.GetAddonActionIdStart();
 
-                // Reached only when CommandRef is a LanneliaCommand; any other widget is left
+                // Reached only when CommandRef is a HslCommand; any other widget is left
                 // untouched after the id check.
                 base.Update(widget,flag);
             }            

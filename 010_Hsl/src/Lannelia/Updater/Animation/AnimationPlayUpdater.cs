@@ -1,12 +1,12 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using System.Windows;
 
-namespace Lannelia.Updater.Animation
+namespace Hsl.Updater.Animation
 {
     /// <summary>
     /// Uses the base enable rules unchanged.
     /// </summary>
-    class AnimationPlayUpdater : LanneliaUpdater
+    class AnimationPlayUpdater : HslUpdater
     {
         #region constructor
         public AnimationPlayUpdater()

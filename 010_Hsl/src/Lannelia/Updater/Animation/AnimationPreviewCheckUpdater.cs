@@ -1,12 +1,12 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using System.Windows;
 
-namespace Lannelia.Updater.Animation
+namespace Hsl.Updater.Animation
 {
     /// <summary>
     /// Uses the base checkable behaviour unchanged.
     /// </summary>
-    class AnimationPreviewCheckUpdater : LanneliaCheckableUpdater
+    class AnimationPreviewCheckUpdater : HslCheckableUpdater
     {
         #region constructor
         public AnimationPreviewCheckUpdater()

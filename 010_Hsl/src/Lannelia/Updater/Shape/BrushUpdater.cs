@@ -1,17 +1,13 @@
 using System.Collections.Generic;
-using Talretec.Controls.Views;
-using Talretec.AppModuleFramework;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using LanneliaDefine = Lannelia.Define.LanneliaDef.LanneliaFrameProperty;
-using LanneliaAppModule;
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
-using Lannelia.Search;
-using LanneliaCommonPPT.Business;
-using HnppModule;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using LanneliaDefine = Hsl.Define.HslDef.HslFrameProperty;
+using HslAppModule;
+using HncParameterSetModule;
+using Hnc.Office.Util;
 
-namespace Lannelia.Updater.Shape
+namespace Hsl.Updater.Shape
 {
     //渐变角度
     class GradientBrushAngleUpdater : BrushUpdater
@@ -26,16 +22,16 @@ namespace Lannelia.Updater.Shape
                 return;
             // GetParameterSet is overridden per tab, and it returns null when there is nothing to
             // show. On null the spin keeps its previous state.
-            TalretecParameterSet ps = GetParameterSet();
+            HncParameterSet ps = GetParameterSet();
             if (ps == null)
                 return;
-            if (!ps.ItemExist((int)TalretecColorStyle.CS_VSItem.CS_VSITEM_GradientSet))
+            if (!ps.ItemExist((int)HncColorStyle.CS_VSItem.CS_VSITEM_GradientSet))
             {
                 ps = null;
                 return;
             }
 
-            TalretecParameterSet gradientlistSet = ps.GetItemSet((int)TalretecColorStyle.CS_VSItem.CS_VSITEM_GradientSet);
+            HncParameterSet gradientlistSet = ps.GetItemSet((int)HncColorStyle.CS_VSItem.CS_VSITEM_GradientSet);
             if (gradientlistSet == null)
             {
                 ps = null;
@@ -57,9 +53,9 @@ namespace Lannelia.Updater.Shape
             // -1 stands for "type not present", which includes a selection whose items mix types.
             // It is handled like a non-linear type, so the spin is blanked and disabled.
             int gradientType = -1;
-            if (gradientlistSet.ItemExist((int)TalretecColorStyle.CS_FillGradient.CS_ITEM_GradientType))
+            if (gradientlistSet.ItemExist((int)HncColorStyle.CS_FillGradient.CS_ITEM_GradientType))
             {
-                gradientType = gradientlistSet.GetInt((int)TalretecColorStyle.CS_FillGradient.CS_ITEM_GradientType);
+                gradientType = gradientlistSet.GetInt((int)HncColorStyle.CS_FillGradient.CS_ITEM_GradientType);
             }
             // Only the negative case and the non-linear branch disable the spin. The linear branch
             // never enables it again and relies on the control's existing enabled state.
@@ -70,9 +66,9 @@ namespace Lannelia.Updater.Shape
             }
             else if (angleSpin != null && gradientType == 0)
             {
-                if (gradientlistSet.ItemExist((int)TalretecColorStyle.CS_FillGradient.CS_ITEM_GradientAngle))
+                if (gradientlistSet.ItemExist((int)HncColorStyle.CS_FillGradient.CS_ITEM_GradientAngle))
                 {
-                    angleSpin.Value = gradientlistSet.GetFloat((int)TalretecColorStyle.CS_FillGradient.CS_ITEM_GradientAngle);
+                    angleSpin.Value = gradientlistSet.GetFloat((int)HncColorStyle.CS_FillGradient.CS_ITEM_GradientAngle);
                 }
                 else
                 {
@@ -103,16 +99,16 @@ namespace Lannelia.Updater.Shape
         /// Picks the text-outline brush when isTextTab is set, and the shape's pen brush from the
         /// property cache otherwise. A set without a gradient subset counts as nothing to show.
         /// </summary>
-        protected override TalretecParameterSet GetParameterSet()
+        protected override HncParameterSet GetParameterSet()
         {
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return null;
-            LanneliaUIHelper uiHelper = frame.GetUIHelper();
+            HslUIHelper uiHelper = frame.GetUIHelper();
             if (uiHelper == null)
                 return null;
 
-            TalretecParameterSet ps = null;
+            HncParameterSet ps = null;
             if (isTextTab)
                 ps = uiHelper.GetTextBrushSet(true);
             else
@@ -120,7 +116,7 @@ namespace Lannelia.Updater.Shape
 
             if (ps == null)
                 return null;
-            if (!ps.ItemExist((int)TalretecColorStyle.CS_VSItem.CS_VSITEM_GradientSet))
+            if (!ps.ItemExist((int)HncColorStyle.CS_VSItem.CS_VSITEM_GradientSet))
             {
                 ps = null;
                 return null;
@@ -144,16 +140,16 @@ namespace Lannelia.Updater.Shape
     /// <summary>
     /// 文本格式——文本填充——渐变——渐变光圈颜色
     /// </summary>
-    class TextGradientStopColorPickerUpdater : LanneliaColorPickerUpdater
+    class TextGradientStopColorPickerUpdater : HslColorPickerUpdater
     {
         public TextGradientStopColorPickerUpdater()
-            : base(LanneliaAppModule.ParameterType.TEXT_FILL_COLOR)
+            : base(HslAppModule.ParameterType.TEXT_FILL_COLOR)
         {
         }
     }
 
 
-    class LineStyleUpdater : LanneliaUpdater
+    class LineStyleUpdater : HslUpdater
     {
         protected bool isTextTab;
         public LineStyleUpdater()
@@ -166,17 +162,17 @@ namespace Lannelia.Updater.Shape
         /// other type shows them all and loads dash, width, caps, joins, compound style and
         /// arrowheads.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
             Linear linear = widget as Linear;
             if (linear == null)
                 return;
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
-            LanneliaUIHelper uiHelper = frame.GetUIHelper();
+            HslUIHelper uiHelper = frame.GetUIHelper();
             if (uiHelper == null)
                 return;
 
@@ -205,29 +201,29 @@ namespace Lannelia.Updater.Shape
             {
                 foreach (var child in linear.Children)
                 {
-                    child.Visibility = Talretec.Controls.AttrType.Visibility.Collapsed;
+                    child.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
                 }
             }
             else
             {
                 foreach (var child in linear.Children)
                 {
-                    child.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    child.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
 
-                TalretecParameterSet ps = uiHelper.GetParameterSet(isTextTab ? ParameterType.TEXT_SHAPE_WORD_BORDER : ParameterType.PEN_FORMAT_SET);
+                HncParameterSet ps = uiHelper.GetParameterSet(isTextTab ? ParameterType.TEXT_SHAPE_WORD_BORDER : ParameterType.PEN_FORMAT_SET);
                 if (ps == null)
                     return;
 
                 Combo dashStyleCombo = widget.Find("IDC_DashStyleCombo", true) as Combo;
                 if (dashStyleCombo != null)
                 {
-                    if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_DashStyle))
+                    if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_DashStyle))
                     {
                         // The stored dash value is offset by one to get the combo index. For
                         // example, stored 0 selects item 1. The combo's item 0 has no stored
                         // counterpart.
-                        dashStyleCombo.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_DashStyle) + 1;
+                        dashStyleCombo.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_DashStyle) + 1;
                     }
                     else
                     {
@@ -239,9 +235,9 @@ namespace Lannelia.Updater.Shape
                 SpinCombo penWidthCombo = widget.Find("IDC_ShapeLinePenWidth", true) as SpinCombo;
                 if (penWidthCombo != null)
                 {
-                    if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_PenWidth))
+                    if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_PenWidth))
                     {
-                        penWidthCombo.Value = ps.GetFloat((int)TalretecColorStyle.CS_Outline.CS_ITEM_PenWidth);
+                        penWidthCombo.Value = ps.GetFloat((int)HncColorStyle.CS_Outline.CS_ITEM_PenWidth);
                     }
                     else
                     {
@@ -261,9 +257,9 @@ namespace Lannelia.Updater.Shape
                 {
                     if(enabled != null)
                         penCapCombo.IsEnabled = enabled.Value;
-                    if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_PenCap))
+                    if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_PenCap))
                     {
-                        penCapCombo.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_PenCap);
+                        penCapCombo.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_PenCap);
                     }
                     else
                     {
@@ -275,13 +271,13 @@ namespace Lannelia.Updater.Shape
                 {
                     if (enabled != null)
                         lineJoinCombo.IsEnabled = enabled.Value;
-                    if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_LineJoinStyle))
+                    if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_LineJoinStyle))
                     {
                         // The stored join value is remapped into combo order: stored 0 becomes
                         // index 2, 1 becomes 0, and 2 becomes 1. A stored value above 2 would
                         // throw IndexOutOfRangeException.
                         int[] convertTable = new int[] { 2, 0, 1 };
-                        lineJoinCombo.SelectedIndex = convertTable[ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_LineJoinStyle)];
+                        lineJoinCombo.SelectedIndex = convertTable[ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_LineJoinStyle)];
                     }
                     else
                     {
@@ -293,9 +289,9 @@ namespace Lannelia.Updater.Shape
                 {
                     if (enabled != null)
                         lineCompoundList.IsEnabled = enabled.Value;
-                    if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_CompoundLineStyle))
+                    if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_CompoundLineStyle))
                     {
-                        lineCompoundList.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_CompoundLineStyle);
+                        lineCompoundList.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_CompoundLineStyle);
                     }
                     else
                     {
@@ -315,9 +311,9 @@ namespace Lannelia.Updater.Shape
                     //线条箭头区域，选中“直线/曲线/自由曲线/任意多边形，输出图片或传统图表”时，下拉列表启用，同时处理箭头开始/结束项的显示
                     if (isLineArrow)
                     {
-                        if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_BeginArrowheadStyle))
+                        if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_BeginArrowheadStyle))
                         {
-                            lineBeginStyleList.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_BeginArrowheadStyle);
+                            lineBeginStyleList.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_BeginArrowheadStyle);
                             // The button mirrors the chosen list item's image and caption. This
                             // requires the stored value to be a valid list index.
                             lineBeginStyleButton.Image = lineBeginStyleList.GetItemAt(lineBeginStyleList.SelectedIndex).Image;
@@ -346,9 +342,9 @@ namespace Lannelia.Updater.Shape
 
                     if (isLineArrow)
                     {
-                        if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_BeginArrowheadLength))
+                        if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_BeginArrowheadLength))
                         {
-                            lineBeginSizeList.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_BeginArrowheadLength);
+                            lineBeginSizeList.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_BeginArrowheadLength);
                             lineBeginSizeButton.Image = lineBeginSizeList.GetItemAt(lineBeginSizeList.SelectedIndex).Image;
                             lineBeginSizeButton.ToolTip = lineBeginSizeList.GetItemAt(lineBeginSizeList.SelectedIndex).Caption;
                         }
@@ -371,9 +367,9 @@ namespace Lannelia.Updater.Shape
                     List lineEndStyleList = lineEndStyleButton.Find("IDC_LineEndStyleList", true) as List;
                     if (isLineArrow)
                     {
-                        if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_EndArrowheadStyle))
+                        if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_EndArrowheadStyle))
                         {
-                            lineEndStyleList.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_EndArrowheadStyle);
+                            lineEndStyleList.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_EndArrowheadStyle);
                             lineEndStyleButton.Image = lineEndStyleList.GetItemAt(lineEndStyleList.SelectedIndex).Image;
                             lineEndStyleButton.ToolTip = lineEndStyleList.GetItemAt(lineEndStyleList.SelectedIndex).Caption;
                         }
@@ -396,9 +392,9 @@ namespace Lannelia.Updater.Shape
                     List lineEndSizeList = lineEndSizeButton.Find("IDC_LineEndSizeList", true) as List;
                     if (isLineArrow)
                     {
-                        if (ps.ItemExist((int)TalretecColorStyle.CS_Outline.CS_ITEM_EndArrowheadLength))
+                        if (ps.ItemExist((int)HncColorStyle.CS_Outline.CS_ITEM_EndArrowheadLength))
                         {
-                            lineEndSizeList.SelectedIndex = ps.GetUInt((int)TalretecColorStyle.CS_Outline.CS_ITEM_EndArrowheadLength);
+                            lineEndSizeList.SelectedIndex = (int)ps.GetUInt((int)HncColorStyle.CS_Outline.CS_ITEM_EndArrowheadLength);
                             lineEndSizeButton.Image = lineEndSizeList.GetItemAt(lineEndSizeList.SelectedIndex).Image;
                             lineEndSizeButton.ToolTip = lineEndSizeList.GetItemAt(lineEndSizeList.SelectedIndex).Caption;
                         }

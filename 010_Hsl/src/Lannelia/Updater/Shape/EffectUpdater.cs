@@ -1,17 +1,15 @@
-using Talretec.Controls.Views;
-using Talretec.AppModuleFramework;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Lannelia.Search;
-using TalretecParameterSetModule;
-using Talretec.Office.Util;
-using LanneliaDefine = Lannelia.Define.LanneliaDef.LanneliaFrameProperty;
-using LanneliaAppModule;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using HncParameterSetModule;
+using Hnc.Office.Util;
+using LanneliaDefine = Hsl.Define.HslDef.HslFrameProperty;
+using HslAppModule;
 
-namespace Lannelia.Updater.Shape
+namespace Hsl.Updater.Shape
 {
     //阴影效果
-    class ShadowEffectUpdater : LanneliaUpdater
+    class ShadowEffectUpdater : HslUpdater
     {
         protected bool isTextTab;
         public ShadowEffectUpdater()
@@ -24,23 +22,23 @@ namespace Lannelia.Updater.Shape
         /// control is marked don't-care and the subpanel is disabled. Otherwise the subpanel is
         /// re-enabled before the values are loaded.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
             Linear linear = widget as Linear;
             if (linear == null)
                 return;
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
-            LanneliaUIHelper uiHelper = frame.GetUIHelper();
+            HslUIHelper uiHelper = frame.GetUIHelper();
             if (uiHelper == null)
                 return;
 
-            TalretecParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_SHADOW_EFFECT : ParameterType.SHADOW_EFFECT);
+            HncParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_SHADOW_EFFECT : ParameterType.SHADOW_EFFECT);
             // The set ID is checked here, so the identical check further down can never be true.
-            if (ps == null || ps.GetSetID() != (int)TalretecEffectDefine.CS_EffectType.CS_EFFECTTYPE_ShadowSet)
+            if (ps == null || ps.GetSetID() != (int)HncEffectDefine.CS_EffectType.CS_EFFECTTYPE_ShadowSet)
             {
                 // Don't-care is applied only when the subpanel exists. Without it the controls
                 // keep their previous values.
@@ -58,28 +56,28 @@ namespace Lannelia.Updater.Shape
                 Widget subpanel = widget.Find("IDC_ShadowEffectSubPanel", true) as Widget;
                 subpanel.IsEnabled = true;
             }
-            if (ps.GetSetID() != (int)TalretecEffectDefine.CS_EffectType.CS_EFFECTTYPE_ShadowSet)
+            if (ps.GetSetID() != (int)HncEffectDefine.CS_EffectType.CS_EFFECTTYPE_ShadowSet)
             {
                 ps = null;
                 return;
             }
             // A missing style defaults to 0. Style 1 disables the size controls below.
             int shadowType = 0;
-            if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowStyle))
-                shadowType = ps.GetUInt((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowStyle);
+            if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowStyle))
+                shadowType = (int)ps.GetUInt((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowStyle);
 
             ColorButton colorBtn = linear.Find("IDC_ShadowColorButton", true) as ColorButton;
             if (colorBtn != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Color))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Color))
                 {
-                    TalretecParameterSet colorSet = ps.GetItemSet((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Color);
+                    HncParameterSet colorSet = ps.GetItemSet((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Color);
                     // The colour is bound to the current colour scheme so scheme-based colours
                     // display correctly. If there is no scheme, the reference is set to null.
                     ColorInfo colorInfo = colorSet.ToColorInfo();
                     if (colorInfo != null)
                     {
-                        TalretecParameterSet colorSchemeRefSet = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME);
+                        HncParameterSet colorSchemeRefSet = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME);
                         ColorScheme colorScheme = null;
                         if (colorSchemeRefSet != null)
                         {
@@ -102,11 +100,11 @@ namespace Lannelia.Updater.Shape
             Slider alphaSlider = linear.Find("IDC_ShadowAlphaSlider", true) as Slider;
             if (alphaSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency))
                 {
                     // The stored transparency is a fraction scaled to a percent, for example 0.35
                     // becomes 35. Blur, distance and angle are shown unscaled.
-                    alphaSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency) * 100;
+                    alphaSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -116,9 +114,9 @@ namespace Lannelia.Updater.Shape
             Spin alphaSpin = linear.Find("IDC_ShadowAlphaSpin", true) as Spin;
             if (alphaSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency))
                 {
-                    alphaSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency) * 100;
+                    alphaSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -128,9 +126,9 @@ namespace Lannelia.Updater.Shape
             Slider blurSlider = linear.Find("IDC_ShadowBlurSlider", true) as Slider;
             if (blurSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale))
                 {
-                    blurSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale);
+                    blurSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale);
                 }
                 else
                 {
@@ -140,9 +138,9 @@ namespace Lannelia.Updater.Shape
             Spin blurSpin = linear.Find("IDC_ShadowBlurSpin", true) as Spin;
             if (blurSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale))
                 {
-                    blurSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale);
+                    blurSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_BlurScale);
                 }
                 else
                 {
@@ -159,12 +157,12 @@ namespace Lannelia.Updater.Shape
                 }
                 else
                 {
-                    if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale))
+                    if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale))
                     {
                         // The control is re-enabled here because an earlier style-1 update may
                         // have disabled it. The don't-care branch does not re-enable it.
                         sizeSlider.IsEnabled = true;
-                        sizeSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale) * 100;
+                        sizeSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale) * 100;
                     }
                     else
                     {
@@ -181,10 +179,10 @@ namespace Lannelia.Updater.Shape
                 }
                 else
                 {
-                    if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale))
+                    if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale))
                     {
                         sizeSpin.IsEnabled = true;
-                        sizeSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale) * 100;
+                        sizeSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_SizeScale) * 100;
                     }
                     else
                     {
@@ -195,9 +193,9 @@ namespace Lannelia.Updater.Shape
             Slider distanceSlider = linear.Find("IDC_ShadowDistanceSlider", true) as Slider;
             if (distanceSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance))
                 {
-                    distanceSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance);
+                    distanceSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance);
                 }
                 else
                 {
@@ -207,9 +205,9 @@ namespace Lannelia.Updater.Shape
             Spin distanceSpin = linear.Find("IDC_ShadowDistanceSpin", true) as Spin;
             if (distanceSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance))
                 {
-                    distanceSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance);
+                    distanceSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_Distance);
                 }
                 else
                 {
@@ -219,9 +217,9 @@ namespace Lannelia.Updater.Shape
             Slider angleSlider = linear.Find("IDC_ShadowAngleSlider", true) as Slider;
             if (angleSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle))
                 {
-                    angleSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle);
+                    angleSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle);
                 }
                 else
                 {
@@ -231,9 +229,9 @@ namespace Lannelia.Updater.Shape
             Spin angleSpin = linear.Find("IDC_ShadowAngleSpin", true) as Spin;
             if (angleSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle))
                 {
-                    angleSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle);
+                    angleSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ShadowSet.CS_SHADOWITEM_ShadowAngle);
                 }
                 else
                 {
@@ -260,7 +258,7 @@ namespace Lannelia.Updater.Shape
     /// <summary>
     /// 形状格式——形状效果——映像效果
     /// </summary>
-    class ReflectionEffectUpdater : LanneliaUpdater
+    class ReflectionEffectUpdater : HslUpdater
     {
         protected bool isTextTab;
         public ReflectionEffectUpdater()
@@ -273,18 +271,18 @@ namespace Lannelia.Updater.Shape
         /// only returns, after the subpanel has already been enabled, and the controls are not
         /// blanked.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
             Linear linear = widget as Linear;
             if (linear == null)
                 return;
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
 
-            TalretecParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_REFLECTION_EFFECT : ParameterType.REFLECTION_EFFECT);
+            HncParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_REFLECTION_EFFECT : ParameterType.REFLECTION_EFFECT);
             if (ps == null)
             {
                 if (widget.Find("IDC_ReflectionEffectSubPanel", true) != null)
@@ -300,7 +298,7 @@ namespace Lannelia.Updater.Shape
                 Widget subpanel = widget.Find("IDC_ReflectionEffectSubPanel", true) as Widget;
                 subpanel.IsEnabled = true;
             }
-            if (ps.GetSetID() != (int)TalretecEffectDefine.CS_EffectType.CS_EFFECTTYPE_ReflectionSet)
+            if (ps.GetSetID() != (int)HncEffectDefine.CS_EffectType.CS_EFFECTTYPE_ReflectionSet)
             {
                 ps = null;
                 return;
@@ -309,9 +307,9 @@ namespace Lannelia.Updater.Shape
             Slider alphaSlider = linear.Find("IDC_ReflectionAlphaSlider", true) as Slider;
             if (alphaSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency))
                 {
-                    alphaSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency) * 100;
+                    alphaSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -321,9 +319,9 @@ namespace Lannelia.Updater.Shape
             Spin alphaSpin = linear.Find("IDC_ReflectionAlphaSpin", true) as Spin;
             if (alphaSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency))
                 {
-                    alphaSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency) * 100;
+                    alphaSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -334,11 +332,11 @@ namespace Lannelia.Updater.Shape
             // When the end transparency equals the start, or is exactly 0.5, the size controls are
             // disabled. Both values are needed, so a missing start transparency leaves size
             // editable.
-            if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency)
-                && ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndTransparency))
+            if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency)
+                && ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndTransparency))
             {
-                float End = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndTransparency);
-                float Origin = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency);
+                float End = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndTransparency);
+                float Origin = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Transparency);
                 // This is an exact float comparison, so 0.5f matches only a value stored as
                 // exactly that.
                 if (End == Origin || End == 0.5f)
@@ -356,11 +354,11 @@ namespace Lannelia.Updater.Shape
                 else
                 {
                     sizeSlider.IsEnabled = true;
-                    if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale))
+                    if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale))
                     {
                         // The end scale is a fraction shown as a percent, for example 0.9 becomes
                         // 90.
-                        sizeSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale) * 100;
+                        sizeSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale) * 100;
                     }
                     else
                     {
@@ -378,9 +376,9 @@ namespace Lannelia.Updater.Shape
                 else
                 {
                     sizeSpin.IsEnabled = true;
-                    if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale))
+                    if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale))
                     {
-                        sizeSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale) * 100;
+                        sizeSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_EndReflectionScale) * 100;
                     }
                     else
                     {
@@ -391,9 +389,9 @@ namespace Lannelia.Updater.Shape
             Slider distanceSlider = linear.Find("IDC_ReflectionDistanceSlider", true) as Slider;
             if (distanceSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance))
                 {
-                    distanceSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance);
+                    distanceSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance);
                 }
                 else
                 {
@@ -403,9 +401,9 @@ namespace Lannelia.Updater.Shape
             Spin distanceSpin = linear.Find("IDC_ReflectionDistanceSpin", true) as Spin;
             if (distanceSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance))
                 {
-                    distanceSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance);
+                    distanceSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_Distance);
                 }
                 else
                 {
@@ -415,9 +413,9 @@ namespace Lannelia.Updater.Shape
             Slider blurSlider = linear.Find("IDC_ReflectionBlurSlider", true) as Slider;
             if (blurSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale))
                 {
-                    blurSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale);
+                    blurSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale);
                 }
                 else
                 {
@@ -427,9 +425,9 @@ namespace Lannelia.Updater.Shape
             Spin blurSpin = linear.Find("IDC_ReflectionBlurSpin", true) as Spin;
             if (blurSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale))
+                if (ps.ItemExist((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale))
                 {
-                    blurSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale);
+                    blurSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_ReflectionSet.CS_REFLECTIONITEM_BlurScale);
                 }
                 else
                 {
@@ -452,7 +450,7 @@ namespace Lannelia.Updater.Shape
         }
     }
 
-    class GlowEffectUpdater : LanneliaUpdater
+    class GlowEffectUpdater : HslUpdater
     {
         protected bool isTextTab;
         public GlowEffectUpdater()
@@ -464,21 +462,21 @@ namespace Lannelia.Updater.Shape
         /// Fills the glow section. If the effect set is missing, the subpanel is blanked and
         /// disabled. If it is the wrong set type, the method returns with the subpanel enabled.
         /// </summary>
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             if (widget == null)
                 return;
             Linear linear = widget as Linear;
             if (linear == null)
                 return;
-            LanneliaFrame frame = LanneliaApp.Instance.Current;
+            HslFrame frame = HslApp.Instance.Current;
             if (frame == null)
                 return;
-            LanneliaUIHelper uiHelper = frame.GetUIHelper();
+            HslUIHelper uiHelper = frame.GetUIHelper();
             if (uiHelper == null)
                 return;
 
-            TalretecParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_GLOW_EFFECT : ParameterType.GLOW_EFFECT);
+            HncParameterSet ps = frame.PropertyCache.GetEffectSet(isTextTab ? ParameterType.TEXT_GLOW_EFFECT : ParameterType.GLOW_EFFECT);
             if (ps == null)
             {
                 if (widget.Find("IDC_GlowEffectSubPanel", true) != null)
@@ -494,7 +492,7 @@ namespace Lannelia.Updater.Shape
                 Widget subpanel = widget.Find("IDC_GlowEffectSubPanel", true) as Widget;
                 subpanel.IsEnabled = true;
             }
-            if (ps.GetSetID() != (int)TalretecEffectDefine.CS_EffectType.CS_EFFECTTYPE_GlowSet)
+            if (ps.GetSetID() != (int)HncEffectDefine.CS_EffectType.CS_EFFECTTYPE_GlowSet)
             {
                 ps = null;
                 return;
@@ -503,13 +501,13 @@ namespace Lannelia.Updater.Shape
             ColorButton colorBtn = linear.Find("IDC_GlowColorButton", true) as ColorButton;
             if (colorBtn != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Color))
+                if (ps.ItemExist((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Color))
                 {
-                    TalretecParameterSet colorSet = ps.GetItemSet((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Color);
+                    HncParameterSet colorSet = ps.GetItemSet((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Color);
                     ColorInfo colorInfo = colorSet.ToColorInfo();
                     if (colorInfo != null)
                     {
-                        TalretecParameterSet colorSchemeRefSet = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME);
+                        HncParameterSet colorSchemeRefSet = uiHelper.GetParameterSet(ParameterType.COLOR_SCHEME);
                         ColorScheme colorScheme = null;
                         if (colorSchemeRefSet != null)
                         {
@@ -531,9 +529,9 @@ namespace Lannelia.Updater.Shape
             Slider alphaSlider = linear.Find("IDC_GlowAlphaSlider", true) as Slider;
             if (alphaSlider != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency))
                 {
-                    alphaSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency) * 100;
+                    alphaSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -543,9 +541,9 @@ namespace Lannelia.Updater.Shape
             Spin alphaSpin = linear.Find("IDC_GlowAlphaSpin", true) as Spin;
             if (alphaSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency))
+                if (ps.ItemExist((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency))
                 {
-                    alphaSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency) * 100;
+                    alphaSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_Transparency) * 100;
                 }
                 else
                 {
@@ -556,9 +554,9 @@ namespace Lannelia.Updater.Shape
             if (sizeSlider != null)
             {
                 // The radius is shown unscaled, unlike transparency, which is multiplied by 100.
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus))
+                if (ps.ItemExist((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus))
                 {
-                    sizeSlider.Value = ps.GetFloat((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus);
+                    sizeSlider.Value = ps.GetFloat((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus);
                 }
                 else
                 {
@@ -568,9 +566,9 @@ namespace Lannelia.Updater.Shape
             Spin sizeSpin = linear.Find("IDC_GlowSizeSpin", true) as Spin;
             if (sizeSpin != null)
             {
-                if (ps.ItemExist((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus))
+                if (ps.ItemExist((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus))
                 {
-                    sizeSpin.Value = ps.GetFloat((int)TalretecEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus);
+                    sizeSpin.Value = ps.GetFloat((int)HncEffectDefine.CS_GlowSet.CS_GLOWITEM_RadIus);
                 }
                 else
                 {

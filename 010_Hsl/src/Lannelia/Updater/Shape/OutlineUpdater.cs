@@ -1,12 +1,10 @@
-using Talretec.Controls.Views;
-using Talretec.AppModuleFramework;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Lannelia.Search;
-using LanneliaDefine = Lannelia.Define.LanneliaDef.LanneliaFrameProperty;
-using LanneliaAppModule;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using LanneliaDefine = Hsl.Define.HslDef.HslFrameProperty;
+using HslAppModule;
 
-namespace Lannelia.Updater.Shape
+namespace Hsl.Updater.Shape
 {
     //文本格式——文本轮廓——无轮廓
     class TextOutlineEmptyUpdater : OutlineEmptyUpdater
@@ -23,13 +21,13 @@ namespace Lannelia.Updater.Shape
     /// <summary>
     /// 文本格式——文本填充——颜色颜色按钮
     /// </summary>
-    class TextFillColorUpdater : LanneliaColorButtonUpdater
+    class TextFillColorUpdater : HslColorButtonUpdater
     {
         /// <summary>
         /// Binds the button to the text colour property of the frame.
         /// </summary>
         public TextFillColorUpdater()
-            :base(LanneliaDefine.LANNELIA_PROPERTY_TEXT_COLOR)
+            :base(LanneliaDefine.HSL_PROPERTY_TEXT_COLOR)
         {
         }
     }
@@ -37,14 +35,14 @@ namespace Lannelia.Updater.Shape
     /// <summary>
     /// 文本格式——文本填充——颜色颜色列表
     /// </summary>
-    class TextFillColorListUpdater : LanneliaColorPickerUpdater
+    class TextFillColorListUpdater : HslColorPickerUpdater
     {
         /// <summary>
         /// Uses the same parameter type as the gradient stop picker, so both show the text fill
         /// colour.
         /// </summary>
         public TextFillColorListUpdater()
-            : base(LanneliaAppModule.ParameterType.TEXT_FILL_COLOR)
+            : base(HslAppModule.ParameterType.TEXT_FILL_COLOR)
         {
         }
     }

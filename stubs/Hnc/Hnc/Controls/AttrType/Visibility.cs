@@ -18,5 +18,14 @@ namespace Hnc.Controls.AttrType
         VISIBILITY_HIDDEN = Hidden,
         Off,
         On,
+        Disable,
+        Collapse = Collapsed,
+        Invisible = Hidden,
+        VISIBLE = Visible,
+        HIDE = Hidden,
+        VISIBILITY_NONE = Collapsed,
+        Normal = Visible,
+        False = Collapsed,
+        Dontcare = Disable + 1,
     }
 }

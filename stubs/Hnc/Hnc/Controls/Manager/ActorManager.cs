@@ -28,5 +28,6 @@ namespace Hnc.Controls.Manager
         // Runs the command the widget is bound to.
         public bool Run(Hnc.Controls.Views.View sender, object marker) { return Run(sender == null ? null : sender.CommandRef, marker); }
         public bool Run(Hnc.Controls.Command command) { return Run(command, null); }
+        public bool Run(Hnc.Controls.Views.View sender) { return Run(sender, null); }
     }
 }

@@ -27,5 +27,6 @@ namespace Hnc.Controls.Manager
         // The engine's context-menu request: the menu of the type, built by the last registered factory that makes it, then fitted to the style flags.
         public Hnc.Controls.Views.ContextMenu Create(int type, int style) { string id = GetMenuId(type); if (string.IsNullOrEmpty(id)) return null; foreach (Hnc.Controls.Views.ContextMenuFactory factory in factories) { Hnc.Controls.Views.ContextMenu menu = factory.Create(id); if (menu != null) { OnModify(menu, type, style); return menu; } } return null; }
         public void Open(string name) { Open(Load(name), null, null); }
+        public void Open(string name, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target, bool isKeyboard) { Open(name, owner, target); }
     }
 }

@@ -9,5 +9,11 @@ namespace Hnc.Controls.Manager
         General,
         PNG,
         Menu,
+        Dlg,
+        Normal,
+        Office,
+        Local = 10,
+        MenuIcon = 11,
+        NamedOnly = 12,
     }
 }

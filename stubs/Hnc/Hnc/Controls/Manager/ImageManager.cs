@@ -24,5 +24,11 @@ namespace Hnc.Controls.Manager
             return System.IO.File.Exists(path) ? path : null;
         }
         public Hnc.Controls.Image GetImage(string name) { return GetImage(name, ImageCategory.Default); }
+        public Hnc.Controls.Image GetFullPathImage(string path) { return string.IsNullOrEmpty(path) ? null : new Hnc.Controls.Image(null, path); }
+        private readonly Dictionary<string, Hnc.Controls.Data> ownerDrawnItems = new Dictionary<string, Hnc.Controls.Data>();
+        public void ResetOwnerDraw(int actionId, int groupIndex, int index, Hnc.Controls.Data data, Hnc.Controls.OwnerDrawingInfo info, int width, int height, System.Windows.RoutedEventHandler requestSource) { ownerDrawnItems.Remove(actionId + "/" + groupIndex + "/" + index); if (data == null) return; if (info != null) info.Data = data; Hnc.Controls.Image image = Hnc.Controls.Image.CreateNullImage(null, width, height); image.Tag = info; image.RequestSource += requestSource; data.Image = image; }
+        public void AddOwnerDraw(int actionId, int groupIndex, int index, Hnc.Controls.Data data) { ownerDrawnItems[actionId + "/" + groupIndex + "/" + index] = data; }
+        public bool IsOwnerDrawn(int actionId, int groupIndex, int index) { return ownerDrawnItems.ContainsKey(actionId + "/" + groupIndex + "/" + index); }
+        public ImageEffectThumbnailSet OwnerDrawImageEffectThumbnail { get; } = new ImageEffectThumbnailSet();
     }
 }

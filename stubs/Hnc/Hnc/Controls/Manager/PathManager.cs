@@ -23,5 +23,12 @@ namespace Hnc.Controls.Manager
         public string RecentInfoPath { get; set; }
         public string ResourceAppDir { get; set; }
         public object VersionName { get; set; }
+        public string BinDir { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); } }
+        public string UxXmlName { get; set; } = DefaultUxXmlName;
+        public string SkinName { get; set; }
+        public string NetfficeServerUrl { get; set; } = string.Empty;
+        public string OfficeHoneyPotUrl { get; set; } = string.Empty;
+        public string DramezaDocsSubscriptionUrl { get; set; } = string.Empty;
+        public static string SharedDataDir { get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shared"); } }
     }
 }

@@ -18,5 +18,14 @@ namespace Hnc.Controls.Manager
         public void ClearFramePosition(string appName) { framePositions.Remove(appName); }
         public void ClearRecentFileList(string appName) { if (IniManager != null) IniManager.Clear(appName, null, null); }
         public void AddLauncherDontShowAgain(string appName, bool value) { SetLauncherDontShowAgain(appName, value); }
+        private readonly List<Hnc.Office.Util.RecentFileData> recentFiles = new List<Hnc.Office.Util.RecentFileData>();
+        public List<Hnc.Office.Util.RecentFileData> GetRecentFileListInfos(string appName) { return new List<Hnc.Office.Util.RecentFileData>(recentFiles); }
+        private readonly Dictionary<string, string> lastDirPaths = new Dictionary<string, string>();
+        public Dictionary<string, string> LastDirPaths { get { return lastDirPaths; } }
+        public void ClearTFCLastDirPath(string key) { lastDirPaths.Remove(key); }
+        private readonly List<string> recentSymbols = new List<string>();
+        public IList<string> RecentSymbols { get { return recentSymbols; } }
+        // The newest symbols go first, each once.
+        public void AddRecentSymbol(string appName, List<string> symbols) { foreach (string symbol in symbols) { recentSymbols.Remove(symbol); recentSymbols.Insert(0, symbol); } }
     }
 }

@@ -14,7 +14,7 @@ namespace Hnc.Controls.Native
         public static extern int CheckMenuItem(IntPtr hMenu, int uIDCheckItem, int uCheck);
         [DllImport("user32.dll")]
         public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
-        public enum ShowCommands { SW_HIDE = 0, SW_SHOWNORMAL = 1, SW_SHOWMINIMIZED = 2, SW_SHOWMAXIMIZED = 3 }
+        public enum ShowCommands { SW_HIDE = 0, SW_SHOWNORMAL = 1, SW_SHOWMINIMIZED = 2, SW_SHOWMAXIMIZED = 3, SW_NORMAL = SW_SHOWNORMAL }
 
         [DllImport("kernel32.dll")]
         public static extern uint GetCurrentThreadId();

@@ -8,5 +8,6 @@ namespace Hnc.Controls.Panels
     {
         public Linear() { }
         public Linear(Hnc.Controls.Engine engine) : base(engine) { }
+        public int Count { get { return Children.Count; } }
     }
 }

@@ -6,5 +6,6 @@ namespace Hnc.Controls.Panels
         public Scroll() { }
         public Scroll(Hnc.Controls.Engine engine) : base(engine) { }
         public event System.Windows.Controls.ScrollChangedEventHandler ScrollChanged;
+        public double DefaultHeight { get { return Height; } set { Height = value; } }
     }
 }

@@ -20,5 +20,16 @@ namespace Hnc.Controls.Views
         public bool IsMenuItemHidden(string id) { return hiddenItems.Contains(id); }
         public bool IsMenuItemEnabled(string id) { return !disabledItems.Contains(id); }
         public bool IsCommandItemHidden(string command) { return hiddenCommands.Contains(command); }
+        public void CheckMenuItem(string id, bool check) { if (check) checkedItems.Add(id); else checkedItems.Remove(id); }
+        private readonly HashSet<string> checkedItems = new HashSet<string>();
+        public bool IsMenuItemChecked(string id) { return checkedItems.Contains(id); }
+        public System.Windows.Controls.ContextMenu GetImpl() { return impl; }
+        private readonly System.Windows.Controls.ContextMenu impl = new System.Windows.Controls.ContextMenu();
+        public event System.Windows.RoutedEventHandler Closed { add { impl.Closed += value; } remove { impl.Closed -= value; } }
+        public bool IsOpen { get { return impl.IsOpen; } set { impl.IsOpen = value; } }
+        public Hnc.Controls.Widgets.Widget CommandTarget { get; set; }
+        public System.Windows.Controls.Primitives.PlacementMode Placement { get; set; }
+        public System.Windows.UIElement PlacementTarget { get; set; }
+        public bool StaysOpen { get; set; }
     }
 }

@@ -32,6 +32,7 @@ namespace Hnc.Controls.Views
             window = new Hnc.Controls.Native.DialogImpl { Content = this, Owner = owner == null ? null : owner.window, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty };
             window.Closed += (sender, e) => OnClosed();
             window.Loaded += (sender, e) => OnLoaded();
+            window.SizeChanged += (sender, e) => OnSizeChanged();
             window.Closing += (sender, e) => { OnClosing(); if (Closing != null) Closing(this, e); if (e.Cancel) DialogResult = null; };
             OnInitDialog();
             // The caption OnInitDialog sets is the title shown.
@@ -41,7 +42,14 @@ namespace Hnc.Controls.Views
             return DialogResult;
         }
         public void Close() { if (window != null) window.Close(); }
+        // Shows the dialog without waiting for it to close.
+        public void Show() { window = new Hnc.Controls.Native.DialogImpl { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty }; OnInitDialog(); window.Show(); }
+        public delegate void DRMEventHandler(object sender, DRMEventArgs e);
+        // Raised to ask whether a widget's command may run under the document's rights.
+        public event DRMEventHandler CheckDRMCommand;
+        protected bool OnCheckDRMCommand(object sender) { DRMEventArgs e = new DRMEventArgs(); if (CheckDRMCommand != null) CheckDRMCommand(sender, e); return e.Handled; }
         public Hnc.Controls.IView Find(string id) { return Find(id, true); }
+        public T Find<T>(string id) where T : class { return Find(id, true) as T; }
         protected virtual void OnInitDialog() { }
         protected virtual void OnOK() { DialogResult = true; Close(); }
         protected virtual void OnClosed() { }
@@ -51,6 +59,9 @@ namespace Hnc.Controls.Views
         public IntPtr GetHandle() { return window == null ? IntPtr.Zero : new System.Windows.Interop.WindowInteropHelper(window).Handle; }
         protected virtual void OnClosing() { }
         protected virtual void OnLoaded() { }
+        protected virtual void OnSizeChanged() { }
+        // Whether the values entered may be applied.
+        protected virtual bool OnCheckValidateValue() { return true; }
         private Dialog owner;
         // The window the dialog is shown in once it is open.
         public override System.Windows.FrameworkElement GetNativeImpl() { return window ?? base.GetNativeImpl(); }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Hnc.Controls.Views
 {
-    public class FrameWindow : System.Windows.Window
+    public class FrameWindow : Hnc.Controls.Native.FrameWindowImpl
     {
         private System.Windows.FrameworkElement view;
 
@@ -89,7 +89,7 @@ namespace Hnc.Controls.Views
             return result;
         }
         public enum UpdateFlag { Apply = 1 }
-        public enum UpdatePriority { Normal, High, Background, DONTCARE, All, Highest }
+        public enum UpdatePriority { Normal, High, Background, DONTCARE, All, Highest, Default, Sync }
         public BarPanel ToolBoxPanel { get; } = new BarPanel();
         public MenuBar MenuBar { get; } = new MenuBar();
         public System.Windows.WindowState GetWindowState() { return WindowState; }
@@ -138,5 +138,10 @@ namespace Hnc.Controls.Views
         public bool IgnoreTaskbarOnMaximize { get; set; }
         public bool IsResizable { get; set; }
         public bool IsSizeToContent { get; set; }
+        public void ActivateFrame() { Activate(); }
+        // Asks the frame to refresh the widgets whose update flags match.
+        public event Action<int> Updating;
+        public void Update(int flag) { if (Updating != null) Updating(flag); }
+        public void Update(uint flag) { Update(unchecked((int)flag)); }
     }
 }

@@ -47,7 +47,8 @@ namespace Hnc.Controls.Views
             }
         }
         public virtual System.Windows.FrameworkElement GetNativeImpl() { return this; }
-        public void Dispose() { Dispose(true); }
+        public void Dispose() { Dispose(true); IsDisposed = true; }
+        public bool IsDisposed { get; private set; }
         protected virtual void Dispose(bool disposing) { }
         public View() { }
         public View(Hnc.Controls.Engine engine) { ControlEngine = engine; }
@@ -56,6 +57,9 @@ namespace Hnc.Controls.Views
         private string id;
         public string Id { get { return id ?? Name; } set { id = value; } }
         public void Update() { Update(-1); }
-        public new View Parent { get { return base.Parent as View; } }
+        // A view the code places under another (a context menu under its list) names it here.
+        private View parent;
+        public new View Parent { get { return parent ?? base.Parent as View; } set { parent = value; } }
+        public Hnc.Controls.IView Find(string id) { return Find(id, true); }
     }
 }

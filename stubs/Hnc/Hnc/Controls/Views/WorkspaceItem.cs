@@ -20,5 +20,7 @@ namespace Hnc.Controls.Views
         public new event EventHandler Loaded { add { loaded += value; } remove { loaded -= value; } }
         private EventHandler loaded;
         private void HookLoaded() { base.Loaded += (sender, e) => { if (loaded != null) loaded(this, EventArgs.Empty); }; }
+        // A workspace may refuse to be shown; the base one always lets it.
+        public virtual bool OnBeforeShowVisibilityStatus() { return true; }
     }
 }

@@ -22,5 +22,8 @@ namespace Hnc.Controls.Widgets
                     Commanding(this, EventArgs.Empty);
             }
         }
+        public bool IsEventLock { get; set; }
+        public void SetCheckState(bool isChecked) { IsChecked = isChecked; }
+        public ContainerType ContainerType { get; set; }
     }
 }

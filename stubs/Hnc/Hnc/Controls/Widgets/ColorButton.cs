@@ -8,5 +8,6 @@ namespace Hnc.Controls.Widgets
         public uint Color { get; set; }
         // The colour shown, as a colour picker entry.
         public ColorInfo ColorInfo { get; set; } = new ColorInfo();
+        public bool IsEventLock { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace Hnc.Controls.Widgets
         public ColorPicker(Hnc.Controls.Engine engine) : base(engine) { }
         public Hnc.Controls.Widgets.ColorInfo CurrentColor { get; set; }
         public event EventHandler CurrentColorChanged;
+        public Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
+        public ColorInfo[] DefaultPaletteColors { get; private set; }
+        public void SetDefaultPaletteColors(ColorInfo[] colorInfos, object recentColors = null) { DefaultPaletteColors = colorInfos; }
+        public List<ColorInfo> RecentColors { get; set; }
     }
 }

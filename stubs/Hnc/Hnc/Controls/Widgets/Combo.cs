@@ -42,7 +42,8 @@ namespace Hnc.Controls.Widgets
                     Commanding(this, EventArgs.Empty);
             }
         }
-        private readonly System.Collections.Generic.List<Hnc.Controls.Data> items = new System.Collections.Generic.List<Hnc.Controls.Data>();
+        private readonly Hnc.Controls.DataSource items = new Hnc.Controls.DataSource(null);
+        public Hnc.Controls.DataSource ItemsSource { get { return items; } }
         public Combo(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { DataSource = dataSource; }
         public Hnc.Controls.ContainerType ContainerType { get; set; }
         public int ItemsCount { get { return items.Count; } }
@@ -62,5 +63,7 @@ namespace Hnc.Controls.Widgets
         public int SelectionLength { get; private set; }
         public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
         public event EventHandler BindCommanding;
+        public void SetNoneEditableText(Hnc.Controls.Data data) { Text = data == null ? null : data.Caption; }
+        public bool IsEditing { get; set; }
     }
 }

@@ -28,5 +28,7 @@ namespace Hnc.Controls.Widgets
         public int SelectionLength { get; private set; }
         public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
         public void SelectAll() { Select(0, Text == null ? 0 : Text.Length); }
+        public event System.EventHandler Commanding;
+        public string Mnemonic { get; set; }
     }
 }

@@ -9,5 +9,8 @@ namespace Hnc.Controls.Widgets
         public Expander() { }
         public Expander(Hnc.Controls.Engine engine) : base(engine) { }
         public System.Windows.UIElement Child { get { return Content as System.Windows.UIElement; } set { Content = value; } }
+        public string Caption { get; set; }
+        public Hnc.Controls.ContainerType ContainerType { get; set; }
+        public bool IsExpand { get; set; }
     }
 }

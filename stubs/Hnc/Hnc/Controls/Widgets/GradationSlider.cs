@@ -14,5 +14,9 @@ namespace Hnc.Controls.Widgets
         public void RemoveGradientStop() { }
         public event System.Windows.RoutedEventHandler SelectionChanged;
         public void SetSelectedGradientStopIndex(object selectedIndex) { }
+        private GradientStopData[] gradientStopsData;
+        public void SetGradientStopsData(GradientStopData[] stops) { gradientStopsData = stops; }
+        public int MaxGradientStops { get; set; }
+        public int MinGradientStops { get; set; }
     }
 }

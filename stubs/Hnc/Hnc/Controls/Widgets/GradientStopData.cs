@@ -9,5 +9,7 @@ namespace Hnc.Controls.Widgets
         public float Alpha { get; set; }
         public ColorInfo ColorInfo { get; set; }
         public double Offset { get; set; }
+        public GradientStopData() { }
+        public GradientStopData(ColorInfo colorInfo, double offset) { ColorInfo = colorInfo; Offset = offset; }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
     {
         double Value { get; set; }
         bool IsEnabled { get; set; }
+        bool IsDontCare { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Hnc.Controls.Widgets
         bool IsEnabled { get; set; }
         event EventHandler Commanding;
         Hnc.Controls.Data GetItemAt(int index);
+        string Id { get; }
     }
 }

@@ -51,7 +51,7 @@ namespace Hnc.Controls.Widgets
             }
         }
 
-        public IList<int> SelectedIndexes { get { return selectedIndexes; } }
+        public IList<int> SelectedIndexes { get { return selectedIndexes; } set { List<int> indexes = value == null ? new List<int>() : new List<int>(value); selectedIndexes.Clear(); selectedIndexes.AddRange(indexes); } }
         public int ExecuteIndex { get; set; } = -1;
         public List(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { if (dataSource != null) items.AddRange(dataSource); }
         public int ColCount { get; set; } = 1;
@@ -69,5 +69,13 @@ namespace Hnc.Controls.Widgets
         public new ListItemStyle Style { get; set; }
         // Raised before the selection changes; a handler that sets Handled keeps the current item.
         public event System.Windows.RoutedEventHandler CheckValid;
+        public ItemSizeStyle ItemSizeStyle { get; set; }
+        public bool ChangeSelectAsFocus { get; set; }
+        public event EventHandler ItemClick;
+        public bool IsEventLock { get; set; }
+        public event EventHandler ExecuteContextMenu;
+        public void OnExecuteContextMenu() { if (ExecuteContextMenu != null) ExecuteContextMenu(this, EventArgs.Empty); }
+        public Hnc.Controls.Native.ItemsAlignType ItemsAlign { get; set; }
+        public void Clear() { ItemsSource = null; SelectedIndexes = null; }
     }
 }

@@ -4,5 +4,10 @@ namespace Hnc.Controls.Widgets
     public enum ListItemStyle
     {
         PropertyList,
+        NoneBorderStatic,
+        BorderBottom = 3,
+        IconText = 4,
+        General = 5,
+        CaptionBottom = 6,
     }
 }

@@ -18,5 +18,7 @@ namespace Hnc.Controls.Widgets
         public Hnc.Controls.Image Image { get; set; }
         public void Add(Separator separator, string groupName) { }
         public MenuItemBase Add(string caption, string commandName, Hnc.Controls.Image image, string groupName) { Button button = new Button(ControlEngine) { Caption = caption, CommandRef = commandName == null ? null : new Hnc.Controls.Command(commandName) }; Items.Add(button); return button; }
+        public event EventHandler Commanding;
+        public bool? IsChecked { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace Hnc.Controls.Widgets
 
         public int Min { get; set; }
         public int Max { get; set; } = 100;
-        public int Cur { get; set; }
+        public double Cur { get; set; }
     }
 }

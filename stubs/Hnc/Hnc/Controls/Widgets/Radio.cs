@@ -26,5 +26,7 @@ namespace Hnc.Controls.Widgets
         public System.Collections.Generic.List<Hnc.Controls.Data> Items { get; } = new System.Collections.Generic.List<Hnc.Controls.Data>();
         public Hnc.Controls.Data GetItemAt(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         public bool? IsChecked { get { return SelectedIndex >= 0; } set { if (value != true) SelectedIndex = -1; else if (SelectedIndex < 0) SelectedIndex = 0; } }
+        public event EventHandler BindCommanding;
+        public System.Collections.Generic.IList<Radio> GetSiblings() { System.Collections.Generic.List<Radio> siblings = new System.Collections.Generic.List<Radio>(); System.Windows.DependencyObject parent = System.Windows.LogicalTreeHelper.GetParent(this) ?? System.Windows.Media.VisualTreeHelper.GetParent(this); if (parent == null) { siblings.Add(this); return siblings; } foreach (object child in System.Windows.LogicalTreeHelper.GetChildren(parent)) { Radio radio = child as Radio; if (radio != null) siblings.Add(radio); } return siblings; }
     }
 }

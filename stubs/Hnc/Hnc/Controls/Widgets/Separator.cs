@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
     {
         public Separator() { }
         public Separator(Hnc.Controls.Engine engine) : base(engine) { }
+        public string Caption { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace Hnc.Controls.Widgets
         public Slider(Hnc.Controls.Engine engine) : base(engine) { }
         public event EventHandler Commanding;
         public double Value { get; set; }
+        public bool IsDontCare { get; set; }
+        public double Max { get; set; }
     }
 }

@@ -13,5 +13,11 @@ namespace Hnc.Controls.Widgets
         public double Cur { get { return Value; } set { Value = value; } }
         public double Min { get; set; }
         public double Max { get; set; }
+        public Hnc.Controls.UnitType Unit { get; set; }
+        public bool IsDontCare { get; set; }
+        public double Increase { get; set; }
+        public int Precision { get; set; }
+        public double BaseUnit { get; set; }
+        public double Ratio { get; set; } = 1;
     }
 }

@@ -21,7 +21,8 @@ namespace Hnc.Controls.Widgets
         public void Add(TabItem page) { if (pages == null) Content = pages = new System.Windows.Controls.StackPanel(); pages.Children.Add(page); }
         private System.Windows.Controls.StackPanel pages;
 
-        public Label GetAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
+        // The index-th page of the tab (its header and contents).
+        public TabItem GetAt(int index) { List<Widget> pages = Children; return index >= 0 && index < pages.Count ? pages[index] as TabItem : null; }
 
         public int SelectedIndex
         {
@@ -38,5 +39,7 @@ namespace Hnc.Controls.Widgets
         // Raised when the selected tab changes (the tab's binding of its pages).
         public event EventHandler BindCommanding;
         public Hnc.Controls.Widgets.TabItem SelectedTabItem { get; set; }
+        public System.Collections.Generic.List<Widget> Children { get { return pages == null ? new System.Collections.Generic.List<Widget>() : System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<Widget>(pages.Children)); } }
+        public void Select(int index) { SelectedIndex = index; }
     }
 }

@@ -103,5 +103,9 @@ namespace Hnc.Controls.Widgets
             siblings[index] = other;
             siblings[index + offset] = item;
         }
+        public bool IsEventLock { get; set; }
+        public List<TreeViewItem> Children { get { return items; } }
+        public void RemoveAllData() { items.Clear(); }
+        public new TreeViewItemStyle Style { get; set; }
     }
 }

@@ -31,5 +31,15 @@ namespace Hnc.Controls.Widgets
 
         /// <summary>The first child, or null.</summary>
         public TreeViewItem GetChildItem() { return Items.Count == 0 ? null : Items[0]; }
+        public bool IsSelected { get; set; }
+        public int GetItemIndex(TreeViewItem item) { return Items.IndexOf(item); }
+        public TreeViewItem GetAt(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
+        public bool IsEventLock { get; set; }
+        public string HintText { get; set; }
+        public bool? IsChecked { get; set; }
+        public List<TreeViewItem> Children { get { return Items; } }
+        public TreeViewItem GetChildItem(string caption) { return Items.Find(item => item.Caption == caption); }
+        public bool IsEditorShown { get; private set; }
+        public void ShowEditor() { IsEditorShown = true; }
     }
 }

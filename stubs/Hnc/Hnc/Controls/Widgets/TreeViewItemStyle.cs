@@ -4,6 +4,9 @@ namespace Hnc.Controls.Widgets
     public enum TreeViewItemStyle
     {
         Text,
-        Check
+        Check,
+        HasCheckBox = 2,
+        CheckBox = 3,
+        Root = 4,
     }
 }

@@ -11,5 +11,6 @@ namespace Hnc.Controls.Widgets
         public new virtual void Focus() { base.Focus(); }
         public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
         public Hnc.Controls.Engine Engine { get { return ControlEngine; } }
+        public object AutomationInfo { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Hnc.Office.Dlg
         private static CommCtrlManager instance;
         public static CommCtrlManager Instance { get { return instance ?? (instance = new CommCtrlManager()); } }
         public ICommCtrlCreater CommCtrlCreater { get; set; }
+        public bool IsCommunicating() { return false; }
+        public void MsgCommunicatingNetfficeLogin() { }
     }
 }

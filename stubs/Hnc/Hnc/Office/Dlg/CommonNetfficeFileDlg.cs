@@ -6,7 +6,7 @@ namespace Hnc.Office.Dlg
 {
     public class CommonNetfficeFileDlg : Hnc.Controls.Views.Dialog
     {
-        public enum NetfficeDlgType { Open, Save }
+        public enum NetfficeDlgType { Open, Save, SaveFile }
         public CommonNetfficeFileDlg(Hnc.Controls.Engine engine, NetfficeDlgType type) { ControlEngine = engine; Type = type; }
         public NetfficeDlgType Type { get; private set; }
         public virtual void OnInit() { }

@@ -14,6 +14,12 @@ namespace Hnc.Office.Dlg
             Dlg,
             DlgSetToEngineSet = Engine,
             EngineSetToDlgSet = Dlg,
+            ConvertBoth = Both,
+            DlgToEngine_EngineToDlg = Both,
+            BothDir = Both,
+            BiDir = Both,
+            DIR_D2E = Engine,
+            OnlyFromSrcToDst = Engine,
         }
 
         private class Link
@@ -40,6 +46,16 @@ namespace Hnc.Office.Dlg
         public void Add(int dlgItem, int dlgType, int engineItem, int engineType, bool optional, ConvertDir dir)
         {
             links.Add(new Link { DlgItem = dlgItem, DlgType = dlgType, EngineItem = engineItem, EngineType = engineType, Dir = dir });
+        }
+
+        public void Add(int dlgItem, uint dlgType, int engineItem, uint engineType, bool optional, ConvertDir dir)
+        {
+            Add(dlgItem, (int)dlgType, engineItem, (int)engineType, optional, dir);
+        }
+
+        public void Add(int dlgItem, int dlgType, int engineItem, NetType engineType, bool optional, ConvertDir dir)
+        {
+            Add(dlgItem, dlgType, engineItem, (int)engineType, optional, dir);
         }
 
         public HncParameterSet ToDlgSet(HncParameterSet engineSet)

@@ -11,5 +11,7 @@ namespace Hnc.Office.Dlg
         public bool IsModeless { get; private set; }
         // Shows the dialog without waiting for it to close.
         public void Show() { IsModeless = true; System.Windows.Window window = new System.Windows.Window { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight }; OnInitDialog(); window.Show(); }
+        // The DRM check of a command button: the stand-in has no DRM module, so nothing is blocked.
+        protected virtual bool OnCheckDRMCommand(Hnc.Controls.Widgets.Widget ctrl) { return true; }
     }
 }

@@ -32,5 +32,6 @@ namespace Hnc.Office.Dlg
         public void Init(ISpellDlgSite site) { Site = site; }
         public int ResetCount { get; private set; }
         public void ResetSpellingDlg() { ResetCount++; }
+        public object spellingSite;
     }
 }

@@ -9,5 +9,7 @@ namespace Hnc.Office.Util
         public static string OldIniFilePath { get; set; }
         public static bool IsExistOldIniFile() { return !string.IsNullOrEmpty(OldIniFilePath) && System.IO.File.Exists(OldIniFilePath); }
         public static void UpdateOldAssetFileInfo(Hnc.Controls.Engine engine) { }
+        // Downloaded assets are listed by the asset service, which is absent here.
+        public static System.Collections.Generic.List<AssetFileInfo> GetAssetFileInfo(string assetType) { return new System.Collections.Generic.List<AssetFileInfo>(); }
     }
 }

@@ -9,5 +9,7 @@ namespace Hnc.Office.Util
         public static bool IsShutdown { get; private set; }
         public static void Shutdown() { IsShutdown = true; }
         public static void Close() { }
+        // The embedded browser is not installed here, so no web dialog can open.
+        public static bool IsUsable(string featureNameId) { return false; }
     }
 }

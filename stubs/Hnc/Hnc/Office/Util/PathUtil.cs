@@ -9,5 +9,9 @@ namespace Hnc.Office.Util
         public static bool IsWebPath(string path) { return path != null && (path.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || path.StartsWith("https://", StringComparison.OrdinalIgnoreCase)); }
         // The full path of path, taken from the current folder when it is relative.
         public static string PathToAbsolute(string path) { return string.IsNullOrEmpty(path) || IsWebPath(path) ? path : System.IO.Path.GetFullPath(path); }
+        public static string GetTempGuidFileName(string extension) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + "." + extension); }
+        public static void Remove(string path) { if (System.IO.File.Exists(path)) System.IO.File.Delete(path); }
+        // "name.ext" becomes "name (2).ext", "name (3).ext", ... until the name is free.
+        public static string AddNumDuplicatedName(string path) { string dir = System.IO.Path.GetDirectoryName(path), name = System.IO.Path.GetFileNameWithoutExtension(path), ext = System.IO.Path.GetExtension(path); string result = path; for (int i = 2; System.IO.File.Exists(result); i++) result = System.IO.Path.Combine(dir, name + " (" + i + ")" + ext); return result; }
     }
 }

@@ -10,5 +10,7 @@ namespace Hnc.Office.Util
         public static int RenderToLogical(float render, float unitsPerInch) { return (int)Math.Round(render * unitsPerInch / 96.0f); }
         public static int CmToLogical(double cm, float unitsPerInch) { return (int)Math.Round(cm / 2.54 * unitsPerInch); }
         public static float LogicalToCm(float logical, float unitsPerInch) { return logical / unitsPerInch * 2.54f; }
+        public static int PtToLogical(double pt, float unitsPerInch) { return (int)Math.Round(pt / 72.0 * unitsPerInch); }
+        public static float LogicalToPt(float logical, float unitsPerInch) { return logical / unitsPerInch * 72.0f; }
     }
 }

@@ -30,6 +30,8 @@ namespace Hnc.Office.Controls.Widgets
         public FlowDocument Document { get { return richTextBox.Document; } set { richTextBox.Document = value ?? new FlowDocument(); } }
 
         public TextSelection Selection { get { return richTextBox.Selection; } }
+        public DicManager DicManager { get; } = new DicManager();
+        public void ScrollToHome() { richTextBox.ScrollToHome(); }
 
         /// <summary>The word at the caret: the run of letters and digits around it.</summary>
         public string WordBreak
@@ -48,5 +50,8 @@ namespace Hnc.Office.Controls.Widgets
                 return before.Substring(start) + after.Substring(0, end);
             }
         }
+        public static class EnableStyle { public const DicCtrlViewStyle Meaning = DicCtrlViewStyle.WORD; public const DicCtrlViewStyle ChangeType = DicCtrlViewStyle.TYPE; public const DicCtrlViewStyle Idiom = DicCtrlViewStyle.IDIOM; public const DicCtrlViewStyle ExamSentence = DicCtrlViewStyle.EXAMPLE; public const DicCtrlViewStyle Derivative = DicCtrlViewStyle.DERIVATIVE; public const DicCtrlViewStyle Reference = DicCtrlViewStyle.REFERENCE; }
+        public static void InitDicListCombo(Hnc.Controls.Widgets.Combo combo) { }
+        public void Copy() { richTextBox.Copy(); }
     }
 }
