@@ -9,6 +9,8 @@ namespace Hnc.Controls.Panels
 
         public Grid() { }
         public Grid(Hnc.Controls.Engine engine) : base(engine) { }
+        // The WPF grid the widgets are shown in.
+        public override System.Windows.FrameworkElement GetNativeImpl() { return Impl; }
 
         public void SetColumnMaxWidth(int column, double maxWidth) { columnMaxWidths[column] = maxWidth; }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets
 {
-    public class List : Widget
+    public class List : Widget, ISelectEditable
     {
         private readonly List<Data> items = new List<Data>();
         private readonly List<int> selectedIndexes = new List<int>();

@@ -3,7 +3,7 @@ using System;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Radio : Widget, ISelectEditable, ISelectable
+    public class Radio : Widget, ISelectEditable, ISelectable, ICheckable
     {
         private int selectedIndex = -1;
 

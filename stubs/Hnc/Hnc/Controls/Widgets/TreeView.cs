@@ -31,6 +31,9 @@ namespace Hnc.Controls.Widgets
             item.ParentItem = null;
             items.Add(item);
         }
+        // A top-level item a layout lists: it also sits in the tree's logical tree, so Find reaches it.
+        public void Add(TreeViewItem item) { AddItem(item); if (layoutItems == null) Content = layoutItems = new System.Windows.Controls.StackPanel(); layoutItems.Children.Add(item); }
+        private System.Windows.Controls.StackPanel layoutItems;
 
         public TreeViewItem GetRootItem() { return items.Count == 0 ? null : items[0]; }
 
