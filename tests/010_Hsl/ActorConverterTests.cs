@@ -1,0 +1,111 @@
+using System;
+using System.Reflection;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using Xunit;
+using HslActorUtil = Hsl.Actor.HslActorUtil;
+using PdfItem = Hsl.Dlg.SavePDFOptionDlg.DlgSet;
+using Zoom = HncReservedParameterEnum;
+
+namespace Suite.Tests.HslActors
+{
+    /// <summary>The dialog set &lt;-&gt; engine set converters of the command actors, and the actors' unit conversion.</summary>
+    public class ActorConverterTests
+    {
+        // The converters are private classes nested in their actors, built as OnCreateParameterSetConverter builds them.
+        private static IParameterSetConverter Converter(System.Type actor, string name, int engineSetId)
+        {
+            System.Type type = actor.GetNestedType(name, BindingFlags.NonPublic);
+            return (IParameterSetConverter)Activator.CreateInstance(type, 0, engineSetId);
+        }
+
+        private static IParameterSetConverter SavePdf()
+        {
+            return Converter(typeof(global::Hsl.Actor.File.SavePDFSettingDlgActor), "SavePDFSettingDlgParameterSetConvert", 77);
+        }
+
+        [Fact]
+        public void SavePdfChoicesIncludingSecurityReachTheEngineAndComeBack()
+        {
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetUInt((int)PdfItem.BSecurMethod, 8, 2u);
+            dlgSet.SetUInt((int)PdfItem.BEncryType, 8, 1u);
+            dlgSet.SetString((int)PdfItem.ItemPassword, "pw");
+
+            HncParameterSet engineSet = SavePdf().ToEngineSet(dlgSet);
+            HncParameterSet back = SavePdf().ToDlgSet(engineSet);
+
+            Assert.Equal(77, engineSet.GetSetID());
+            Assert.Equal(2u, back.GetUInt((int)PdfItem.BSecurMethod));
+            Assert.Equal(1u, back.GetUInt((int)PdfItem.BEncryType));
+            Assert.Equal("pw", back.GetString((int)PdfItem.ItemPassword));
+            Assert.False(back.ItemExist((int)PdfItem.UNumber));
+        }
+
+        [Fact]
+        public void SavePdfWithoutPublishSetOpensWithDialogDefaults()
+        {
+            Assert.Equal(0, SavePdf().ToDlgSet(new HncParameterSet(77)).GetItemCount());
+        }
+
+        [Fact]
+        public void SectionRenameSendsOnlyTheName()
+        {
+            IParameterSetConverter converter = Converter(typeof(global::Hsl.Actor.Edit.SectionRenameDlgActor), "SectionRenameDlgParameterSetConvert", 5);
+            HncParameterSet engineSet = new HncParameterSet(5);
+            engineSet.SetString(0x4000, "Intro");
+            engineSet.SetItemArray(0x4001, new HncParameterArray(2));
+
+            HncParameterSet dlgSet = converter.ToDlgSet(engineSet);
+            Assert.Equal("Intro", dlgSet.GetString(0));
+            dlgSet.SetString(0, "Outro");
+            HncParameterSet result = converter.ToEngineSet(dlgSet);
+
+            Assert.Equal("Outro", result.GetString(0x4000));
+            Assert.False(result.ItemExist(0x4001));
+        }
+
+        private static IParameterSetConverter ZoomConverter()
+        {
+            return Converter(typeof(global::Hsl.Actor.View.ZoomDlgActor), "ZoomDlgParameterSetConverter", 9);
+        }
+
+        [Fact]
+        public void ZoomFitPageSelectsTheFitEntryAndGoesBackAsFit()
+        {
+            HncParameterSet engineSet = new HncParameterSet(9);
+            engineSet.SetUInt(HncParameterId.VIEW_ZOOM_MODE, (uint)Zoom.VIEW_ZOOM_MODE_TYPE_FIT);
+            engineSet.SetUInt(HncParameterId.VIEW_ZOOM_RATIO, 75u);
+
+            HncParameterSet dlgSet = ZoomConverter().ToDlgSet(engineSet);
+            HncParameterSet back = ZoomConverter().ToEngineSet(dlgSet);
+
+            Assert.Equal((uint)Zoom.VT_UINT_ENUM_1, dlgSet.GetUInt(2));
+            Assert.Equal((uint)Zoom.VT_UINT_ENUM_6, dlgSet.GetUInt(0));
+            Assert.Equal(0u, dlgSet.GetUInt(4));
+            Assert.Equal((uint)Zoom.VIEW_ZOOM_MODE_TYPE_FIT, back.GetUInt(HncParameterId.VIEW_ZOOM_MODE));
+            Assert.Equal(75u, back.GetUInt(HncParameterId.VIEW_ZOOM_RATIO));
+        }
+
+        [Fact]
+        public void ZoomUserFocusOverridesModeAndPreset()
+        {
+            HncParameterSet engineSet = new HncParameterSet(9);
+            engineSet.SetUInt(HncParameterId.VIEW_ZOOM_MODE, (uint)Zoom.VIEW_ZOOM_MODE_TYPE_FIT);
+            engineSet.SetUInt(HncParameterId.VIEW_ZOOM_SET_USER_FOCUS, 1u);
+
+            HncParameterSet dlgSet = ZoomConverter().ToDlgSet(engineSet);
+
+            Assert.Equal((uint)Zoom.VT_UINT_ENUM_0, dlgSet.GetUInt(2));
+            Assert.Equal((uint)Zoom.VT_UINT_ENUM_8, dlgSet.GetUInt(0));
+        }
+
+        [Fact]
+        public void UnitConversionIsAtEmusPerInch()
+        {
+            Assert.Equal(914400.0, HslActorUtil.CmToLogical(2.5396825), 3);
+            Assert.Equal(25.396825, HslActorUtil.LogicalToMm(914400.0), 6);
+            Assert.Equal(12.5, HslActorUtil.LogicalToMm(HslActorUtil.MmToLogical(12.5)), 9);
+        }
+    }
+}
