@@ -87,7 +87,9 @@ namespace HslAppModule
         public HslUIHelper GetUIHelper() { return default(HslUIHelper); }
         public HslUIImageManager GetUIImageManager() { return default(HslUIImageManager); }
         public int GetWorkPageSlideType() { return default(int); }
-        public HslWorkspaceManager GetWorkspaceManager() { return default(HslWorkspaceManager); }
+        // The frame's own workspace manager (the app site attaches to it when the frame loads).
+        private readonly HslWorkspaceManager workspaceManager = new HslWorkspaceManager();
+        public HslWorkspaceManager GetWorkspaceManager() { return workspaceManager; }
         public void InitDocTemplate() { }
         public void InitFrameLayout(bool isRegisterFilePath) { }
         public bool InitializeVFSPath() { return default(bool); }

@@ -18,6 +18,15 @@ namespace Hnc.Frame
             frame.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(UxXmlName, Engine);
             frames.Add(frame);
             CurrentFrame = frame;
+            // The first frame of the process to load raises FirstFrameLoaded, with the frame as sender.
+            frame.Loaded += loadedFrame =>
+            {
+                if (isFirstFrameLoaded)
+                    return;
+                isFirstFrameLoaded = true;
+                if (FirstFrameLoaded != null)
+                    FirstFrameLoaded(loadedFrame, EventArgs.Empty);
+            };
             frame.Closed += closedFrame =>
             {
                 frames.Remove(frame);
@@ -47,6 +56,7 @@ namespace Hnc.Frame
         public event EventHandler CultureChanged;
         public event EventHandler UxXmlChanged;
         public event EventHandler FirstFrameLoaded;
+        private bool isFirstFrameLoaded;
         private readonly Dictionary<string, List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>> eventHandlers = new Dictionary<string, List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>>();
         public void RegisterEventHandler(string id, string eventName, Hnc.Controls.Views.ViewEventHandler handler) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (!eventHandlers.TryGetValue(id, out list)) eventHandlers[id] = list = new List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>>(); list.Add(new KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>(eventName, handler)); }
         public void RaiseViewEvent(string id, string eventName, object sender, EventArgs e) { List<KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler>> list; if (eventHandlers.TryGetValue(id, out list)) foreach (KeyValuePair<string, Hnc.Controls.Views.ViewEventHandler> pair in list) if (pair.Key == eventName) pair.Value(sender, e); }
