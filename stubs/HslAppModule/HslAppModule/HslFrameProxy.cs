@@ -91,7 +91,13 @@ namespace HslAppModule
         private readonly HslWorkspaceManager workspaceManager = new HslWorkspaceManager();
         public HslWorkspaceManager GetWorkspaceManager() { return workspaceManager; }
         public void InitDocTemplate() { }
-        public void InitFrameLayout(bool isRegisterFilePath) { }
+        // As the engine does: the frame site builds, attaches and shows the normal layout.
+        public void InitFrameLayout(bool isRegisterFilePath)
+        {
+            if (FrameSite == null) return;
+            FrameSite.InitLayout(DocumentView.viewNormal, true);
+            FrameSite.SetActiveLayout(DocumentView.viewNormal, IsRTLView());
+        }
         public bool InitializeVFSPath() { return default(bool); }
         public bool IsAnimationSpeedSupport() { return default(bool); }
         public bool IsAttachDocument() { return isAttachDocument; }

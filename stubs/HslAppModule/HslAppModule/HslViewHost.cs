@@ -10,8 +10,14 @@ namespace HslAppModule
 {
     public class HslViewHost : System.Windows.Interop.HwndHost
     {
-        protected override System.Runtime.InteropServices.HandleRef BuildWindowCore(System.Runtime.InteropServices.HandleRef hwndParent) { return new System.Runtime.InteropServices.HandleRef(this, IntPtr.Zero); }
-        protected override void DestroyWindowCore(System.Runtime.InteropServices.HandleRef hwnd) { }
+        // The engine draws the document in its own child window under the host; the stand-in's child window is blank.
+        protected override System.Runtime.InteropServices.HandleRef BuildWindowCore(System.Runtime.InteropServices.HandleRef hwndParent) { return new System.Runtime.InteropServices.HandleRef(this, CreateWindowEx(0, "STATIC", null, WS_CHILD | WS_VISIBLE, 0, 0, 0, 0, hwndParent.Handle, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero)); }
+        protected override void DestroyWindowCore(System.Runtime.InteropServices.HandleRef hwnd) { DestroyWindow(hwnd.Handle); }
+        private const int WS_CHILD = 0x40000000, WS_VISIBLE = 0x10000000;
+        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern IntPtr CreateWindowEx(int exStyle, string className, string windowName, int style, int x, int y, int width, int height, IntPtr parent, IntPtr menu, IntPtr instance, IntPtr param);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyWindow(IntPtr hwnd);
         public bool CloseActiveObject() { return default(bool); }
         public void DestroyMediaController() { }
         public System.Windows.Point GetOffset() { return default(System.Windows.Point); }

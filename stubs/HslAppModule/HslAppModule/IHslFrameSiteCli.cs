@@ -10,5 +10,7 @@ namespace HslAppModule
 {
     public interface IHslFrameSiteCli
     {
+        bool InitLayout(int layoutType, bool isAttach);
+        void SetActiveLayout(int layoutType, bool isRTLView);
     }
 }
