@@ -22,7 +22,11 @@ namespace HslAppModule
         public HslShowControlManagerProxy CreateNativeShowControlManager() { return default(HslShowControlManagerProxy); }
         public void DestroyShowControlManager() { }
         public void Dispose() { }
-        public IntPtr ExecuteRunShow(int showMode, IntPtr hParent, int nTitleBarSize) { return default(IntPtr); }
+        // The engine runs the show in its own child window under hParent; the stand-in's child window is blank.
+        public IntPtr ExecuteRunShow(int showMode, IntPtr hParent, int nTitleBarSize) { return CreateWindowEx(0, "STATIC", null, WS_CHILD | WS_VISIBLE, 0, 0, 0, 0, hParent, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero); }
+        private const int WS_CHILD = 0x40000000, WS_VISIBLE = 0x10000000;
+        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern IntPtr CreateWindowEx(int exStyle, string className, string windowName, int style, int x, int y, int width, int height, IntPtr parent, IntPtr menu, IntPtr instance, IntPtr param);
         public IntPtr GetActiveShowView() { return default(IntPtr); }
         public int GetAttributeCount(int transitionID) { return default(int); }
         public int GetAttributeID(int transitionID, int index) { return default(int); }

@@ -6,11 +6,19 @@ namespace Hnc.Controls.Views
 {
     public class Launcher : View
     {
-        private bool isShow;
+        private System.Windows.Window window;
         public event EventHandler Closed;
-        public bool IsShow() { return isShow; }
-        public void Show(object owner, bool isModal) { isShow = true; }
-        public void Close() { if (!isShow) return; isShow = false; if (Closed != null) Closed(this, EventArgs.Empty); }
+        public bool IsShow() { return window != null; }
+        // Shows the launcher (with the body panel it holds) in its own window; a modal one stays above the frame shown after it.
+        public void Show(object owner, bool isModal)
+        {
+            if (window != null)
+                return;
+            window = new System.Windows.Window { Content = this, Owner = owner as System.Windows.Window, Topmost = isModal, WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen };
+            window.Closed += (sender, e) => { ((System.Windows.Window)sender).Content = null; window = null; if (Closed != null) Closed(this, EventArgs.Empty); };
+            window.Show();
+        }
+        public void Close() { if (window != null) window.Close(); }
         public bool IsAppLoading { get; set; }
         private readonly Dictionary<Hnc.Controls.Native.LauncherBodyType, View> bodyPanels = new Dictionary<Hnc.Controls.Native.LauncherBodyType, View>();
         public Hnc.Controls.Native.LauncherBodyType BodyType { get; private set; }
