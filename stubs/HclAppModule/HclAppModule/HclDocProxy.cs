@@ -144,11 +144,6 @@ namespace HclAppModule
             undoDepth--;
         }
 
-        public int UndoDepth
-        {
-            get { return undoDepth; }
-        }
-
         public bool SetGoalSeek(ref HncParameterSet set)
         {
             return false;

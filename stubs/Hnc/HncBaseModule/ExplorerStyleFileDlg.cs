@@ -65,7 +65,6 @@ namespace HncBaseModule
         public void AddMenu(uint ctrlId, string text) { controlItems[ctrlId] = new List<uint>(); controlStates[ctrlId] = CTRL_STATE.NORMAL; }
         public void AddControlItem(uint ctrlId, uint itemId, string text) { List<uint> items; if (!controlItems.TryGetValue(ctrlId, out items)) controlItems[ctrlId] = items = new List<uint>(); items.Add(itemId); controlItemStates[itemId] = CTRL_STATE.NORMAL; }
         public void SetControlItemState(uint ctrlId, uint itemId, CTRL_STATE state) { controlItemStates[itemId] = state; }
-        public CTRL_STATE GetControlItemState(uint ctrlId, uint itemId) { CTRL_STATE state; return controlItemStates.TryGetValue(itemId, out state) ? state : CTRL_STATE.DISABLE; }
         public void SetControlState(uint ctrlId, CTRL_STATE state) { controlStates[ctrlId] = state; }
         public CTRL_STATE GetControlState(uint ctrlId) { CTRL_STATE state; return controlStates.TryGetValue(ctrlId, out state) ? state : CTRL_STATE.DISABLE; }
         public void AddEditBox(uint ctrlId, string text) { editTexts[ctrlId] = text; controlStates[ctrlId] = CTRL_STATE.NORMAL; }

@@ -28,7 +28,6 @@ namespace Hnc.Controls.Manager
         private readonly Dictionary<string, Hnc.Controls.Data> ownerDrawnItems = new Dictionary<string, Hnc.Controls.Data>();
         public void ResetOwnerDraw(int actionId, int groupIndex, int index, Hnc.Controls.Data data, Hnc.Controls.OwnerDrawingInfo info, int width, int height, System.Windows.RoutedEventHandler requestSource) { ownerDrawnItems.Remove(actionId + "/" + groupIndex + "/" + index); if (data == null) return; if (info != null) info.Data = data; Hnc.Controls.Image image = Hnc.Controls.Image.CreateNullImage(null, width, height); image.Tag = info; image.RequestSource += requestSource; data.Image = image; }
         public void AddOwnerDraw(int actionId, int groupIndex, int index, Hnc.Controls.Data data) { ownerDrawnItems[actionId + "/" + groupIndex + "/" + index] = data; }
-        public bool IsOwnerDrawn(int actionId, int groupIndex, int index) { return ownerDrawnItems.ContainsKey(actionId + "/" + groupIndex + "/" + index); }
         public ImageEffectThumbnailSet OwnerDrawImageEffectThumbnail { get; } = new ImageEffectThumbnailSet();
     }
 }

@@ -13,7 +13,6 @@ namespace Hnc.Controls.Manager
         public bool GetLauncherDontShowAgain(string appName) { return launcherDontShowAgain.Contains(appName); }
         public void SetLauncherDontShowAgain(string appName, bool value) { if (value) launcherDontShowAgain.Add(appName); else launcherDontShowAgain.Remove(appName); }
         private static readonly Dictionary<string, System.Windows.Rect> framePositions = new Dictionary<string, System.Windows.Rect>();
-        public static void SetFramePositionInfo(string appName, System.Windows.Point location, System.Windows.Size size) { framePositions[appName] = new System.Windows.Rect(location, size); }
         public static bool GetFramePositionInfo(string appName, string versionName, ref System.Windows.Point location, ref System.Windows.Size size) { System.Windows.Rect rect; if (!framePositions.TryGetValue(appName, out rect)) return false; location = rect.Location; size = rect.Size; return true; }
         public void ClearFramePosition(string appName) { framePositions.Remove(appName); }
         public void ClearRecentFileList(string appName) { if (IniManager != null) IniManager.Clear(appName, null, null); }
@@ -21,10 +20,8 @@ namespace Hnc.Controls.Manager
         private readonly List<Hnc.Office.Util.RecentFileData> recentFiles = new List<Hnc.Office.Util.RecentFileData>();
         public List<Hnc.Office.Util.RecentFileData> GetRecentFileListInfos(string appName) { return new List<Hnc.Office.Util.RecentFileData>(recentFiles); }
         private readonly Dictionary<string, string> lastDirPaths = new Dictionary<string, string>();
-        public Dictionary<string, string> LastDirPaths { get { return lastDirPaths; } }
         public void ClearTFCLastDirPath(string key) { lastDirPaths.Remove(key); }
         private readonly List<string> recentSymbols = new List<string>();
-        public IList<string> RecentSymbols { get { return recentSymbols; } }
         // The newest symbols go first, each once.
         public void AddRecentSymbol(string appName, List<string> symbols) { foreach (string symbol in symbols) { recentSymbols.Remove(symbol); recentSymbols.Insert(0, symbol); } }
     }

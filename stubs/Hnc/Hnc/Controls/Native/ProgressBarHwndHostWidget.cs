@@ -10,6 +10,5 @@ namespace Hnc.Controls.Native
         public static void CreateStatusProgressBar(Hnc.Controls.Views.FrameWindow frame) { progress[frame] = new KeyValuePair<int, string>(0, null); }
         public static void EnableStatusProgressBar(Hnc.Controls.Views.FrameWindow frame, bool isEnable) { if (!isEnable) progress.Remove(frame); else if (!progress.ContainsKey(frame)) CreateStatusProgressBar(frame); }
         public static void ProgressStatus(Hnc.Controls.Views.FrameWindow frame, int value, string text) { progress[frame] = new KeyValuePair<int, string>(value, text); }
-        public static KeyValuePair<int, string> GetProgressStatus(Hnc.Controls.Views.FrameWindow frame) { KeyValuePair<int, string> status; progress.TryGetValue(frame, out status); return status; }
     }
 }

@@ -14,11 +14,6 @@ namespace Hnc.Controls.Panels
 
         public void SetColumnMaxWidth(int column, double maxWidth) { columnMaxWidths[column] = maxWidth; }
 
-        public double GetColumnMaxWidth(int column)
-        {
-            double maxWidth;
-            return columnMaxWidths.TryGetValue(column, out maxWidth) ? maxWidth : double.PositiveInfinity;
-        }
         protected override System.Windows.Controls.Panel CreateHost() { return new Hnc.Controls.Native.GridImpl(); }
         public Hnc.Controls.Native.GridImpl Impl { get { return (Hnc.Controls.Native.GridImpl)Host; } }
         public System.Windows.Thickness ItemMargin { get; set; }

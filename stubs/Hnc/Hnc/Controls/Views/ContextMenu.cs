@@ -17,12 +17,8 @@ namespace Hnc.Controls.Views
         private readonly HashSet<string> hiddenCommands = new HashSet<string>();
         public void HideMenuItem(string id, bool hide) { if (hide) hiddenItems.Add(id); else hiddenItems.Remove(id); }
         public void EnableMenuItem(string id, bool enable) { if (enable) disabledItems.Remove(id); else disabledItems.Add(id); }
-        public bool IsMenuItemHidden(string id) { return hiddenItems.Contains(id); }
-        public bool IsMenuItemEnabled(string id) { return !disabledItems.Contains(id); }
-        public bool IsCommandItemHidden(string command) { return hiddenCommands.Contains(command); }
         public void CheckMenuItem(string id, bool check) { if (check) checkedItems.Add(id); else checkedItems.Remove(id); }
         private readonly HashSet<string> checkedItems = new HashSet<string>();
-        public bool IsMenuItemChecked(string id) { return checkedItems.Contains(id); }
         public System.Windows.Controls.ContextMenu GetImpl() { return impl; }
         private readonly System.Windows.Controls.ContextMenu impl = new System.Windows.Controls.ContextMenu();
         public event System.Windows.RoutedEventHandler Closed { add { impl.Closed += value; } remove { impl.Closed -= value; } }

@@ -19,7 +19,6 @@ namespace Hnc.Office.Dlg
 
         public NetworkFileDlgType DlgType { get; private set; }
         public CloudServiceType ServiceType { get; private set; }
-        public IList<string> Filters { get { return filters; } }
         public string DefaultFileName { get; private set; }
         public string DefaultExt { get; private set; }
         public string PathName { get; set; }

@@ -44,6 +44,5 @@ namespace Hnc.Office.Util
             if (list.Count > maxCount)
                 list.RemoveRange(maxCount, list.Count - maxCount);
         }
-        public System.Collections.Generic.IList<Hnc.Office.Controls.Manager.FontInfo> GetRecentFonts(string category) { System.Collections.Generic.List<Hnc.Office.Controls.Manager.FontInfo> list; return recentFonts.TryGetValue(category, out list) ? list : new System.Collections.Generic.List<Hnc.Office.Controls.Manager.FontInfo>(); }
     }
 }

@@ -12,7 +12,6 @@ namespace Hnc.Office.Controls.Widgets
         private int checkState;
         private string openPath;
 
-        public List<string> DicPaths { get { return dicPaths; } }
         public bool NearlySearch { get; private set; }
         public string LastWebSearch { get; private set; }
 
