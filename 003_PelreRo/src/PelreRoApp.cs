@@ -481,6 +481,7 @@ namespace PelreRo
             // The handler uses searchButton and internetDicSearchButton, so it is attached only
             // after both lookups have succeeded.
             combo.TextChanged += new TextChangedEventHandler(this.combo_TextChanged);
+            searchButton.Commanding += new EventHandler(this.searchButton_Commanding);
 
             // IVerbSearch is set before the view is touched, so the view's visibility always
             // follows the manager's flag.
@@ -708,6 +709,21 @@ namespace PelreRo
             {
                 searchButton.IsEnabled = true;
                 internetDicSearchButton.IsEnabled = true;
+            }
+        }
+
+        /// <summary>
+        /// The search button searches the combo's text in full: a word no dictionary holds goes to the
+        /// search by pronunciation.
+        /// </summary>
+        private void searchButton_Commanding(object sender, EventArgs e)
+        {
+            Combo combo = this.FrameWindow.Find("IDC_SearchWord_Combo") as Combo;
+
+            if (combo != null && !string.IsNullOrEmpty(combo.EditingText))
+            {
+                PelreRoManager.Instance.Keyword = combo.EditingText.Trim();
+                PelreRoManager.Instance.Search();
             }
         }
 

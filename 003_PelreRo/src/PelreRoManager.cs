@@ -59,7 +59,6 @@ namespace PelreRo
         {
             this.Keyword = string.Empty;
             this.DicManager = new PelreRoDicManager();
-            this.CategoryManager = new PelreRoCategoryManager();
             this.RecentSearchWord = new PelreRoRecentSearchWord();
 
             this.korDic = PelreRoApp.StringManager.GetString("IDS_KorDic");
@@ -71,6 +70,13 @@ namespace PelreRo
             this.chinaEngDic = PelreRoApp.StringManager.GetString("IDS_ChinaEngDic");
             this.medicalDic = PelreRoApp.StringManager.GetString("IDS_MedicalDic");
             this.characterDic = PelreRoApp.StringManager.GetString("IDS_CharacterDic");
+
+            // 단어장의 주 분류는 사전 뷰 순서의 여섯 개(영어, 국어, 일본어, 중국어, 한자, 의학)이다. WordNoteView는 한자(4)를
+            // 트리에 넣지 않고 트리 위치 4를 5로 돌린다(사전이 없다). 이름은 ToViewType이 같은 뷰로 돌려주는 것이다.
+            this.CategoryManager = new PelreRoCategoryManager(
+                PelreRoApp.StringManager.GetString("IDS_EnglishSearchView", false), this.korDic,
+                PelreRoApp.StringManager.GetString("IDS_JapaneseSearchView", false), PelreRoApp.StringManager.GetString("IDS_ChinessSearchView", false),
+                PelreRoApp.StringManager.GetString("IDS_HanjaSearchView", false), this.medicalDic);
         }
 
         /// <summary>
@@ -88,12 +94,13 @@ namespace PelreRo
         public void Search()
         {
             this.SearchSuccess = false;
+            this.IsInOrderSearch = false;
             this.SearchAllDic(true);
         }
 
         /// <summary>
         /// 키워드를 사전 순서대로 찾아, 처음 찾은 사전의 뷰에 단어 목록과 본문을 보여주고 최근 검색 단어에 넣는다.
-        /// 찾지 못하면 DicManager.GetKeyword()가 가장 가까운 단어를 돌려준다.
+        /// 찾지 못하면 DicManager.GetKeyword()가 가장 가까운 단어를 돌려주고, 입력 중 검색이 아니면 발음으로 찾은 단어 목록을 보여준다.
         /// </summary>
         /// <param name="isSwitchView">찾은 사전의 뷰로 전환할지 여부</param>
         public void SearchAllDic(bool isSwitchView)
@@ -136,6 +143,44 @@ namespace PelreRo
             }
 
             this.DicManager.SetKeyword(nearKeyword ?? string.Empty);
+
+            if (isSwitchView && !this.IsInOrderSearch)
+            {
+                this.SearchByPronun();
+            }
+        }
+
+        /// <summary>
+        /// 모든 사전에서 발음이 키워드인 단어를 찾아 발음으로 찾기 뷰의 목록(단어, 사전)에 채우고 첫 단어의 본문을 보여준다.
+        /// 찾은 단어가 없으면 뷰가 검색 결과 없음을 보여준다.
+        /// </summary>
+        private void SearchByPronun()
+        {
+            SearchByPronunView view = PelreRoViewManager.Instance.GetView(ViewType.SearchByPronunView) as SearchByPronunView;
+            if (view == null || view.WordList == null)
+            {
+                return;
+            }
+
+            PelreRoApp.SwitchView(ViewType.SearchByPronunView);
+
+            if (0 < view.WordList.RowCount)
+            {
+                view.WordList.Clear();
+            }
+
+            foreach (string dicTitle in this.GetAllDicTitles())
+            {
+                this.DicManager.OpenDIC(this.DicManager.GetDicPath(dicTitle));
+                foreach (string word in this.DicManager.GetPronunWordList(this.Keyword))
+                {
+                    view.WordList.InsertRow(new object[] { word, dicTitle }, view.WordList.RowCount);
+                }
+                this.DicManager.CloseDIC();
+            }
+
+            view.WordList.SelectedIndex = 0 < view.WordList.RowCount ? 0 : -1;
+            SearchByPronunView.SearchSelectedKeyword();
         }
 
         /// <summary>

@@ -48,5 +48,10 @@ namespace EvraRix
         {
             this.ProgressDlg.ShowNoSettingDirMessageBox();
         }
+
+        public void SetSearchFileInfo(string filePath, string fileName, int fileIndex, int fileCnt)
+        {
+            this.ProgressDlg.SetSearchFileInfo(filePath, fileName, fileIndex, fileCnt);
+        }
     }
 }

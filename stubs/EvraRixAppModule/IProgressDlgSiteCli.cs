@@ -9,5 +9,6 @@ namespace EvraRix.AppModule
         void CloseProgressDlg();
         void ShowSearchResultMessageBox();
         void ShowNoSettingDirMessageBox();
+        void SetSearchFileInfo(string filePath, string fileName, int fileIndex, int fileCnt);
     }
 }

@@ -1,10 +1,16 @@
 // Stand-in for the native personal-data search engine proxy (EvraRix.AppModule.PrivacyManagerProxy).
-// It keeps the settings and passwords it is given, lists the documents of the chosen types in the chosen
-// folders and reports them through the two sites; reading document contents is the absent engine's work,
-// so found counts stay 0 and protection or passwords on a document end in the Fail state.
+// It keeps the settings and passwords it is given, reads the text of plain-text files and the XML parts of
+// zip-based documents in the chosen folders, counts each chosen kind of personal data by its written form and
+// reports the files holding some through the two sites. Protection masks the found items in the files it can
+// rewrite; a binary document, and every document password, is the absent document engine's work (not processed).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace EvraRix.AppModule
@@ -17,6 +23,7 @@ namespace EvraRix.AppModule
         private readonly IResultViewSiteCli resultSite;
         private readonly PIConfigData config = new PIConfigData { m_Account = true, m_Email = true, m_Telephone = true, m_Resident = true, m_Credit = true, m_IPAddress = true, m_Address = true, m_IndentityNum = true, m_SearchHwp = true, m_SearchCell = true, m_SearchShow = true, m_SearchMS = true, m_PIPW = "", m_FilePW = "" };
         private readonly List<string> results = new List<string>();
+        private readonly Dictionary<string, int[]> counts = new Dictionary<string, int[]>();
         private readonly List<PrivacyHistoryListViewContentsCli> history = new List<PrivacyHistoryListViewContentsCli>();
         private readonly Dictionary<string, int> piStates = new Dictionary<string, int>();
         private readonly Dictionary<string, int> pwStates = new Dictionary<string, int>();
@@ -58,6 +65,7 @@ namespace EvraRix.AppModule
             searching = true;
             stopRequested = false;
             results.Clear();
+            counts.Clear();
             SynchronizationContext ui = SynchronizationContext.Current;
             List<string> roots = new List<string>(folders);
             if (ui == null)
@@ -75,6 +83,7 @@ namespace EvraRix.AppModule
         {
             Post(ui, progressSite.SetStartSearchTime);
             Stack<string> dirs = new Stack<string>(roots);
+            List<KeyValuePair<string, int>> documents = new List<KeyValuePair<string, int>>();
             while (dirs.Count > 0 && !stopRequested)
             {
                 string dir = dirs.Pop();
@@ -93,9 +102,18 @@ namespace EvraRix.AppModule
                 foreach (string file in files)
                 {
                     int tab = DocumentTab(file, options);
-                    if (tab > 0 && !stopRequested)
-                        Post(ui, () => AddResult(file, tab));
+                    if (tab > 0)
+                        documents.Add(new KeyValuePair<string, int>(file, tab));
                 }
+            }
+            for (int i = 0; i < documents.Count && !stopRequested; i++)
+            {
+                string file = documents[i].Key;
+                int tab = documents[i].Value, index = i + 1;
+                Post(ui, () => progressSite.SetSearchFileInfo(FolderOf(file), Path.GetFileName(file), index, documents.Count));
+                int[] found = CountItems(ReadText(file), options);
+                if (found.Any(n => n > 0))
+                    Post(ui, () => AddResult(file, tab, found));
             }
             bool stopped = stopRequested;
             Post(ui, () =>
@@ -117,7 +135,7 @@ namespace EvraRix.AppModule
                 ui.Post(state => action(), null);
         }
 
-        // 1 Hwp, 2 HCell, 3 HShow, 4 Etc (office documents of other makers); 0 = not searched.
+        // 1 Hwp, 2 HCell, 3 HShow, 4 Etc (office documents of other makers and plain text); 0 = not searched.
         private static int DocumentTab(string file, PIConfigData options)
         {
             switch (Path.GetExtension(file).ToUpperInvariant())
@@ -125,21 +143,22 @@ namespace EvraRix.AppModule
                 case ".HWP": case ".HWPX": return options.m_SearchHwp ? 1 : 0;
                 case ".CELL": case ".NXL": return options.m_SearchCell ? 2 : 0;
                 case ".SHOW": case ".HPT": return options.m_SearchShow ? 3 : 0;
-                case ".DOC": case ".DOCX": case ".XLS": case ".XLSX": case ".PPT": case ".PPTX": return options.m_SearchMS ? 4 : 0;
+                case ".DOC": case ".DOCX": case ".XLS": case ".XLSX": case ".PPT": case ".PPTX": case ".TXT": return options.m_SearchMS ? 4 : 0;
                 default: return 0;
             }
         }
 
-        private void AddResult(string file, int tab)
+        private void AddResult(string file, int tab, int[] found)
         {
             results.Add(file);
+            counts[file] = found;
             foreach (int tabIndex in new[] { 0, tab })
             {
                 PrivacyListViewContentsCli contents = new PrivacyListViewContentsCli();
                 contents.tabIndex = tabIndex;
                 contents.filePath = FolderOf(file);
                 contents.fileName = Path.GetFileName(file);
-                contents.arrResultCnt = new int[] { 0, 0, 0, 0, 0, 0, -1, -1 };
+                contents.arrResultCnt = found.Concat(new[] { -1, -1 }).ToArray();
                 resultSite.AddListItem(contents);
             }
         }
@@ -151,7 +170,117 @@ namespace EvraRix.AppModule
         {
             string folder = Path.Combine(GetUserDataFolder(), "Report");
             Directory.CreateDirectory(folder);
-            File.WriteAllLines(Path.Combine(folder, DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"), results.ToArray());
+            File.WriteAllLines(Path.Combine(folder, DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt"), results.Select(file => file + "\t" + string.Join("\t", counts[file])).ToArray());
+        }
+
+        // Kinds of personal data by written form, in matching order (a matched item is blanked before the next kind
+        // looks); each with its result column (0 bank/card, 1 internet, 2 phone, 3 resident, 4 personal ID, 5 address).
+        private static readonly Regex[] Forms =
+        {
+            new Regex(@"\b\d{6}-[1-4]\d{6}\b"),                                            // resident registration number
+            new Regex(@"\b\d{2}-\d{2}-\d{6}-\d{2}\b|\b[A-Z]{1,2}\d{7,8}\b"),               // driver's licence, passport number
+            new Regex(@"\b\d{4}[- ]\d{4}[- ]\d{4}[- ]\d{4}\b"),                            // credit card number
+            new Regex(@"(?<![\d-])0\d{1,2}[-)]\d{3,4}-\d{4}\b"),                           // phone number
+            new Regex(@"\b\d{3,6}-\d{2,6}-\d{4,7}\b"),                                     // bank account number
+            new Regex(@"[\w.+-]+@[\w-]+(\.[\w-]+)+"),                                      // e-mail
+            new Regex(@"\b(25[0-5]|2[0-4]\d|1?\d?\d)(\.(25[0-5]|2[0-4]\d|1?\d?\d)){3}\b"),  // IP address
+            new Regex(@"[가-힣]+(시|도)\s+[가-힣]+(시|군|구)(\s+[가-힣\d]+(읍|면|동|로|길))+\s*\d+(-\d+)?") // address
+        };
+        private static readonly int[] FormColumns = { 3, 4, 0, 2, 0, 1, 1, 5 };
+
+        private static bool[] FormsChosen(PIConfigData o)
+        {
+            return new[] { o.m_Resident, o.m_IndentityNum, o.m_Credit, o.m_Telephone, o.m_Account, o.m_Email, o.m_IPAddress, o.m_Address };
+        }
+
+        private static int[] CountItems(string text, PIConfigData options)
+        {
+            int[] found = new int[6];
+            Mask(text ?? string.Empty, FormsChosen(options), found);
+            return found;
+        }
+
+        // Replaces each letter and digit of the chosen kinds' items with '*' and counts them in found (may be null).
+        private static string Mask(string text, bool[] chosen, int[] found)
+        {
+            char[] masked = text.ToCharArray();
+            for (int k = 0; k < Forms.Length; k++)
+                text = Forms[k].Replace(text, m =>
+                {
+                    if (chosen[k] && found != null)
+                        found[FormColumns[k]]++;
+                    for (int i = m.Index; chosen[k] && i < m.Index + m.Length; i++)
+                        masked[i] = char.IsLetterOrDigit(masked[i]) ? '*' : masked[i];
+                    return new string(' ', m.Length);
+                });
+            return new string(masked);
+        }
+
+        // UTF-8 when the bytes are valid UTF-8, else the system's code page.
+        private static Encoding TextEncoding(string file)
+        {
+            try
+            {
+                new UTF8Encoding(false, true).GetString(File.ReadAllBytes(file));
+                return new UTF8Encoding(false);
+            }
+            catch (DecoderFallbackException)
+            {
+                return Encoding.Default;
+            }
+        }
+
+        private static bool IsZip(string file) { return HasSignature(file, new byte[] { 0x50, 0x4B, 0x03, 0x04 }); }
+
+        // The text of a plain-text file, or of the XML parts of a zip-based document; null for what only a document engine reads.
+        private static string ReadText(string file)
+        {
+            try
+            {
+                if (!IsZip(file))
+                    return Path.GetExtension(file).Equals(".txt", StringComparison.OrdinalIgnoreCase) ? File.ReadAllText(file, TextEncoding(file)) : null;
+                StringBuilder text = new StringBuilder();
+                using (ZipArchive zip = new ZipArchive(File.OpenRead(file), ZipArchiveMode.Read))
+                    foreach (ZipArchiveEntry entry in zip.Entries.Where(e => e.FullName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)))
+                        using (StreamReader reader = new StreamReader(entry.Open()))
+                            text.AppendLine(WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(reader.ReadToEnd(), @"</(\w+:)?(p|si|c)>", "\n"), "<[^>]*>", "")));
+                return text.ToString();
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is InvalidDataException)
+            {
+                return null;
+            }
+        }
+
+        // Masks the chosen kinds in the file's text (in the text of each XML part of a zip-based document).
+        private static int Protect(string file, PIConfigData options)
+        {
+            bool[] chosen = FormsChosen(options);
+            try
+            {
+                if (!IsZip(file))
+                {
+                    if (!Path.GetExtension(file).Equals(".txt", StringComparison.OrdinalIgnoreCase))
+                        return StateNone;
+                    Encoding encoding = TextEncoding(file);
+                    File.WriteAllText(file, Mask(File.ReadAllText(file, encoding), chosen, null), encoding);
+                    return StateTrue;
+                }
+                using (ZipArchive zip = new ZipArchive(File.Open(file, FileMode.Open, FileAccess.ReadWrite), ZipArchiveMode.Update))
+                    foreach (ZipArchiveEntry entry in zip.Entries.Where(e => e.FullName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)).ToList())
+                        using (Stream stream = entry.Open())
+                        {
+                            string xml = new StreamReader(stream).ReadToEnd();
+                            byte[] masked = new UTF8Encoding(false).GetBytes(Regex.Replace(xml, ">([^<]+)<", m => ">" + Mask(m.Groups[1].Value, chosen, null) + "<"));
+                            stream.SetLength(0);
+                            stream.Write(masked, 0, masked.Length);
+                        }
+                return StateTrue;
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is InvalidDataException)
+            {
+                return StateFail;
+            }
         }
 
         public void ReadRegistry() { }
@@ -184,7 +313,8 @@ namespace EvraRix.AppModule
             return false;
         }
 
-        // Protecting data or setting a password rewrites the document, which is the absent engine's work.
+        // Protection masks the found items of the chosen kinds (the settings when options is null); a document
+        // password is the absent document engine's work, so those files stay not processed (no history row).
         public void RunPIPW(bool isPIData, List<int> totalIndexes, PIConfigData options)
         {
             foreach (int index in totalIndexes)
@@ -192,11 +322,16 @@ namespace EvraRix.AppModule
                 if (index < 0 || index >= results.Count)
                     continue;
                 string filePath = results[index];
-                (isPIData ? piStates : pwStates)[filePath] = StateFail;
+                int state = isPIData ? Protect(filePath, options ?? config) : StateNone;
+                (isPIData ? piStates : pwStates)[filePath] = state;
+                if (state == StateNone)
+                    continue;
                 PrivacyHistoryListViewContentsCli item = new PrivacyHistoryListViewContentsCli();
                 item.filePath = FolderOf(filePath);
                 item.fileName = Path.GetFileName(filePath);
                 item.setPI = GetState(piStates, filePath) == StateTrue ? 1 : 0;
+                if (state == StateTrue)
+                    counts[filePath] = new int[6];
                 item.setPW = GetState(pwStates, filePath) == StateTrue ? 1 : 0;
                 item.setDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 item.comment = "";
@@ -231,7 +366,34 @@ namespace EvraRix.AppModule
                 results.Clear();
         }
 
-        public void SetReportData(SummaryReportWMDataInfo data) { ReportData = data; }
+        // Writes the report file the request names: per chosen search record, its files with their counts
+        // (each kind's count with details, the file's total without) and the record's totals.
+        public void SetReportData(SummaryReportWMDataInfo data)
+        {
+            ReportData = data;
+            List<string> lines = new List<string>();
+            foreach (string record in data.historyList)
+            {
+                string recordFile = Path.Combine(GetUserDataFolder(), "Report", record + ".txt");
+                if (!File.Exists(recordFile))
+                    continue;
+                int[] totals = new int[6];
+                List<string> rows = new List<string>();
+                foreach (string[] fields in File.ReadAllLines(recordFile).Select(line => line.Split('\t')).Where(f => f.Length == 7))
+                {
+                    int[] found = fields.Skip(1).Select(int.Parse).ToArray();
+                    for (int i = 0; i < 6; i++)
+                        totals[i] += found[i];
+                    rows.Add(fields[0] + "\t" + (data.detailCheck ? string.Join("\t", found) : found.Sum().ToString()));
+                }
+                lines.Add(string.Format("Search {0}: {1} files", record, rows.Count));
+                lines.Add(data.detailCheck ? "File\tBank/card\tInternet\tPhone\tResident no.\tPersonal ID\tAddress" : "File\tItems");
+                lines.AddRange(rows);
+                lines.Add("Total\t" + (data.detailCheck ? string.Join("\t", totals) : totals.Sum().ToString()));
+                lines.Add(string.Empty);
+            }
+            File.WriteAllLines(Path.Combine(data.filePath, data.fileName), lines.ToArray());
+        }
 
         public bool HdkIsHwp50File(string filePath) { return HasSignature(filePath, new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }) || HasSignature(filePath, new byte[] { 0x50, 0x4B, 0x03, 0x04 }); }
 

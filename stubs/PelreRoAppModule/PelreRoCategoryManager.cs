@@ -1,4 +1,5 @@
-// Stand-in for the native word-notebook store of the PelreRo module: keeps the main categories, their folders and the words it is given, saved as an XML file.
+// Stand-in for the native word-notebook store of the PelreRo module: keeps the main categories, their folders and the words it is given, saved as an XML file;
+// without the file or its main categories (a first run) the main categories are the ones the module is created with.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,14 +30,21 @@ namespace PelreRoAppModule
 
         private List<Category> mainCategories = new List<Category>();
         private Category current = null;
+        private readonly string[] mainCategoryNames;
+
+        public PelreRoCategoryManager(params string[] mainCategoryNames)
+        {
+            this.mainCategoryNames = mainCategoryNames;
+        }
 
         public void Load()
         {
             mainCategories = new List<Category>();
-            if (!File.Exists(FilePath))
-                return;
-            foreach (XElement main in XDocument.Load(FilePath).Root.Elements("Category"))
-                mainCategories.Add(ReadCategory(main));
+            if (File.Exists(FilePath))
+                foreach (XElement main in XDocument.Load(FilePath).Root.Elements("Category"))
+                    mainCategories.Add(ReadCategory(main));
+            if (mainCategories.Count == 0)
+                mainCategories.AddRange(mainCategoryNames.Select(name => new Category { Name = name }));
         }
 
         public void Save()

@@ -1,4 +1,5 @@
-// Stand-in for the native dictionary engine of the PelreRo module: opens a dictionary file of "word<TAB>meaning" lines and searches the words it holds.
+// Stand-in for the native dictionary engine of the PelreRo module: opens a dictionary file of "word<TAB>meaning" lines and searches the words it holds;
+// a meaning written in square brackets ("hello<TAB>[헬로]") is the word's pronunciation, which GetPronunWordList matches.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,6 +50,16 @@ namespace PelreRoAppModule
             }
             words = new List<string>(entries.Keys);
             return true;
+        }
+
+        /// <summary>The words of the open dictionary whose pronunciation is keyword.</summary>
+        public string[] GetPronunWordList(string keyword)
+        {
+            List<string> found = new List<string>();
+            foreach (KeyValuePair<string, List<string>> entry in entries)
+                if (!string.IsNullOrEmpty(keyword) && entry.Value.Exists(m => string.Equals(m.Trim(), "[" + keyword.Trim() + "]", StringComparison.OrdinalIgnoreCase)))
+                    found.Add(entry.Key);
+            return found.ToArray();
         }
 
         public void CloseDIC()
