@@ -25,12 +25,12 @@ namespace Hcl
         {
             Add("CellFormat", AID.HCLAID_FORMAT_CELL_DLG, "CellFormatDlg");
             Add("DataSortDlg", AID.HCLAID_DATA_SORT, "DataSortDlg");
-            Add("OptionCustomDlg", AID.HCLAID_TOOL_OPTION_USERDEFINED, null);
+            Add("OptionCustomDlg", AID.HCLAID_TOOL_OPTION_USERDEFINED, "OptionCustomDlg");
             Add("GetToolOptionUserDefineListDlg", AID.HCLAID_TOOL_OPTION_USERDEFINE_GET_LIST, null);
             Add("AutoDataFilter", AID.HCLAID_DATA_FILTER_AUTO, null);
             Add("ShowAllDataFilter", AID.HCLAID_DATA_FILTER_SHOW_ALL, null);
             Add("AdvancedDataFilterDlg", AID.HCLAID_DATA_FILTER_ADVANCED, "AdvancedDataFilterDlg");
-            Add("DataFilterCustomDlg", AID.HCLAID_DATA_FILTER_CUSTOM, null);
+            Add("DataFilterCustomDlg", AID.HCLAID_DATA_FILTER_CUSTOM, "DataFilterCustomDlg");
             Add("PivotTableDlg", AID.HCLAID_DATA_PIVOT_TABLE_CHART_REPORT, "PivotTableDlg");
             Add("FindTargetValueDlg", AID.HCLAID_DATA_GOAL_SEEK, "FindTargetValueDlg");
             Add("DocSecurityDlg", AID.HCLAID_DOCUMENT_SECURITY, "DocSecurityDlg");
@@ -59,7 +59,47 @@ namespace Hcl
             Add("FileFinderDlg", AID.HCLAID_FILE_FINDER, null);
             Add("HanjaDictionaryDlg", AID.HCLAID_TOOL_DIC_HANJA, null);
             Add("ThesaurusDlg", AID.HCLAID_TOOL_DIC_THESAURUS, null);
-            Add("ChartDataDlg", -1, "ChartDataSelectionDlg");
+            Add("AllowEditRangesPasswordDlg", AID.HCLAID_TOOL_CONFIRM_EDIT_RANGES, "AllowEditRangesPasswordDlg");
+            Add("ReplacePrivateInfoDlg", AID.HCLAID_PRIVATE_REPLACE_SEARCH, null);
+            Add("CharParaShapeDlg", AID.HCLAID_CHAR_SHAPE_DIALOG, "ShowShapeFontParaDlg");
+            Add("ShowShapeFontParaDlg", AID.HCLAID_OBJ_CHAR_PROPERTY_DLG, "ShowShapeFontParaDlg");
+            Add("ConditionFormatDXFFormatDlg", -1, "ConditionFormatDXFFormatDlg");
+            Add("HeaderFooterFontSetupDlg", -1, "HeaderFooterFontSetupDlg");
+            Add("DicDlg", AID.HCLAID_TOOL_DIC_ENG, null);
+            Add("DownloadFormsDlg", AID.HCLAID_TOOL_DOWNLOAD_TEMPLATE, null);
+            Add("HIMKeyboardDlg", AID.HCLAID_HIM_SOFTKEYBOARD, null);
+            Add("HIMKeyboardLangOptionDlg", AID.HCLAID_HIM_LANG_CONFIG, null);
+            Add("HIMKeyboardMakerDlg", AID.HCLAID_HIM_RUN_USERKEYLAYOUT, null);
+            Add("AutoHIMKeyboard", AID.HCLAID_HIM_AUTOCHANGERUN, null);
+            Add("SNSAccountDlg", AID.HNCAID_SNS_MANAGE_ACCOUNT, null);
+            Add("UploadFacebookDlg", AID.HNCAID_SNS_UPLOAD_FACEBOOK, null);
+            Add("UploadTwitterDlg", AID.HNCAID_SNS_UPLOAD_TWITTER, null);
+            // The shape keys: move, fine move (Alt), size and resize (Shift) each way.
+            Add("MoveUp", AID.HCLAID_HSL_MOVE_SHIFT_UP, null);
+            Add("MoveDown", AID.HCLAID_HSL_MOVE_SHIFT_DOWN, null);
+            Add("MoveLeft", AID.HCLAID_HSL_MOVE_SHIFT_LEFT, null);
+            Add("MoveRight", AID.HCLAID_HSL_MOVE_SHIFT_RIGHT, null);
+            Add("ShortMoveUp", AID.HCLAID_HSL_MOVE_ALT_UP, null);
+            Add("ShortMoveDown", AID.HCLAID_HSL_MOVE_ALT_DOWN, null);
+            Add("ShortMoveLeft", AID.HCLAID_HSL_MOVE_ALT_LEFT, null);
+            Add("ShortMoveRight", AID.HCLAID_HSL_MOVE_ALT_RIGHT, null);
+            Add("SizeUp", AID.HCLAID_HSL_SIZE_UP, null);
+            Add("SizeDown", AID.HCLAID_HSL_SIZE_DOWN, null);
+            Add("SizeLeft", AID.HCLAID_HSL_SIZE_LEFT, null);
+            Add("SizeRight", AID.HCLAID_HSL_SIZE_RIGHT, null);
+            Add("ResizeShapeUp", AID.HCLAID_HSL_SIZE_SHIFT_UP, null);
+            Add("ResizeShapeDown", AID.HCLAID_HSL_SIZE_SHIFT_DOWN, null);
+            Add("ResizeShapeLeft", AID.HCLAID_HSL_SIZE_SHIFT_LEFT, null);
+            Add("ResizeShapeRight", AID.HCLAID_HSL_SIZE_SHIFT_RIGHT, null);
+            // The chart layout toggles: legend (REMARK) and title positions.
+            Add("ChartLegendNone", AID.HSLAID_CHART_PROP_REMARK_NOTUSED, null);
+            Add("ChartLegendRight", AID.HSLAID_CHART_PROP_REMARK_RIGHTCENTER, null);
+            Add("ChartLegendTop", AID.HSLAID_CHART_PROP_REMARK_TOP, null);
+            Add("ChartLegendLeft", AID.HSLAID_CHART_PROP_REMARK_LEFTCENTER, null);
+            Add("ChartLegendBottom", AID.HSLAID_CHART_PROP_REMARK_BOTTOM, null);
+            Add("ChartTitleNone", AID.HSLAID_CHART_PROP_TITLE_NOTUSED, null);
+            Add("ChartTitleTop", AID.HSLAID_CHART_PROP_TITLE_TOP, null);
+            Add("ChartDataDlg", AID.HSLAID_CHANGE_DATA_CHART, "ChartDataSelectionDlg");
             Add("NewQueryDlg", -1, "DlgQueryDlg");
             Add("EditQueryDlg", -1, "DlgQueryDlg");
         }

@@ -64,8 +64,35 @@ namespace Hcl
             // resolve to the Hcl widgets.
             base.ControlEngine.ContextMenuManager.RegisterFactory( new Controls.HclContextMenuFactory( base.ControlEngine ) );
             Hnc.Office.Controls.LoaderRegister.Register(this);
+            RegisterFunctionLists(base.DataSourceManager, base.ControlEngine);
 
             return true;
+        }
+
+        /// <summary>
+        /// The lists the insert-function dialog reads: its categories (recent, all, then the groups) and the functions
+        /// of each group, from the engine's function catalogue.
+        /// </summary>
+        private static void RegisterFunctionLists(DataSourceManager dataSourceManager, Engine engine)
+        {
+            string[] groupLists = { "IDD_FinanceFunction", "IDD_StringFunction", "IDD_SearchFunction", "IDD_LogicalFunction",
+                "IDD_DateTimeFunction", "IDD_MathFunction", "IDD_TrigonometricFunction", "IDD_StatisticFunction",
+                "IDD_InformationFunction", "IDD_ScienceFunction", "IDD_DatabaseFunction" };
+            HclAppModule.HclEngineProxy catalogue = HclAppModule.HclEngineProxy.GetInstance();
+            DataSource categories = new DataSource(engine) { Name = "IDD_FunctionClassification" };
+            categories.Add(new Data(engine.StringManager.GetString("IDS_RecentlyUsedFunction")));
+            categories.Add(new Data(engine.StringManager.GetString("IDS_AllFunction")));
+            for (int i = 0; i < groupLists.Length; i++)
+            {
+                categories.Add(new Data(catalogue.GetFunctionGroupNames()[i]));
+                DataSource functions = new DataSource(engine) { Name = groupLists[i] };
+                foreach (string name in catalogue.GetFunctionNames(i))
+                {
+                    functions.Add(new Data(name));
+                }
+                dataSourceManager.Add(functions);
+            }
+            dataSourceManager.Add(categories);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Hcl.Controls
 {
     /// <summary>
     /// Supplies the filter menus whose ids the context menu manager maps, and leaves every other id
-    /// to the base factory.
+    /// to the base factory (the app's context menu layout).
     /// </summary>
     public class HclContextMenuFactory : ContextMenuFactory
     {
@@ -39,11 +39,22 @@ namespace Hcl.Controls
                     menu = new Widgets.PivotFilterMenu(Engine);
                     break;
 
-                // Any id not listed here falls back to the base factory, so these three ids
-                // override whatever the base would build for them.
+                // Any id not listed here falls back to the base factory, which builds the menu
+                // from the app's context menu layout.
                 default:
-                    menu = base.OnCreate(id);
-                    break;
+                    return base.OnCreate(id);
+            }
+
+            // The filter menus take their items from the layout's menu of the same id.
+            ContextMenu layout = base.OnCreate(id);
+            if (layout != null)
+            {
+                object items = layout.Content;
+                layout.GetImpl().Items.Clear();
+                layout.Content = null;
+                menu.Id = id;
+                menu.Content = items;
+                menu.GetImpl().Items.Add(menu);
             }
             return menu;
         }

@@ -33,15 +33,32 @@ namespace Hcl.Dialog
             Binder.BindCheck(Find("IDC_IsVertScroll", true) as ICheckable, Set, (int)ItemId.IDC_IsVertScroll, false);
             Binder.BindCheck(Find("IDC_IsSheetTab", true) as ICheckable, Set, (int)ItemId.IDC_IsSheetTab, false);
 
-            // 표준 글꼴, 글꼴 크기: the entries OnApply_DisplayTab reads back are selected by caption.
+            // 표준 글꼴, 글꼴 크기, 기본 단위: the framework's shared lists; the entries OnApply_DisplayTab reads back are
+            // selected by caption, the unit by the engine's.
             Combo comboFontType = Find("IDC_FontType", true) as Combo;
+            FillSharedList(comboFontType, "IDD_FontName");
             comboFontType.SelectedIndex = comboFontType.FindString(Set.GetString((short)ItemId.ID_FontType));
             Combo comboFontSize = Find("IDC_FontSize", true) as Combo;
+            FillSharedList(comboFontSize, "IDD_FontSize");
             comboFontSize.SelectedIndex = comboFontSize.FindString(Set.GetUInt((short)ItemId.ID_FontSize).ToString());
+            Combo comboDefaultUnit = Find("IDC_DefaultUnit", true) as Combo;
+            FillSharedList(comboDefaultUnit, "IDD_Unit");
+            for (int i = 0; i < comboDefaultUnit.ItemsCount; i++)
+            {
+                if (Engine.DefaultUnit.Equals(comboDefaultUnit.GetItemData(i)))
+                    comboDefaultUnit.SelectedIndex = i;
+            }
 
             // 눈금선
             ColorButton buttonGridLineColor = Find("IDC_GridLineColor", true) as ColorButton;
             buttonGridLineColor.ColorInfo.ArgbValue = HclUtil.IntToColor(Set.GetUInt((short)ItemId.ID_GridLineColor));
+        }
+        private static void FillSharedList(Combo combo, string name)
+        {
+            foreach (Data data in HclDlgApp.DataSourceManager.GetAt(name))
+            {
+                combo.AddItem(data);
+            }
         }
         #endregion
 

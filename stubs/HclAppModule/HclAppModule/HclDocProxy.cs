@@ -101,15 +101,62 @@ namespace HclAppModule
             return SheetNames.Contains(name);
         }
 
+        #region Names
+        /// <summary>A defined name: its scope is 0 for the workbook, n for the n-th sheet.</summary>
+        public class DefinedName
+        {
+            public string Name;
+            public uint Sheet;
+            public string Reference;
+            public string Description;
+        }
+
+        public List<DefinedName> Names { get; } = new List<DefinedName>();
+
+        /// <summary>Fills the name set: 16385 name, 16386 scope, 16387 other workbook (never), 16388 reference, 16389 description.</summary>
         public bool GetName(int index, HncParameterSet set, bool local)
         {
-            return false;
+            if (index < 0 || index >= Names.Count || set == null)
+                return false;
+            set.SetString(16385, Names[index].Name);
+            set.SetUInt(16386, 6, Names[index].Sheet);
+            set.SetUInt(16387, 6, 0u);
+            set.SetString(16388, Names[index].Reference);
+            set.SetString(16389, Names[index].Description);
+            return true;
         }
 
         public int FindName(string name, uint sheet)
         {
-            return -1;
+            return Names.FindIndex(n => n.Sheet == sheet && string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase));
         }
+
+        /// <summary>0 for a usable new name, else the engine's error: 0x1F invalid, 0x8B reserved, 0x7A already defined.</summary>
+        public int CheckName(string name)
+        {
+            if (!Regex.IsMatch(name ?? "", @"^[\p{L}_\\][\p{L}\d_.]*$") || Regex.IsMatch(name, @"^[A-Za-z]{1,3}\d+$"))
+                return 0x1F;
+            if (Regex.IsMatch(name, "^[RrCc]$"))
+                return 0x8B;
+            return Names.Any(n => string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase)) ? 0x7A : 0;
+        }
+
+        /// <summary>Defines the name in its scope, replacing one of the same name there.</summary>
+        public bool DefineName(string name, uint sheet, string reference, string description)
+        {
+            int check = CheckName(name);
+            if ((check != 0 && check != 0x7A) || string.IsNullOrEmpty(reference))
+                return false;
+            int index = FindName(name, sheet);
+            DefinedName definedName = new DefinedName { Name = name, Sheet = sheet, Reference = reference, Description = description };
+            if (index == -1)
+                Names.Add(definedName);
+            else
+                Names[index] = definedName;
+            Modified = true;
+            return true;
+        }
+        #endregion
 
         public int GetCurrentSaveFilterIndex(int[] formatList)
         {
@@ -122,6 +169,41 @@ namespace HclAppModule
         public void InsertFunction(HncParameterSet set)
         {
             InsertedFunctions.Add(set);
+            EditText = null;
+        }
+
+        /// <summary>The names of the functions inserted, the latest first.</summary>
+        public List<string> GetRecentFunctions()
+        {
+            return InsertedFunctions.Select(set => set.GetString(16386)).Reverse().Distinct().ToList();
+        }
+
+        /// <summary>The text of the cell being edited (null when no cell is edited).</summary>
+        public string EditText { get; private set; }
+
+        public void SetEditText(string text, int selStart, int selEnd)
+        {
+            EditText = text;
+        }
+
+        public void EndEdit(bool commit)
+        {
+            if (!commit)
+                EditText = null;
+        }
+
+        /// <summary>The function of the formula being edited: its name (16386), arguments (16387) and formula (16389).</summary>
+        public void GetFuncParamsInfo(HncParameterSet set)
+        {
+            Match m = Regex.Match(EditText ?? "", @"^=\s*([A-Za-z][\w.]*)\((.*)\)\s*$");
+            if (!m.Success)
+                return;
+            set.SetString(16386, m.Groups[1].Value);
+            set.SetString(16389, m.Groups[1].Value + "(" + m.Groups[2].Value + ")");
+            HncParameterArray args = new HncParameterArray(0);
+            foreach (string arg in m.Groups[2].Value.Split(','))
+                args.SetString(args.GetCount(), arg.Trim());
+            set.SetItemArray(16387, args);
         }
 
         public IntPtr GetCellPatternPreviewHBitmap(int foreColor, int backColor, int pattern, int width, int height, bool isCell)
@@ -199,6 +281,13 @@ namespace HclAppModule
             }
         }
 
+        /// <summary>The data range of the chart (null until one is given) and whether its series run by columns (1) or rows.</summary>
+        public string ChartDataRange { get; set; }
+        public int ChartRangeDirection { get; set; }
+
+        /// <summary>The ranges users may edit in a protected sheet (sets of name 16387, ranges 16388, password hash 16389).</summary>
+        public HncParameterArray AllowEditRanges { get; set; }
+
         public bool GetEnableSheetProtection() { return sheetProtected; }
         public void SetEnableSheetProtection(bool enable) { sheetProtected = enable; }
         public bool HasSheetProtectionPassword() { return SheetPassword != 0; }
@@ -233,12 +322,32 @@ namespace HclAppModule
         public void SetMacroSecurityLevel(int level) { macroSecurityLevel = level; }
         #endregion
 
-        private static string ToA1(int row, int col)
+        /// <summary>The bounds of the selection (1-based rows and columns).</summary>
+        public void GetSelectionRange(out int r1, out int c1, out int r2, out int c2)
+        {
+            Match m = Regex.Match(Selection.Replace("$", ""), @"([A-Za-z]+)(\d+)(:([A-Za-z]+)(\d+))?$");
+            r1 = m.Success ? int.Parse(m.Groups[2].Value) : 1;
+            c1 = m.Success ? ColumnNumber(m.Groups[1].Value) : 1;
+            r2 = m.Success && m.Groups[3].Success ? int.Parse(m.Groups[5].Value) : r1;
+            c2 = m.Success && m.Groups[3].Success ? ColumnNumber(m.Groups[4].Value) : c1;
+        }
+
+        public static string ColumnName(int col)
         {
             string letters = "";
             for (int c = col; c > 0; c = (c - 1) / 26)
                 letters = (char)('A' + (c - 1) % 26) + letters;
-            return letters + row;
+            return letters;
+        }
+
+        public static int ColumnNumber(string letters)
+        {
+            return letters.ToUpperInvariant().Aggregate(0, (n, ch) => n * 26 + ch - 'A' + 1);
+        }
+
+        private static string ToA1(int row, int col)
+        {
+            return ColumnName(col) + row;
         }
     }
 }

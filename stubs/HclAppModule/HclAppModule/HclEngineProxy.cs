@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace HclAppModule
 {
-    public class HclEngineProxy
+    public partial class HclEngineProxy
     {
         private static readonly HclEngineProxy instance = new HclEngineProxy();
 

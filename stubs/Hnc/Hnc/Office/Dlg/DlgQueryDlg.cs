@@ -9,5 +9,12 @@ namespace Hnc.Office.Dlg
         IDC_EditQuery,
         }
         public DlgQueryDlg(Hnc.Controls.Engine engine) : base(engine, "common_query_dlg.xml") { }
+        // The connection string and the query are edited in the boxes of their ids.
+        protected override void OnInitDialog()
+        {
+            base.OnInitDialog();
+            Binder.BindEdit(Find("IDC_ConnectString", true) as Hnc.Controls.Widgets.ITextEditable, Set, (int)ItemId.IDC_ConnectString);
+            Binder.BindEdit(Find("IDC_EditQuery", true) as Hnc.Controls.Widgets.ITextEditable, Set, (int)ItemId.IDC_EditQuery);
+        }
     }
 }
