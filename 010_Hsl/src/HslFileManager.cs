@@ -175,6 +175,8 @@ namespace Hsl
                 return false;
             }
 
+            AddLastFile(filePath, -1);
+
             //处理自定义目录
             Hnc.Controls.Panels.Linear userCatalogLinear = HslApp.FrameManager.CurrentFrame.WorkspaceManager.Find(
                 "IDC_UserCatalogLinear", true) as Hnc.Controls.Panels.Linear;
@@ -258,6 +260,9 @@ namespace Hsl
                 return false;
             }
 
+            HslAppModule.HslMarker marker = frame.GetMarker();
+            AddLastFile(filePath, marker != null ? Math.Max(0, marker.GetWorkingPageIndex()) : 0);
+
             string title = Path.GetFileName(filePath);
             string directoryPath = Path.GetDirectoryName(filePath);
 
@@ -266,6 +271,18 @@ namespace Hsl
             SetFrameCaption(frame, title, directoryPath, false, false);
 
             return true;
+        }
+
+        /// <summary>
+        /// Puts the document first in the recent list; an open passes page -1 (see HslRecentManager.AddLastFile).
+        /// </summary>
+        private void AddLastFile(string filePath, int workingPageIndex)
+        {
+            HslRecentManager recentManager = HslApp.ControlEngine.RecentManager as HslRecentManager;
+            if (recentManager != null)
+            {
+                recentManager.AddLastFile(filePath, workingPageIndex);
+            }
         }
 
         public bool SaveImageFile(string filePath)

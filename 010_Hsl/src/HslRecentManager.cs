@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
 using System.Xml;
 using Hnc.Controls.Manager;
@@ -73,6 +74,35 @@ namespace Hsl
             IniManager.AddDatas("HShow", "LastFileListInfos", strLastFileListInfos, false);
             IniManager.Save(PathManager.AppName);
             IniManager.Unlock();
+        }
+
+        /// <summary>
+        /// Puts an opened or saved document first in the list, with the file's modified time. A save gives the page worked
+        /// on; an open (page -1) keeps the page of the entry for the same file and time, else 0.
+        /// </summary>
+        public void AddLastFile(string filePath, int workingPageIndex)
+        {
+            if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath) || IniManager == null || PathManager == null)
+                return;
+
+            RecentFileData data = new RecentFileData();
+            data.PathName = Path.GetFullPath(filePath);
+            data.AppName = PathManager.AppName;
+            data.LastWorkingTime = DateTime.Now.ToString("yyyyMMddHHmm");
+            data.LastModifiedTime = File.GetLastWriteTime(filePath).ToString("yyyyMMddHHmmss");
+            data.LastPageIndex = Math.Max(0, workingPageIndex);
+            if (workingPageIndex < 0)
+            {
+                foreach (RecentFileData fileInfo in GetHShowLastFileListInfos(IniManager))
+                {
+                    if (fileInfo.PathName == data.PathName && fileInfo.LastModifiedTime == data.LastModifiedTime)
+                    {
+                        data.LastPageIndex = fileInfo.LastPageIndex;
+                        break;
+                    }
+                }
+            }
+            AddLastFileList(data);
         }
 
         public static List<RecentFileData> GetHShowLastFileListInfos(IniManager iniManager)

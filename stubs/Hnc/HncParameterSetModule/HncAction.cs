@@ -14,9 +14,11 @@ namespace HncParameterSetModule
         public int PopupDlg(HncParameterSet set) { return 0; }
 
         public void Dispose() { }
-        // The engine is absent: the action takes the set and reports it ran.
+        // An app module's engine runs the actions it has registered here (by action id) and answers for them;
+        // any other action takes the set and reports it ran.
+        public static readonly Dictionary<int, Func<HncParameterSet, bool>> EngineActions = new Dictionary<int, Func<HncParameterSet, bool>>();
         public HncParameterSet ExecutedSet { get; private set; }
-        public bool Execute(HncParameterSet set) { ExecutedSet = set; return true; }
+        public bool Execute(HncParameterSet set) { ExecutedSet = set; Func<HncParameterSet, bool> run; return EngineActions.TryGetValue(ActionId, out run) ? run(set) : true; }
         public bool GetDefault(HncParameterSet set) { return set != null; }
         public HncAction(int actionId, int setId) { ActionId = actionId; SetId = setId; }
         private int SetId { get; set; }

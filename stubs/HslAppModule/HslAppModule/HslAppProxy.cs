@@ -25,7 +25,69 @@ namespace HslAppModule
         public IntPtr GetThemeThumbnail(String filePath) { return default(IntPtr); }
         public String GetUserDesignFolderPath() { return default(String); }
         public bool IsInitialized { get; private set; }
-        public bool InitInstance() { IsInitialized = true; return true; }
+        public bool InitInstance() { IsInitialized = true; HncAction.EngineActions[ActionOpenDocument] = OpenDocument; HncAction.EngineActions[ActionExitApp] = ExitApp; return true; }
+
+        // The engine's own file actions, by the ids of the app's action table, and the open set's items as the app fills them.
+        private const int ActionOpenDocument = 0xd201, ActionExitApp = 0xd21f;
+        private const int ItemOpenPaths = 28672, ItemOpenReadOnly = 28673, ItemOpenSlideShow = 28676;
+
+        // Opens each of the set's files and shows its frame; with the show flag the slide show then starts through the frame's
+        // own show path, once the frame has settled. True when every file opened.
+        private bool OpenDocument(HncParameterSet set)
+        {
+            HncParameterArray paths = set == null ? null : set.GetItemArray(ItemOpenPaths);
+            if (paths == null || paths.GetCount() == 0)
+                return false;
+            bool isOpened = true;
+            for (int i = 0; i < paths.GetCount(); i++)
+            {
+                HslFrameProxy frame = OpenInFrame(paths.GetString(i), false, set.GetUInt(ItemOpenReadOnly) == 1);
+                if (frame == null)
+                {
+                    isOpened = false;
+                    continue;
+                }
+                if (set.GetUInt(ItemOpenSlideShow) == 1 && frame.FrameSite != null)
+                {
+                    System.Drawing.Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+                    System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => frame.FrameSite.CreateWebShowFrame(0, screen.Left, screen.Top, screen.Right, screen.Bottom)), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
+                }
+            }
+            return isOpened;
+        }
+
+        // The file opens in the frame the app site gives (its current frame while that holds no document, else a new one).
+        // Under automation no frame is shown; otherwise a frame made for the file is, and so is one whose window hasn't been
+        // shown yet (recovery runs once the start frame is up). A frame made for a file that can't be opened is closed again
+        // (a frame the caller had is left to the caller).
+        private HslFrameProxy OpenInFrame(string filePath, bool isRecover, bool isReadOnly)
+        {
+            if (Site == null)
+                return null;
+            int frameCount = frames.Count;
+            HslFrameProxy frame = Site.CreateFrame(!IsAutomated, false);
+            if (frame == null)
+                return null;
+            bool isCreated = frames.Count > frameCount;
+            if (frame.OpenDocument(filePath, null, isRecover, isReadOnly, false) != 0)
+            {
+                if (isCreated && frame.FrameSite != null)
+                    frame.FrameSite.CloseForceFrame();
+                return null;
+            }
+            if (!IsAutomated && (isCreated || (!isRecover && frame.WindowHandle == IntPtr.Zero)) && frame.FrameSite != null)
+                frame.FrameSite.ShowFrame(true);
+            return frame;
+        }
+
+        // Exit closes every frame through its site as the user would; true when all of them closed.
+        private bool ExitApp(HncParameterSet set)
+        {
+            foreach (HslFrameProxy frame in frames.ToArray())
+                if (frame.FrameSite != null)
+                    frame.FrameSite.CloseForceFrame();
+            return frames.Count == 0;
+        }
         public int InitSaveFilterIndex() { return default(int); }
         public bool IsNetfficeProtocol(string filePath) { return default(bool); }
         public void LoadOptionProperty() { }
@@ -33,8 +95,19 @@ namespace HslAppModule
         public bool NewDocument(bool isShowFrame) { return Site != null && Site.CreateFrame(isShowFrame, true) != null; }
         public bool PostInitInstance() { return IsInitialized; }
         public bool PreTranslateMessage(System.Windows.Interop.MSG msg) { return false; }
-        public bool PrintFile(string filePath, string printerName, int option, int count, int colorType) { return default(bool); }
-        public bool RecoverAutoSave() { return default(bool); }
+        // Nothing prints here (there is no renderer): a document that exists and can be read is taken.
+        public bool PrintFile(string filePath, string printerName, int option, int count, int colorType) { return HslFrameProxy.IsReadable(filePath); }
+        // Opens the auto-save files left by a run whose documents never closed; true when any was recovered.
+        public bool RecoverAutoSave()
+        {
+            if (!System.IO.Directory.Exists(HslFrameProxy.AutoSaveFolder))
+                return false;
+            bool isRecovered = false;
+            foreach (string filePath in System.IO.Directory.GetFiles(HslFrameProxy.AutoSaveFolder, "*.hsa"))
+                if (FindDocumentOpened(filePath) < 0 && OpenInFrame(filePath, true, false) != null)
+                    isRecovered = true;
+            return isRecovered;
+        }
         public void RegisterClassObjects() { }
         public void RegisterDRMModule() { }
         public void RegisterDocObject() { }
@@ -43,7 +116,8 @@ namespace HslAppModule
         public void SetActiveFrame(HslFrameProxy frameProxy) { ActiveFrame = frameProxy; }
         public void SetAppPropertySite(object appPropertySite) { AppPropertySite = appPropertySite; }
         public object AppPropertySite { get; private set; }
-        public void SetAutomated(bool arg0) { }
+        public void SetAutomated(bool isAutomated) { IsAutomated = isAutomated; }
+        private bool IsAutomated { get; set; }
         public void SetEmbedded(bool arg0) { }
         public void SetSite(IHslAppSiteCli site) { Site = site; }
         public IHslAppSiteCli Site { get; private set; }

@@ -21,7 +21,8 @@ namespace HslAppModule
         public void CreateFontList() { }
         public HslShowControlManagerProxy CreateNativeShowControlManager() { return default(HslShowControlManagerProxy); }
         public void DestroyShowControlManager() { }
-        public void Dispose() { }
+        // A document that closes normally leaves no auto-save file behind.
+        public void Dispose() { if (AutoSavePath != null) System.IO.File.Delete(AutoSavePath); }
         // The engine runs the show in its own child window under hParent; the stand-in's child window is blank.
         public IntPtr ExecuteRunShow(int showMode, IntPtr hParent, int nTitleBarSize) { return CreateWindowEx(0, "STATIC", null, WS_CHILD | WS_VISIBLE, 0, 0, 0, 0, hParent, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero); }
         private const int WS_CHILD = 0x40000000, WS_VISIBLE = 0x10000000;
@@ -89,7 +90,9 @@ namespace HslAppModule
         public int GetTransitionSoundIndex() { return default(int); }
         public HslTranslateManager GetTranslateManager() { return default(HslTranslateManager); }
         public HslUIHelper GetUIHelper() { return default(HslUIHelper); }
-        public HslUIImageManager GetUIImageManager() { return default(HslUIImageManager); }
+        // The frame's UI image manager (one per frame).
+        private readonly HslUIImageManager uiImageManager = new HslUIImageManager();
+        public HslUIImageManager GetUIImageManager() { return uiImageManager; }
         public int GetWorkPageSlideType() { return default(int); }
         // The frame's own workspace manager (the app site attaches to it when the frame loads).
         private readonly HslWorkspaceManager workspaceManager = new HslWorkspaceManager();
@@ -149,25 +152,60 @@ namespace HslAppModule
         public void NewDocumentDramezaTheme() { }
         public void OnAnimationWorkspaceVisibleChanged() { }
         public void OnMenuTabChanged() { }
-        // The document is taken when the file exists (0), else the open fails (-1).
-        public int OpenDocument(string filePath, string password, bool isRecover, bool isReadOnly, bool isShowOnly) { if (!System.IO.File.Exists(filePath)) return -1; DocumentPath = filePath; isAttachDocument = true; return 0; }
+        // The document is taken when the file exists and can be read (0), else the open fails (-1); a recovered
+        // auto-save file stays the document's auto-save file.
+        public int OpenDocument(string filePath, string password, bool isRecover, bool isReadOnly, bool isShowOnly) { if (!IsReadable(filePath)) return -1; DocumentPath = System.IO.Path.GetFullPath(filePath); isAttachDocument = true; if (isRecover) AutoSavePath = DocumentPath; return 0; }
+        public static bool IsReadable(string filePath)
+        {
+            if (!System.IO.File.Exists(filePath)) return false;
+            try { using (System.IO.File.OpenRead(filePath)) { } return true; }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return false; }
+        }
         public void PostSaveDocument(string filePath) { }
-        public bool PreSaveDocument(string filePath) { return default(bool); }
+        // A save goes ahead when the target's folder exists.
+        public bool PreSaveDocument(string filePath) { return !string.IsNullOrEmpty(filePath) && System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(filePath))); }
         public bool ProcessOleCmdMsg(int actionID) { return default(bool); }
         public void RegisterStartPluginActionModule() { }
         public void RegisterStartPluginWorkspaceModule() { }
         public void ResultHImm() { }
-        public void SaveAutoSaveDocument() { }
+        // Auto-save keeps a copy of the document (an empty file for a new one) in AutoSaveFolder until the document closes.
+        public static readonly string AutoSaveFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HslAppModule", "AutoSave");
+        private string AutoSavePath { get; set; }
+        public void SaveAutoSaveDocument()
+        {
+            if (AutoSavePath == null)
+                AutoSavePath = System.IO.Path.Combine(AutoSaveFolder, Guid.NewGuid().ToString("N") + ".hsa");
+            System.IO.Directory.CreateDirectory(AutoSaveFolder);
+            if (DocumentPath == null)
+                System.IO.File.WriteAllBytes(AutoSavePath, new byte[0]);
+            else if (IsReadable(DocumentPath) && !string.Equals(DocumentPath, AutoSavePath, StringComparison.OrdinalIgnoreCase))
+                System.IO.File.Copy(DocumentPath, AutoSavePath, true);
+        }
         public void SaveAutoSaveDocument_DramezaSpace() { }
-        public int SaveDocument(string filePath, bool isSaveAs, bool isResetPassword) { return default(int); }
-        public void SetAutoSave(IHslAutoSaveCli autoSave) { }
+        // The document is written to filePath (a copy of its file, or an empty file for a new one) and is then that file (0);
+        // a file that can't be written fails (-1).
+        public int SaveDocument(string filePath, bool isSaveAs, bool isResetPassword)
+        {
+            try
+            {
+                if (DocumentPath == null || !IsReadable(DocumentPath)) System.IO.File.WriteAllBytes(filePath, new byte[0]);
+                else if (!string.Equals(System.IO.Path.GetFullPath(DocumentPath), System.IO.Path.GetFullPath(filePath), StringComparison.OrdinalIgnoreCase)) System.IO.File.Copy(DocumentPath, filePath, true);
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return -1; }
+            DocumentPath = filePath;
+            return 0;
+        }
+        // The engine starts the frame's auto-save with its default options: after 30 idle seconds, and every 10 minutes.
+        public void SetAutoSave(IHslAutoSaveCli autoSave) { if (autoSave != null) autoSave.Init(true, 30, true, 10); }
         public void SetFocusMainView() { }
         public void SetFrameSite(IHslFrameSiteCli frameSite, IFrameAutomationSiteCli automationSite) { FrameSite = frameSite; AutomationSite = automationSite; }
         public IHslFrameSiteCli FrameSite { get; private set; }
         public IFrameAutomationSiteCli AutomationSite { get; private set; }
         public void SetLoaded(bool arg0) { }
         public bool SetNormalViewProperty(HncParameterSet set) { return default(bool); }
-        public void SetWindowHandle(object arg0) { }
+        // Zero until the frame's window has been shown.
+        public void SetWindowHandle(object handle) { WindowHandle = handle is IntPtr ? (IntPtr)handle : IntPtr.Zero; }
+        internal IntPtr WindowHandle { get; private set; }
         public bool StopPreviewShow() { return default(bool); }
         public void UpdateChangedPosition() { }
         public void UpdateChangedSize() { }

@@ -10,5 +10,6 @@ namespace HslAppModule
 {
     public interface IHslAutoSaveCli
     {
+        void Init(bool isIdle, int idleTime, bool isForced, int forcedTime);
     }
 }

@@ -12,5 +12,8 @@ namespace HslAppModule
     {
         bool InitLayout(int layoutType, bool isAttach);
         void SetActiveLayout(int layoutType, bool isRTLView);
+        void ShowFrame(bool isShow);
+        void CloseForceFrame();
+        void CreateWebShowFrame(int showMode, int left, int top, int right, int bottom);
     }
 }
