@@ -20,6 +20,22 @@ namespace DrataBex.Agent
             ;
         }
 
+        /// <summary>
+        /// An agent command line: "-U url" the host's service address, "-F key..." the function keys
+        /// it serves (every argument up to the next option), "-B" when it takes background requests.
+        /// </summary>
+        public ChannelInfo(String[] arguments)
+        {
+            String option = null;
+            foreach (String argument in arguments)
+            {
+                if (argument.StartsWith("-")) option = argument;
+                else if (option == "-U") mHostUrl = argument;
+                else if (option == "-F") mFunctions.Add(argument);
+                if (argument == "-B") mSupportBackground = true;
+            }
+        }
+
         public ChannelInfo(String AppName, String HostUrl, bool supportBackground)
         {
             mApplicationName = AppName;

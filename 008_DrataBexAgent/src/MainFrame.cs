@@ -6,14 +6,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using DrataBex.Contract;
+using PhoneLink;
 
 namespace DrataBex.Agent
 {
     /// <summary>
     /// The agent's main window. It owns the channel registry, opens a duplex channel to each
-    /// application host named on a command line and takes CallbackHandler's calls.
-    /// Command line: "-U url" the host's service address, "-F key" once per function key it
-    /// serves, "-B" when it takes background requests.
+    /// application host named on a command line (see ChannelInfo) and takes CallbackHandler's calls.
+    /// It hands the phone link's packets on to the hosts and the hosts' data to the phone.
     /// </summary>
     public class MainFrame : Window
     {
@@ -22,6 +22,8 @@ namespace DrataBex.Agent
         private ChannelManager mChannelManager = new ChannelManager();
         private DispatcherTimer mIdleTimer = new DispatcherTimer();
         private ListBox mEventList = new ListBox();
+        private HNetVCControl mVCControl;
+        private PhoneLinkDevice mPhoneLink = new PhoneLinkDevice();
 
         public event EventHandler frameExitEvent;
 
@@ -39,6 +41,11 @@ namespace DrataBex.Agent
             mIdleTimer.Interval = TimeSpan.FromMinutes(1);
             mIdleTimer.Tick += (s, e) => mChannelManager.WakeUpChannelAll();
             mIdleTimer.Start();
+
+            mVCControl = new HNetVCControl(this);
+            mPhoneLink.PacketReceived += ReceivePacket;
+            mPhoneLink.StatusChanged += status => Dispatcher.BeginInvoke(new Action(() => mChannelManager.NotifyNetworkStatusAll(status)));
+            mPhoneLink.Start();
         }
 
         public static MainFrame GetInst()
@@ -53,13 +60,7 @@ namespace DrataBex.Agent
 
         public void createChannel(string[] arguments)
         {
-            ChannelInfo info = new ChannelInfo();
-            for (int i = 0; i < arguments.Length; i++)
-            {
-                if (arguments[i] == "-U" && i + 1 < arguments.Length) info.mHostUrl = arguments[++i];
-                else if (arguments[i] == "-F" && i + 1 < arguments.Length) info.mFunctions.Add(arguments[++i]);
-                else if (arguments[i] == "-B") info.mSupportBackground = true;
-            }
+            ChannelInfo info = new ChannelInfo(arguments);
             if (info.mHostUrl == null) return;
 
             DrataBexChannelInfo channelInfo = new DrataBexChannelInfo(info);
@@ -74,6 +75,32 @@ namespace DrataBex.Agent
             mChannelManager.AddChannel(info.mHostUrl, channelInfo);
             updateUI(1, info.mHostUrl, 0);
             mChannelManager.StartService(info.mHostUrl);
+            // A host that comes while the phone is connected is told so, as the others were.
+            if (mPhoneLink.IsConnected) mChannelManager.NotifyStatus(info.mHostUrl, "HFK_COM", 1, false);
+        }
+
+        /// <summary>
+        /// A packet from the phone link, on the link's thread. The header's fields, split as
+        /// HNetVCControl splits them, name the function key (2) and the application (3). A voice
+        /// control packet goes to HNetVCControl with that application's channel; any other goes
+        /// straight to the channel serving its function key, with the file the link kept it in.
+        /// </summary>
+        public void ReceivePacket(String header, String content, String savePath)
+        {
+            String[] values = header.Split(new String[] { "&%=Z-%&" }, StringSplitOptions.RemoveEmptyEntries);
+            if (values.Length < 5) return;
+
+            INetworkService channel = null;
+            String url = null;
+            Dispatcher.Invoke(new Action(() =>
+            {
+                channel = mChannelManager.getChannel(values[3], values[2]);
+                url = mChannelManager.getChannelUrl(channel);
+                updateUI(3, header, 0);
+            }));
+
+            if (values[2] == "HFK_VC") mVCControl.handleMessage(channel, header, content, url);
+            else if (channel != null) channel.TransmitData(header, content, savePath);
         }
 
         /// <summary>
@@ -100,7 +127,7 @@ namespace DrataBex.Agent
         }
 
         /// <summary>
-        /// Lists an event in the window: 1 channel added, 2 channel removed, 4 data sent.
+        /// Lists an event in the window: 1 channel added, 2 channel removed, 3 packet received, 4 data sent.
         /// </summary>
         public void updateUI(int type, String text, int value)
         {
@@ -108,12 +135,12 @@ namespace DrataBex.Agent
         }
 
         /// <summary>
-        /// A packet for the phone. The phone link is not part of this build, so the packet is
-        /// written to the event log.
+        /// A packet for the phone, sent over the phone link.
         /// </summary>
         public void WriteData(String functionKey, String appName, String data)
         {
             DrataBexEventLog.Info("WriteData: " + functionKey + " " + appName + " " + data);
+            mPhoneLink.Send(functionKey, appName, data);
         }
 
         public void ResetTimer()
@@ -128,6 +155,7 @@ namespace DrataBex.Agent
         public void Dispose()
         {
             mIdleTimer.Stop();
+            mPhoneLink.Dispose();
             mChannelManager.RemoveAllChannel();
             s_Inst = null;
         }

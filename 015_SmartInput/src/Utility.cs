@@ -29,10 +29,10 @@ namespace SmartInput {
     }
 
     /// <summary>
-    /// Deletes the .bin files the host service leaves in %TEMP%\SmartInput for items not moved.
+    /// Deletes the .bin files the phone link leaves in %TEMP%\PhoneLink for items not moved.
     /// </summary>
     public static void DeleteBinFile() {
-      string receiveFolder = Path.Combine(Path.GetTempPath(), "SmartInput");
+      string receiveFolder = Path.Combine(Path.GetTempPath(), "PhoneLink");
       if (!Directory.Exists(receiveFolder))
         return;
       foreach (string file in Directory.GetFiles(receiveFolder, "*.bin")) {

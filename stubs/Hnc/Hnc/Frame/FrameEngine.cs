@@ -28,17 +28,16 @@ namespace Hnc.Frame
         public static bool IsRequiredReboot() { return false; }
         public virtual void Exit() { }
 
-        // The HNet host service (the phone link) is another program: the stand-in keeps the handlers,
-        // the start argument and what is sent to it.
+        // The HNet host service (the phone link's end in this program, see HNetHostService) hands the agent's data and
+        // status to the handlers set last. No caller asks to wait for the agent, so wait is not played.
         public HNetDataCommunicateHandler HNetDataHandler { get; private set; }
         public HNetStatusCommunicateHandler HNetStatusHandler { get; private set; }
-        public string HNetHostServiceArgument { get; private set; }
-        public List<KeyValuePair<string, string>> HNetHostSentData { get; } = new List<KeyValuePair<string, string>>();
-        public void StartHNetHostServiceManual(string argument, bool wait) { HNetHostServiceArgument = argument; }
-        public void SendToHNetHostService(string functionKey, string data) { HNetHostSentData.Add(new KeyValuePair<string, string>(functionKey, data)); }
+        private HNetHostService hnetHostService;
+        public void StartHNetHostServiceManual(string argument, bool wait) { if (hnetHostService == null) hnetHostService = new HNetHostService(AppName, (s, header, data, savePath) => HNetDataHandler?.Invoke(this, header, data, savePath), (s, status, functionKey) => HNetStatusHandler?.Invoke(this, status, functionKey)); hnetHostService.Start(argument); }
+        public void SendToHNetHostService(string functionKey, string data) { if (hnetHostService != null) hnetHostService.Send(functionKey, data); }
         public bool IsInitialized { get; protected set; }
-        public void StartHNetHostService(string argument) { HNetHostServiceArgument = argument; }
-        public void StartHNetHostServiceManual(string argument) { HNetHostServiceArgument = argument; }
+        public void StartHNetHostService(string argument) { StartHNetHostServiceManual(argument, false); }
+        public void StartHNetHostServiceManual(string argument) { StartHNetHostServiceManual(argument, false); }
         public void SetDrataBexmunicateHandler(HNetDataCommunicateHandler dataHandler, HNetStatusCommunicateHandler statusHandler) { HNetDataHandler = dataHandler; HNetStatusHandler = statusHandler; }
         // Raised when a service started for an actor reports back; the companion tools service is absent here, so it reports nothing and stays disabled.
         public event Action<object> actorUpdateHandler;

@@ -1,3 +1,4 @@
+// The phone host service's WCF contract, one copy shared by the agent (008) and the framework's host service (stubs/Hnc).
 namespace DrataBex.Contract
 {
     /// <summary>
