@@ -34,6 +34,7 @@ namespace Hwp.Dlg
                     // Each icon is 15 by 14 pixels within dlg_font_type.png; changing these
                     // without the image misaligns the icons.
                     dataSource.ItemWidth = 15;
+                    AddInstalledFonts(dataSource);
                     SetControlDataSource(view.Id, dataSource);
                     break;
             }

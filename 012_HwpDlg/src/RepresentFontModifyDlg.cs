@@ -30,6 +30,7 @@ namespace Hwp.Dlg
                     dataSource.ImageSource = "dlg_font_type.png";
                     dataSource.ItemHeight = 14;
                     dataSource.ItemWidth = 15;
+                    AddInstalledFonts(dataSource);
                     SetControlDataSource(view.Id, dataSource);
                     break;
             }
