@@ -16,11 +16,20 @@ namespace Hsl
 	internal sealed class HslCommandFactory : ICommandFactory
 	{
 		/// <summary>
-		/// Every command name produces an HslCommand.
+		/// Every command name produces an HslCommand, with the action, set and dialog that the
+		/// command table gives that name.
 		/// </summary>
 		public Command Create(string commandName)
 		{
-			return new HslCommand(commandName);
+			HslCommand command = new HslCommand(commandName);
+			HslCommandManager.Entry entry;
+			if (HslCommandManager.TryGetEntry(commandName, out entry))
+			{
+				command.ActionId = entry.ActionId;
+				command.ParameterSetId = entry.SetId;
+				command.DlgName = entry.DlgName;
+			}
+			return command;
 		}
 	}
 

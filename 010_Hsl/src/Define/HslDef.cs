@@ -97,9 +97,10 @@ namespace Hsl.Define
 
         public enum HslActionID
         {
-            Action_LayoutIndex_Normal = 1,
+            // Layout indexes come after the document views' own numbers (HslAppModule.DocumentView), so none equals one of them.
             Action_LayoutIndex_Northwest = 13,
             Action_LayoutIndex_Slideshow,
+            Action_LayoutIndex_Normal,
             Action_QuickSearch = 0xe300,
             Action_ShowFinish,
             Action_UserCatalogWorkspace = HslAID.HSLAID_WS_VIEW_USERCATALOG,

@@ -14,13 +14,14 @@ namespace HslAppModule
         public static HslActionManager GetInstance() { return instance ?? (instance = new HslActionManager()); }
         // The engine is absent: every action exists and is enabled; what was run is kept.
         public List<int> DoneActionIds { get; } = new List<int>();
-        public HncAction CreateAction(HslMarker marker, int actionID) { return new HncAction(actionID); }
+        public HncAction CreateAction(HslMarker marker, int actionID) { int setId; return new HncAction(actionID, paramSets.TryGetValue(actionID, out setId) ? setId : 0); }
         public Hnc.Framework.CommandResult DoAction(HslMarker marker, int actionID) { DoneActionIds.Add(actionID); return Hnc.Framework.CommandResult.Normal; }
         public bool ExecuteAction(object marker, int actionID) { DoneActionIds.Add(actionID); return true; }
         public bool IsEnabledAction(object marker, int actionId) { return true; }
         public bool IsPreEnabledAction(object marker, int actionID) { return true; }
-        // An action takes a parameter set when the engine has registered one for it.
-        public System.Collections.Generic.HashSet<int> ParamActions { get; } = new System.Collections.Generic.HashSet<int>();
-        public bool HasParam(int actionId) { return ParamActions.Contains(actionId); }
+        // An action takes a parameter set when the app's command table gives it one.
+        private readonly Dictionary<int, int> paramSets = new Dictionary<int, int>();
+        public void SetParamSet(int actionId, int setId) { paramSets[actionId] = setId; }
+        public bool HasParam(int actionId) { return paramSets.ContainsKey(actionId); }
     }
 }

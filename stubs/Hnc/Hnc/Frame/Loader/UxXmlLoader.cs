@@ -33,7 +33,7 @@ namespace Hnc.Frame.Loader
             return (Hnc.Controls.Views.View)Create(document.DocumentElement, engine);
         }
 
-        private static object Create(System.Xml.XmlElement element, Hnc.Controls.Engine engine)
+        internal static object Create(System.Xml.XmlElement element, Hnc.Controls.Engine engine)
         {
             Type type = null;
             foreach (string widgetNamespace in widgetNamespaces)
@@ -106,12 +106,13 @@ namespace Hnc.Frame.Loader
         // The widget runs the command's actor when it is used, and its updater sets its state when it is shown.
         private static void BindCommand(Hnc.Controls.Views.View view, string commandName, Hnc.Controls.Engine engine)
         {
-            view.CommandRef = new Hnc.Controls.Command(commandName);
+            // The command comes from the app's command provider (its command factory), so it carries the app's action id and set.
+            view.CommandRef = (engine == null || engine.ActorManager.CommandProvider == null ? null : engine.ActorManager.CommandProvider(commandName)) ?? new Hnc.Controls.Command(commandName);
             if (engine == null)
                 return;
             System.Reflection.EventInfo commanding = view.GetType().GetEvent("Commanding");
             if (commanding != null && commanding.EventHandlerType == typeof(EventHandler))
-                commanding.AddEventHandler(view, new EventHandler((sender, e) => engine.ActorManager.Run(view.CommandRef, null)));
+                commanding.AddEventHandler(view, new EventHandler((sender, e) => engine.ActorManager.Run(new Hnc.Controls.RunEventArgs(view.CommandRef) { Sender = view as Hnc.Controls.Widgets.Widget })));
             view.Loaded += (sender, e) => view.Update((int)Hnc.Controls.Views.FrameWindow.UpdateFlag.Apply);
         }
 
