@@ -15,7 +15,7 @@ namespace Hnc.Controls
         public Hnc.Controls.Manager.ImageManager ImageManager { get; set; } = new Hnc.Controls.Manager.ImageManager();
         public Hnc.Controls.Manager.SkinManager SkinManager { get; set; } = new Hnc.Controls.Manager.SkinManager();
         private Hnc.Controls.Manager.RecentManager recentManager;
-        // A recent manager keeps its data in the engine's ini store under the engine's paths.
+        // A recent manager keeps its data in the engine's ini store, saved under the user's application-data folder.
         public Hnc.Controls.Manager.RecentManager RecentManager
         {
             get { return recentManager; }
@@ -25,7 +25,7 @@ namespace Hnc.Controls
                 if (value != null && value.PathManager == null)
                     value.PathManager = PathManager;
                 if (value != null && value.IniManager == null)
-                    value.IniManager = new Hnc.Office.Util.IniManager();
+                    value.IniManager = new Hnc.Office.Util.IniManager(value.PathManager.AppDataUserAppDir, true);
             }
         }
         public Hnc.Controls.Manager.DlgManager DlgManager { get; set; } = new Hnc.Controls.Manager.DlgManager();

@@ -20,7 +20,7 @@ namespace Hnc.Frame
         public Hnc.Frame.FrameManager FrameManager { get; set; } = new Hnc.Frame.FrameManager();
         public Hnc.Frame.DataSourceManager DataSourceManager { get; set; } = new Hnc.Frame.DataSourceManager();
         public virtual FrameEngine Create() { return new FrameEngine(); }
-        public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null) { ProductName = productName; VersionName = versionName; AppName = appName; if (ControlEngine != null) ControlEngine.PathManager.AppName = appName; FrameManager.UxXmlName = uxXmlName ?? (appName == null ? null : appName.ToLowerInvariant() + ".xml"); FrameManager.Engine = ControlEngine; return true; }
+        public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null) { ProductName = productName; VersionName = versionName; AppName = appName; if (ControlEngine != null) ControlEngine.PathManager.AppName = appName; FrameManager.UxXmlName = uxXmlName ?? (appName == null ? null : appName.ToLowerInvariant() + ".xml"); FrameManager.Engine = ControlEngine; if (ControlEngine != null) ControlEngine.StringManager.AppName = appName; Hnc.Controls.HelpUtil.HelpMainUrl = helpMainUrl; IsInitialized = true; return true; }
         public string ProductName { get; private set; }
         public string VersionName { get; private set; }
         public string AppName { get; private set; }

@@ -1,12 +1,30 @@
-// Stand-in for the vendor framework's Check (check box widget).
+// Stand-in for the vendor framework's Check: a WPF check box showing the widget's content (its caption); a click toggles
+// IsChecked and raises Commanding.
 using System;
 
 namespace Hnc.Controls.Widgets
 {
     public class Check : Widget, ICheckable
     {
-        public Check() { }
-        public Check(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.CheckBox box = new System.Windows.Controls.CheckBox();
+
+        public Check() : this(null) { }
+        public Check(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.Click += (sender, e) => IsChecked = box.IsChecked;
+        }
+
+        // The caption a layout or the code gives as content goes beside the box.
+        protected override void OnContentChanged(object oldContent, object newContent)
+        {
+            base.OnContentChanged(oldContent, newContent);
+            if (newContent != box)
+            {
+                box.Content = newContent;
+                Content = box;
+            }
+        }
 
         public event EventHandler Commanding;
 
@@ -18,7 +36,8 @@ namespace Hnc.Controls.Widgets
             set
             {
                 isChecked = value;
-                if (Commanding != null)
+                box.IsChecked = value;
+                if (Commanding != null && !IsEventLock)
                     Commanding(this, EventArgs.Empty);
             }
         }

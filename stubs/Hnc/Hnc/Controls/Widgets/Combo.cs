@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's Combo (drop-down list); setting the selection raises Commanding.
+// Stand-in for the vendor framework's Combo: a WPF combo box whose edit part is Text and whose drop-down shows the items;
+// choosing an item sets SelectedIndex (raising Commanding) and its caption as the text.
 using System;
 
 namespace Hnc.Controls.Widgets
@@ -7,8 +8,18 @@ namespace Hnc.Controls.Widgets
     {
         private int selectedIndex = -1;
 
-        public Combo() { }
-        public Combo(Hnc.Controls.Engine engine) : base(engine) { }
+        private bool isShowing;
+        private readonly System.Windows.Controls.ComboBox box = new System.Windows.Controls.ComboBox { IsEditable = true };
+
+        public Combo() : this(null) { }
+        public Combo(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.ItemsSource = items;
+            box.DropDownOpened += (sender, e) => box.Items.Refresh();
+            box.SelectionChanged += (sender, e) => { e.Handled = true; if (!isShowing && box.SelectedIndex != selectedIndex) SelectedIndex = box.SelectedIndex; };
+            box.AddHandler(System.Windows.Controls.Primitives.TextBoxBase.TextChangedEvent, new System.Windows.Controls.TextChangedEventHandler((sender, e) => { if (box.Text != text) Text = box.Text; }));
+        }
 
         private string text = string.Empty;
 
@@ -21,6 +32,8 @@ namespace Hnc.Controls.Widgets
             set
             {
                 text = value ?? string.Empty;
+                if (box.Text != text)
+                    box.Text = text;
                 if (TextChanged != null)
                     TextChanged(this, new System.Windows.Controls.TextChangedEventArgs(System.Windows.Controls.Primitives.TextBoxBase.TextChangedEvent, System.Windows.Controls.UndoAction.None));
             }
@@ -30,7 +43,9 @@ namespace Hnc.Controls.Widgets
 
         public event EventHandler Commanding;
 
-        public Hnc.Controls.DataSource DataSource { get; set; }
+        // The items of the source, shown in place of the current ones.
+        public Hnc.Controls.DataSource DataSource { get { return dataSource; } set { dataSource = value; items.Clear(); if (value != null) items.AddRange(value); box.Items.Refresh(); } }
+        private Hnc.Controls.DataSource dataSource;
 
         public int SelectedIndex
         {
@@ -38,19 +53,26 @@ namespace Hnc.Controls.Widgets
             set
             {
                 selectedIndex = value;
+                if (box.SelectedIndex != value)
+                {
+                    isShowing = true;
+                    box.Items.Refresh();
+                    box.SelectedIndex = value;
+                    isShowing = false;
+                }
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
             }
         }
         private readonly Hnc.Controls.DataSource items = new Hnc.Controls.DataSource(null);
         public Hnc.Controls.DataSource ItemsSource { get { return items; } }
-        public Combo(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { DataSource = dataSource; }
+        public Combo(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : this(engine) { DataSource = dataSource; }
         public Hnc.Controls.ContainerType ContainerType { get; set; }
         public int ItemsCount { get { return items.Count; } }
         public void AddItem(Hnc.Controls.Data data) { items.Add(data); }
         public void InsertItem(int index, Hnc.Controls.Data data) { items.Insert(index, data); }
         public void RemoveItemAt(int index) { items.RemoveAt(index); }
-        public void RemoveAll() { items.Clear(); selectedIndex = -1; }
+        public void RemoveAll() { items.Clear(); selectedIndex = -1; box.Items.Refresh(); }
         public Hnc.Controls.Data GetItemAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
         public object GetItemData(int index) { Hnc.Controls.Data data = GetItemAt(index); return data == null ? null : data.Tag; }
         public int GetItemIndex(Hnc.Controls.Data data) { return items.IndexOf(data); }

@@ -1,10 +1,17 @@
-// Stand-in for the vendor framework's Edit (one-line text box).
+// Stand-in for the vendor framework's Edit (one-line text box): a WPF text box kept in step with Text; Enter raises Commanding.
 namespace Hnc.Controls.Widgets
 {
     public class Edit : Widget, ITextEditable, Hnc.Controls.IEventLocker
     {
-        public Edit() { }
-        public Edit(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.TextBox box = new System.Windows.Controls.TextBox();
+
+        public Edit() : this(null) { }
+        public Edit(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.TextChanged += (sender, e) => { if (box.Text != text) Text = box.Text; };
+            box.KeyDown += (sender, e) => { if (e.Key == System.Windows.Input.Key.Enter && Commanding != null) Commanding(this, System.EventArgs.Empty); };
+        }
 
         private string text = "";
 
@@ -15,18 +22,20 @@ namespace Hnc.Controls.Widgets
             get { return text; }
             set
             {
-                text = value;
-                if (TextChanged != null)
+                text = value ?? "";
+                if (box.Text != text)
+                    box.Text = text;
+                if (TextChanged != null && !IsEventLock)
                     TextChanged(this, new System.Windows.Controls.TextChangedEventArgs(System.Windows.Controls.Primitives.TextBoxBase.TextChangedEvent, System.Windows.Controls.UndoAction.None));
             }
         }
         public bool IsEventLock { get; set; }
-        public int CaretIndex { get; set; }
-        public bool IsEditable { get; set; } = true;
-        public int MaxLength { get; set; }
-        public int SelectionStart { get; private set; }
-        public int SelectionLength { get; private set; }
-        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
+        public int CaretIndex { get { return box.CaretIndex; } set { box.CaretIndex = value; } }
+        public bool IsEditable { get { return !box.IsReadOnly; } set { box.IsReadOnly = !value; } }
+        public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
+        public int SelectionStart { get { return box.SelectionStart; } }
+        public int SelectionLength { get { return box.SelectionLength; } }
+        public void Select(int start, int length) { box.Select(start, length); }
         public void SelectAll() { Select(0, Text == null ? 0 : Text.Length); }
         public event System.EventHandler Commanding;
         public string Mnemonic { get; set; }

@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's List (list box of Data items).
+// Stand-in for the vendor framework's List: a WPF list box showing the Data items' captions; choosing one (unless a
+// CheckValid handler sets Handled) sets SelectedIndex and raises Commanding; clicks raise ItemClick and ItemDoubleClick.
 using System;
 using System.Collections.Generic;
 
@@ -6,11 +7,33 @@ namespace Hnc.Controls.Widgets
 {
     public class List : Widget, ISelectEditable
     {
-        private readonly List<Data> items = new List<Data>();
+        private readonly Hnc.Controls.DataSource items = new Hnc.Controls.DataSource(null);
         private readonly List<int> selectedIndexes = new List<int>();
 
-        public List() { }
-        public List(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.ListBox box = new System.Windows.Controls.ListBox();
+
+        public List() : this((Hnc.Controls.Engine)null) { }
+        public List(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.ItemsSource = items;
+            box.Loaded += (sender, e) => box.Items.Refresh();
+            box.SelectionChanged += (sender, e) =>
+            {
+                e.Handled = true;
+                if (box.SelectedIndex == SelectedIndex)
+                    return;
+                System.Windows.RoutedEventArgs check = new System.Windows.RoutedEventArgs();
+                if (CheckValid != null)
+                    CheckValid(this, check);
+                if (check.Handled)
+                    box.SelectedIndex = SelectedIndex;
+                else
+                    SelectedIndex = box.SelectedIndex;
+            };
+            box.MouseLeftButtonUp += (sender, e) => { if (ItemClick != null) ItemClick(this, EventArgs.Empty); };
+            box.MouseDoubleClick += (sender, e) => { if (ItemDoubleClick != null) ItemDoubleClick(this, e); };
+        }
 
         public event EventHandler Commanding;
 
@@ -18,16 +41,17 @@ namespace Hnc.Controls.Widgets
 
         public Data GetItemAt(int index) { return index >= 0 && index < items.Count ? items[index] : null; }
 
-        public void AddItem(Data data) { items.Add(data); }
+        public void AddItem(Data data) { items.Add(data); box.Items.Refresh(); }
         // An item a layout lists under the List element.
         public void Add(Data data) { AddItem(data); }
 
-        public void InsertItem(int index, Data data) { items.Insert(index, data); }
+        public void InsertItem(int index, Data data) { items.Insert(index, data); box.Items.Refresh(); }
 
         public void RemoveAll()
         {
             items.Clear();
             selectedIndexes.Clear();
+            box.Items.Refresh();
         }
 
         public Data SelectedItem { get { return GetItemAt(SelectedIndex); } }
@@ -35,6 +59,7 @@ namespace Hnc.Controls.Widgets
         public void RemoveItemAt(int index)
         {
             items.RemoveAt(index);
+            box.Items.Refresh();
             SelectedIndex = Math.Min(SelectedIndex, items.Count - 1);
         }
 
@@ -46,6 +71,8 @@ namespace Hnc.Controls.Widgets
                 selectedIndexes.Clear();
                 if (value >= 0 && value < items.Count)
                     selectedIndexes.Add(value);
+                if (box.SelectedIndex != SelectedIndex)
+                    box.SelectedIndex = SelectedIndex;
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
             }
@@ -53,14 +80,13 @@ namespace Hnc.Controls.Widgets
 
         public IList<int> SelectedIndexes { get { return selectedIndexes; } set { List<int> indexes = value == null ? new List<int>() : new List<int>(value); selectedIndexes.Clear(); selectedIndexes.AddRange(indexes); } }
         public int ExecuteIndex { get; set; } = -1;
-        public List(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : base(engine) { if (dataSource != null) items.AddRange(dataSource); }
+        public List(Hnc.Controls.Engine engine, Hnc.Controls.DataSource dataSource) : this(engine) { if (dataSource != null) items.AddRange(dataSource); box.Items.Refresh(); }
         public int ColCount { get; set; } = 1;
         public bool IsFixColCount { get; set; }
         public Hnc.Controls.ContainerType ContainerType { get; set; }
         public event System.Windows.Input.MouseButtonEventHandler ItemDoubleClick;
-        // Shows the items of the source in place of the current ones.
-        public Hnc.Controls.DataSource ItemsSource { get { return itemsSource; } set { itemsSource = value; items.Clear(); if (value != null) items.AddRange(value); } }
-        private Hnc.Controls.DataSource itemsSource;
+        // The items shown; setting a source shows its items in place of the current ones.
+        public Hnc.Controls.DataSource ItemsSource { get { return items; } set { if (value == items) return; items.Clear(); if (value != null) items.AddRange(value); box.Items.Refresh(); } }
         public IList<Hnc.Controls.Data> SelectedItems { get { List<Hnc.Controls.Data> selected = new List<Hnc.Controls.Data>(); foreach (int index in selectedIndexes) selected.Add(items[index]); return selected; } }
         // The index of the first item whose caption is caption, or -1.
         public int GetFirstItemIndex(string caption) { return items.FindIndex(data => data.Caption == caption); }

@@ -1,5 +1,7 @@
-// Stand-in for the vendor framework's ListView: rows in a DataTable, one column per header; a row is checked
-// when its first cell is a checked CheckableData.
+// Stand-in for the vendor framework's ListView: rows in a DataTable, shown in a WPF list view with one column per header;
+// a row is checked when its first cell is a checked CheckableData (shown as a check box).
+// Selection raises SelectionChanged and Commanding, a click on a check box Commanding, double-click ItemDbClicked,
+// a header click HeaderClicked.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -13,13 +15,40 @@ namespace Hnc.Controls.Widgets
     {
         private ObservableCollection<ListViewHeaderData> header = new ObservableCollection<ListViewHeaderData>();
         private readonly List<ListViewColumnHeader> columnHeaders = new List<ListViewColumnHeader>();
-        private readonly HashSet<int> hiddenColumns = new HashSet<int>();
         private int selectedIndex = -1;
+        private readonly System.Windows.Controls.ListView list = new System.Windows.Controls.ListView { View = new GridView() };
 
-        public ListView() { }
-        public ListView(Hnc.Controls.Engine engine) : base(engine) { }
+        public ListView() : this(null) { }
+        public ListView(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = list;
+            dataTable = new DataTable();
+            FrameworkElementFactory check = new FrameworkElementFactory(typeof(CheckBox));
+            check.SetBinding(CheckBox.IsCheckedProperty, new System.Windows.Data.Binding("IsChecked"));
+            check.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("Caption"));
+            check.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventHandler((sender, e) => { if (Commanding != null) Commanding(this, System.EventArgs.Empty); }));
+            list.Resources.Add(new DataTemplateKey(typeof(CheckableData)), new DataTemplate(typeof(CheckableData)) { VisualTree = check });
+            list.SelectionChanged += (sender, e) =>
+            {
+                e.Handled = true;
+                SelectedIndexes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(list.SelectedItems), item => list.Items.IndexOf(item)));
+                if (list.SelectedIndex != selectedIndex)
+                    SelectedIndex = list.SelectedIndex;
+            };
+            list.MouseDoubleClick += (sender, e) => { if (selectedIndex >= 0 && ItemDbClicked != null) ItemDbClicked(this, e); };
+            list.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventHandler((sender, e) =>
+            {
+                GridViewColumnHeader clicked = e.OriginalSource as GridViewColumnHeader;
+                if (clicked == null || clicked.Column == null)
+                    return;
+                ClickedHeaderColumnText = System.Convert.ToString(clicked.Column.Header);
+                if (HeaderClicked != null)
+                    HeaderClicked(this, e);
+            }));
+        }
 
-        public DataTable dataTable { get; set; } = new DataTable();
+        private DataTable table;
+        public DataTable dataTable { get { return table; } set { table = value; list.ItemsSource = value == null ? null : value.DefaultView; } }
 
         public event SelectionChangedEventHandler SelectionChanged;
         public event RoutedEventHandler HeaderClicked;
@@ -32,12 +61,9 @@ namespace Hnc.Controls.Widgets
             {
                 header = value;
                 columnHeaders.Clear();
+                ((GridView)list.View).Columns.Clear();
                 foreach (ListViewHeaderData data in header)
-                {
-                    columnHeaders.Add(new ListViewColumnHeader { Column = new GridViewColumn { Header = data.Text } });
-                    if (!dataTable.Columns.Contains(data.BindingName))
-                        dataTable.Columns.Add(data.BindingName, typeof(object));
-                }
+                    AddColumn(data);
             }
         }
 
@@ -68,8 +94,12 @@ namespace Hnc.Controls.Widgets
             set
             {
                 selectedIndex = value;
+                if (list.SelectedIndex != value)
+                    list.SelectedIndex = value;
                 if (SelectionChanged != null)
                     SelectionChanged(this, new SelectionChangedEventArgs(System.Windows.Controls.Primitives.Selector.SelectionChangedEvent, new object[0], new object[0]));
+                if (Commanding != null)
+                    Commanding(this, System.EventArgs.Empty);
             }
         }
 
@@ -83,10 +113,8 @@ namespace Hnc.Controls.Widgets
 
         public void HideColumn(int column, bool hide)
         {
-            if (hide)
-                hiddenColumns.Add(column);
-            else
-                hiddenColumns.Remove(column);
+            if (column >= 0 && column < columnHeaders.Count)
+                columnHeaders[column].Column.Width = hide ? 0 : (header[column].Width > 0 ? header[column].Width : double.NaN);
         }
 
         public void Clear() { dataTable.Rows.Clear(); }
@@ -95,7 +123,17 @@ namespace Hnc.Controls.Widgets
         public void Add(ListViewHeaderData data)
         {
             header.Add(data);
-            columnHeaders.Add(new ListViewColumnHeader { Column = new GridViewColumn { Header = data.Text } });
+            AddColumn(data);
+        }
+
+        // A column shows its cell of the row (a CheckableData as a check box).
+        private void AddColumn(ListViewHeaderData data)
+        {
+            FrameworkElementFactory cell = new FrameworkElementFactory(typeof(ContentPresenter));
+            cell.SetBinding(ContentPresenter.ContentProperty, new System.Windows.Data.Binding(data.BindingName));
+            GridViewColumn column = new GridViewColumn { Header = data.Text, CellTemplate = new DataTemplate { VisualTree = cell }, Width = data.Width > 0 ? data.Width : double.NaN };
+            columnHeaders.Add(new ListViewColumnHeader { Column = column });
+            ((GridView)list.View).Columns.Add(column);
             if (!dataTable.Columns.Contains(data.BindingName))
                 dataTable.Columns.Add(data.BindingName, typeof(object));
         }

@@ -1,4 +1,4 @@
-// Stand-in for the vendor framework's Password (password box); Commanding is raised when its text changes.
+// Stand-in for the vendor framework's Password: a WPF password box kept in step with Text; Commanding is raised when its text changes.
 using System;
 
 namespace Hnc.Controls.Widgets
@@ -7,8 +7,14 @@ namespace Hnc.Controls.Widgets
     {
         private string text = string.Empty;
 
-        public Password() { }
-        public Password(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.PasswordBox box = new System.Windows.Controls.PasswordBox();
+
+        public Password() : this(null) { }
+        public Password(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.PasswordChanged += (sender, e) => { if (box.Password != text) Text = box.Password; };
+        }
 
         public event EventHandler Commanding;
 
@@ -17,12 +23,14 @@ namespace Hnc.Controls.Widgets
             get { return text; }
             set
             {
-                text = value;
+                text = value ?? string.Empty;
+                if (box.Password != text)
+                    box.Password = text;
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
             }
         }
-        public int MaxLength { get; set; }
-        public void SelectAll() { }
+        public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
+        public void SelectAll() { box.SelectAll(); }
     }
 }

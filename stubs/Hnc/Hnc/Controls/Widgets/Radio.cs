@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's Radio (a group of choices); setting the choice raises Commanding.
+// Stand-in for the vendor framework's Radio (an option of a group): a WPF radio button showing the widget's content (its
+// caption); a click checks it, unchecks its sibling options, and raises Commanding.
 using System;
 
 namespace Hnc.Controls.Widgets
@@ -7,8 +8,30 @@ namespace Hnc.Controls.Widgets
     {
         private int selectedIndex = -1;
 
-        public Radio() { }
-        public Radio(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.RadioButton button = new System.Windows.Controls.RadioButton();
+
+        public Radio() : this(null) { }
+        public Radio(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = button;
+            button.Click += (sender, e) =>
+            {
+                foreach (Radio sibling in GetSiblings())
+                    if (sibling != this && sibling.IsChecked == true)
+                        sibling.IsChecked = false;
+                IsChecked = true;
+            };
+        }
+
+        protected override void OnContentChanged(object oldContent, object newContent)
+        {
+            base.OnContentChanged(oldContent, newContent);
+            if (newContent != button)
+            {
+                button.Content = newContent;
+                Content = button;
+            }
+        }
 
         public event EventHandler Commanding;
 
@@ -18,6 +41,7 @@ namespace Hnc.Controls.Widgets
             set
             {
                 selectedIndex = value;
+                button.IsChecked = value >= 0;
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
             }

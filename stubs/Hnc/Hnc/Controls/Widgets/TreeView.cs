@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's TreeView: top-level items with children, one selected item.
+// Stand-in for the vendor framework's TreeView: top-level items with children, shown in a WPF tree; choosing an item
+// sets SelectedItem and raises Commanding.
 using System;
 using System.Collections.Generic;
 
@@ -9,8 +10,20 @@ namespace Hnc.Controls.Widgets
         private readonly List<TreeViewItem> items = new List<TreeViewItem>();
         private TreeViewItem selectedItem;
 
-        public TreeView() { }
-        public TreeView(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.TreeView tree = new System.Windows.Controls.TreeView();
+
+        public TreeView() : this(null) { }
+        public TreeView(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = tree;
+            tree.SelectedItemChanged += (sender, e) =>
+            {
+                e.Handled = true;
+                System.Windows.Controls.TreeViewItem node = e.NewValue as System.Windows.Controls.TreeViewItem;
+                if (node != null && node.Header != selectedItem)
+                    SelectedItem = node.Header as TreeViewItem;
+            };
+        }
 
         /// <summary>Raised when the selection changes.</summary>
         public event EventHandler Commanding;
@@ -21,6 +34,8 @@ namespace Hnc.Controls.Widgets
             set
             {
                 selectedItem = value;
+                if (value != null)
+                    value.IsSelected = true;
                 if (Commanding != null)
                     Commanding(this, EventArgs.Empty);
             }
@@ -30,10 +45,11 @@ namespace Hnc.Controls.Widgets
         {
             item.ParentItem = null;
             items.Add(item);
+            item.RemoveNode();
+            tree.Items.Add(item.Node);
         }
-        // A top-level item a layout lists: it also sits in the tree's logical tree, so Find reaches it.
-        public void Add(TreeViewItem item) { AddItem(item); if (layoutItems == null) Content = layoutItems = new System.Windows.Controls.StackPanel(); layoutItems.Children.Add(item); }
-        private System.Windows.Controls.StackPanel layoutItems;
+        // A top-level item a layout lists: its node sits in the tree's logical tree, so Find reaches it.
+        public void Add(TreeViewItem item) { AddItem(item); }
 
         public TreeViewItem GetRootItem() { return items.Count == 0 ? null : items[0]; }
 
@@ -60,6 +76,7 @@ namespace Hnc.Controls.Widgets
         public void RemoveItem(TreeViewItem item, bool dispose)
         {
             Siblings(item).Remove(item);
+            item.RemoveNode();
             if (selectedItem == item)
                 selectedItem = null;
         }
@@ -67,6 +84,7 @@ namespace Hnc.Controls.Widgets
         public void RemoveAllItem()
         {
             items.Clear();
+            tree.Items.Clear();
             selectedItem = null;
         }
 
@@ -105,10 +123,13 @@ namespace Hnc.Controls.Widgets
             int index = siblings.IndexOf(item);
             siblings[index] = other;
             siblings[index + offset] = item;
+            System.Windows.Controls.ItemsControl owner = (System.Windows.Controls.ItemsControl)item.Node.Parent;
+            owner.Items.Remove(item.Node);
+            owner.Items.Insert(index + offset, item.Node);
         }
         public bool IsEventLock { get; set; }
         public List<TreeViewItem> Children { get { return items; } }
-        public void RemoveAllData() { items.Clear(); }
+        public void RemoveAllData() { items.Clear(); tree.Items.Clear(); }
         public new TreeViewItemStyle Style { get; set; }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's TreeViewItem: a caption with child items.
+// Stand-in for the vendor framework's TreeViewItem: a caption with child items; once added to a TreeView or an item, it
+// shows as the header of a WPF tree node that holds the children's nodes.
 using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets
@@ -7,6 +8,11 @@ namespace Hnc.Controls.Widgets
     {
         internal readonly List<TreeViewItem> Items = new List<TreeViewItem>();
 
+        private System.Windows.Controls.TreeViewItem node;
+        private bool isExpanded;
+        private bool isSelected;
+        internal System.Windows.Controls.TreeViewItem Node { get { return node ?? (node = new System.Windows.Controls.TreeViewItem { Header = this, IsExpanded = isExpanded, IsSelected = isSelected }); } }
+
         public TreeViewItem() { }
         public TreeViewItem(Hnc.Controls.Engine engine) : base(engine) { }
 
@@ -14,7 +20,7 @@ namespace Hnc.Controls.Widgets
         public TreeViewItemStyle Style { get; set; }
         public Hnc.Controls.Image Image { get; set; }
         public Hnc.Controls.Image SelectedImage { get; set; }
-        public bool IsExpanded { get; set; }
+        public bool IsExpanded { get { return node == null ? isExpanded : node.IsExpanded; } set { isExpanded = value; if (node != null) node.IsExpanded = value; } }
 
         internal TreeViewItem ParentItem { get; set; }
 
@@ -24,6 +30,8 @@ namespace Hnc.Controls.Widgets
         {
             item.ParentItem = this;
             Items.Add(item);
+            item.RemoveNode();
+            Node.Items.Add(item.Node);
         }
 
         /// <summary>The parent item, or null for a top-level item.</summary>
@@ -31,7 +39,9 @@ namespace Hnc.Controls.Widgets
 
         /// <summary>The first child, or null.</summary>
         public TreeViewItem GetChildItem() { return Items.Count == 0 ? null : Items[0]; }
-        public bool IsSelected { get; set; }
+        public bool IsSelected { get { return node == null ? isSelected : node.IsSelected; } set { isSelected = value; if (node != null) node.IsSelected = value; } }
+        // Takes the item's node out of the tree node or tree that shows it.
+        internal void RemoveNode() { System.Windows.Controls.ItemsControl owner = node == null ? null : node.Parent as System.Windows.Controls.ItemsControl; if (owner != null) owner.Items.Remove(node); }
         public int GetItemIndex(TreeViewItem item) { return Items.IndexOf(item); }
         public TreeViewItem GetAt(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         public bool IsEventLock { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for the vendor framework's DlgFactory: makes a framework dialog (Hnc.Office.Dlg.<name>), else the app's dialog class of that name, built with the engine.
+// Stand-in for the vendor framework's DlgFactory: makes a framework dialog (Hnc.Office.Dlg.<name>), else a dialog class of that name in the loaded assemblies, built with the engine.
 namespace Hnc.Office.Dlg
 {
     public class DlgFactory
@@ -8,10 +8,14 @@ namespace Hnc.Office.Dlg
         public virtual ParameterSetDlg Create(string dlgName)
         {
             System.Type type = typeof(DlgFactory).Assembly.GetType("Hnc.Office.Dlg." + dlgName);
-            // Otherwise the app's own dialog class of that name.
-            System.Reflection.Assembly app = System.Reflection.Assembly.GetEntryAssembly();
-            if (type == null && app != null)
-                type = System.Array.Find(app.GetTypes(), t => t.Name == dlgName && typeof(ParameterSetDlg).IsAssignableFrom(t));
+            // Otherwise a dialog class of that name in the app or a library it loaded (a dialog library such as HwpDlg).
+            foreach (System.Reflection.Assembly assembly in System.AppDomain.CurrentDomain.GetAssemblies())
+            {
+                System.Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
+                type = type ?? System.Array.Find(types, t => t != null && t.Name == dlgName && typeof(ParameterSetDlg).IsAssignableFrom(t));
+            }
             if (type == null || !typeof(ParameterSetDlg).IsAssignableFrom(type) || type.GetConstructor(new[] { typeof(Hnc.Controls.Engine) }) == null)
                 return null;
             return (ParameterSetDlg)System.Activator.CreateInstance(type, Engine);
