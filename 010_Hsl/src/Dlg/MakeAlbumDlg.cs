@@ -18,6 +18,7 @@ namespace Hsl.Dlg
     using System.Windows;
 	using System.Windows.Media;
 	using System.Windows.Media.Imaging;
+	using MatrixConverter = Hsl.AlbumMaker.Util.MatrixConverter;
 
 	internal class MakeAlbumDlg : ParameterSetDlg, Hsl.Controls.Widget.IHslPreviewAlbum
 	{

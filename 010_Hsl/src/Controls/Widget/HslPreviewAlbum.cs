@@ -21,5 +21,14 @@ namespace Hsl.Controls.Widget
         public bool BorderVisibility { get; set; }
         /// <summary> Draws the album page; the preview asks it each time it repaints. </summary>
         public IHslPreviewAlbum DrawPreviewIntf { get; set; }
+        public int PageIndex { get; set; }
+        public string AlbumId { get; set; }
+        protected override void OnRender(System.Windows.Media.DrawingContext drawingContext)
+        {
+            base.OnRender(drawingContext);
+            RenderTargetBitmap image = DrawPreviewIntf == null ? null : DrawPreviewIntf.GetPageImage(AlbumId, PageIndex, ActualWidth, ActualHeight);
+            if (image != null)
+                drawingContext.DrawImage(image, new Rect(0, 0, image.Width, image.Height));
+        }
     }
 }

@@ -6,14 +6,16 @@ namespace Hnc.Controls.Manager
 {
     public class ImageManager
     {
-        // The images loaded so far, by category and name (the image files themselves are absent).
+        // The images loaded so far, by category and name (the framework's image files are absent: an image the app ships
+        // under Images\<category> is read from there, any other is blank).
         private readonly Dictionary<string, Hnc.Controls.Image> images = new Dictionary<string, Hnc.Controls.Image>();
 
         public Hnc.Controls.Image GetImage(string name, ImageCategory category)
         {
             Hnc.Controls.Image image;
+            string path = GetFullPath(name, category);
             if (!images.TryGetValue(category + "/" + name, out image))
-                images[category + "/" + name] = image = new Hnc.Controls.Image();
+                images[category + "/" + name] = image = path == null ? new Hnc.Controls.Image() : new Hnc.Controls.Image(null, new System.Windows.Media.Imaging.BitmapImage(new Uri(path)));
             return image;
         }
 
