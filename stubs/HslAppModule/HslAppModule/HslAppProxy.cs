@@ -25,10 +25,19 @@ namespace HslAppModule
         public IntPtr GetThemeThumbnail(String filePath) { return default(IntPtr); }
         public String GetUserDesignFolderPath() { return default(String); }
         public bool IsInitialized { get; private set; }
-        public bool InitInstance() { IsInitialized = true; HncAction.EngineActions[ActionOpenDocument] = OpenDocument; HncAction.EngineActions[ActionExitApp] = ExitApp; return true; }
+        public bool InitInstance()
+        {
+            IsInitialized = true;
+            HncAction.EngineActions[ActionNewDocument] = set => NewDocument(true);
+            HncAction.EngineActions[ActionOpenDocument] = OpenDocument;
+            HncAction.EngineActions[ActionSaveDocument] = set => SaveDocument(set, false);
+            HncAction.EngineActions[ActionSaveAsDocument] = set => SaveDocument(set, true);
+            HncAction.EngineActions[ActionExitApp] = ExitApp;
+            return true;
+        }
 
         // The engine's own file actions, by the ids of the app's action table, and the open set's items as the app fills them.
-        private const int ActionOpenDocument = 0xd201, ActionExitApp = 0xd21f;
+        private const int ActionNewDocument = 0xd200, ActionOpenDocument = 0xd201, ActionSaveDocument = 0xd206, ActionSaveAsDocument = 0xd207, ActionExitApp = 0xd21f;
         private const int ItemOpenPaths = 28672, ItemOpenReadOnly = 28673, ItemOpenSlideShow = 28676;
 
         // Opens each of the set's files and shows its frame; with the show flag the slide show then starts through the frame's
@@ -78,6 +87,17 @@ namespace HslAppModule
             if (!IsAutomated && (isCreated || (!isRecover && frame.WindowHandle == IntPtr.Zero)) && frame.FrameSite != null)
                 frame.FrameSite.ShowFrame(true);
             return frame;
+        }
+
+        // Writes the active frame's document to the path the app's save step left in the set; true when it was written.
+        private bool SaveDocument(HncParameterSet set, bool isSaveAs)
+        {
+            string filePath = set == null ? null : set.GetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH);
+            HslFrameProxy frame = ActiveFrame;
+            if (frame == null || !frame.PreSaveDocument(filePath) || frame.SaveDocument(filePath, isSaveAs, false) != 0)
+                return false;
+            frame.PostSaveDocument(filePath);
+            return true;
         }
 
         // Exit closes every frame through its site as the user would; true when all of them closed.

@@ -39,12 +39,17 @@ namespace HslAppModule
         public string GetCustomShowsName(int index) { return default(string); }
         public string DocumentPath { get; private set; }
         public string GetDocumentPath() { return DocumentPath; }
-        public string GetDocumentTitle() { return default(string); }
+        // The file's name; a new document has the name the engine numbers it by.
+        public string GetDocumentTitle() { return DocumentPath != null ? System.IO.Path.GetFileName(DocumentPath) : newDocumentTitle; }
+        private string newDocumentTitle;
+        private static int newDocumentCount;
         public IntPtr GetFontListInfo() { return IntPtr.Zero; }
         public string GetHptPathName() { return default(string); }
         public int GetLayoutIndexAtWorkingPage(int masterIndex) { return default(int); }
         public string GetLayoutNameAtWorkingPage() { return default(string); }
-        public HslAppModule.HslMarker GetMarker() { return default(HslAppModule.HslMarker); }
+        // The marker of the frame's document, once it has one.
+        private HslMarker marker;
+        public HslAppModule.HslMarker GetMarker() { return isAttachDocument ? (marker ?? (marker = new HslMarker(this))) : null; }
         public bool GetNormalViewProperty(HncParameterSet set) { return default(bool); }
         public string GetOLEClientAppName() { return default(string); }
         public int GetObjectTypeAtFirst() { return default(int); }
@@ -74,7 +79,8 @@ namespace HslAppModule
         public string GetSlideNoteText(int pageIndex) { return default(string); }
         public int GetSlidePageCount() { return default(int); }
         public string GetSlidePageGUID(int pageIndex) { return default(string); }
-        public int GetSlidePageIndex() { return default(int); }
+        public int GetSlidePageIndex() { return WorkingPageIndex; }
+        internal int WorkingPageIndex { get; set; }
         public int GetSlidePageIndex(string pageGUID) { return default(int); }
         public string GetSlidePageTitle(int pageIndex, bool isForceUseTitle) { return default(string); }
         public void GetSlideSize(ref float width, ref float height) { }
@@ -120,7 +126,8 @@ namespace HslAppModule
         public bool IsModifiedDocument() { return default(bool); }
         public bool IsOLEServerMode() { return default(bool); }
         public bool IsRTLView() { return default(bool); }
-        public bool IsReadOnlyFile() { return default(bool); }
+        public bool IsReadOnlyFile() { return isReadOnly; }
+        private bool isReadOnly;
         public bool IsReheasalPause() { return default(bool); }
         public bool IsSavePassword() { return default(bool); }
         public bool IsSaveTempFolder() { return default(bool); }
@@ -148,13 +155,13 @@ namespace HslAppModule
         public bool SetReadingViewRecoveryAction() { IsReadingViewRecoveryActionSet = true; return true; }
         public bool IsValidActivePrinter() { return default(bool); }
         public bool IsValidSaveFile() { return default(bool); }
-        public void NewDocument() { DocumentPath = null; isAttachDocument = true; }
+        public void NewDocument() { DocumentPath = null; isAttachDocument = true; isReadOnly = false; newDocumentTitle = "Untitled" + System.Threading.Interlocked.Increment(ref newDocumentCount); }
         public void NewDocumentDramezaTheme() { }
         public void OnAnimationWorkspaceVisibleChanged() { }
         public void OnMenuTabChanged() { }
         // The document is taken when the file exists and can be read (0), else the open fails (-1); a recovered
-        // auto-save file stays the document's auto-save file.
-        public int OpenDocument(string filePath, string password, bool isRecover, bool isReadOnly, bool isShowOnly) { if (!IsReadable(filePath)) return -1; DocumentPath = System.IO.Path.GetFullPath(filePath); isAttachDocument = true; if (isRecover) AutoSavePath = DocumentPath; return 0; }
+        // auto-save file stays the document's auto-save file. It is read-only when so opened or when its file is.
+        public int OpenDocument(string filePath, string password, bool isRecover, bool isReadOnly, bool isShowOnly) { if (!IsReadable(filePath)) return -1; DocumentPath = System.IO.Path.GetFullPath(filePath); isAttachDocument = true; if (isRecover) AutoSavePath = DocumentPath; this.isReadOnly = isReadOnly || (System.IO.File.GetAttributes(DocumentPath) & System.IO.FileAttributes.ReadOnly) != 0; return 0; }
         public static bool IsReadable(string filePath)
         {
             if (!System.IO.File.Exists(filePath)) return false;
@@ -171,6 +178,7 @@ namespace HslAppModule
         // Auto-save keeps a copy of the document (an empty file for a new one) in AutoSaveFolder until the document closes.
         public static readonly string AutoSaveFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HslAppModule", "AutoSave");
         private string AutoSavePath { get; set; }
+        internal bool IsAutoSaveDocument { get { return DocumentPath != null && string.Equals(DocumentPath, AutoSavePath, StringComparison.OrdinalIgnoreCase); } }
         public void SaveAutoSaveDocument()
         {
             if (AutoSavePath == null)
@@ -192,7 +200,8 @@ namespace HslAppModule
                 else if (!string.Equals(System.IO.Path.GetFullPath(DocumentPath), System.IO.Path.GetFullPath(filePath), StringComparison.OrdinalIgnoreCase)) System.IO.File.Copy(DocumentPath, filePath, true);
             }
             catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return -1; }
-            DocumentPath = filePath;
+            DocumentPath = System.IO.Path.GetFullPath(filePath);
+            isReadOnly = false;
             return 0;
         }
         // The engine starts the frame's auto-save with its default options: after 30 idle seconds, and every 10 minutes.
