@@ -16,6 +16,10 @@ namespace Hnc.Frame
         {
             Hnc.Controls.Views.FrameWindow frame = new Hnc.Controls.Views.FrameWindow();
             frame.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(UxXmlName, Engine);
+            ShowStatusBar(frame);
+            // The launcher shows its own layout (<layout>_launcher.xml): its categories, and its body panel in its first plain Widget.
+            if (UxXmlName != null)
+                frame.Launcher.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(System.IO.Path.GetFileNameWithoutExtension(UxXmlName) + "_launcher.xml", Engine);
             frames.Add(frame);
             CurrentFrame = frame;
             // The first frame of the process to load raises FirstFrameLoaded, with the frame as sender.
@@ -34,6 +38,16 @@ namespace Hnc.Frame
                     AllFrameClosed(this, EventArgs.Empty);
             };
             return frame;
+        }
+        // The layout's status bar (its child IDC_StatusBar) is shown in the frame's status bar panel, where the app looks its items up.
+        private static void ShowStatusBar(Hnc.Controls.Views.FrameWindow frame)
+        {
+            Hnc.Controls.Panels.Panel root = frame.Layout as Hnc.Controls.Panels.Panel;
+            int index = root == null ? -1 : root.Children.FindIndex(child => child.Id == "IDC_StatusBar");
+            if (index < 0)
+                return;
+            frame.StatusBarPanel.Content = root.DetachAt(index);
+            root.Insert(index, new Hnc.Controls.Widgets.Widget { Content = frame.StatusBarPanel });
         }
         /// <summary>A frame whose Closed raises closed; it is shown at once when isShow.</summary>
         public Hnc.Controls.Views.FrameWindow CreateFrame(Hnc.Controls.Views.FrameEventHandler closed, bool isShow, bool isMain, bool isModeless = false)

@@ -18,10 +18,20 @@ namespace Hnc.Controls.Manager
         public Hnc.Controls.Views.ContextMenu Load(string name, bool isCache = true) { foreach (Hnc.Controls.Views.ContextMenuFactory factory in factories) { Hnc.Controls.Views.ContextMenu menu = factory.Create(name); if (menu != null) return menu; } return new Hnc.Controls.Views.ContextMenu(Engine) { Id = name }; }
         public Hnc.Controls.Views.ContextMenu LazyLoad(string name) { return Load(name); }
         public void Open(string name, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target) { Open(Load(name), owner, target); }
-        public void Open(Hnc.Controls.Views.ContextMenu menu, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target) { openedMenu = menu; }
+        // Opens the menu at the pointer over target (else owner); its commands act on target.
+        public void Open(Hnc.Controls.Views.ContextMenu menu, Hnc.Controls.Views.View owner, Hnc.Controls.Views.View target)
+        {
+            openedMenu = menu;
+            if (menu == null)
+                return;
+            menu.CommandTarget = (target ?? owner) as Hnc.Controls.Widgets.Widget;
+            menu.GetImpl().PlacementTarget = target ?? owner;
+            menu.IsOpen = true;
+        }
         public void Open(Hnc.Controls.Views.ContextMenu menu) { Open(menu, null, null); }
-        public bool IsOpenedContextMenu() { return openedMenu != null; }
-        protected virtual void OnModify(Hnc.Controls.Views.ContextMenu menu, int id, int style) { }
+        public bool IsOpenedContextMenu() { return openedMenu != null && ((Hnc.Controls.Views.ContextMenu)openedMenu).IsOpen; }
+        // Apps override one form or the other: this one hands on to the other.
+        protected virtual void OnModify(Hnc.Controls.Views.ContextMenu menu, int id, int style) { OnModify(menu, id, (ulong)style); }
         // The menu id of a context menu type, from the map OnInit fills the first time one is asked for.
         public string GetMenuId(int type) { if (menuMap == null) { menuMap = new Dictionary<int, string>(); OnInit(menuMap); } string id; return menuMap.TryGetValue(type, out id) ? id : null; }
         // The engine's context-menu request: the menu of the type, built by the last registered factory that makes it, then fitted to the style flags.

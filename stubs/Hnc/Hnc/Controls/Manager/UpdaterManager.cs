@@ -12,8 +12,13 @@ namespace Hnc.Controls.Manager
         public void Update(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             Hnc.Controls.IUpdater updater = widget.CommandRef == null ? null : ActorManager.CreateAppHandler<Hnc.Controls.IUpdater>(widget.CommandRef.Name + "Updater");
-            if (updater != null)
-                updater.Update(widget, flag);
+            if (updater == null)
+                return;
+            Updating = widget;
+            try { updater.Update(widget, flag); }
+            finally { Updating = null; }
         }
+        // The widget whose updater is setting its state: that is no use of the widget, so its command does not run.
+        internal Hnc.Controls.Widgets.Widget Updating { get; private set; }
     }
 }

@@ -9,7 +9,8 @@ namespace Hnc.Controls.Views
         public BarPanel() { }
         public bool IsAutoLoad { get; set; } = true;
         public ContextMenu ContextMenu { get; private set; }
-        public void SetContextMenu(ContextMenu contextMenu) { ContextMenu = contextMenu; }
+        // A right click on the bar opens the menu.
+        public void SetContextMenu(ContextMenu contextMenu) { ContextMenu = contextMenu; base.ContextMenu = contextMenu == null ? null : contextMenu.GetImpl(); }
         public bool IsLoaded { get; private set; }
         public void LoadCurrent() { IsLoaded = true; }
         public string CurrentId { get; private set; }

@@ -23,7 +23,15 @@ namespace Hnc.Controls.Views
         private readonly Dictionary<Hnc.Controls.Native.LauncherBodyType, View> bodyPanels = new Dictionary<Hnc.Controls.Native.LauncherBodyType, View>();
         public Hnc.Controls.Native.LauncherBodyType BodyType { get; private set; }
         public bool ContainBodyPanel(Hnc.Controls.Native.LauncherBodyType type) { return bodyPanels.ContainsKey(type); }
-        public void SetBodyPanel(Hnc.Controls.Native.LauncherBodyType type) { BodyType = type; Content = bodyPanels.ContainsKey(type) ? bodyPanels[type] : null; }
+        public void SetBodyPanel(Hnc.Controls.Native.LauncherBodyType type) { BodyType = type; View panel = bodyPanels.ContainsKey(type) ? bodyPanels[type] : null; if (bodyHolder != null) bodyHolder.Content = panel; else Content = panel; }
+        // The launcher's layout (its categories) is its content, and the layout's first plain Widget holds the body panel.
+        private View layout;
+        private Hnc.Controls.Widgets.Widget bodyHolder;
+        public View Layout
+        {
+            get { return layout; }
+            set { layout = value; Hnc.Controls.Panels.Panel root = value as Hnc.Controls.Panels.Panel; bodyHolder = root == null ? null : root.Children.Find(child => child.GetType() == typeof(Hnc.Controls.Widgets.Widget)); Content = value; }
+        }
         public void SetBodyPanel(Hnc.Controls.Native.LauncherBodyType type, View panel) { bodyPanels[type] = panel; SetBodyPanel(type); }
         public string FocusedCategory { get; private set; }
         public void CategoryFocus(string category) { FocusedCategory = category; }

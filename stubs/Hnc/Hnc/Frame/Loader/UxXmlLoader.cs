@@ -112,7 +112,7 @@ namespace Hnc.Frame.Loader
                 return;
             System.Reflection.EventInfo commanding = view.GetType().GetEvent("Commanding");
             if (commanding != null && commanding.EventHandlerType == typeof(EventHandler))
-                commanding.AddEventHandler(view, new EventHandler((sender, e) => engine.ActorManager.Run(new Hnc.Controls.RunEventArgs(view.CommandRef) { Sender = view as Hnc.Controls.Widgets.Widget })));
+                commanding.AddEventHandler(view, new EventHandler((sender, e) => { if (engine.UpdaterManager.Updating != view) engine.ActorManager.Run(new Hnc.Controls.RunEventArgs(view.CommandRef) { Sender = view as Hnc.Controls.Widgets.Widget }); }));
             view.Loaded += (sender, e) => view.Update((int)Hnc.Controls.Views.FrameWindow.UpdateFlag.Apply);
         }
 
