@@ -13,7 +13,6 @@ namespace Hsl
     {
         public struct Entry
         {
-            public string Name;
             public int ActionId;
             public int SetId;
             public string DlgName;
@@ -24,7 +23,7 @@ namespace Hsl
 
         private static void Add(string name, int actionId, int setId, string dlgName)
         {
-            entries.Add(name, new Entry { Name = name, ActionId = actionId, SetId = setId, DlgName = dlgName });
+            entries.Add(name, new Entry { ActionId = actionId, SetId = setId, DlgName = dlgName });
             // A command with no engine action of its own keeps -1; the first command of an id names it.
             if (actionId != -1 && !names.ContainsKey(actionId))
                 names.Add(actionId, name);

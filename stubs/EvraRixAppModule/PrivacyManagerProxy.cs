@@ -30,8 +30,6 @@ namespace EvraRix.AppModule
         private volatile bool searching;
         private volatile bool stopRequested;
 
-        public SummaryReportWMDataInfo ReportData { get; private set; }
-
         public PrivacyManagerProxy(IProgressDlgSiteCli progressSite, IResultViewSiteCli resultSite)
         {
             this.progressSite = progressSite;
@@ -370,7 +368,6 @@ namespace EvraRix.AppModule
         // (each kind's count with details, the file's total without) and the record's totals.
         public void SetReportData(SummaryReportWMDataInfo data)
         {
-            ReportData = data;
             List<string> lines = new List<string>();
             foreach (string record in data.historyList)
             {

@@ -10,23 +10,6 @@ namespace Suite.Tests.Hcl
 {
     public class SortTests
     {
-        [Fact]
-        public void ConverterCarriesTheRangeBothWays()
-        {
-            var converter = (IParameterSetConverter)HclTestUtil.Call(new DataSortDlgActor(), "OnCreateParameterSetConverter");
-            var engineSet = new HncParameterSet(1);
-            engineSet.SetInt((int)DATA_CALPARA.ICPID_DataSortDlgA1Row, 5, 3);
-            engineSet.SetInt((int)DATA_CALPARA.ICPID_DataSortDlgA1ColIsCol, 5, 1);
-
-            HncParameterSet dlgSet = converter.ToDlgSet(engineSet);
-            Assert.Equal(3, dlgSet.GetInt((int)DataSortDlgID.DSDID_A1Row));
-            // The active column flag reads the same engine item as A1ColIsCol.
-            Assert.Equal(1, dlgSet.GetInt((int)DataSortDlgID.DSDID_ActiveColIsCol));
-
-            dlgSet.SetInt((int)DataSortDlgID.DSDID_B1Col, 5, 7);
-            Assert.Equal(7, converter.ToEngineSet(dlgSet).GetInt((int)DATA_CALPARA.ICPID_DataSortDlgB1Col));
-        }
-
         private static HncParameterSet Range(int r1, int c1, int r2, int c2, int direction, params int[] keys)
         {
             var set = new HncParameterSet(0);

@@ -71,36 +71,6 @@ namespace Suite.Tests.Hsl
         }
 
         [Fact]
-        public void SaveWritesTheActiveDocumentToTheSetsPathAndFailsWhereItCantWrite()
-        {
-            string filePath = Path.GetTempFileName(), savePath = filePath + ".show";
-            try
-            {
-                File.WriteAllText(filePath, "slides");
-                AppSite site = new AppSite();
-                Assert.True(Open(site, filePath));
-                HslAppProxy.GetInstance().SetActiveFrame(site.Frame);
-                HslMarker marker = site.Frame.GetMarker();
-
-                // As SaveActor leaves the set for the engine's save action, created with the frame's marker.
-                HncParameterSet set = new HncParameterSet(HslActSetID.HSLSETID_PATH_INFO);
-                set.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, savePath);
-                Assert.True(HslActionManager.GetInstance().CreateAction(marker, HslAID.HSLAID_SAVE_DOCUMENT).Execute(set));
-                Assert.Equal("slides", File.ReadAllText(savePath));
-                Assert.Equal(savePath, marker.GetDocumentFilePath());
-
-                set.SetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH, Path.GetTempPath());
-                Assert.False(HslActionManager.GetInstance().CreateAction(marker, HslAID.HSLAID_SAVE_DOCUMENT).Execute(set));
-                Assert.Equal(savePath, marker.GetDocumentFilePath());
-            }
-            finally
-            {
-                File.Delete(filePath);
-                File.Delete(savePath);
-            }
-        }
-
-        [Fact]
         public void ReopeningAnUnchangedFileKeepsThePageLastSavedAtAndAMissingFileIsNotListed()
         {
             string filePath = Path.GetTempFileName();

@@ -10,7 +10,7 @@ namespace Hcl.Controls
 {
     /// <summary>
     /// Supplies the filter menus whose ids the context menu manager maps, and leaves every other id
-    /// to the base factory (the app's context menu layout).
+    /// to the base factory.
     /// </summary>
     public class HclContextMenuFactory : ContextMenuFactory
     {
@@ -39,14 +39,15 @@ namespace Hcl.Controls
                     menu = new Widgets.PivotFilterMenu(Engine);
                     break;
 
-                // Any id not listed here falls back to the base factory, which builds the menu
-                // from the app's context menu layout.
+                // Any id not listed here falls back to the base factory, so these three ids
+                // override whatever the base would build for them.
                 default:
-                    return base.OnCreate(id);
+                    menu = base.OnCreate(id);
+                    break;
             }
 
             // The filter menus take their items from the layout's menu of the same id.
-            ContextMenu layout = base.OnCreate(id);
+            ContextMenu layout = menu == null || menu.GetType() == typeof(ContextMenu) ? null : base.OnCreate(id);
             if (layout != null)
             {
                 object items = layout.Content;

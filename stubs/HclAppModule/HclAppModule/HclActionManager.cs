@@ -3,7 +3,6 @@
 // the options the engine was last given.
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using HclEngineWrapper100;
 using Hnc.Maths.InterOp;
 using HncParameterSetModule;
@@ -114,7 +113,8 @@ namespace HclAppModule
                 return true;
 
             int r1, c1, r2, c2;
-            doc.GetSelectionRange(out r1, out c1, out r2, out c2);
+            if (!HclDocProxy.ParseRange(doc.Selection, out r1, out c1, out r2, out c2))
+                r1 = c1 = r2 = c2 = 1;
             switch (actionId)
             {
                 case HCLAID_DATA_SORT:
@@ -192,12 +192,10 @@ namespace HclAppModule
                     break;
                 case HCLAID_TOOL_OPTION_USERDEFINE_GET_LIST:
                     // The texts of the cells of the range in item 0x4001, row by row.
-                    Match m = Regex.Match(set.GetString(0x4001).Replace("$", ""), @"([A-Za-z]+)(\d+)(:([A-Za-z]+)(\d+))?$");
-                    if (!m.Success)
+                    int ra, ca, rb, cb;
+                    if (!HclDocProxy.ParseRange(set.GetString(0x4001), out ra, out ca, out rb, out cb))
                         return false;
                     HncParameterArray items = new HncParameterArray(0);
-                    int ra = int.Parse(m.Groups[2].Value), ca = HclDocProxy.ColumnNumber(m.Groups[1].Value);
-                    int rb = m.Groups[3].Success ? int.Parse(m.Groups[5].Value) : ra, cb = m.Groups[3].Success ? HclDocProxy.ColumnNumber(m.Groups[4].Value) : ca;
                     for (int r = ra; r <= rb; r++)
                         for (int c = ca; c <= cb; c++)
                             if (doc.GetFormattedText(r, c, true).Length > 0)

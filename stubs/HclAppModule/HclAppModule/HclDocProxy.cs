@@ -322,14 +322,15 @@ namespace HclAppModule
         public void SetMacroSecurityLevel(int level) { macroSecurityLevel = level; }
         #endregion
 
-        /// <summary>The bounds of the selection (1-based rows and columns).</summary>
-        public void GetSelectionRange(out int r1, out int c1, out int r2, out int c2)
+        /// <summary>The bounds (1-based rows and columns) of a range in A1 form ("$A$1:$C$3", or one cell); false when it names no cell.</summary>
+        public static bool ParseRange(string range, out int r1, out int c1, out int r2, out int c2)
         {
-            Match m = Regex.Match(Selection.Replace("$", ""), @"([A-Za-z]+)(\d+)(:([A-Za-z]+)(\d+))?$");
-            r1 = m.Success ? int.Parse(m.Groups[2].Value) : 1;
-            c1 = m.Success ? ColumnNumber(m.Groups[1].Value) : 1;
-            r2 = m.Success && m.Groups[3].Success ? int.Parse(m.Groups[5].Value) : r1;
-            c2 = m.Success && m.Groups[3].Success ? ColumnNumber(m.Groups[4].Value) : c1;
+            Match m = Regex.Match(range.Replace("$", ""), @"([A-Za-z]+)(\d+)(:([A-Za-z]+)(\d+))?$");
+            r1 = m.Success ? int.Parse(m.Groups[2].Value) : 0;
+            c1 = m.Success ? ColumnNumber(m.Groups[1].Value) : 0;
+            r2 = m.Groups[3].Success ? int.Parse(m.Groups[5].Value) : r1;
+            c2 = m.Groups[3].Success ? ColumnNumber(m.Groups[4].Value) : c1;
+            return m.Success;
         }
 
         public static string ColumnName(int col)
