@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Metadata;
+using System.Reflection.PortableExecutable;
 using System.Xml.Linq;
 using Xunit;
 
@@ -20,11 +22,18 @@ namespace Suite.Tests.Hsl
         [InlineData("hshow_contextmenu.xml")]
         public void EveryCommandHasAnActorOrUpdater(string layout)
         {
-            // Classes whose signatures name WPF types don't load under Mono; their names are still listed.
-            Type[] types;
-            try { types = typeof(global::Hsl.HslCommandParser).Assembly.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { types = e.Types; }
-            HashSet<string> handlers = new HashSet<string>(types.Where(t => t != null && !t.IsNested && !t.IsAbstract).Select(t => t.Name));
+            // The names are read from the assembly's metadata: classes whose signatures name WPF types don't load under Mono.
+            HashSet<string> handlers = new HashSet<string>();
+            using (PEReader reader = new PEReader(File.OpenRead(typeof(global::Hsl.HslCommandParser).Assembly.Location)))
+            {
+                MetadataReader metadata = reader.GetMetadataReader();
+                foreach (TypeDefinitionHandle handle in metadata.TypeDefinitions)
+                {
+                    TypeDefinition type = metadata.GetTypeDefinition(handle);
+                    if (type.GetDeclaringType().IsNil && (type.Attributes & TypeAttributes.Abstract) == 0)
+                        handlers.Add(metadata.GetString(type.Name));
+                }
+            }
 
             XDocument document = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", layout));
             List<string> commands = document.Descendants().Select(e => (string)e.Attribute("Command")).Where(c => c != null).ToList();
