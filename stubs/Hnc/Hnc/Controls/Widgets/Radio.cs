@@ -1,6 +1,7 @@
 // Stand-in for the vendor framework's Radio (an option of a group: the radios that share its parent): a WPF radio button
 // showing the widget's content (its caption). The group's choice is the position of the chosen option, which every option
-// holds as its SelectedIndex; a click chooses this option and raises Commanding on it and on the group's first option.
+// holds as its SelectedIndex; a click chooses this option and raises Commanding (and BindCommanding) on the group's first
+// option, then on this one.
 using System;
 
 namespace Hnc.Controls.Widgets
@@ -17,10 +18,11 @@ namespace Hnc.Controls.Widgets
             Content = button;
             button.Click += (sender, e) =>
             {
-                IsChecked = true;
+                Choose(GetSiblings().IndexOf(this));
                 Radio first = GetSiblings()[0];
-                if (first != this && first.Commanding != null)
-                    first.Commanding(first, EventArgs.Empty);
+                if (first != this)
+                    first.RaiseCommanding();
+                RaiseCommanding();
             };
         }
 
@@ -41,15 +43,26 @@ namespace Hnc.Controls.Widgets
             get { return selectedIndex; }
             set
             {
-                System.Collections.Generic.IList<Radio> group = GetSiblings();
-                foreach (Radio option in group)
-                {
-                    option.selectedIndex = value;
-                    option.button.IsChecked = value == group.IndexOf(option);
-                }
-                if (Commanding != null)
-                    Commanding(this, EventArgs.Empty);
+                Choose(value);
+                RaiseCommanding();
             }
+        }
+        // Every option of the group holds the choice; the option at that position shows checked.
+        private void Choose(int index)
+        {
+            System.Collections.Generic.List<Radio> group = GetSiblings();
+            foreach (Radio option in group)
+            {
+                option.selectedIndex = index;
+                option.button.IsChecked = index == group.IndexOf(option);
+            }
+        }
+        private void RaiseCommanding()
+        {
+            if (Commanding != null)
+                Commanding(this, EventArgs.Empty);
+            if (BindCommanding != null)
+                BindCommanding(this, EventArgs.Empty);
         }
         // The choices of the group, one per option button.
         public System.Collections.Generic.List<Hnc.Controls.Data> Items { get; } = new System.Collections.Generic.List<Hnc.Controls.Data>();
