@@ -73,7 +73,7 @@ namespace Hnc.Controls.Widgets
                     selectedIndexes.Add(value);
                 if (box.SelectedIndex != SelectedIndex)
                     box.SelectedIndex = SelectedIndex;
-                if (Commanding != null)
+                if (Commanding != null && !IsEventLock)
                     Commanding(this, EventArgs.Empty);
             }
         }

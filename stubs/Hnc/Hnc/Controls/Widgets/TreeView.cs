@@ -36,7 +36,7 @@ namespace Hnc.Controls.Widgets
                 selectedItem = value;
                 if (value != null)
                     value.IsSelected = true;
-                if (Commanding != null)
+                if (Commanding != null && !IsEventLock)
                     Commanding(this, EventArgs.Empty);
             }
         }
