@@ -100,8 +100,30 @@ namespace Hcl
             Add("ChartTitleNone", AID.HSLAID_CHART_PROP_TITLE_NOTUSED, null);
             Add("ChartTitleTop", AID.HSLAID_CHART_PROP_TITLE_TOP, null);
             Add("ChartDataDlg", AID.HSLAID_CHANGE_DATA_CHART, "ChartDataSelectionDlg");
-            Add("NewQueryDlg", -1, "DlgQueryDlg");
-            Add("EditQueryDlg", -1, "DlgQueryDlg");
+            Add("NewQueryDlg", AID.HCLAID_DATA_IMPORT_NEW_QUERY, "DlgQueryDlg");
+            Add("EditQueryDlg", AID.HCLAID_DATA_IMPORT_EDIT_QUERY, "DlgQueryDlg");
+            Add("RemoveSearchHistoryDlg", AID.HCLAID_REMOVE_SEARCH_HISTORY, null);
+            Add("FontDlg", AID.HCLAID_FORMAT_CELL_FONT_DLG, "FontDlg");
+            Add("OtherBordersDlg", AID.HCLAID_FORMAT_CELL_BORDER_DLG, "OtherBordersDlg");
+            // The sheet's context menu items named by their action ids (hcell_contextmenu.xml).
+            Add("EditHyperlink", AID.HCLAID_HYPERLINK_EDIT, "HyperlinkDlg");
+            Add("OpenHyperlink", AID.HCLAID_HYPERLINK_OPEN, null);
+            Add("RemoveHyperlink", AID.HCLAID_HYPERLINK_REMOVE, null);
+            Add("RowHeight", AID.HCLAID_FORMAT_ROW_HEIGHT, null);
+            Add("CellHeightEqual", AID.HCLAID_FORMAT_CELL_HEIGHT_EQUAL, null);
+            Add("CellWidthEqual", AID.HCLAID_FORMAT_CELL_WIDTH_EQUAL, null);
+            Add("NumberToText", AID.HCLAID_FORMAT_NUMBERTOTEXT, null);
+            Add("TextToNumber", AID.HCLAID_FORMAT_TEXTTONUMBER, null);
+            Add("InsertMemo", AID.HCLAID_INSERT_MEMO, null);
+            Add("EditMemo", AID.HCLAID_EDIT_MEMO, null);
+            Add("DeleteMemo", AID.HCLAID_EDIT_DELETE_MEMO, null);
+            Add("ShowHideMemo", AID.HCLAID_SHOWHIDE_MEMO, null);
+            Add("ContextMenuSparkline", AID.HSLAID_CONTEXTMENU_SPARKLINE, null);
+            Add("InsertText", AID.HCLAID_INSERT_TEXT, null);
+            Add("EditObjText", AID.HCLAID_EDIT_OBJTEXT, null);
+            Add("DeleteTextInShape", AID.HCLAID_DELETE_TEXT_IN_SHAPE, null);
+            Add("ShapeDefaultProperty", AID.HCLAID_SHAPE_DEFAULT_PROPERTY, null);
+            Add("EditOleProperty", AID.HCLAID_EDIT_OLE_PROPERTY, null);
         }
 
         private static void Add(string name, int actionId, string dlgName)

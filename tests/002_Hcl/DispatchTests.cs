@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Hcl;
 using Hcl.Actor;
 using Hcl.Define;
@@ -58,6 +61,54 @@ namespace Suite.Tests.Hcl
 
             Assert.True(actor.Run(new Hnc.Controls.RunEventArgs(command, marker)));
             Assert.False(marker.GetDocProxy().GetEnableSheetProtection());
+        }
+
+        private sealed class CurrentMarker : ICurrentMakerGetter
+        {
+            public HclMarker Marker;
+            public HclMarker GetCurrentMarker() { return Marker; }
+        }
+
+        // The sheet's context menus: a menu item runs its command as the layout binds it, with no marker.
+        private static XElement Menus()
+        {
+            return XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", "hcell_contextmenu.xml")).Root;
+        }
+
+        private static XElement MenuItem(string menuId, string itemId)
+        {
+            return Menus().Elements().Single(m => (string)m.Attribute("Id") == menuId).Elements().Single(i => (string)i.Attribute("Id") == itemId);
+        }
+
+        [Fact]
+        public void ContextMenuItemRunsOnTheCurrentCell()
+        {
+            var marker = new HclMarker(new IntPtr(0x203));
+            marker.GetDocProxy().SetEnableSheetProtection(true);
+            HclDlgApp.Instance.CurrentMakerGetter = new CurrentMarker { Marker = marker };
+            try
+            {
+                Hnc.Controls.Command command = Commands().GetCommand((string)MenuItem("IDC_SheetTabList", "IDC_ProtectSheet").Attribute("Command"));
+                Assert.True(Actors().Run(new Hnc.Controls.RunEventArgs(command)));
+                Assert.False(marker.GetDocProxy().GetEnableSheetProtection());
+            }
+            finally
+            {
+                HclDlgApp.Instance.CurrentMakerGetter = null;
+            }
+        }
+
+        [Fact]
+        public void ContextMenuItemWhoseIdIsAnActionRunsThatAction()
+        {
+            // Every item has a command with an actor.
+            foreach (XElement item in Menus().Elements().SelectMany(m => m.Elements("Button")))
+                Assert.True(new HclActorFactory().Create(Commands().GetCommand((string)item.Attribute("Command"))) != null, (string)item.Attribute("Id"));
+
+            HclCommand remove = Commands().GetCommand((string)MenuItem("IDC_CellContents", "HCLAID_HYPERLINK_REMOVE").Attribute("Command")) as HclCommand;
+            int before = HclActionManager.GetInstance().ExecutedActions.Count;
+            Assert.True(Actors().Run(remove, null));
+            Assert.Equal(AID.HCLAID_HYPERLINK_REMOVE, HclActionManager.GetInstance().ExecutedActions[before]);
         }
     }
 }

@@ -10,8 +10,22 @@ namespace Hcl.Actor
     public class HclActor : IHclActor, IActor
     {
         private bool disposed;
+        private HclMarker marker;
 
-        public HclMarker Marker { get; set; }
+        /// <summary>
+        /// A command run with no marker (from a menu item or a widget) works on the application's
+        /// current marker, read the first time and kept, as the dialogs do.
+        /// </summary>
+        public HclMarker Marker
+        {
+            get
+            {
+                if (null == marker)
+                    marker = HclDlgApp.CurrentMarker;
+                return marker;
+            }
+            set => marker = value;
+        }
 
         /// <summary>
         /// This is null when no marker has been set.

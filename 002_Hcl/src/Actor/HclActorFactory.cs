@@ -9,7 +9,8 @@ namespace Hcl.Actor
     /// <summary>
     /// Makes the actor of a command: the class named after the command with "Actor" added
     /// (DataSortDlg gives DataSortDlgActor). A dialog command without its own actor class gets a
-    /// plain HclDlgActor.
+    /// plain HclDlgActor; any other command with an engine action gets a plain HclParamActor, which
+    /// hands the action's set to the engine.
     /// </summary>
     public class HclActorFactory : IActorFactory
     {
@@ -40,6 +41,10 @@ namespace Hcl.Actor
             if (!string.IsNullOrEmpty(hclCommand.DlgName))
             {
                 return new HclDlgActor();
+            }
+            if (hclCommand.ActionId > 0)
+            {
+                return new HclParamActor();
             }
             return null;
         }

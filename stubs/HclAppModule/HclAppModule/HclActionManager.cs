@@ -1,6 +1,6 @@
 // Stand-in for the native HclAppModule's HclActionManager: takes the actions the dialogs send to the engine and keeps
-// them; the defaults of an action come from what the document holds (selection, sheets, names, protection) and from
-// the options the engine was last given.
+// them; the defaults of an action come from what the document holds (selection, sheets, names, protection, the form
+// control inserted) and from the options the engine was last given.
 using System.Collections.Generic;
 using System.Linq;
 using HclEngineWrapper100;
@@ -27,6 +27,13 @@ namespace HclAppModule
         private const int HCLAID_DATA_FILTER_CUSTOM = 54182;
         private const int HSLAID_CHANGE_DATA_CHART = 33542;
         private const int HCLAID_DATA_PIVOT_TABLE_CHART_REPORT = 54208;
+        private const int HCLAID_WIDGET_PROPERTY = 33781;
+        private const int HCLAID_FORM_PUSHBUTTON = 54960;
+        private const int HCLAID_FORM_GROUPBOX = 54968;
+
+        // The kinds of the form controls the engine inserts (push button, check box, combo, option, list, scroll bar, spin,
+        // label, group box: the actions HCLAID_FORM_PUSHBUTTON..HCLAID_FORM_GROUPBOX) as item 16555 gives them.
+        private static readonly int[] formControlKinds = { 6, 0, 4, 1, 5, 3, 2, 7, 8 };
 
         private static readonly HclActionManager instance = new HclActionManager();
 
@@ -68,6 +75,9 @@ namespace HclAppModule
                     marker.GetDocProxy().ChartDataRange = set.GetString((int)ICHART_PARA.ICPID_SourceDataRange);
                 marker.GetDocProxy().ChartRangeDirection = set.GetInt((int)ICHART_PARA.ICPID_RangeDirection);
             }
+            // The form control inserted is the one selected.
+            if (actionId >= HCLAID_FORM_PUSHBUTTON && actionId <= HCLAID_FORM_GROUPBOX && marker != null)
+                marker.GetDocProxy().SelectedFormControl = formControlKinds[actionId - HCLAID_FORM_PUSHBUTTON];
             if (actionId == HCLAID_TOOL_ALLOW_EDIT_RANGES && marker != null && set != null && set.ItemExist(16386))
                 marker.GetDocProxy().AllowEditRanges = set.GetItemArray(16386);
             if (actionId == HCLAID_TOOL_OPTION && set != null)
@@ -185,6 +195,11 @@ namespace HclAppModule
                     set.SetItemArray(16391, ToArray(new[] { "equals", "does not equal", "is greater than", "is greater than or equal to", "is less than",
                         "is less than or equal to", "begins with", "does not begin with", "ends with", "does not end with", "contains", "does not contain" }));
                     set.SetItemArray(16392, ToArray(Enumerable.Range(r1 + 1, System.Math.Max(0, r2 - r1)).Select(r => doc.GetFormattedText(r, c1, true)).Where(t => t.Length > 0).Distinct()));
+                    break;
+                case HCLAID_WIDGET_PROPERTY:
+                    // The kind of the form control selected.
+                    if (doc.SelectedFormControl >= 0)
+                        set.SetInt(16555, 5, doc.SelectedFormControl);
                     break;
                 case HCLAID_INSERT_FUNCTION:
                     // The cell text in front of the function being inserted.

@@ -288,6 +288,9 @@ namespace HclAppModule
         /// <summary>The ranges users may edit in a protected sheet (sets of name 16387, ranges 16388, password hash 16389).</summary>
         public HncParameterArray AllowEditRanges { get; set; }
 
+        /// <summary>The kind of the form control selected (item 16555 of its properties), -1 while none is.</summary>
+        internal int SelectedFormControl { get; set; } = -1;
+
         public bool GetEnableSheetProtection() { return sheetProtected; }
         public void SetEnableSheetProtection(bool enable) { sheetProtected = enable; }
         public bool HasSheetProtectionPassword() { return SheetPassword != 0; }
