@@ -8,8 +8,9 @@ namespace Hwp.Dlg
 
 	/// <summary>
 	/// Adds or edits one bibliography record. The fields are read from Set when the dialog opens and written
-	/// back on OK; the authors are edited in AddBibliographyNameDlg. A tag that another record already uses is
-	/// refused and the dialog stays open.
+	/// back on OK; the authors are edited in AddBibliographyNameDlg on a copy of the record's names, which OK
+	/// writes back. A new record gets its own guid on OK. A tag that another record already uses is refused
+	/// and the dialog stays open.
 	/// </summary>
 	internal sealed class AddBibliographyDlg : ParameterSetDlg
 	{
@@ -24,6 +25,7 @@ namespace Hwp.Dlg
 		bool editMode;
 		string originalTag = "";
 		string[] preTagNames = new string[0];
+		HncParameterArray authors;
 
 		public AddBibliographyDlg(Engine engine)
 			: base(engine, "hwp_add_bibliography_dlg.xml")
@@ -63,11 +65,27 @@ namespace Hwp.Dlg
 
 		void Authors_Commanding(object sender, EventArgs e)
 		{
-			if (!Set.ItemExist((int)lsPARAM.lsPARAM_contrib))
-				Set.SetItemArray((int)lsPARAM.lsPARAM_contrib, new HncParameterArray(0));
+			// The names dialog changes the sets of the array in place, and the array is the stored record's own
+			// (Merge shares it), so it works on copies of them.
+			if (authors == null)
+			{
+				authors = new HncParameterArray(0);
+				HncParameterArray names = Set.GetItemArray((int)lsPARAM.lsPARAM_contrib);
+				for (int i = 0; names != null && i < names.GetCount(); ++i)
+				{
+					HncParameterSet name = names.GetItemSet(i);
+					HncParameterSet copy = null;
+					if (name != null)
+					{
+						copy = new HncParameterSet();
+						name.Clone(copy);
+					}
+					authors.SetItemSet(i, copy);
+				}
+			}
 
 			AddBibliographyNameDlg namesDlg = new AddBibliographyNameDlg(this.Engine);
-			namesDlg.SettingArray(Set.GetItemArray((int)lsPARAM.lsPARAM_contrib), authorNameType);
+			namesDlg.SettingArray(authors, authorNameType);
 			namesDlg.ShowDialog();
 			namesDlg.Dispose();
 		}
@@ -87,12 +105,17 @@ namespace Hwp.Dlg
 				this.Engine.Framework.WarningMessageUsingKey("IDS_BibTagDuplicate");
 				return;
 			}
+			if (authors != null)
+				Set.SetItemArray((int)lsPARAM.lsPARAM_contrib, authors);
+			if (!editMode)
+				Set.SetString((int)lsPARAM.lsPARAM_guid, Guid.NewGuid().ToString("B"));
 			base.OnOK();
 		}
 
 		private enum lsPARAM
 		{
 			lsPARAM_contrib = 16388,
+			lsPARAM_guid = 16389,
 			lsPARAM_tag = 16393,
 			lsPARAM_year = 16394,
 			lsPARAM_title = 16395,

@@ -70,6 +70,8 @@ namespace Hnc.Controls.Widgets
         public Hnc.Controls.ContainerType ContainerType { get; set; }
         public int ItemsCount { get { return items.Count; } }
         public void AddItem(Hnc.Controls.Data data) { items.Add(data); }
+        // A layout gives a combo its items as Data children.
+        public void Add(Hnc.Controls.Data data) { AddItem(data); }
         public void InsertItem(int index, Hnc.Controls.Data data) { items.Insert(index, data); }
         public void RemoveItemAt(int index) { items.RemoveAt(index); }
         public void RemoveAll() { items.Clear(); selectedIndex = -1; box.Items.Refresh(); }

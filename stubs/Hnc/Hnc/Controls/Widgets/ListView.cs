@@ -1,7 +1,8 @@
 // Stand-in for the vendor framework's ListView: rows in a DataTable, shown in a WPF list view with one column per header;
 // a row is checked when its first cell is a checked CheckableData (shown as a check box).
-// Selection raises SelectionChanged and Commanding, a click on a check box Commanding, double-click ItemDbClicked,
-// a header click HeaderClicked.
+// Several rows can be selected (SelectedIndexes selects the rows it is given). Selection raises SelectionChanged and
+// Commanding, a click on a check box Commanding, a double-click on a row ItemDbClicked with that row's ListViewItem as
+// its source, a header click HeaderClicked.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -16,7 +17,7 @@ namespace Hnc.Controls.Widgets
         private ObservableCollection<ListViewHeaderData> header = new ObservableCollection<ListViewHeaderData>();
         private readonly List<ListViewColumnHeader> columnHeaders = new List<ListViewColumnHeader>();
         private int selectedIndex = -1;
-        private readonly System.Windows.Controls.ListView list = new System.Windows.Controls.ListView { View = new GridView() };
+        private readonly System.Windows.Controls.ListView list = new System.Windows.Controls.ListView { View = new GridView(), SelectionMode = SelectionMode.Extended };
 
         public ListView() : this(null) { }
         public ListView(Hnc.Controls.Engine engine) : base(engine)
@@ -31,11 +32,17 @@ namespace Hnc.Controls.Widgets
             list.SelectionChanged += (sender, e) =>
             {
                 e.Handled = true;
-                SelectedIndexes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(list.SelectedItems), item => list.Items.IndexOf(item)));
+                selectedIndexes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(list.SelectedItems), item => list.Items.IndexOf(item)));
                 if (list.SelectedIndex != selectedIndex)
                     SelectedIndex = list.SelectedIndex;
             };
-            list.MouseDoubleClick += (sender, e) => { if (selectedIndex >= 0 && ItemDbClicked != null) ItemDbClicked(this, e); };
+            list.MouseDoubleClick += (sender, e) =>
+            {
+                DependencyObject source = e.OriginalSource as DependencyObject;
+                ListViewItem item = source == null ? null : ItemsControl.ContainerFromElement(list, source) as ListViewItem;
+                if (selectedIndex >= 0 && item != null && ItemDbClicked != null)
+                    ItemDbClicked(this, new RoutedEventArgs(e.RoutedEvent, item));
+            };
             list.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventHandler((sender, e) =>
             {
                 GridViewColumnHeader clicked = e.OriginalSource as GridViewColumnHeader;
@@ -86,7 +93,19 @@ namespace Hnc.Controls.Widgets
             }
         }
 
-        public IList<int> SelectedIndexes { get; set; } = new List<int>();
+        private IList<int> selectedIndexes = new List<int>();
+        public IList<int> SelectedIndexes
+        {
+            get { return selectedIndexes; }
+            set
+            {
+                list.SelectedItems.Clear();
+                foreach (int index in value)
+                    if (index >= 0 && index < list.Items.Count && !list.SelectedItems.Contains(list.Items[index]))
+                        list.SelectedItems.Add(list.Items[index]);
+                selectedIndexes = value;
+            }
+        }
 
         public int SelectedIndex
         {
