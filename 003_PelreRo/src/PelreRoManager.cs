@@ -119,7 +119,7 @@ namespace PelreRo
                 bool isFound = this.DicManager.SearchKeyword(this.Keyword);
                 this.DicManager.CloseDIC();
 
-                // 찾지 못하면 처음으로 단어가 있던 사전의 가장 가까운 단어를 남긴다.
+                // 찾지 못하면 가장 가까운 단어(첫 글자부터 가장 길게 같은 단어)가 처음 있던 사전의 것을 남긴다.
                 if (!isFound && nearKeyword == null && !string.IsNullOrEmpty(this.DicManager.GetKeyword()))
                 {
                     nearKeyword = this.DicManager.GetKeyword();
@@ -127,17 +127,7 @@ namespace PelreRo
 
                 if (isFound)
                 {
-                    this.SearchSuccess = true;
-                    ViewType type = PelreRoViewManager.Instance.ToViewType(dicTitle);
-
-                    if (isSwitchView)
-                    {
-                        PelreRoApp.SwitchView(type);
-                    }
-
-                    this.FillWordList(dicTitle);
-                    this.ShowSearchResult(dicTitle, this.Keyword, PelreRoViewManager.Instance.GetView(type));
-                    RecentSearchWordView.UpdateRecentSearchWord(this.Keyword, dicTitle);
+                    this.ShowFoundWord(dicTitle, isSwitchView);
                     return;
                 }
             }
@@ -148,6 +138,24 @@ namespace PelreRo
             {
                 this.SearchByPronun();
             }
+        }
+
+        /// <summary>
+        /// 키워드를 찾은 사전의 뷰에 단어 목록과 본문을 보여주고 최근 검색 단어에 넣는다.
+        /// </summary>
+        private void ShowFoundWord(string dicTitle, bool isSwitchView)
+        {
+            this.SearchSuccess = true;
+            ViewType type = PelreRoViewManager.Instance.ToViewType(dicTitle);
+
+            if (isSwitchView)
+            {
+                PelreRoApp.SwitchView(type);
+            }
+
+            this.FillWordList(dicTitle);
+            this.ShowSearchResult(dicTitle, this.Keyword, PelreRoViewManager.Instance.GetView(type));
+            RecentSearchWordView.UpdateRecentSearchWord(this.Keyword, dicTitle);
         }
 
         /// <summary>

@@ -1,23 +1,27 @@
 // Stand-in for the native personal-data search engine proxy (EvraRix.AppModule.PrivacyManagerProxy).
-// It keeps the settings and passwords it is given, reads the text of plain-text files and the XML parts of
-// zip-based documents in the chosen folders, counts each chosen kind of personal data by its written form and
-// reports the files holding some through the two sites. Protection masks the found items in the files it can
-// rewrite; a binary document, and every document password, is the absent document engine's work (not processed).
+// It keeps the settings and passwords it is given in the user's registry, reads the text of plain-text files and the
+// XML parts of zip-based documents in the chosen folders, counts each chosen kind of personal data by its written form
+// and reports the files holding some through the two sites. Protection masks the found items in the files it can
+// rewrite; the document password is set on zip-based Office documents (docx, xlsx, pptx); any other document is the
+// absent document engine's work (not processed).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Microsoft.Win32;
 
 namespace EvraRix.AppModule
 {
     public class PrivacyManagerProxy
     {
         public const int StateNone = 0, StateTrue = 1, StateFail = 2;
+        private const string RegistryKeyPath = @"Software\TALRETEC\EvraRix";
 
         private readonly IProgressDlgSiteCli progressSite;
         private readonly IResultViewSiteCli resultSite;
@@ -34,6 +38,7 @@ namespace EvraRix.AppModule
         {
             this.progressSite = progressSite;
             this.resultSite = resultSite;
+            ReadRegistry();
         }
 
         public bool IsSearchStart() { return searching; }
@@ -108,7 +113,7 @@ namespace EvraRix.AppModule
             {
                 string file = documents[i].Key;
                 int tab = documents[i].Value, index = i + 1;
-                Post(ui, () => progressSite.SetSearchFileInfo(FolderOf(file), Path.GetFileName(file), index, documents.Count));
+                Post(ui, () => progressSite.SetSearchFileInfo(FolderOf(file), Path.GetFileName(file), index * 100 / documents.Count, documents.Count));
                 int[] found = CountItems(ReadText(file), options);
                 if (found.Any(n => n > 0))
                     Post(ui, () => AddResult(file, tab, found));
@@ -281,9 +286,37 @@ namespace EvraRix.AppModule
             }
         }
 
-        public void ReadRegistry() { }
+        // Each setting is a value named after its field: a flag as a DWORD, the folders as a multi-string, a password as a string.
+        public void ReadRegistry()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryKeyPath))
+                foreach (FieldInfo field in typeof(PIConfigData).GetFields())
+                {
+                    object value = key == null ? null : key.GetValue(field.Name);
+                    if (value is int)
+                        field.SetValue(config, (int)value != 0);
+                    else if (value is string[])
+                        field.SetValue(config, new List<string>((string[])value));
+                    else if (value is string)
+                        field.SetValue(config, value);
+                }
+        }
 
-        public void WriteRegistry(PIConfigData data) { data.CopyTo(config); }
+        public void WriteRegistry(PIConfigData data)
+        {
+            data.CopyTo(config);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryKeyPath))
+                foreach (FieldInfo field in typeof(PIConfigData).GetFields())
+                {
+                    object value = field.GetValue(config);
+                    if (value is bool)
+                        key.SetValue(field.Name, (bool)value ? 1 : 0, RegistryValueKind.DWord);
+                    else if (value is List<string>)
+                        key.SetValue(field.Name, ((List<string>)value).ToArray(), RegistryValueKind.MultiString);
+                    else if (value is string)
+                        key.SetValue(field.Name, value);
+                }
+        }
 
         public void GetNativePIData(PIConfigData data) { config.CopyTo(data); }
 
@@ -311,8 +344,8 @@ namespace EvraRix.AppModule
             return false;
         }
 
-        // Protection masks the found items of the chosen kinds (the settings when options is null); a document
-        // password is the absent document engine's work, so those files stay not processed (no history row).
+        // Protection masks the found items of the chosen kinds (the settings when options is null); the document
+        // password is the file password. A file not processed gets no history row.
         public void RunPIPW(bool isPIData, List<int> totalIndexes, PIConfigData options)
         {
             foreach (int index in totalIndexes)
@@ -320,7 +353,7 @@ namespace EvraRix.AppModule
                 if (index < 0 || index >= results.Count)
                     continue;
                 string filePath = results[index];
-                int state = isPIData ? Protect(filePath, options ?? config) : StateNone;
+                int state = isPIData ? Protect(filePath, options ?? config) : SetPassword(filePath);
                 (isPIData ? piStates : pwStates)[filePath] = state;
                 if (state == StateNone)
                     continue;
@@ -335,6 +368,24 @@ namespace EvraRix.AppModule
                 item.comment = "";
                 history.Add(item);
                 resultSite.AddHistoryListItem(item);
+            }
+        }
+
+        // Sets the file password on a zip-based Office document; other documents stay not processed.
+        private int SetPassword(string filePath)
+        {
+            if (!new[] { ".DOCX", ".XLSX", ".PPTX" }.Contains(Path.GetExtension(filePath).ToUpperInvariant()))
+                return StateNone;
+            try
+            {
+                if (!IsZip(filePath))
+                    return StateNone;
+                OfficeDocumentPassword.Set(filePath, config.m_FilePW);
+                return StateTrue;
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                return StateFail;
             }
         }
 

@@ -71,7 +71,8 @@ namespace PelreRoAppModule
 
         /// <summary>
         /// Exact search; with nearly-search on, the first word at or after the keyword that starts
-        /// with it. Either way GetKeyword then gives the found word, or the nearest word in order.
+        /// with it. GetKeyword then gives the found word, or else the nearest word: the first in order
+        /// of those sharing the longest start with the keyword, empty when none shares its first letter.
         /// </summary>
         public bool SearchKeyword(string keyword)
         {
@@ -81,17 +82,28 @@ namespace PelreRoAppModule
             keyword = keyword.Trim();
             int index = words.BinarySearch(keyword, StringComparer.OrdinalIgnoreCase);
             if (0 <= index)
-            {
                 foundWord = words[index];
-            }
-            else
-            {
-                index = Math.Min(~index, words.Count - 1);
-                if (isNearlySearch && words[index].StartsWith(keyword, StringComparison.OrdinalIgnoreCase))
-                    foundWord = words[index];
-            }
-            this.keyword = words[index];
+            else if (isNearlySearch && ~index < words.Count && words[~index].StartsWith(keyword, StringComparison.OrdinalIgnoreCase))
+                foundWord = words[~index];
+            this.keyword = foundWord ?? NearestWord(keyword, ~index);
             return foundWord != null;
+        }
+
+        // The words sharing the longest start with keyword stand around its place in order (index).
+        private string NearestWord(string keyword, int index)
+        {
+            int length = 0;
+            for (int i = Math.Max(index - 1, 0); i <= Math.Min(index, words.Count - 1); i++)
+                length = Math.Max(length, SharedStart(words[i], keyword));
+            return length == 0 ? string.Empty : words[IndexAtOrAfter(keyword.Substring(0, length))];
+        }
+
+        private static int SharedStart(string word, string keyword)
+        {
+            int length = 0;
+            while (length < word.Length && length < keyword.Length && char.ToUpperInvariant(word[length]) == char.ToUpperInvariant(keyword[length]))
+                length++;
+            return length;
         }
 
         public void SetKeyword(string keyword) { this.keyword = keyword; }
