@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Microsoft.Win32;
 using Talretec.UpdateService.Task.TaskItem;
 
 namespace Talretec.UpdateService
@@ -34,8 +35,10 @@ namespace Talretec.UpdateService
         {
             new TSetStartup().Execute();
 
+            downloaded = null;
             EventWaitHandle answerEvent = EventWaitHandleUtil.GetHandle("Global\\TalretecUpdateNotifyT2S");
             UpdateNotifyData notifyData = UpdateNotifyData.None;
+            bool answered = false;
             while (true)
             {
                 if (notifyData == UpdateNotifyData.None && FindPackage() != null)
@@ -43,27 +46,47 @@ namespace Talretec.UpdateService
                     // With consent to background downloading, the update is downloaded before it is offered.
                     notifyData = (bool)new TCheckAgree().Execute().TaskResult ? UpdateNotifyData.Update | Download() : UpdateNotifyData.Update;
                 }
-                if (notifyData != UpdateNotifyData.None)
+                // A notice clears the tray's pending answer (TNotifyToTray), so none is sent while one waits to be read.
+                if (notifyData != UpdateNotifyData.None && !AnswerPending())
                 {
                     new TNotifyToTray(notifyData).Execute();
                 }
 
-                // The tray ignores notices older than its own start, so the notice is sent again until it answers.
-                if (!answerEvent.WaitOne(TimeSpan.FromSeconds(NotifyInterval)))
+                // The tray ignores notices older than its own start, so the notice is sent again until the tray first
+                // answers; after that only an answer is sent.
+                do
+                {
+                    answerEvent.WaitOne(answered ? Timeout.InfiniteTimeSpan : TimeSpan.FromSeconds(NotifyInterval));
+                }
+                while (answered && !AnswerPending());
+                if (!AnswerPending())
                 {
                     continue;
                 }
+                answered = true;
 
                 UpdateNotifyData answer = (UpdateNotifyData)(int)new TWaitT2SNotify().Execute().TaskResult;
                 if (answer.HasFlag(UpdateNotifyData.DownloadAccepted))
                 {
-                    notifyData = Download();
+                    // The package is downloaded once; a later acceptance is answered with the download it has.
+                    notifyData = downloaded != null ? UpdateNotifyData.UpdateDownloaded : Download();
                 }
                 else if (answer.HasFlag(UpdateNotifyData.Update) && downloaded != null)
                 {
                     Process.Start(downloaded);
                     return;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Whether an answer of the tray (UpdateNotifyT2S) waits to be read.
+        /// </summary>
+        private static bool AnswerPending()
+        {
+            using (RegistryKey updateKey = UpdateRegistryUtil.OpenUpdateRegistry(false))
+            {
+                return updateKey != null && updateKey.GetValue("UpdateNotifyT2S") != null;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.ServiceModel;
 using System.Threading;
 using DrataBex.Agent;
@@ -18,6 +19,7 @@ namespace Suite.Tests.DrataBexAgent
             readonly List<string> calls = new List<string>();
 
             public void Add(string call) { lock (calls) { calls.Add(call); Monitor.PulseAll(calls); } }
+            public int IndexOf(string call) { lock (calls) return calls.IndexOf(call); }
 
             public bool WaitFor(string call)
             {
@@ -40,12 +42,18 @@ namespace Suite.Tests.DrataBexAgent
         {
             Recorder program = new Recorder();
             Recorder phone = new Recorder();
+            ManualResetEvent dialogClosed = new ManualResetEvent(false);
             HNetHostService service = new HNetHostService("SmartInput",
-                (sender, header, data, savePath) => program.Add(header + "|" + data + "|" + savePath),
+                (sender, header, data, savePath) =>
+                {
+                    // A packet whose handler opens a modal dialog, and one that carries a file the program takes.
+                    if (data == "Dialog") dialogClosed.WaitOne();
+                    program.Add(header + "|" + data + "|" + (File.Exists(savePath ?? "") ? File.ReadAllText(savePath) : savePath));
+                },
                 (sender, status, functionKey) => program.Add(status + "|" + functionKey));
             // The agent's window can't run here: its channel is built below as MainFrame.createChannel builds it.
             service.AgentPath = null;
-            ChannelInfo info = new ChannelInfo(service.Start("-F HFK_SI HFK_WC -B").Split(' '));
+            ChannelInfo info = new ChannelInfo(service.Start("-F HFK_SI HFK_WC HFK_VC -B").Split(' '));
             DrataBexChannelInfo channel = new DrataBexChannelInfo(info);
             channel.SetFactoryNChannelCreate(new DuplexChannelFactory<INetworkService>(new InstanceContext(phone),
                 new NetTcpBinding(SecurityMode.None) { SendTimeout = TimeSpan.FromSeconds(5) }, new EndpointAddress(info.mHostUrl)));
@@ -66,6 +74,24 @@ namespace Suite.Tests.DrataBexAgent
 
                 service.Send("HFK_SI", "401&%=X-%&");
                 Assert.True(phone.WaitFor("HFK_SI|SmartInput|401&%=X-%&"));
+
+                // A voice command the agent doesn't carry out itself is relayed encrypted as HNetVCControl relays it (its
+                // window type can't load here) and reaches the program readable.
+                string command = "VC&%=Z-%&0&%=Z-%&HFK_VC&%=Z-%&SmartInput&%=Z-%&601";
+                INetworkService vcChannel = manager.getChannel("SmartInput", "HFK_VC");
+                vcChannel.TransmitData(command, Utility.AESEncrypt256("OccurPageDown", manager.getChannelUrl(vcChannel)), null);
+                Assert.True(program.WaitFor(command + "|OccurPageDown|"));
+
+                // The agent isn't held while a handler waits on its dialog; the packets reach the program in order, and
+                // the file of the next one is still there after the link deleted what the program hadn't taken.
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, "photo");
+                manager.getChannel("SmartInput", "HFK_SI").TransmitData(header, "Dialog", null);
+                manager.getChannel("SmartInput", "HFK_SI").TransmitData(header, "File", file);
+                File.Delete(file);
+                dialogClosed.Set();
+                Assert.True(program.WaitFor(header + "|File|photo") && program.WaitFor(header + "|Dialog|"));
+                Assert.True(program.IndexOf(header + "|Dialog|") < program.IndexOf(header + "|File|photo"));
             }
             finally
             {

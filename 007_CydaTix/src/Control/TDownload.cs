@@ -22,7 +22,8 @@ namespace Talretec.Update.Control
 			}
 
 			// The window's own listener waits on the same event and may take the signal, so the
-			// last notice is read from UpdateStatus after every wake or second.
+			// last notice is read from UpdateStatus after every wake or second; the request deleted
+			// UpdateNotifyS2T, so the status counts once the service's answer has written it again.
 			UpdateNotifyData notifyData = UpdateNotifyData.None;
 			while (!FlagUtil.HasFlag(notifyData, UpdateNotifyData.UpdateDownloaded) && !FlagUtil.HasFlag(notifyData, UpdateNotifyData.UpdateError))
 			{
@@ -46,7 +47,8 @@ namespace Talretec.Update.Control
 			RegistryKey updateKey = UpdateRegistryUtil.OpenUpdateRegistry(false);
 			if (updateKey != null)
 			{
-				notifyData = (UpdateNotifyData)Convert.ToInt32(updateKey.GetValue("UpdateStatus", 0));
+				if (updateKey.GetValue("UpdateNotifyS2T") != null)
+					notifyData = (UpdateNotifyData)Convert.ToInt32(updateKey.GetValue("UpdateStatus", 0));
 				updateKey.Close();
 			}
 			return notifyData;

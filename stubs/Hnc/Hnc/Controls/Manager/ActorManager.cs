@@ -10,7 +10,8 @@ namespace Hnc.Controls.Manager
         public IMarkerSetter MarkerSetter { get; set; }
         public Func<string, Hnc.Controls.Command> CommandProvider { get; set; }
         // Makes the command's actor through the factory (without one, the app's class <command>Actor; a command with an updater
-        // and an engine action but no actor of its own gets the app's plain actor, <app>Actor, which runs that action) and gives it the marker.
+        // and an engine action but no actor of its own gets the app's plain actor, <app>Actor (the namespace of the app's start),
+        // which runs that action) and gives it the marker.
         public Hnc.Controls.IActor Create(Hnc.Controls.Command command, object marker) { if (command == null) return null; Hnc.Controls.IActor actor = ActorFactory != null ? ActorFactory.Create(command) : CreateAppHandler<Hnc.Controls.IActor>(command.Name + "Actor") ?? CreateDefaultActor(command); if (actor != null && MarkerSetter != null) MarkerSetter.SetMarker(actor, marker); return actor; }
         private static Hnc.Controls.IActor CreateDefaultActor(Hnc.Controls.Command command)
         {
@@ -19,7 +20,7 @@ namespace Hnc.Controls.Manager
             System.Reflection.PropertyInfo actionId = command.GetType().GetProperty("ActionId");
             if (app == null || actionId == null || (int)actionId.GetValue(command, null) <= 0 || FindAppHandler<Hnc.Controls.IUpdater>(command.Name + "Updater") == null)
                 return null;
-            return CreateAppHandler<Hnc.Controls.IActor>(app.GetName().Name + "Actor");
+            return CreateAppHandler<Hnc.Controls.IActor>(app.EntryPoint.DeclaringType.Namespace + "Actor");
         }
         public bool Run(Hnc.Controls.Command command, object marker) { Hnc.Controls.IActor actor = Create(command, marker); if (actor == null) return false; try { return actor.Run(new Hnc.Controls.RunEventArgs(command, marker)); } finally { actor.Dispose(); } }
         public bool Run(string commandName, object marker) { return Run(CommandProvider == null ? null : CommandProvider(commandName), marker); }
