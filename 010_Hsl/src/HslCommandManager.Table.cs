@@ -108,7 +108,7 @@ namespace Hsl
             Add("BackgroundFillGradientType", HslAID.HSLAID_BACKGROUND_GRADIENT_PRESET, -1, null);
             Add("BackgroundFillHatchList", HslAID.HSLAID_BACKGROUND_HATCH_PRESET, -1, null);
             Add("BackgroundFillImageTransparency", HslAID.HSLAID_BACKGROUND_IMAGE_TRANSPARENCY, -1, null);
-            Add("BackgroundFillInsertClipartDlg", HslAID.HSLAID_BACKGROUND_INSERT_CLIPART, -1, null);
+            Add("BackgroundFillInsertClipartDlg", HslAID.HSLAID_BACKGROUND_INSERT_CLIPART, -1, "InsertClipartDlg");
             Add("BackgroundFillInsertPictureClipboard", HslAID.HSLAID_BACKGROUND_INSERT_CLIPBOARD, -1, null);
             Add("BackgroundFillPictureDlg", HslAID.HSLAID_BACKGROUND_IMAGE, -1, null);
             Add("BackgroundFillTab", HslAID.HSLAID_BACKGROUND_PROPERTY_UI, -1, null);
@@ -610,7 +610,7 @@ namespace Hsl
             Add("SetActionDlg", -1, -1, "SetActionDlg");
             Add("SlideNumDlg", HslAID.HSLAID_TBOX_INSERTSLIDENUM, -1, null);
             Add("SlideNumText", HslAID.HSLAID_INSERT_SLIDE_NUMBER_TEXT, -1, null);
-            Add("TextFillClipartDlg", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, -1, null);
+            Add("TextFillClipartDlg", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, -1, "InsertClipartDlg");
             Add("TextFillPictureClipboard", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, -1, null);
             Add("VideoEditor", HslAID.HSLAID_RUN_VIDEOEDITOR, -1, null);
             Add("WebVideo", HslAID.HSLAID_INSERT_WEB_VIDEO, -1, "WebVideoDlg");
@@ -641,7 +641,7 @@ namespace Hsl
             Add("HandoutMasterLayoutDlg", HslAID.HSLAID_HANDOUT_MASTER_LAYOUT, -1, "HandoutMasterLayoutDlg");
             Add("HandoutSlideCountButton", HslAID.HSLAID_HANDOUT_SLIDE_COUNT_BUTTON_GROUP, -1, null);
             Add("InsertChartPlaceholder", HslAID.HSLAID_INSERT_CHART_PLACEHOLDER, -1, null);
-            Add("InsertClipartPlaceholder", HslAID.HSLAID_INSERT_CLIPART_PLACEHOLDER, -1, null);
+            Add("InsertClipartPlaceholder", HslAID.HSLAID_INSERT_CLIPART_PLACEHOLDER, -1, "InsertClipartDlg");
             Add("InsertDiagramPlaceholder", -1, -1, null);
             Add("InsertMasterLayout", HslAID.HSLAID_INSERT_SLIDE_LAYOUT, -1, null);
             Add("InsertMasterLayoutList", HslAID.HSLAID_INSERT_SLIDE_LAYOUT, -1, null);

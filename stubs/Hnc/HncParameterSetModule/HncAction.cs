@@ -15,10 +15,11 @@ namespace HncParameterSetModule
 
         public void Dispose() { }
         // An app module's engine runs the actions it has registered here (by action id) and answers for them;
-        // any other action takes the set and reports it ran.
+        // any other action takes the set and reports it ran. An id that is no action of the engine's (zero or negative, as a
+        // command with no engine action carries) is refused, as the engine refuses an unknown action.
         public static readonly Dictionary<int, Func<HncParameterSet, bool>> EngineActions = new Dictionary<int, Func<HncParameterSet, bool>>();
         public HncParameterSet ExecutedSet { get; private set; }
-        public bool Execute(HncParameterSet set) { ExecutedSet = set; Func<HncParameterSet, bool> run; return EngineActions.TryGetValue(ActionId, out run) ? run(set) : true; }
+        public bool Execute(HncParameterSet set) { if (ActionId <= 0) return false; ExecutedSet = set; Func<HncParameterSet, bool> run; return EngineActions.TryGetValue(ActionId, out run) ? run(set) : true; }
         public bool GetDefault(HncParameterSet set) { return set != null; }
         public HncAction(int actionId, int setId) { ActionId = actionId; SetId = setId; }
         private int SetId { get; set; }
