@@ -276,7 +276,7 @@ namespace Hsl
         /// <summary>
         /// Puts the document first in the recent list; an open passes page -1 (see HslRecentManager.AddLastFile).
         /// </summary>
-        private void AddLastFile(string filePath, int workingPageIndex)
+        internal void AddLastFile(string filePath, int workingPageIndex)
         {
             HslRecentManager recentManager = HslApp.ControlEngine.RecentManager as HslRecentManager;
             if (recentManager != null)

@@ -71,24 +71,33 @@ namespace Suite.Tests.Hsl
         }
 
         [Fact]
-        public void ReopeningAnUnchangedFileKeepsThePageLastSavedAtAndAMissingFileIsNotListed()
+        public void AnOpenedFileIsListedWithThePageLastSavedAtAndReadBackByANewRecentManager()
         {
             string filePath = Path.GetTempFileName();
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
             {
-                HslRecentManager manager = new HslRecentManager { IniManager = new IniManager(), PathManager = new PathManager { AppName = "HShow" } };
+                AppSite site = new AppSite();
+                Assert.True(Open(site, filePath));
+                HslRecentManager manager = new HslRecentManager { IniManager = new IniManager(folder, true), PathManager = new PathManager { AppName = "HShow" } };
                 manager.AddLastFile(filePath, 4);
-                manager.AddLastFile(filePath, -1);
+                // As the open actor lists the file the open action opened; a file that isn't there is not listed.
+                manager.AddLastFile(site.Frame.GetDocumentPath(), -1);
                 manager.AddLastFile(filePath + ".missing", -1);
 
-                List<RecentFileData> list = HslRecentManager.GetHShowLastFileListInfos(manager.IniManager);
+                // The next run's recent manager, and the launcher's recent panel, read the saved list back.
+                HslRecentManager next = new HslRecentManager { IniManager = new IniManager(folder, true), PathManager = new PathManager { AppName = "HShow" } };
+                List<RecentFileData> list = HslRecentManager.GetHShowLastFileListInfos(next.IniManager);
                 Assert.Single(list);
-                Assert.Equal(filePath, list[0].PathName);
+                Assert.Equal(Path.GetFullPath(filePath), list[0].PathName);
                 Assert.Equal(4, list[0].LastPageIndex);
+                Assert.Equal(list[0].PathName, Assert.Single(next.GetRecentFileListInfos("HShow")).PathName);
             }
             finally
             {
                 File.Delete(filePath);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
             }
         }
     }

@@ -15,7 +15,9 @@ namespace HslAppModule
         public void ClearMemory() { }
         public bool CloseDocument(HslFrameProxy frameProxy, int checkDirty, int option) { return true; }
         public object ConvertNetfficeProtocolToUrl(string filePath, out string convertedPath) { convertedPath = default(string); return default(object); }
-        public void CreateInstance(IOfficeFrameworkSiteCli frameworkSite, object shapeEngineResSite, object uIEngineResSite, object editorResSite, object tableResSite, object chartResSite, object diagramEngineResSite) { }
+        public void CreateInstance(IOfficeFrameworkSiteCli frameworkSite, object shapeEngineResSite, object uIEngineResSite, object editorResSite, object tableResSite, object chartResSite, object diagramEngineResSite) { FrameworkSite = frameworkSite; }
+        // The app's framework, through which the engine asks for the app's context menus.
+        internal IOfficeFrameworkSiteCli FrameworkSite { get; private set; }
         private readonly List<HslFrameProxy> frames = new List<HslFrameProxy>();
         public HslFrameProxy ActiveFrame { get; private set; }
         public HslFrameProxy CreateNewFrame() { HslFrameProxy frame = new HslFrameProxy(); frames.Add(frame); return frame; }
@@ -33,11 +35,13 @@ namespace HslAppModule
             HncAction.EngineActions[ActionSaveDocument] = set => SaveDocument(set, false);
             HncAction.EngineActions[ActionSaveAsDocument] = set => SaveDocument(set, true);
             HncAction.EngineActions[ActionExitApp] = ExitApp;
+            HncAction.EngineActions[ActionRunShow] = set => RunShow(ActiveFrame);
+            HncAction.EngineActions[ActionCurrentShow] = set => RunShow(ActiveFrame);
             return true;
         }
 
         // The engine's own file actions, by the ids of the app's action table, and the open set's items as the app fills them.
-        private const int ActionNewDocument = 0xd200, ActionOpenDocument = 0xd201, ActionSaveDocument = 0xd206, ActionSaveAsDocument = 0xd207, ActionExitApp = 0xd21f;
+        private const int ActionNewDocument = 0xd200, ActionOpenDocument = 0xd201, ActionSaveDocument = 0xd206, ActionSaveAsDocument = 0xd207, ActionExitApp = 0xd21f, ActionRunShow = 0xd0c3, ActionCurrentShow = 0xd0c5;
         private const int ItemOpenPaths = 28672, ItemOpenReadOnly = 28673, ItemOpenSlideShow = 28676;
 
         // Opens each of the set's files and shows its frame; with the show flag the slide show then starts through the frame's
@@ -56,13 +60,21 @@ namespace HslAppModule
                     isOpened = false;
                     continue;
                 }
-                if (set.GetUInt(ItemOpenSlideShow) == 1 && frame.FrameSite != null)
-                {
-                    System.Drawing.Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
-                    System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => frame.FrameSite.CreateWebShowFrame(0, screen.Left, screen.Top, screen.Right, screen.Bottom)), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
-                }
+                if (set.GetUInt(ItemOpenSlideShow) == 1)
+                    RunShow(frame);
             }
             return isOpened;
+        }
+
+        // The show of the frame's document runs in the frame's own show window over the primary screen, made by its site
+        // once the frame has settled. False when there is no frame site to show it.
+        private static bool RunShow(HslFrameProxy frame)
+        {
+            if (frame == null || frame.FrameSite == null)
+                return false;
+            System.Drawing.Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => frame.FrameSite.CreateWebShowFrame(0, screen.Left, screen.Top, screen.Right, screen.Bottom)), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
+            return true;
         }
 
         // The file opens in the frame the app site gives (its current frame while that holds no document, else a new one).

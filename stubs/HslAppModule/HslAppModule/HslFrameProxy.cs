@@ -95,7 +95,9 @@ namespace HslAppModule
         public bool GetTransitionIsSoundRepeat() { return default(bool); }
         public int GetTransitionSoundIndex() { return default(int); }
         public HslTranslateManager GetTranslateManager() { return default(HslTranslateManager); }
-        public HslUIHelper GetUIHelper() { return default(HslUIHelper); }
+        // The frame's UI helper (one per frame).
+        private readonly HslUIHelper uiHelper = new HslUIHelper();
+        public HslUIHelper GetUIHelper() { return uiHelper; }
         // The frame's UI image manager (one per frame).
         private readonly HslUIImageManager uiImageManager = new HslUIImageManager();
         public HslUIImageManager GetUIImageManager() { return uiImageManager; }
@@ -156,7 +158,8 @@ namespace HslAppModule
         public bool IsValidActivePrinter() { return default(bool); }
         public bool IsValidSaveFile() { return default(bool); }
         public void NewDocument() { DocumentPath = null; isAttachDocument = true; isReadOnly = false; newDocumentTitle = "Untitled" + System.Threading.Interlocked.Increment(ref newDocumentCount); }
-        public void NewDocumentDramezaTheme() { }
+        // A new document in the engine's default theme: the stand-in has no themes, so it is the new document NewDocument makes.
+        public void NewDocumentDramezaTheme() { NewDocument(); }
         public void OnAnimationWorkspaceVisibleChanged() { }
         public void OnMenuTabChanged() { }
         // The document is taken when the file exists and can be read (0), else the open fails (-1); a recovered

@@ -51,7 +51,8 @@ namespace HslAppModule
         public int GetCurrentThemeIndex(bool p0) { return default(int); }
         public IntPtr GetOleUIAddVerbMenu() { return IntPtr.Zero; }
         public bool IsEnableOutlineEditor(object p0) { return default(bool); }
-        public List<string> GetUndoRedoItems(bool p0) { return default(List<string>); }
+        // The stand-in engine keeps no edit history: nothing to undo or redo.
+        public List<string> GetUndoRedoItems(bool p0) { return new List<string>(); }
         public string GetThemeDesignName() { return default(string); }
         public int ConvertBulletCode(int p0, int p1) { return p0; }
         public int GetBulletListIndex(object p0) { return default(int); }
@@ -81,7 +82,8 @@ namespace HslAppModule
         public int GetGradientStyle(bool p0) { return default(int); }
         public int GetTextGradientStyle(bool p0) { return default(int); }
         public int GetChartMarkerGradientStyle(bool p0) { return default(int); }
-        public object ColorMapping(int p0) { return default(object); }
+        // A document without its own colour map shows each scheme colour as itself.
+        public object ColorMapping(int p0) { return p0; }
         public int GetInkBrushType() { return default(int); }
         public HncParameterSet GetInkNvprSet() { return default(HncParameterSet); }
         public System.Windows.Size GetPageSize() { return default(System.Windows.Size); }
@@ -139,7 +141,8 @@ namespace HslAppModule
         public int GetThemeShowType() { return default(int); }
         public int GetShowPreviewViewState() { return default(int); }
         public bool IsShowMediaCtrls() { return default(bool); }
-        public string[] GetMonitorInfoDesc() { return default(string[]); }
+        // The monitors a show can run on, by their device names.
+        public string[] GetMonitorInfoDesc() { return Array.ConvertAll(System.Windows.Forms.Screen.AllScreens, screen => screen.DeviceName); }
         public int GetMonitorSelectInfo() { return default(int); }
         public int GetEmphasisColor() { return default(int); }
         public int GetStampIndex(object p0) { return default(int); }
@@ -148,8 +151,9 @@ namespace HslAppModule
         public int GetZoom() { return default(int); }
         public KeyValuePair<int, int> GetTableStyleIndex() { return default(KeyValuePair<int, int>); }
         public int ToBorderIndex(int p0) { return default(int); }
-        public IList<int> GetTableBorderStyleIndexes() { return default(IList<int>); }
-        public IList<int> GetTableBorderStyleDisableIndexes() { return default(IList<int>); }
+        // No table is selected in the stand-in engine: no border is set or ruled out.
+        public IList<int> GetTableBorderStyleIndexes() { return new List<int>(); }
+        public IList<int> GetTableBorderStyleDisableIndexes() { return new List<int>(); }
         public int GetTableDashStyleIndex() { return default(int); }
         public int GetTablePenWidthStyleIndex() { return default(int); }
         public int GetCellMarginIndex() { return default(int); }

@@ -58,5 +58,19 @@ namespace Hsl.Actor.File
             }
             return (int)ActorState.NONE;
         }
+
+        /// <summary>
+        /// The files the engine opened go first in the recent list, as the file manager's open puts them.
+        /// </summary>
+        override protected bool OnExecute(HncParameterSet set)
+        {
+            if (!base.OnExecute(set))
+                return false;
+
+            HncParameterArray fileNames = set.GetItemArray(28672);
+            for (int i = 0; i < fileNames.GetCount(); i++)
+                HslFileManager.Instance.AddLastFile(fileNames.GetString(i), -1);
+            return true;
+        }
     }
 }

@@ -57,6 +57,20 @@ namespace Hsl.Actor.File
         }
 
         /// <summary>
+        /// The file the engine wrote goes first in the recent list with the page worked on, as the file manager's save puts it.
+        /// </summary>
+        override protected bool OnExecute(HncParameterSet set)
+        {
+            if (!base.OnExecute(set))
+                return false;
+
+            HslFrame curFrame = HslApp.Instance.Current;
+            HslAppModule.HslMarker marker = curFrame != null ? curFrame.GetMarker() : null;
+            HslFileManager.Instance.AddLastFile(set.GetString(Hnc.ParameterTagConstant.CONST_SN_FILEPATH), marker != null ? Math.Max(0, marker.GetWorkingPageIndex()) : 0);
+            return true;
+        }
+
+        /// <summary>
         /// Loops until a path passes every check. The path comes from the dialog, or from the set
         /// when the dialog flag is 0. The loop asks again on problems the user can correct: the
         /// temp file path, a declined font warning, a retry on an already-open file, or a declined

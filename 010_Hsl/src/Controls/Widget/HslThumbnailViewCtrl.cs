@@ -10,6 +10,16 @@ namespace Hsl.Controls.Widget
     /// <summary> Thumbnail list of the slides, by section, with its zoom, selection and insert cursor. </summary>
     public class HslThumbnailViewCtrl : Hnc.Controls.Widgets.Widget
     {
+        /// <summary> The pane takes the pointer over its whole area, thumbnails or not. </summary>
+        public HslThumbnailViewCtrl() { Background = System.Windows.Media.Brushes.Transparent; }
+        /// <summary> A right click asks for the context menu of what the pane shows: its selected slides' when any are selected, else its own. </summary>
+        protected override void OnMouseRightButtonUp(MouseButtonEventArgs e)
+        {
+            base.OnMouseRightButtonUp(e);
+            if (ExecuteContextMenu != null)
+                ExecuteContextMenu(this, new HslContextMenuEventArgs { ItemType = SelectedItems.Count > 0 ? SelectItemType.Item : SelectItemType.None });
+            e.Handled = true;
+        }
         public void AddItem(Hsl.Controls.ViewModel.HslThumbnailViewCtrlItem item) { Items.Add(item); }
         public System.Collections.Generic.List<HslSectionItem> Sections { get; } = new System.Collections.Generic.List<HslSectionItem>();
         public void AddSection(HslSectionItem section) { Sections.Add(section); }

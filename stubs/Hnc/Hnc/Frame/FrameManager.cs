@@ -18,6 +18,7 @@ namespace Hnc.Frame
             frame.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(UxXmlName, Engine);
             ShowStatusBar(frame);
             // The launcher shows its own layout (<layout>_launcher.xml): its categories, and its body panel in its first plain Widget.
+            frame.Launcher.ControlEngine = Engine;
             if (UxXmlName != null)
                 frame.Launcher.Layout = Hnc.Frame.Loader.UxXmlLoader.Load(System.IO.Path.GetFileNameWithoutExtension(UxXmlName) + "_launcher.xml", Engine);
             frames.Add(frame);
@@ -81,7 +82,30 @@ namespace Hnc.Frame
         public bool ActivateSubModalFrame() { return false; }
         public void DisableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = false; }
         public void EnableAllFrames() { foreach (Hnc.Controls.Views.FrameWindow frame in frames) frame.IsEnabled = true; }
-        public static IntPtr FindFirstFrameWindowImplHandle(System.Diagnostics.Process process, string appName) { return process == null ? IntPtr.Zero : process.MainWindowHandle; }
+        // The process's first frame window (top-level windows in z-order), not its launcher or dialogs: the first that
+        // carries the frame window mark.
+        public static IntPtr FindFirstFrameWindowImplHandle(System.Diagnostics.Process process, string appName)
+        {
+            IntPtr found = IntPtr.Zero;
+            if (process != null)
+                EnumWindows((hwnd, param) =>
+                {
+                    uint processId;
+                    GetWindowThreadProcessId(hwnd, out processId);
+                    if (processId != (uint)process.Id || GetProp(hwnd, Hnc.Controls.Native.FrameWindowImpl.FrameWindowProperty) == IntPtr.Zero)
+                        return true;
+                    found = hwnd;
+                    return false;
+                }, IntPtr.Zero);
+            return found;
+        }
+        private delegate bool EnumWindowsProc(IntPtr hwnd, IntPtr param);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool EnumWindows(EnumWindowsProc callback, IntPtr param);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr hwnd, out uint processId);
+        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern IntPtr GetProp(IntPtr hwnd, string name);
         public List<Hnc.Controls.Views.FrameWindow> GetSortedFrames() { return new List<Hnc.Controls.Views.FrameWindow>(frames); }
     }
 }

@@ -17,8 +17,21 @@ namespace Hnc.Controls.Manager
         public void ClearFramePosition(string appName) { framePositions.Remove(appName); }
         public void ClearRecentFileList(string appName) { if (IniManager != null) IniManager.Clear(appName, null, null); }
         public void AddLauncherDontShowAgain(string appName, bool value) { SetLauncherDontShowAgain(appName, value); }
-        private readonly List<Hnc.Office.Util.RecentFileData> recentFiles = new List<Hnc.Office.Util.RecentFileData>();
-        public List<Hnc.Office.Util.RecentFileData> GetRecentFileListInfos(string appName) { return new List<Hnc.Office.Util.RecentFileData>(recentFiles); }
+        // The app's recent files as its recent manager keeps them in the ini store (LastFileListInfos, newest first); asked for
+        // every app's (null), the store holds this app's.
+        public List<Hnc.Office.Util.RecentFileData> GetRecentFileListInfos(string appName)
+        {
+            List<Hnc.Office.Util.RecentFileData> files = new List<Hnc.Office.Util.RecentFileData>();
+            string section = appName ?? (PathManager == null ? null : PathManager.AppName);
+            List<string> elements = IniManager == null || section == null ? null : IniManager.GetElements(section, "LastFileListInfos", "LastFileListInfo", true);
+            if (elements != null)
+                foreach (string element in elements)
+                {
+                    System.Xml.Linq.XElement info = System.Xml.Linq.XElement.Parse(element);
+                    files.Add(new Hnc.Office.Util.RecentFileData { PathName = (string)info.Attribute("PathName"), AppName = section, LastPageIndex = (int?)info.Attribute("LastPageIndex") ?? 0, LastWorkingTime = (string)info.Attribute("LastWorkingTime"), LastModifiedTime = (string)info.Attribute("LastModifiedTime") });
+                }
+            return files;
+        }
         private readonly Dictionary<string, string> lastDirPaths = new Dictionary<string, string>();
         public void ClearTFCLastDirPath(string key) { lastDirPaths.Remove(key); }
         private readonly List<string> recentSymbols = new List<string>();

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace Hnc.Office.Dlg
 {
-    public class OfficeFramework : Hnc.Controls.Framework
+    // The framework site the app hands its engine module (HslAppProxy.CreateInstance).
+    public class OfficeFramework : Hnc.Controls.Framework, HncOfficeModule.IOfficeFrameworkSiteCli
     {
         public virtual bool RunMathEditor(MathEditor.CMathDataSet managedSet, IntPtr hParent) { return false; }
         public virtual bool Run(int actionId, IntPtr? marker) { return false; }
