@@ -124,6 +124,17 @@ namespace Hcl
             Add("DeleteTextInShape", AID.HCLAID_DELETE_TEXT_IN_SHAPE, null);
             Add("ShapeDefaultProperty", AID.HCLAID_SHAPE_DEFAULT_PROPERTY, null);
             Add("EditOleProperty", AID.HCLAID_EDIT_OLE_PROPERTY, null);
+            Add("FreezePanes", AID.HCLAID_VIEW_FIX, null);
+            Add("UnfreezePanes", AID.HCLAID_VIEW_UNFIX, null);
+            // The auto-fill menu's items.
+            Add("FillSeries", AID.HCLAID_EDIT_FILL_SERIES, null);
+            Add("FillDays", AID.HCLAID_EDIT_FILL_DAYS, null);
+            Add("FillWeekdays", AID.HCLAID_EDIT_FILL_WEEKDAYS, null);
+            Add("FillMonths", AID.HCLAID_EDIT_FILL_MONTHS, null);
+            Add("FillYears", AID.HCLAID_EDIT_FILL_YEARS, null);
+            Add("FillLinearTrend", AID.HCLAID_EDIT_FILL_APPLY_LINEAR_TREND, null);
+            Add("FillGrowthTrend", AID.HCLAID_EDIT_FILL_APPLY_GROWTH_TREND, null);
+            Add("FillDataSeries", AID.HCLAID_EDIT_FILL_DATA_SERIES, null);
         }
 
         private static void Add(string name, int actionId, string dlgName)

@@ -101,8 +101,14 @@ namespace Suite.Tests.Hcl
         [Fact]
         public void ContextMenuItemWhoseIdIsAnActionRunsThatAction()
         {
-            // Every item has a command with an actor.
-            foreach (XElement item in Menus().Elements().SelectMany(m => m.Elements("Button")))
+            // Every menu type the engine asks for has its menu, and every item with a command has an actor.
+            var manager = new HclContextMenuManager(null);
+            foreach (CONTEXTMENUTYPE type in Enum.GetValues(typeof(CONTEXTMENUTYPE)))
+            {
+                string menuId = manager.GetMenuId((int)type);
+                Assert.True(string.IsNullOrEmpty(menuId) || Menus().Elements().Any(m => (string)m.Attribute("Id") == menuId), menuId);
+            }
+            foreach (XElement item in Menus().Elements().SelectMany(m => m.Elements("Button")).Where(i => i.Attribute("Command") != null))
                 Assert.True(new HclActorFactory().Create(Commands().GetCommand((string)item.Attribute("Command"))) != null, (string)item.Attribute("Id"));
 
             HclCommand remove = Commands().GetCommand((string)MenuItem("IDC_CellContents", "HCLAID_HYPERLINK_REMOVE").Attribute("Command")) as HclCommand;
