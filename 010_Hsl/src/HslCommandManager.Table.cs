@@ -109,8 +109,8 @@ namespace Hsl
             Add("BackgroundFillHatchList", HslAID.HSLAID_BACKGROUND_HATCH_PRESET, -1, null);
             Add("BackgroundFillImageTransparency", HslAID.HSLAID_BACKGROUND_IMAGE_TRANSPARENCY, -1, null);
             Add("BackgroundFillInsertClipartDlg", HslAID.HSLAID_BACKGROUND_INSERT_CLIPART, -1, "InsertClipartDlg");
-            Add("BackgroundFillInsertPictureClipboard", HslAID.HSLAID_BACKGROUND_INSERT_CLIPBOARD, -1, null);
-            Add("BackgroundFillPictureDlg", HslAID.HSLAID_BACKGROUND_IMAGE, -1, null);
+            Add("BackgroundFillInsertPictureClipboard", HslAID.HSLAID_BACKGROUND_INSERT_CLIPBOARD, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
+            Add("BackgroundFillPictureDlg", HslAID.HSLAID_BACKGROUND_IMAGE, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
             Add("BackgroundFillTab", HslAID.HSLAID_BACKGROUND_PROPERTY_UI, -1, null);
             Add("BackgroundFillTextureList", HslAID.HSLAID_BACKGROUND_TEXTURE_PRESET, -1, null);
             Add("BackgroundFillZoneHeaderColor", HslAID.HSLAID_BACKGROUND_PROPERTY, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
@@ -363,7 +363,7 @@ namespace Hsl
             Add("RecentFile", HslAID.HSLAID_RECENT_FILE, -1, null);
             Add("Save", HslAID.HSLAID_SAVE_DOCUMENT, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("SaveAsDlg", HslAID.HSLAID_SAVE_AS_DOCUMENT, HslActSetID.HSLSETID_PATH_INFO, null);
-            Add("SaveAsMobileDlg", HslAID.HSLAID_SAVE_MOBILE, -1, null);
+            Add("SaveAsMobileDlg", HslAID.HSLAID_SAVE_MOBILE, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("SaveAsPDFDlg", HslAID.HSLAID_PRINT_TO_PDF, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("SaveAsWebDlg", HslAID.HSLAID_SAVE_HTML, HslActSetID.HSLSETID_HTML_SAVE, null);
             Add("SaveDropboxDlg", -1, -1, null);
@@ -424,7 +424,7 @@ namespace Hsl
             Add("BackgroundDlg", HslAID.HSLAID_BACKGROUND_PROPERTY, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
             Add("Bold", HslAID.HSLAID_FONT_BOLD, TextSetId, null);
             Add("BrowseThemeDlg", HslAID.HSLAID_FIND_THEME, HslActSetID.HSLSETID_DESIGN_FILE, null);
-            Add("BulletDlg", HslAID.HSLAID_CHARACTER_BULLET_DLG, -1, null);
+            Add("BulletDlg", HslAID.HSLAID_CHARACTER_BULLET_DLG, -1, "ParagraphNumberDlg_HShow");
             Add("BulletList", HslAID.HSLAID_SET_CHARACTER_BULLET, -1, null);
             Add("ChangeTextButton", HslAID.HSLAID_TEXT_CHANGE_CASE, HslActSetID.HSLSETID_TEXT_CHANGE_CASE, null);
             Add("CommentWorkspace", -1, -1, null);
@@ -454,7 +454,7 @@ namespace Hsl
             Add("Italic", HslAID.HSLAID_FONT_ITALIC, TextSetId, null);
             Add("LayoutWorkspace", HslAID.HSLAID_WS_VIEW_LAYOUT, -1, null);
             Add("LineSpaceCombo", HslAID.HSLAID_TBOX_LINESPACE_COMBO, -1, null);
-            Add("NumberBulletDlg", HslAID.HSLAID_NUMBER_BULLET_DLG, -1, null);
+            Add("NumberBulletDlg", HslAID.HSLAID_NUMBER_BULLET_DLG, -1, "ParagraphNumberDlg_HShow");
             Add("OriginSlideBackground", -1, -1, null);
             Add("OriginThemeColor", -1, -1, null);
             Add("Outdent", HslAID.HSLAID_INDENT_DECREASE, -1, null);
@@ -472,7 +472,7 @@ namespace Hsl
             Add("ParaRight", HslAID.HSLAID_ALIGN_TEXT_RIGHT, -1, null);
             Add("ParaTop", HslAID.HSLAID_ALIGN_TEXT_TOP, -1, null);
             Add("ParaTopCenter", HslAID.HSLAID_TEXT_ALIGN_CATALOG, -1, null);
-            Add("ParagraphBulletDlg", HslAID.HSLAID_CHARACTER_BULLET_DLG, -1, null);
+            Add("ParagraphBulletDlg", HslAID.HSLAID_CHARACTER_BULLET_DLG, -1, "ParagraphNumberDlg_HShow");
             Add("RemoveColorSet", HslAID.HSLAID_COLORSET_DELETE, -1, null);
             Add("RemoveEffect", HslAID.HSLAID_DESIGN_EFFECT_DELETE, -1, null);
             Add("RemoveFont", HslAID.HSLAID_DESIGN_FONT_DELETE, -1, null);
@@ -483,8 +483,8 @@ namespace Hsl
             Add("SetDefaultTheme", HslAID.HSLAID_SET_DEFAULT_THEME, -1, null);
             Add("SetKumimoji", HslAID.HSLAID_TBOX_TEXT_KUMIMOJI, TextSetId, null);
             Add("SlideDirectionButton", HslAID.HSLAID_SLIDE_DIRECTION_BUTTON_GROUP, -1, null);
-            Add("SlideDirectionHoriz", HslAID.HSLAID_SLIDE_DIR_CATALOG, -1, null);
-            Add("SlideDirectionVert", HslAID.HSLAID_SLIDE_DIR_CATALOG, -1, null);
+            Add("SlideDirectionHoriz", HslAID.HSLAID_SLIDE_DIR_CATALOG, HslActSetID.HSLSETID_SLIDE_SIZE, null);
+            Add("SlideDirectionVert", HslAID.HSLAID_SLIDE_DIR_CATALOG, HslActSetID.HSLSETID_SLIDE_SIZE, null);
             Add("SlideSize169", HslAID.HSLAID_SLIDE_SIZE_169_UI, HslActSetID.HSLSETID_SLIDE_SIZE, null);
             Add("SlideSize43", HslAID.HSLAID_SLIDE_SIZE_43_UI, HslActSetID.HSLSETID_SLIDE_SIZE, null);
             Add("SlideSizeButton", HslAID.HSLAID_SLIDE_SIZE_BUTTON_GROUP, -1, null);
@@ -693,7 +693,7 @@ namespace Hsl
             Add("MultimediaPlaytypeByCombo", HslAID.HSLAID_MEDIA_PLAY_TYPE_COMBO, -1, null);
             Add("PreviewPauseMedia", HslAID.HSLAID_MEDIA_PAUSE, -1, null);
             Add("PreviewPlayMedia", HslAID.HSLAID_TBOX_PREVIEW_MEDIA, -1, null);
-            Add("SaveAsMediaDlg", HslAID.HSLAID_SAVEAS_MEDIA, -1, null);
+            Add("SaveAsMediaDlg", HslAID.HSLAID_SAVEAS_MEDIA, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("TrimAudioDlg", HslAID.HSLAID_TRIM_MEDIA, HslActSetID.HSLSETID_TRIM_MEDIA, "TrimMediaDlg");
             Add("TrimMediaDlg", HslAID.HSLAID_TRIM_MEDIA, HslActSetID.HSLSETID_TRIM_MEDIA, "TrimMediaDlg");
             Add("TrimVideoDlg", HslAID.HSLAID_TRIM_MEDIA, HslActSetID.HSLSETID_TRIM_MEDIA, "TrimMediaDlg");
@@ -723,7 +723,7 @@ namespace Hsl
             Add("EditAlbumMakerPicHanPhoto", HslAID.HSLAID_RUN_ALBUMMAKER_TO_EZPHOTOLITE, -1, null);
             Add("EditPicHanPhoto", -1, -1, null);
             Add("ImagePathCrop", HslAID.HSLAID_TBOX_IMAGE_CROP_CATALOG, -1, null);
-            Add("InkSavePictureDlg", HslAID.HSLAID_INK_SAVE_PICTURE, -1, null);
+            Add("InkSavePictureDlg", HslAID.HSLAID_INK_SAVE_PICTURE, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("OriginPicture", HslAID.HSLAID_TBOX_PICTURE_ANTIWAR, -1, null);
             Add("PictureArtEffectList", -1, -1, null);
             Add("PictureArtEffectPresetButton", -1, -1, null);
@@ -758,7 +758,7 @@ namespace Hsl
             Add("RecolorNone", HslAID.HSLAID_COLOR_MODE_CATALOG, -1, null);
             Add("RepaintTransparent", HslAID.HSLAID_TBOX_PICTURE_REPAINT, -1, null);
             Add("ResetPictureSize", HslAID.HSLAID_TBOX_PICTURE_ANTIWAR, -1, null);
-            Add("SavePictureDlg", HslAID.HSLAID_SAVE_IMAGE_DOCUMENT, -1, null);
+            Add("SavePictureDlg", HslAID.HSLAID_SAVE_IMAGE_DOCUMENT, HslActSetID.HSLSETID_PATH_INFO, null);
             Add("SlidesToPictureDlg", HslAID.HSLAID_SAVE_IMAGE_DOCUMENT, -1, null);
             // Shape
             Add("AddFillOverlayDlg", -1, -1, null);
@@ -1215,7 +1215,7 @@ namespace Hsl
             Add("PresenterModeShow", HslAID.HSLAID_USE_PRESENTATOR, -1, null);
             Add("PreviewHandlerCopy", HslAID.HSLAID_SHOW_PREVIEW_HANDLER_COPY, -1, null);
             Add("QuitRunShow", HslAID.HSLAID_SHOW_QUIT_RUN_SHOW, -1, null);
-            Add("RecordShow", HslAID.HSLAID_TBOX_RECORD_SHOW, -1, null);
+            Add("RecordShow", HslAID.HSLAID_TBOX_RECORD_SHOW, HslActSetID.HSLSETID_RECORD_SHOW, "RecordShowDlg");
             Add("RecordShowButton", HslAID.HSLAID_RECORD_SHOW_BUTTON_GROUP, -1, null);
             Add("RecordShowCurrentDlg", HslAID.HSLAID_RECORD_SHOW_CURRENT_PAGE, HslActSetID.HSLSETID_RECORD_SHOW, "RecordShowDlg");
             Add("RecordShowFirstDlg", HslAID.HSLAID_RECORD_SHOW, HslActSetID.HSLSETID_RECORD_SHOW, "RecordShowDlg");

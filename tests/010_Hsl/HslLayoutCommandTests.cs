@@ -31,44 +31,161 @@ namespace Suite.Tests.Hsl
             "StatusBarAddOnCount StatusBarAddOnCountMenu ClipboardDeleteAll ClipboardList ClipboardPasteAll TranslateAccountManagement " +
             "TranslateExpert TranslateLogIn TranslateLogOut TranslateUserAccount TranslateWSAdditionalPayment TranslateWSHelp").Split(' '));
 
+        // The dialogs HslDlgActor builds itself.
+        private static readonly string[] OwnDialogs = { "SpellingDlg", "PrintDlg_HShow", "WaterMarkDlg_HShow" };
+
         [Theory]
         [InlineData("hshow.xml")]
         [InlineData("hshow_launcher.xml")]
         [InlineData("hshow_contextmenu.xml")]
         public void EveryCommandHasAnActorOrUpdaterAndCanRun(string layout)
         {
-            // The names are read from the assembly's metadata: classes whose signatures name WPF types don't load under Mono.
+            // The names are read from the assemblies' metadata: classes whose signatures name WPF types don't load under Mono.
             // The framework creates an actor with its constructor without arguments.
-            HashSet<string> handlers = new HashSet<string>();
-            HashSet<string> creatable = new HashSet<string>();
-            using (PEReader reader = new PEReader(File.OpenRead(typeof(global::Hsl.HslCommandParser).Assembly.Location)))
-            {
-                MetadataReader metadata = reader.GetMetadataReader();
-                foreach (TypeDefinitionHandle handle in metadata.TypeDefinitions)
-                {
-                    TypeDefinition type = metadata.GetTypeDefinition(handle);
-                    if (!type.GetDeclaringType().IsNil || (type.Attributes & TypeAttributes.Abstract) != 0)
-                        continue;
-                    handlers.Add(metadata.GetString(type.Name));
-                    foreach (MethodDefinitionHandle methodHandle in type.GetMethods())
-                    {
-                        MethodDefinition method = metadata.GetMethodDefinition(methodHandle);
-                        BlobReader signature = metadata.GetBlobReader(method.Signature);
-                        signature.ReadSignatureHeader();
-                        if (metadata.GetString(method.Name) == ".ctor" && signature.ReadCompressedInteger() == 0)
-                            creatable.Add(metadata.GetString(type.Name));
-                    }
-                }
-            }
+            Assembly app = typeof(global::Hsl.HslCommandParser).Assembly;
+            Metadata hsl = new Metadata(app.Location);
+            Metadata framework = new Metadata(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Hnc.dll"));
+            HashSet<string> handlers = new HashSet<string>(hsl.Types.Where(t => (t.Value.Attributes & TypeAttributes.Abstract) == 0).Select(t => t.Key));
 
             XDocument document = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", layout));
             List<string> commands = document.Descendants().Select(e => (string)e.Attribute("Command")).Where(c => c != null).ToList();
             Assert.NotEmpty(commands);
             Assert.Empty(commands.Where(c => !handlers.Contains(c + "Actor") && !handlers.Contains(c + "Updater")));
-            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && !creatable.Contains(c + "Actor")));
+            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && !hsl.HasConstructor(c + "Actor", 0, null)));
             // A placed command runs an engine action of the command table, or is one whose own work needs none.
             global::Hsl.HslCommandManager.Entry entry;
             Assert.Empty(commands.Where(c => !OwnWork.Contains(c) && (!global::Hsl.HslCommandManager.TryGetEntry(c, out entry) || entry.ActionId == -1)));
+            // An actor whose OnModify or OnExecute reads or fills an item of its set, untested for null, gets one: the table
+            // gives its action a set.
+            Assert.Empty(commands.Where(c => !OwnWork.Contains(c) && handlers.Contains(c + "Actor") && hsl.ReadsSet(c + "Actor")
+                && (!global::Hsl.HslCommandManager.TryGetEntry(c, out entry) || !global::HslAppModule.HslActionManager.GetInstance().HasParam(entry.ActionId))));
+            // A dialog actor that leaves the popup to HslDlgActor shows the dialog the table names, which the dialog factory
+            // builds with its (Engine) constructor (a framework dialog of Hnc.dll or an app dialog), or HslDlgActor itself.
+            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && hsl.DerivesWithout(c + "Actor", "HslDlgActor", "OnModify", "OnPopup")
+                && (!global::Hsl.HslCommandManager.TryGetEntry(c, out entry) || entry.DlgName == null || !(OwnDialogs.Contains(entry.DlgName)
+                || hsl.HasConstructor(entry.DlgName, 1, "Engine") || framework.HasConstructor(entry.DlgName, 1, "Engine")))));
+            // A list or gallery command whose actor runs HslSelectEditableActor's own OnRun reads the item chosen in its sender:
+            // its widget is a Combo or List (a context menu's item is handed its gallery by the menu).
+            Assert.Empty(document.Descendants().Where(e => e.Attribute("Command") != null && !e.Ancestors("ContextMenu").Any()
+                && e.Name.LocalName != "Combo" && e.Name.LocalName != "List"
+                && hsl.DerivesWithout((string)e.Attribute("Command") + "Actor", "HslSelectEditableActor", "OnRun")).Select(e => (string)e.Attribute("Command")));
+        }
+
+        /// <summary>The top-level types of an assembly by name, read from its metadata.</summary>
+        private sealed class Metadata
+        {
+            private readonly MetadataReader reader;
+            private readonly PEReader pe;
+            public readonly Dictionary<string, TypeDefinition> Types = new Dictionary<string, TypeDefinition>();
+
+            public Metadata(string path)
+            {
+                pe = new PEReader(new MemoryStream(File.ReadAllBytes(path)));
+                reader = pe.GetMetadataReader();
+                foreach (TypeDefinitionHandle handle in reader.TypeDefinitions)
+                {
+                    TypeDefinition type = reader.GetTypeDefinition(handle);
+                    string name = reader.GetString(type.Name);
+                    if (type.GetDeclaringType().IsNil && !Types.ContainsKey(name))
+                        Types.Add(name, type);
+                }
+            }
+
+            // The type and its bases within the assembly, nearest first.
+            private IEnumerable<TypeDefinition> Chain(string name)
+            {
+                TypeDefinition type;
+                while (name != null && Types.TryGetValue(name, out type))
+                {
+                    yield return type;
+                    name = Name(type.BaseType);
+                }
+            }
+
+            private string Name(EntityHandle type)
+            {
+                return type.Kind == HandleKind.TypeDefinition ? reader.GetString(reader.GetTypeDefinition((TypeDefinitionHandle)type).Name)
+                    : type.Kind == HandleKind.TypeReference ? reader.GetString(reader.GetTypeReference((TypeReferenceHandle)type).Name) : null;
+            }
+
+            private IEnumerable<MethodDefinition> Methods(TypeDefinition type, params string[] names)
+            {
+                return type.GetMethods().Select(m => reader.GetMethodDefinition(m)).Where(m => names.Contains(reader.GetString(m.Name)));
+            }
+
+            // A constructor with that many parameters, the first (if named) of that type.
+            public bool HasConstructor(string typeName, int count, string firstParameter)
+            {
+                TypeDefinition type;
+                return Types.TryGetValue(typeName, out type) && Methods(type, ".ctor").Any(m =>
+                {
+                    BlobReader signature = reader.GetBlobReader(m.Signature);
+                    signature.ReadSignatureHeader();
+                    if (signature.ReadCompressedInteger() != count || signature.ReadByte() != 0x01)
+                        return false;
+                    if (firstParameter == null)
+                        return true;
+                    if (signature.ReadByte() != 0x12)
+                        return false;
+                    return Name(signature.ReadTypeHandle()) == firstParameter;
+                });
+            }
+
+            // Derives from baseName and overrides none of the methods on the way.
+            public bool DerivesWithout(string name, string baseName, params string[] methods)
+            {
+                List<TypeDefinition> chain = Chain(name).ToList();
+                int found = chain.FindIndex(t => reader.GetString(t.Name) == baseName);
+                return found > 0 && !chain.Take(found).Any(t => Methods(t, methods).Any());
+            }
+
+            // OnModify (ref set) or OnExecute (set) of the actor or a base calls its set with a constant item id
+            // (ldarg.1 [ldind.ref] ldc.i4*), and tests it nowhere for null (ldnull beside it, or a branch on it).
+            public bool ReadsSet(string name)
+            {
+                foreach (MethodDefinition method in Chain(name).SelectMany(t => Methods(t, "OnModify", "OnExecute")))
+                {
+                    if (method.RelativeVirtualAddress == 0)
+                        continue;
+                    List<byte> ops = Instructions(pe.GetMethodBody(method.RelativeVirtualAddress).GetILBytes());
+                    int next = reader.GetString(method.Name) == "OnModify" ? 2 : 1;
+                    List<int> uses = Enumerable.Range(0, Math.Max(0, ops.Count - next))
+                        .Where(i => ops[i] == 0x03 && (next == 1 || ops[i + 1] == 0x50)).ToList();
+                    if (uses.Any(i => (i > 0 && ops[i - 1] == 0x14) || new byte[] { 0x14, 0x2C, 0x2D, 0x39, 0x3A }.Contains(ops[i + next])))
+                        continue;
+                    if (uses.Any(i => ops[i + next] >= 0x15 && ops[i + next] <= 0x20))
+                        return true;
+                }
+                return false;
+            }
+
+            // The opcodes of a method body, their operands skipped (two-byte opcodes as 0xFE).
+            private static List<byte> Instructions(byte[] il)
+            {
+                List<byte> ops = new List<byte>();
+                for (int i = 0; i < il.Length; )
+                {
+                    byte op = il[i++];
+                    ops.Add(op);
+                    if (op == 0xFE)
+                    {
+                        byte second = il[i++];
+                        i += second == 0x06 || second == 0x07 || second == 0x15 || second == 0x16 || second == 0x1C ? 4
+                            : second >= 0x09 && second <= 0x0E ? 2 : second == 0x12 || second == 0x19 ? 1 : 0;
+                    }
+                    else if (op == 0x45)
+                        i += 4 + 4 * BitConverter.ToInt32(il, i);
+                    else if (op == 0x21 || op == 0x23)
+                        i += 8;
+                    else if ((op >= 0x0E && op <= 0x13) || op == 0x1F || (op >= 0x2B && op <= 0x37) || op == 0xDE)
+                        i += 1;
+                    else if (op == 0x20 || op == 0x22 || (op >= 0x27 && op <= 0x29) || (op >= 0x38 && op <= 0x44) || (op >= 0x6F && op <= 0x75)
+                        || op == 0x79 || (op >= 0x7B && op <= 0x81) || op == 0x8C || op == 0x8D || op == 0x8F || (op >= 0xA3 && op <= 0xA5)
+                        || op == 0xC2 || op == 0xC6 || op == 0xD0 || op == 0xDD)
+                        i += 4;
+                }
+                return ops;
+            }
         }
     }
 }

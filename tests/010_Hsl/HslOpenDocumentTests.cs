@@ -11,8 +11,8 @@ using Xunit;
 namespace Suite.Tests.Hsl
 {
     /// <summary>
-    /// Opening a document as HslFileManager.OpenDocument does (its set, run through the frame's action), and the recent
-    /// list the open adds to.
+    /// Opening a document as HslFileManager.OpenDocument does (its set, run through the frame's action), closing it, and
+    /// the recent list the open adds to.
     /// </summary>
     public class HslOpenDocumentTests
     {
@@ -58,6 +58,12 @@ namespace Suite.Tests.Hsl
                 Assert.True(Open(site, filePath));
                 Assert.Equal(filePath, site.Frame.GetDocumentPath());
                 Assert.Equal(new[] { "ShowFrame" }, site.Calls);
+
+                // The close action, as the CloseDocument command runs it, closes the active frame through its site.
+                HslAppProxy.GetInstance().SetActiveFrame(site.Frame);
+                Assert.True(HslActionManager.GetInstance().CreateAction(null, HslAID.HSLAID_CLOSE_DOCUMENT).Execute(null));
+                Assert.Equal(new[] { "ShowFrame", "CloseForceFrame" }, site.Calls);
+                Assert.Equal(-1, HslAppProxy.GetInstance().FindDocumentOpened(filePath));
 
                 site = new AppSite();
                 Assert.False(Open(site, filePath + ".missing"));

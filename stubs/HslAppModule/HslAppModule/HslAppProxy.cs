@@ -32,6 +32,7 @@ namespace HslAppModule
             IsInitialized = true;
             HncAction.EngineActions[ActionNewDocument] = set => NewDocument(true);
             HncAction.EngineActions[ActionOpenDocument] = OpenDocument;
+            HncAction.EngineActions[ActionCloseDocument] = set => CloseDocument(ActiveFrame);
             HncAction.EngineActions[ActionSaveDocument] = set => SaveDocument(set, false);
             HncAction.EngineActions[ActionSaveAsDocument] = set => SaveDocument(set, true);
             HncAction.EngineActions[ActionExitApp] = ExitApp;
@@ -41,7 +42,7 @@ namespace HslAppModule
         }
 
         // The engine's own file actions, by the ids of the app's action table, and the open set's items as the app fills them.
-        private const int ActionNewDocument = 0xd200, ActionOpenDocument = 0xd201, ActionSaveDocument = 0xd206, ActionSaveAsDocument = 0xd207, ActionExitApp = 0xd21f, ActionRunShow = 0xd0c3, ActionCurrentShow = 0xd0c5;
+        private const int ActionNewDocument = 0xd200, ActionOpenDocument = 0xd201, ActionCloseDocument = 0xd203, ActionSaveDocument = 0xd206, ActionSaveAsDocument = 0xd207, ActionExitApp = 0xd21f, ActionRunShow = 0xd0c3, ActionCurrentShow = 0xd0c5;
         private const int ItemOpenPaths = 28672, ItemOpenReadOnly = 28673, ItemOpenSlideShow = 28676;
 
         // Opens each of the set's files and shows its frame; with the show flag the slide show then starts through the frame's
@@ -110,6 +111,16 @@ namespace HslAppModule
                 return false;
             frame.PostSaveDocument(filePath);
             return true;
+        }
+
+        // Closes the frame's document as its window's close does (the dirty check, then the frame closes through its site,
+        // which destroys it here); true when the frame has gone.
+        private bool CloseDocument(HslFrameProxy frame)
+        {
+            if (frame == null || frame.FrameSite == null || !CloseDocument(frame, 0, 0))
+                return false;
+            frame.FrameSite.CloseForceFrame();
+            return !frames.Contains(frame);
         }
 
         // Exit closes every frame through its site as the user would; true when all of them closed.

@@ -94,7 +94,9 @@ namespace HslAppModule
         public bool GetTransitionIsMouseClick() { return default(bool); }
         public bool GetTransitionIsSoundRepeat() { return default(bool); }
         public int GetTransitionSoundIndex() { return default(int); }
-        public HslTranslateManager GetTranslateManager() { return default(HslTranslateManager); }
+        // The frame's translate manager (one per frame).
+        private readonly HslTranslateManager translateManager = new HslTranslateManager();
+        public HslTranslateManager GetTranslateManager() { return translateManager; }
         // The frame's UI helper (one per frame).
         private readonly HslUIHelper uiHelper = new HslUIHelper();
         public HslUIHelper GetUIHelper() { return uiHelper; }

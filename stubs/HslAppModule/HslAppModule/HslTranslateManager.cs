@@ -30,7 +30,8 @@ namespace HslAppModule
         public int GetLastErrorCode() { return default(int); }
         public string GetLastErrorMessage() { return default(string); }
         public double GetProgressValue() { return default(double); }
-        public string[] GetTranslateLanguage(int docCode) { return default(string[]); }
+        // No translation service answers here: no target language for any document language.
+        public string[] GetTranslateLanguage(int docCode) { return new string[0]; }
         public bool IsErrorState() { return default(bool); }
         public void OnTranslateLanguageStart() { }
         public void RefreshPaidRemainAmount() { }
@@ -38,8 +39,8 @@ namespace HslAppModule
         public void SetErrorState(bool arg0) { }
         public void SetTranslateLanguageCode(int transCode) { }
 
-        public bool GetLogin() { return default(bool); }
-        public bool GetValidSession() { return default(bool); }
+        public bool GetLogin() { return IsLogin; }
+        public bool GetValidSession() { return IsValidSession; }
         public string GetPreviousTempPath() { return default(string); }
         public int GetTranslateRemainChargedAmount() { return default(int); }
         public int GetTranslateTotalAmount() { return default(int); }
@@ -49,7 +50,7 @@ namespace HslAppModule
         public void ResetUpdateResult() {  }
         public int GetStartPositionByParaIndex(object p0) { return default(int); }
         public int GetEndPositionByParaIndex(object p0) { return default(int); }
-        public string GetSlideId() { return default(string); }
+        public string GetSlideId() { return SlideId; }
         public void OnTranslateReset() {  }
         public enum Type { DocumentTranslate, SlideTranslate }
         // No translation service answers here: no language pair is ready, no history is kept.

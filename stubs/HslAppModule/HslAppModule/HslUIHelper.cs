@@ -168,7 +168,9 @@ namespace HslAppModule
         public int GetUserCatalogThumbType(int p0, int p1) { return default(int); }
         public int GetUserCatalogCount(object p0, int p1) { return default(int); }
         public bool IsFitZoom() { return default(bool); }
-        public HncParameterSetModule.HncParameterSet GetParameterSet(ParameterType type, int index, int subIndex) { return GetParameterSet(type); }
+        // The engine's set for item subIndex of group index of a gallery: the stand-in keeps no presets, so the set holds the group and
+        // item it is asked for.
+        public HncParameterSetModule.HncParameterSet GetParameterSet(ParameterType type, int index, int subIndex) { HncParameterSet set = GetParameterSet(type); set.SetInt(IdentityDefine.UInt32_0, index); set.SetInt(IdentityDefine.UInt32_1, subIndex); return set; }
         // The stand-in engine has no document, so there is no shadow, chart, recent brush or image to report.
         public bool ContainsInnerShadow(ParameterType type) { return false; }
         public int GetChartSeriesCount() { return 0; }

@@ -33,7 +33,8 @@ namespace Hnc.Controls
         public virtual string GetOptionString(string name) { string value; return optionStrings.TryGetValue(name, out value) ? value : ""; }
         public virtual void SetOptionString(string name, string value, bool save) { optionStrings[name] = value; }
         public virtual bool IsOleServerMode() { return false; }
-        public virtual void Update(int updateType, bool immediately = true) { }
+        // Refreshes the widgets placed in the open frames, through the engine's updater manager (later, when not immediately).
+        public virtual void Update(int updateType, bool immediately = true) { if (Engine != null) Engine.UpdaterManager.Update(updateType, immediately ? Hnc.Controls.Views.FrameWindow.UpdatePriority.Sync : Hnc.Controls.Views.FrameWindow.UpdatePriority.Background); }
         public virtual void ExecuteCommand(string commandName, string commandArgs = null) { }
         public void ShowMessageBox(string message, string title, System.Windows.MessageBoxButton button, object owner, int timeout, string checkText) { System.Windows.MessageBox.Show(message, title, button); }
         public virtual void ErrorMessageUsingKey(string id) { MessageBox.Show(Engine, Engine.StringManager.GetString(id), "", MessageBox.ButtonStyle.OK, MessageBox.IconStyle.Error); }

@@ -19,7 +19,8 @@ namespace Hnc.Controls
         // Kept as object so that the arguments load where WPF does not (tests under Mono).
         private object sender;
         public Hnc.Controls.Widgets.Widget Sender { get { return (Hnc.Controls.Widgets.Widget)sender; } set { sender = value; } }
-        public System.Collections.IList AddedDatas { get; set; }
+        // The data the run carries (a menu item's control second); empty, not null, when it carries none, as the actors count it.
+        public System.Collections.IList AddedDatas { get; set; } = new System.Collections.Generic.List<object>();
         public System.Collections.IList PreviewDatas { get; set; }
     }
 }

@@ -10,7 +10,9 @@ namespace Hnc.Frame
         public Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
         // The frame layout each new frame shows (the app's UX XML) and the engine it loads with; set by the frame engine's Init.
         public string UxXmlName { get; set; }
-        public Hnc.Controls.Engine Engine { get; set; }
+        // The engine's refresh requests reach this manager's frames.
+        private Hnc.Controls.Engine engine;
+        public Hnc.Controls.Engine Engine { get { return engine; } set { engine = value; if (value != null) value.UpdaterManager.FrameManager = this; } }
         public event EventHandler AllFrameClosed;
         public Hnc.Controls.Views.FrameWindow CreateFrame()
         {
@@ -61,11 +63,15 @@ namespace Hnc.Frame
             return frame;
         }
 
+        // Runs the updaters of the command widgets each frame shows: its layout (whose holder shows its view), else its view.
         public void Update(int flag, Hnc.Controls.Views.FrameWindow.UpdatePriority priority)
         {
             foreach (Hnc.Controls.Views.FrameWindow frame in frames)
-                if (frame.View is Hnc.Controls.Views.View)
-                    ((Hnc.Controls.Views.View)frame.View).Update(flag);
+            {
+                Hnc.Controls.Views.View shown = frame.Layout != null && frame.Content == frame.Layout ? frame.Layout : frame.View as Hnc.Controls.Views.View;
+                if (shown != null)
+                    shown.Update(flag);
+            }
         }
         public event EventHandler SkinChanged;
         public event EventHandler CultureChanged;

@@ -1,5 +1,7 @@
 // Stand-in for the vendor framework's List: a WPF list box showing the Data items' captions; choosing one (unless a
-// CheckValid handler sets Handled) sets SelectedIndex and raises Commanding; clicks raise ItemClick and ItemDoubleClick.
+// CheckValid handler sets Handled) sets SelectedIndex and raises Commanding; a click or double-click on the chosen item
+// raises Commanding once, as the input event named MouseClick or MouseDoubleClick (EventUtil.GetEventName), in place
+// of the choice's own; clicks also raise ItemClick and ItemDoubleClick.
 using System;
 using System.Collections.Generic;
 
@@ -29,10 +31,46 @@ namespace Hnc.Controls.Widgets
                 if (check.Handled)
                     box.SelectedIndex = SelectedIndex;
                 else
-                    SelectedIndex = box.SelectedIndex;
+                {
+                    changedByPress = pressed;
+                    Select(box.SelectedIndex, !pressed);
+                }
+            };
+            box.PreviewMouseLeftButtonDown += (sender, e) => { pressed = true; changedByPress = false; };
+            box.PreviewMouseLeftButtonUp += (sender, e) =>
+            {
+                if (!pressed)
+                    return;
+                pressed = false;
+                if (changedByPress || IsOnSelectedItem(e))
+                    RaiseCommanding(new System.Windows.RoutedEventArgs(MouseClickEvent, this));
             };
             box.MouseLeftButtonUp += (sender, e) => { if (ItemClick != null) ItemClick(this, EventArgs.Empty); };
-            box.MouseDoubleClick += (sender, e) => { if (ItemDoubleClick != null) ItemDoubleClick(this, e); };
+            box.MouseDoubleClick += (sender, e) =>
+            {
+                // The second press of a double-click raises no click of its own.
+                pressed = false;
+                if (IsOnSelectedItem(e))
+                    RaiseCommanding(e);
+                if (ItemDoubleClick != null) ItemDoubleClick(this, e);
+            };
+        }
+
+        private static readonly System.Windows.RoutedEvent MouseClickEvent = System.Windows.EventManager.RegisterRoutedEvent("MouseClick", System.Windows.RoutingStrategy.Direct, typeof(System.Windows.RoutedEventHandler), typeof(List));
+        // A left press on the box is under way; the choice it made raises Commanding when it ends.
+        private bool pressed;
+        private bool changedByPress;
+
+        private bool IsOnSelectedItem(System.Windows.Input.MouseEventArgs e)
+        {
+            System.Windows.Controls.ListBoxItem item = System.Windows.Controls.ItemsControl.ContainerFromElement(box, e.OriginalSource as System.Windows.DependencyObject) as System.Windows.Controls.ListBoxItem;
+            return item != null && SelectedIndex >= 0 && box.ItemContainerGenerator.IndexFromContainer(item) == SelectedIndex;
+        }
+
+        private void RaiseCommanding(EventArgs e)
+        {
+            if (Commanding != null && !IsEventLock)
+                Commanding(this, e);
         }
 
         public event EventHandler Commanding;
@@ -66,16 +104,18 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex
         {
             get { return selectedIndexes.Count > 0 ? selectedIndexes[0] : -1; }
-            set
-            {
-                selectedIndexes.Clear();
-                if (value >= 0 && value < items.Count)
-                    selectedIndexes.Add(value);
-                if (box.SelectedIndex != SelectedIndex)
-                    box.SelectedIndex = SelectedIndex;
-                if (Commanding != null && !IsEventLock)
-                    Commanding(this, EventArgs.Empty);
-            }
+            set { Select(value, true); }
+        }
+
+        private void Select(int value, bool raise)
+        {
+            selectedIndexes.Clear();
+            if (value >= 0 && value < items.Count)
+                selectedIndexes.Add(value);
+            if (box.SelectedIndex != SelectedIndex)
+                box.SelectedIndex = SelectedIndex;
+            if (raise)
+                RaiseCommanding(EventArgs.Empty);
         }
 
         public IList<int> SelectedIndexes { get { return selectedIndexes; } set { List<int> indexes = value == null ? new List<int>() : new List<int>(value); selectedIndexes.Clear(); selectedIndexes.AddRange(indexes); } }

@@ -14,6 +14,6 @@ namespace Hnc.Office.Dlg
             Title,
         }
 
-        public ConfirmReadPasswordDlg(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public ConfirmReadPasswordDlg(Engine engine) : base(engine, "ConfirmReadPasswordDlg") { }
     }
 }

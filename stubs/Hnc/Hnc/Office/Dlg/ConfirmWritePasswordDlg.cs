@@ -16,6 +16,6 @@ namespace Hnc.Office.Dlg
             Title,
         }
 
-        public ConfirmWritePasswordDlg(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public ConfirmWritePasswordDlg(Engine engine) : base(engine, "ConfirmWritePasswordDlg") { }
     }
 }

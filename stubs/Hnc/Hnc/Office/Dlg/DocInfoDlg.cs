@@ -40,6 +40,6 @@ namespace Hnc.Office.Dlg
             WritePasswordExist,
         }
 
-        public DocInfoDlg(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public DocInfoDlg(Engine engine) : base(engine, "DocInfoDlg") { }
     }
 }

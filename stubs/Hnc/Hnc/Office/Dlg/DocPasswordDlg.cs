@@ -17,6 +17,6 @@ namespace Hnc.Office.Dlg
             Title,
         }
 
-        public DocPasswordDlg(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public DocPasswordDlg(Engine engine) : base(engine, "DocPasswordDlg") { }
     }
 }

@@ -20,7 +20,7 @@ namespace Hnc.Office.Dlg
             void SetSelectMouseMode();
         }
 
-        public InsertClipartDlg(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public InsertClipartDlg(Engine engine) : base(engine, "InsertClipartDlg") { }
 
         public IInsertClipartSite Site { get; set; }
         public string SysSectionName { get; set; }

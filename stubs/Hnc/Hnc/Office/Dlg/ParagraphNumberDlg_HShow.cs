@@ -14,7 +14,7 @@ namespace Hnc.Office.Dlg
             IntPtr GetBulletImagePtr(int width, int height);
         }
 
-        public ParagraphNumberDlg_HShow(Engine engine, string xmlName) : base(engine, xmlName) { }
+        public ParagraphNumberDlg_HShow(Engine engine) : base(engine, "ParagraphNumberDlg_HShow") { }
 
         public IBulletDlgSite DlgSite { get; set; }
     }
