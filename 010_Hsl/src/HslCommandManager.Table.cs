@@ -18,11 +18,19 @@ namespace Hsl
         /// The engine's text attribute set, which the font style actors fill (FontParaBaseActor's TextSetId).
         /// </summary>
         private const int TextSetId = 619;
+        /// <summary>
+        /// The search-history set the options dialog hands the search-history removal (ConfigDlgActor).
+        /// </summary>
+        private const int RemoveSearchHistorySetId = 40960;
+        /// <summary>
+        /// The engine's grid and guide set, which GridGuidelineDlgActor's converter fills.
+        /// </summary>
+        private const int GridSetId = 588;
 
         static HslCommandManager()
         {
             // Actor
-            Add("AboutDlg", HslAID.HSLAID_ABOUT, -1, null);
+            Add("AboutDlg", HslAID.HSLAID_ABOUT, -1, "AboutDlg");
             Add("Action1", HslAID.HSLAID_TESTACTION_1, -1, null);
             Add("Action2", HslAID.HSLAID_TESTACTION_2, -1, null);
             Add("AddAnimationButton", HslAID.HSLAID_TBOX_ADD_ANIMATION, -1, null);
@@ -108,7 +116,7 @@ namespace Hsl
             Add("BackgroundFillGradientType", HslAID.HSLAID_BACKGROUND_GRADIENT_PRESET, -1, null);
             Add("BackgroundFillHatchList", HslAID.HSLAID_BACKGROUND_HATCH_PRESET, -1, null);
             Add("BackgroundFillImageTransparency", HslAID.HSLAID_BACKGROUND_IMAGE_TRANSPARENCY, -1, null);
-            Add("BackgroundFillInsertClipartDlg", HslAID.HSLAID_BACKGROUND_INSERT_CLIPART, -1, "InsertClipartDlg");
+            Add("BackgroundFillInsertClipartDlg", HslAID.HSLAID_BACKGROUND_INSERT_CLIPART, HslActSetID.HSLSETID_INSERT_CLIPART, "InsertClipartDlg");
             Add("BackgroundFillInsertPictureClipboard", HslAID.HSLAID_BACKGROUND_INSERT_CLIPBOARD, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
             Add("BackgroundFillPictureDlg", HslAID.HSLAID_BACKGROUND_IMAGE, HslActSetID.HSLSETID_BACKGROUND_PROPERTY, null);
             Add("BackgroundFillTab", HslAID.HSLAID_BACKGROUND_PROPERTY_UI, -1, null);
@@ -248,8 +256,8 @@ namespace Hsl
             Add("DownFont", HslAID.HSLAID_DOWN_FONT, -1, null);
             Add("Duplicate", HslAID.HSLAID_DUPLICATE, -1, null);
             Add("EditQuickFind", HslAID.HSLAID_EDIT_QUICKFIND, -1, null);
-            Add("FindDlg", HslAID.HSLAID_FIND, -1, null);
-            Add("FindReplaceDlg", HslAID.HSLAID_REPLACE, -1, null);
+            Add("FindDlg", HslAID.HSLAID_FIND, -1, "FindDlg");
+            Add("FindReplaceDlg", HslAID.HSLAID_REPLACE, -1, "FindReplaceDlg");
             Add("FitZoom", HslAID.HSLAID_FIT_ZOOM, -1, null);
             Add("HanjaNamesDicDlg", HslAID.HSLAID_INSERT_HANJA_PERSONS_NAME, -1, null);
             Add("InsertAllSlideThemeDesign", HslAID.HSLAID_INSERT_ALL_SLIDE_THEME_DESIGN, -1, null);
@@ -323,8 +331,8 @@ namespace Hsl
             Add("WideSpace", HslAID.HSLAID_WIDE_SPACE, -1, null);
             // File
             Add("CloseDocument", HslAID.HSLAID_CLOSE_DOCUMENT, -1, null);
-            Add("ConfirmReadPasswordDlg", HslAID.HSLAID_OPEN_READ_PASSWORD, -1, "ConfirmReadPasswordDlg");
-            Add("ConfirmWritePasswordDlg", HslAID.HSLAID_OPEN_WRITE_PASSWORD, -1, "ConfirmWritePasswordDlg");
+            Add("ConfirmReadPasswordDlg", HslAID.HSLAID_OPEN_READ_PASSWORD, HslActSetID.HSLSETID_DOCUMENT_INFO, "ConfirmReadPasswordDlg");
+            Add("ConfirmWritePasswordDlg", HslAID.HSLAID_OPEN_WRITE_PASSWORD, HslActSetID.HSLSETID_DOCUMENT_INFO, "ConfirmWritePasswordDlg");
             Add("ConvertBrailleButton", HslAID.HSLAID_CONVERT_BRAILLE, HslActSetID.HSLSETID_BRAILLE_CONVERT, null);
             Add("ConvertBrailleCode", HslAID.HSLAID_CONVERT_BRAILLE, HslActSetID.HSLSETID_BRAILLE_CONVERT, null);
             Add("ConvertBrailleSelected", HslAID.HSLAID_CONVERT_BRAILLE_SELECT, HslActSetID.HSLSETID_BRAILLE_CONVERT, null);
@@ -335,7 +343,7 @@ namespace Hsl
             Add("CreateMovieSetupDlg", HslAID.HSLAID_RECORD_SHOW_CREATEMOVIE, -1, "CreateMovieDlg");
             Add("DeleteNonFile", HslAID.HNCAID_RECENTFILE_NOTEXIST_DEL, -1, null);
             Add("DocInfoDlg", HslAID.HSLAID_DOCUMENT_INFO, HslActSetID.HSLSETID_DOCUMENT_INFO, "DocInfoDlg");
-            Add("DocPasswordDlg", HslAID.HSLAID_PASSWORD_DIALOG, -1, "DocPasswordDlg");
+            Add("DocPasswordDlg", HslAID.HSLAID_PASSWORD_DIALOG, HslActSetID.HSLSETID_DOCUMENT_INFO, "DocPasswordDlg");
             Add("DocSecurityDlg", HslAID.HSLAID_DOCUMENT_SECURITY, HslActSetID.HNCSETID_DOCUMENTSECURITY, null);
             Add("DropboxDlg", -1, -1, null);
             Add("Exit", HslAID.HSLAID_EXIT_APP, -1, null);
@@ -344,8 +352,8 @@ namespace Hsl
             Add("HWPTypeDocument", HslAID.HSLAID_EXECUTE_HANGUL, -1, null);
             Add("HWordTypeDocument", HslAID.HSLAID_EXECUTE_HWORD, -1, null);
             Add("Help", HslAID.HSLAID_HELP, -1, null);
-            Add("InsertCCLDlg", HslAID.HSLAID_CCL_INSERT, HslActSetID.HSLSETID_CCLMARK, null);
-            Add("InsertKOGLDlg", HslAID.HSLAID_KOGL_INSERT, HslActSetID.HSLSETID_KOGLMARK, null);
+            Add("InsertCCLDlg", HslAID.HSLAID_CCL_INSERT, HslActSetID.HSLSETID_CCLMARK, "InsertCCL");
+            Add("InsertKOGLDlg", HslAID.HSLAID_KOGL_INSERT, HslActSetID.HSLSETID_KOGLMARK, "InsertKOGL");
             Add("LanguageDlg", -1, -1, null);
             Add("LogInDropboxDlg", -1, -1, null);
             Add("LogInGoogleDriveDlg", -1, -1, null);
@@ -356,7 +364,7 @@ namespace Hsl
             Add("OpenDropboxDlg", -1, -1, null);
             Add("OpenGoogleDriveDlg", -1, -1, null);
             Add("OpenYandexDiskDlg", -1, -1, null);
-            Add("PdfSecurityConfigDlg", HslAID.HSLAID_PDF_SECURITY_DLG, HslActSetID.HNCSETID_PDF_SECURITY_ACTION, null);
+            Add("PdfSecurityConfigDlg", HslAID.HSLAID_PDF_SECURITY_DLG, HslActSetID.HNCSETID_PDF_SECURITY_ACTION, "PdfSecurityConfigDlg");
             Add("Preview", HslAID.HSLAID_PREVIEW, -1, null);
             Add("PrintDlg", HslAID.HSLAID_PRINT_DIALOG, -1, "PrintDlg_HShow");
             Add("PrintSelectSlidesDlg", HslAID.HSLAID_PRINT_DIALOG, -1, "PrintDlg_HShow");
@@ -428,7 +436,7 @@ namespace Hsl
             Add("BulletList", HslAID.HSLAID_SET_CHARACTER_BULLET, -1, null);
             Add("ChangeTextButton", HslAID.HSLAID_TEXT_CHANGE_CASE, HslActSetID.HSLSETID_TEXT_CHANGE_CASE, null);
             Add("CommentWorkspace", -1, -1, null);
-            Add("ConvertCaseDlg", HslAID.HSLAID_TEXT_CHANGE_CASE_DLG, HslActSetID.HSLSETID_TEXT_CHANGE_CASE, null);
+            Add("ConvertCaseDlg", HslAID.HSLAID_TEXT_CHANGE_CASE_DLG, HslActSetID.HSLSETID_TEXT_CHANGE_CASE, "ConvertCaseDlg");
             Add("CreateThemeColorDlg", HslAID.HSLAID_COLORSET_LIST_NEW, HslActSetID.HSLSETID_COLORSET_EDIT, "CreateThemeColorDlg");
             Add("CreateThemeFontDlg", HslAID.HSLAID_DESIGN_FONT_NEW, HslActSetID.HSLSETID_THEMEFONT, "CreateThemeFontDlg");
             Add("DecreaseMarginAll", -1, -1, null);
@@ -566,7 +574,7 @@ namespace Hsl
             // Insert
             Add("AudioRecoderDlg", HslAID.HSLAID_INSERT_AUDIO_RECORDER, HslActSetID.HSLSETID_AUDIO_RECORD, null);
             Add("DateTimeDlg", HslAID.HSLAID_INSERT_DATE_TIME, -1, null);
-            Add("DateTimeText", HslAID.HSLAID_INSERT_DATETIME_TEXT, -1, null);
+            Add("DateTimeText", HslAID.HSLAID_INSERT_DATETIME_TEXT, -1, "DateTimeText");
             Add("DuplicateSlide", HslAID.HSLAID_DUPLICATE_SLIDE, -1, null);
             Add("EditHyperlink", HslAID.HSLAID_HYPERLINK_EDIT, -1, "HyperlinkDlg");
             Add("EquationEditorDlg", HslAID.HSLAID_INSERT_EQUATION_EDITOR, -1, null);
@@ -596,7 +604,7 @@ namespace Hsl
             Add("InsertScreenShotButton", HslAID.HSLAID_INSERT_SCREENTSHOT_IMAGE, -1, null);
             Add("InsertScreenShotList", HslAID.HSLAID_INSERT_SCREENTSHOT_IMAGE, -1, null);
             Add("InsertSymbolDlg", HslAID.HSLAID_INSERT_SYMBOL, HslActSetID.HSLSETID_INSERT_SYMBOL, "InsertSymbolDlg");
-            Add("InsertTableDlg", HslAID.HSLAID_ADD_TABLE_DLG, HslActSetID.HSLSETID_ADD_TABLE, null);
+            Add("InsertTableDlg", HslAID.HSLAID_ADD_TABLE_DLG, HslActSetID.HSLSETID_ADD_TABLE, "InsertTableDlg");
             Add("InsertTableRowCol", -1, -1, null);
             Add("InsertVideoDlg", HslAID.HSLAID_TBOX_INSERTVIDEO, -1, null);
             Add("InsertWordshopButton", HslAID.HSLAID_INSERT_WORDSHOP, -1, null);
@@ -610,7 +618,7 @@ namespace Hsl
             Add("SetActionDlg", -1, -1, "SetActionDlg");
             Add("SlideNumDlg", HslAID.HSLAID_TBOX_INSERTSLIDENUM, -1, null);
             Add("SlideNumText", HslAID.HSLAID_INSERT_SLIDE_NUMBER_TEXT, -1, null);
-            Add("TextFillClipartDlg", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, -1, "InsertClipartDlg");
+            Add("TextFillClipartDlg", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, HslActSetID.HSLSETID_INSERT_CLIPART, "InsertClipartDlg");
             Add("TextFillPictureClipboard", HslAID.HSLAID_TBOX_WORDSHOP_FILLTEXT, -1, null);
             Add("VideoEditor", HslAID.HSLAID_RUN_VIDEOEDITOR, -1, null);
             Add("WebVideo", HslAID.HSLAID_INSERT_WEB_VIDEO, -1, "WebVideoDlg");
@@ -640,8 +648,8 @@ namespace Hsl
             Add("HandoutDirectionVert", HslAID.HSLAID_HANDOUTMASTER_DIR_CATALOG, -1, null);
             Add("HandoutMasterLayoutDlg", HslAID.HSLAID_HANDOUT_MASTER_LAYOUT, -1, "HandoutMasterLayoutDlg");
             Add("HandoutSlideCountButton", HslAID.HSLAID_HANDOUT_SLIDE_COUNT_BUTTON_GROUP, -1, null);
-            Add("InsertChartPlaceholder", HslAID.HSLAID_INSERT_CHART_PLACEHOLDER, -1, null);
-            Add("InsertClipartPlaceholder", HslAID.HSLAID_INSERT_CLIPART_PLACEHOLDER, -1, "InsertClipartDlg");
+            Add("InsertChartPlaceholder", HslAID.HSLAID_INSERT_CHART_PLACEHOLDER, -1, "InsertChartPlaceholder");
+            Add("InsertClipartPlaceholder", HslAID.HSLAID_INSERT_CLIPART_PLACEHOLDER, HslActSetID.HSLSETID_INSERT_CLIPART, "InsertClipartDlg");
             Add("InsertDiagramPlaceholder", -1, -1, null);
             Add("InsertMasterLayout", HslAID.HSLAID_INSERT_SLIDE_LAYOUT, -1, null);
             Add("InsertMasterLayoutList", HslAID.HSLAID_INSERT_SLIDE_LAYOUT, -1, null);
@@ -649,7 +657,7 @@ namespace Hsl
             Add("InsertPictureObjectPlaceholder", HslAID.HSLAID_INSERT_PICTURE_OBJECT_PLACEHOLDER, -1, null);
             Add("InsertPicturePlaceholder", HslAID.HSLAID_INSERT_PICTURE_PLACEHOLDER, -1, null);
             Add("InsertSlideMaster", HslAID.HSLAID_INSERT_MASTER, -1, null);
-            Add("InsertTablePlaceholder", HslAID.HSLAID_INSERT_TABLE_PLACEHOLDER, -1, null);
+            Add("InsertTablePlaceholder", HslAID.HSLAID_INSERT_TABLE_PLACEHOLDER, HslActSetID.HSLSETID_ADD_TABLE, "InsertTablePlaceholder");
             Add("KeepMaster", HslAID.HSLAID_KEEP_MASTER, -1, null);
             Add("MasterLayoutDlg", HslAID.HSLAID_MASTER_LAYOUT, -1, "MasterLayoutDlg");
             Add("NoteDirectionButton", HslAID.HSLAID_NOTE_DIRECTION_BUTTON_GROUP, -1, null);
@@ -1310,7 +1318,7 @@ namespace Hsl
             Add("StatusBarViewSlideNote", HslAID.HSLAID_SLIDENOTE_VIEW, -1, null);
             Add("StatusBarViewSlideShow", HslAID.HSLAID_STATUSBAR_CURRENT_SHOW, -1, null);
             Add("StatusBarViewSorter", HslAID.HSLAID_STATUSBAR_SORTER_VIEW, -1, null);
-            Add("StatusBarZoomDlg", HslAID.HSLAID_PANE_ZOOM, HslActSetID.HSLSETID_SCREEN_ZOOM, null);
+            Add("StatusBarZoomDlg", HslAID.HSLAID_PANE_ZOOM, HslActSetID.HSLSETID_SCREEN_ZOOM, "ZoomDlg");
             Add("StatusBarZoomFitMenu", HslAID.HSLAID_PANE_ZOOM_FIT_PAGE, -1, null);
             Add("StatusBarZoomInOutMenu", HslAID.HSLAID_PANE_ZOOM, -1, null);
             Add("StatusBarZoomInOutSliderMenu", HslAID.HSLAID_PANE_ZOOM, -1, null);
@@ -1365,9 +1373,9 @@ namespace Hsl
             Add("SelectTable", HslAID.HSLAID_SELECT_TABLE, -1, null);
             Add("SelectTableButton", HslAID.HSLAID_SELECT_TABLE, -1, null);
             Add("SetDefaultTableStyle", HslAID.HSLAID_SET_DEFAULT_TABLE_STYLE, -1, null);
-            Add("SplitCellDlg", HslAID.HSLAID_SPLIT_CELL, HslActSetID.HSLSETID_ROW_COL, null);
+            Add("SplitCellDlg", HslAID.HSLAID_SPLIT_CELL, HslActSetID.HSLSETID_ROW_COL, "SplitCellDlg");
             Add("TableAutoFill", HslAID.HSLAID_TABLE_AUTO_FILL, -1, null);
-            Add("TableAutoFillDlg", HslAID.HSLAID_TABLE_AUTO_FILL_DLG, -1, null);
+            Add("TableAutoFillDlg", HslAID.HSLAID_TABLE_AUTO_FILL_DLG, HslActSetID.HSLSETID_AUTO_FILL, "TableAutoFillDlg");
             Add("TableBorder", HslAID.HSLAID_SET_OUTLINE_CELL, -1, null);
             Add("TableBorderBtn", HslAID.HSLAID_TABLE_BORDER_OPTION_UI, -1, null);
             Add("TableBorderColor", HslAID.HSLAID_TABLE_BORDER_COLOR, -1, null);
@@ -1442,7 +1450,7 @@ namespace Hsl
             Add("OfficeTalkWorkspace", -1, -1, null);
             Add("PrevMemo", HslAID.HSLAID_WS_MEMO, -1, null);
             Add("Print3DTextDlg", HslAID.HSLAID_TEXTTO3D, -1, null);
-            Add("RemoveSearchHistoryDlg", HslAID.HSLAID_REMOVE_SEARCH_HISTORY, -1, null);
+            Add("RemoveSearchHistoryDlg", HslAID.HSLAID_REMOVE_SEARCH_HISTORY, RemoveSearchHistorySetId, "RemoveSearchHistoryDlg");
             Add("ReplacePrivateBlock", HslAID.HSLAID_REPLACE_PRIVATE_INFO, -1, null);
             Add("ReplacePrivateInfoDlg", HslAID.HSLAID_REPLACE_PRIVATE_INFO, -1, null);
             Add("RunHcmSetUI", -1, -1, null);
@@ -1520,7 +1528,7 @@ namespace Hsl
             Add("EditCurrentSlide", HslAID.HSLAID_EDIT_CURRENT_PAGE, -1, null);
             Add("GotoFirstPage", HslAID.HSLAID_GOTO_FIRST_PAGE, -1, null);
             Add("GotoLastPage", HslAID.HSLAID_GOTO_LAST_PAGE, -1, null);
-            Add("GridGuidelineDlg", HslAID.HSLAID_GRID_DLG, -1, null);
+            Add("GridGuidelineDlg", HslAID.HSLAID_GRID_DLG, GridSetId, "GridGuidelineDlg");
             Add("LeftToRight", HslAID.HSLAID_LTR_VIEW, -1, null);
             Add("NextPage", HslAID.HSLAID_GOTO_NEXT_PAGE, -1, null);
             Add("NoteLine", HslAID.HSLAID_NOTELINE, -1, null);
@@ -1584,7 +1592,7 @@ namespace Hsl
             Add("WindowList", HslAID.HSLAID_WINDOWLIST, -1, null);
             Add("WorkspacesButton", HslAID.HSLAID_WORKSPACE_LIST, -1, null);
             Add("ZoomDec", HslAID.HSLAID_ZOOM_OUT, -1, null);
-            Add("ZoomDlg", HslAID.HSLAID_ZOOM, HslActSetID.HSLSETID_SCREEN_ZOOM, null);
+            Add("ZoomDlg", HslAID.HSLAID_ZOOM, HslActSetID.HSLSETID_SCREEN_ZOOM, "ZoomDlg");
             Add("ZoomInc", HslAID.HSLAID_ZOOM_IN, -1, null);
             Add("ZoomList", HslAID.HSLAID_ZOOM_COMBO, -1, null);
             // Workspace

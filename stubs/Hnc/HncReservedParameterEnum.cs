@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework's HncReservedParameterEnum: ids it exchanges with the engine as ints.
+// Stand-in for the vendor framework's HncReservedParameterEnum: ids it exchanges with the engine as ints (VT_UINT_ENUM_n is
+// the value n, the position a dialog's choice holds).
 public static class HncReservedParameterEnum
 {
     public const int VE_UINT_ZOOM_ENUM_1 = 1;
@@ -15,13 +16,13 @@ public static class HncReservedParameterEnum
     public const int VIEW_ZOOM_MODE_TYPE_FIT = 12;
     public const int VIEW_ZOOM_MODE_TYPE_FITWIDTH_WITH_PAGEMARGIN = 13;
     public const int VIEW_ZOOM_MODE_TYPE_RATIO = 14;
-    public const int VT_UINT_ENUM_0 = 15;
-    public const int VT_UINT_ENUM_1 = 16;
-    public const int VT_UINT_ENUM_2 = 17;
-    public const int VT_UINT_ENUM_3 = 18;
-    public const int VT_UINT_ENUM_4 = 19;
-    public const int VT_UINT_ENUM_5 = 20;
-    public const int VT_UINT_ENUM_6 = 21;
-    public const int VT_UINT_ENUM_7 = 22;
-    public const int VT_UINT_ENUM_8 = 23;
+    public const int VT_UINT_ENUM_0 = 0;
+    public const int VT_UINT_ENUM_1 = 1;
+    public const int VT_UINT_ENUM_2 = 2;
+    public const int VT_UINT_ENUM_3 = 3;
+    public const int VT_UINT_ENUM_4 = 4;
+    public const int VT_UINT_ENUM_5 = 5;
+    public const int VT_UINT_ENUM_6 = 6;
+    public const int VT_UINT_ENUM_7 = 7;
+    public const int VT_UINT_ENUM_8 = 8;
 }

@@ -1,5 +1,5 @@
 // Stand-in for the vendor framework's OfficeDefine: ids it exchanges with the engine as ints.
 public static class OfficeDefine
 {
-    public const int HwpHaboutDlgParaSet = 1;
+    public const int HwpHaboutDlgParaSet = 5;
 }

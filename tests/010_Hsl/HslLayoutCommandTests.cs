@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Metadata;
+using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
 using System.Xml.Linq;
 using Xunit;
@@ -31,8 +32,15 @@ namespace Suite.Tests.Hsl
             "StatusBarAddOnCount StatusBarAddOnCountMenu ClipboardDeleteAll ClipboardList ClipboardPasteAll TranslateAccountManagement " +
             "TranslateExpert TranslateLogIn TranslateLogOut TranslateUserAccount TranslateWSAdditionalPayment TranslateWSHelp").Split(' '));
 
-        // The dialogs HslDlgActor builds itself.
-        private static readonly string[] OwnDialogs = { "SpellingDlg", "PrintDlg_HShow", "WaterMarkDlg_HShow" };
+        // The dialogs HslDlgActor builds itself, and the framework class of each (the watermark one is the print one with a flag).
+        private static readonly Dictionary<string, string> OwnDialogs = new Dictionary<string, string>
+            { { "SpellingDlg", "SpellingDlg" }, { "PrintDlg_HShow", "PrintDlg_HShow" }, { "WaterMarkDlg_HShow", "PrintDlg_HShow" } };
+
+        // The dialogs whose own button hands the input on, not the framework's DialogButton IDC_Ok: the show's page list by
+        // Move, the more-effects dialogs by Apply, spelling by Replace (through its site).
+        private static readonly Dictionary<string, string> OwnOk = new Dictionary<string, string> { { "ShowPageListDlg", "IDC_Ok" },
+            { "AnimationAppearEtcDlg", "IDC_Apply" }, { "AnimationEmphasisEtcDlg", "IDC_Apply" }, { "AnimationFinishEtcDlg", "IDC_Apply" },
+            { "AnimationMovepathEtcDlg", "IDC_Apply" }, { "SpellingDlg", "IDC_Replace" } };
 
         [Theory]
         [InlineData("hshow.xml")]
@@ -62,8 +70,25 @@ namespace Suite.Tests.Hsl
             // A dialog actor that leaves the popup to HslDlgActor shows the dialog the table names, which the dialog factory
             // builds with its (Engine) constructor (a framework dialog of Hnc.dll or an app dialog), or HslDlgActor itself.
             Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && hsl.DerivesWithout(c + "Actor", "HslDlgActor", "OnModify", "OnPopup")
-                && (!global::Hsl.HslCommandManager.TryGetEntry(c, out entry) || entry.DlgName == null || !(OwnDialogs.Contains(entry.DlgName)
+                && (!global::Hsl.HslCommandManager.TryGetEntry(c, out entry) || entry.DlgName == null || !(OwnDialogs.ContainsKey(entry.DlgName)
                 || hsl.HasConstructor(entry.DlgName, 1, "Engine") || framework.HasConstructor(entry.DlgName, 1, "Engine")))));
+            // The dialog HslDlgActor builds for the table shows a layout shipped in Layout/ with its OK: the name the dialog's
+            // constructor hands the framework's Dialog, where the constructor names it.
+            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && hsl.DerivesWithout(c + "Actor", "HslDlgActor")
+                && global::Hsl.HslCommandManager.TryGetEntry(c, out entry) && entry.DlgName != null).Distinct().Select(c =>
+                {
+                    global::Hsl.HslCommandManager.TryGetEntry(c, out entry);
+                    string type = OwnDialogs.ContainsKey(entry.DlgName) ? OwnDialogs[entry.DlgName] : entry.DlgName;
+                    string xml = framework.Types.ContainsKey(type) ? framework.Layout(type) : hsl.Layout(type);
+                    string path = xml == null ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", xml.Replace('\\', Path.DirectorySeparatorChar));
+                    return path == null || File.Exists(path) && XDocument.Load(path).Descendants().Any(e => OwnOk.ContainsKey(type)
+                        ? e.Name.LocalName == "Button" && (string)e.Attribute("Id") == OwnOk[type]
+                        : e.Name.LocalName == "DialogButton" && (string)e.Attribute("Id") == "IDC_Ok") ? null : c + ": " + entry.DlgName + " loads " + xml;
+                }).Where(failure => failure != null));
+            // A dialog actor's handlers of its dialog's events (find's buttons: FindDlgActor_ExecuteFind, Dlg_CheckDRMCommand, ...)
+            // are subscribed by the actor: a method of it hands each on (ldftn).
+            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor") && hsl.DerivesWithout(c + "Actor", "HslDlgActor"))
+                .SelectMany(c => hsl.Unsubscribed(c + "Actor")).Distinct());
             // A list or gallery command whose actor runs HslSelectEditableActor's own OnRun reads the item chosen in its sender:
             // its widget is a Combo or List (a context menu's item is handed its gallery by the menu).
             Assert.Empty(document.Descendants().Where(e => e.Attribute("Command") != null && !e.Ancestors("ContextMenu").Any()
@@ -131,12 +156,56 @@ namespace Suite.Tests.Hsl
                 });
             }
 
+            // The type's methods named as handlers of its dialog's events (<type>_<event>, Dlg_<event>) that none of its methods
+            // hands on (ldftn, 0xFE 0x06).
+            public IEnumerable<string> Unsubscribed(string name)
+            {
+                List<MethodDefinitionHandle> methods = Types[name].GetMethods().ToList();
+                HashSet<int> taken = new HashSet<int>(methods.Select(m => reader.GetMethodDefinition(m)).Where(m => m.RelativeVirtualAddress != 0)
+                    .SelectMany(m =>
+                    {
+                        byte[] il = pe.GetMethodBody(m.RelativeVirtualAddress).GetILBytes();
+                        return Instructions(il).Where(i => il[i] == 0xFE && il[i + 1] == 0x06).Select(i => BitConverter.ToInt32(il, i + 2));
+                    }));
+                return methods.Where(m => !taken.Contains(MetadataTokens.GetToken(m))).Select(m => reader.GetString(reader.GetMethodDefinition(m).Name))
+                    .Where(m => m.StartsWith(name + "_") || m.StartsWith("Dlg_")).Select(m => name + "." + m);
+            }
+
             // Derives from baseName and overrides none of the methods on the way.
             public bool DerivesWithout(string name, string baseName, params string[] methods)
             {
                 List<TypeDefinition> chain = Chain(name).ToList();
                 int found = chain.FindIndex(t => reader.GetString(t.Name) == baseName);
                 return found > 0 && !chain.Take(found).Any(t => Methods(t, methods).Any());
+            }
+
+            // The layout the type's constructor hands its base (Dialog(engine, xmlName)): the last string (ldstr) before the
+            // first constructor it calls, else that constructor's when it is of this assembly.
+            public string Layout(string typeName)
+            {
+                TypeDefinition type;
+                return Types.TryGetValue(typeName, out type) ? Methods(type, ".ctor").Select(Layout).FirstOrDefault(xml => xml != null) : null;
+            }
+
+            private string Layout(MethodDefinition constructor)
+            {
+                byte[] il = constructor.RelativeVirtualAddress == 0 ? new byte[0] : pe.GetMethodBody(constructor.RelativeVirtualAddress).GetILBytes();
+                string literal = null;
+                foreach (int i in Instructions(il).Where(i => il[i] == 0x72 || il[i] == 0x28))
+                {
+                    int token = BitConverter.ToInt32(il, i + 1);
+                    if (il[i] == 0x72)
+                    {
+                        literal = reader.GetUserString(MetadataTokens.UserStringHandle(token & 0xFFFFFF));
+                        continue;
+                    }
+                    EntityHandle called = MetadataTokens.EntityHandle(token);
+                    if (called.Kind == HandleKind.MethodDefinition && reader.GetString(reader.GetMethodDefinition((MethodDefinitionHandle)called).Name) == ".ctor")
+                        return literal ?? Layout(reader.GetMethodDefinition((MethodDefinitionHandle)called));
+                    if (called.Kind == HandleKind.MemberReference && reader.GetString(reader.GetMemberReference((MemberReferenceHandle)called).Name) == ".ctor")
+                        return literal;
+                }
+                return null;
             }
 
             // OnModify (ref set) or OnExecute (set) of the actor or a base calls its set with a constant item id
@@ -147,7 +216,8 @@ namespace Suite.Tests.Hsl
                 {
                     if (method.RelativeVirtualAddress == 0)
                         continue;
-                    List<byte> ops = Instructions(pe.GetMethodBody(method.RelativeVirtualAddress).GetILBytes());
+                    byte[] il = pe.GetMethodBody(method.RelativeVirtualAddress).GetILBytes();
+                    List<byte> ops = Instructions(il).Select(i => il[i]).ToList();
                     int next = reader.GetString(method.Name) == "OnModify" ? 2 : 1;
                     List<int> uses = Enumerable.Range(0, Math.Max(0, ops.Count - next))
                         .Where(i => ops[i] == 0x03 && (next == 1 || ops[i + 1] == 0x50)).ToList();
@@ -159,14 +229,14 @@ namespace Suite.Tests.Hsl
                 return false;
             }
 
-            // The opcodes of a method body, their operands skipped (two-byte opcodes as 0xFE).
-            private static List<byte> Instructions(byte[] il)
+            // Where the instructions of a method body start, their operands skipped (two-byte opcodes start with 0xFE).
+            private static List<int> Instructions(byte[] il)
             {
-                List<byte> ops = new List<byte>();
+                List<int> ops = new List<int>();
                 for (int i = 0; i < il.Length; )
                 {
+                    ops.Add(i);
                     byte op = il[i++];
-                    ops.Add(op);
                     if (op == 0xFE)
                     {
                         byte second = il[i++];

@@ -5,6 +5,6 @@ namespace Hsl
     /// </summary>
     public static class ParameterCategory
     {
-        public const int _TabIndex = 1;
+        public const int _TabIndex = 0;
     }
 }

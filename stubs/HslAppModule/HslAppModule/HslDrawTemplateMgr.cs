@@ -12,7 +12,8 @@ namespace HslAppModule
         private readonly Dictionary<string, string[]> items = new Dictionary<string, string[]>();
         private string sysPath, userPath;
 
-        public void SetPath(string sysPath, string userPath) { this.sysPath = sysPath; this.userPath = userPath; }
+        // The folders may name the framework's data folders (${SharedData}, ...).
+        public void SetPath(string sysPath, string userPath) { this.sysPath = Hnc.Office.Util.PathUtil.PathToAbsolute(sysPath); this.userPath = Hnc.Office.Util.PathUtil.PathToAbsolute(userPath); }
         public void SetSectionName(string sysSection, string userSection) { sectionPaths[sysSection] = sysPath; sectionPaths[userSection] = userPath; }
 
         public bool LoadCategory()

@@ -182,7 +182,9 @@ namespace HslAppModule
         public int GetGeometryShapeType(int groupIndex, int itemIndex) { return itemIndex; }
         public int ToBorderStyle(int borderType) { return borderType; }
         public string[] GetProductInfo() { System.Diagnostics.FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location); return new[] { info.ProductName, info.ProductVersion, info.CompanyName, info.FileVersion }; }
-        public string[] GetProductFolderInfo() { return new[] { System.AppDomain.CurrentDomain.BaseDirectory }; }
+        // The program's folder, the engine's user-settings folder, its theme (template) folder, the default document folder and
+        // the folder it keeps the working copies of open documents in.
+        public string[] GetProductFolderInfo() { return new[] { System.AppDomain.CurrentDomain.BaseDirectory, System.IO.Path.GetDirectoryName(HslFrameProxy.AutoSaveFolder), HslBasePath.GetFilePath(ScriptResType.theme), Environment.GetFolderPath(Environment.SpecialFolder.Personal), HslFrameProxy.AutoSaveFolder }; }
         public int LastSlideMasterLayoutAction { get; private set; }
         public void SetLasterSlideMasterLayoutObject(int actionId) { LastSlideMasterLayoutAction = actionId; }
         public System.Collections.Generic.Dictionary<int, bool> UserCatalogOpenStatus { get; } = new System.Collections.Generic.Dictionary<int, bool>();

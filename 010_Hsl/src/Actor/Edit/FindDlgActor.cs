@@ -48,6 +48,27 @@ namespace Hsl.Actor.Edit
             return converter;
         }
 
+        protected override bool OnInit(HslCommand command)
+        {
+            // IsInit is read before the base OnInit changes it, so the dialog's handlers are attached only once.
+            bool firstInit = this.IsInit;
+            if (!base.OnInit(command))
+            {
+                return false;
+            }
+            FindDlg dlg = base.Dlg as FindDlg;
+            if (!firstInit && dlg != null)
+            {
+                dlg.ExecuteFind += new RoutedEventHandler(this.FindDlgActor_ExecuteFind);
+                dlg.ExecuteFindAll += new RoutedEventHandler(this.FindDlgActor_ExecuteFindAll);
+                dlg.ExecuteReplace += new RoutedEventHandler(this.FindDlgActor_ExecuteReplace);
+                dlg.ExecuteReplaceAll += new RoutedEventHandler(this.FindDlgActor_ExecuteReplaceAll);
+                dlg.CloseDlg += new RoutedEventHandler(this.FindDlgActor_CloseDlg);
+                dlg.CheckDRMCommand += new Dialog.DRMEventHandler(this.Dlg_CheckDRMCommand);
+            }
+            return true;
+        }
+
         private void FindDlgActor_ExecuteFind(object sender, RoutedEventArgs e)
         {
             HslFrame current = HslApp.Instance.Current;

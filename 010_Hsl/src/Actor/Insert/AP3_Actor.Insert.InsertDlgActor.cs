@@ -733,6 +733,17 @@ namespace Hsl.Actor.Insert
 			return new DateTimeDlgParameterSetConverter(0, SetId);
 		}
 
+		protected override bool OnInit(HslCommand command)
+		{
+			// The date-time helper is attached on the first load only, as the header/footer dialog gets it.
+			bool inited = IsInit;
+			if (!base.OnInit(command))
+				return false;
+			if (!inited)
+				((DateTimeText)Dlg).DateTimeDlgUtilSite = new HslDlg.HslDateTimeDlgUtil();
+			return true;
+		}
+
 		class DateTimeDlgParameterSetConverter : IParameterSetConverter
 		{
 			private int dlgSetId;

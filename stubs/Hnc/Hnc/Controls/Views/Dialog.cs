@@ -45,9 +45,9 @@ namespace Hnc.Controls.Views
         // Shows the dialog without waiting for it to close.
         public void Show() { window = new Hnc.Controls.Native.DialogImpl { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty }; OnInitDialog(); window.Show(); }
         public delegate void DRMEventHandler(object sender, DRMEventArgs e);
-        // Raised to ask whether a widget's command may run under the document's rights.
+        // Raised to ask whether a widget's command may run under the document's rights; with no check subscribed, it may.
         public event DRMEventHandler CheckDRMCommand;
-        protected bool OnCheckDRMCommand(object sender) { DRMEventArgs e = new DRMEventArgs(); if (CheckDRMCommand != null) CheckDRMCommand(sender, e); return e.Handled; }
+        protected bool OnCheckDRMCommand(object sender) { DRMEventArgs e = new DRMEventArgs { Handled = CheckDRMCommand == null }; if (CheckDRMCommand != null) CheckDRMCommand(sender, e); return e.Handled; }
         public Hnc.Controls.IView Find(string id) { return Find(id, true); }
         public T Find<T>(string id) where T : class { return Find(id, true) as T; }
         protected virtual void OnInitDialog() { }

@@ -1,15 +1,21 @@
-// Stand-in for the vendor framework's Spin (a number box with up and down buttons).
+// Stand-in for the vendor framework's Spin (a number box with up and down buttons): a WPF text box showing Value; a number typed
+// in becomes the value.
 using System;
 namespace Hnc.Controls.Widgets
 {
     public class Spin : Widget, INumberEditable
     {
-        public Spin() { }
-        public Spin(Hnc.Controls.Engine engine) : base(engine) { }
+        private readonly System.Windows.Controls.TextBox box = new System.Windows.Controls.TextBox();
+        public Spin() : this(null) { }
+        public Spin(Hnc.Controls.Engine engine) : base(engine)
+        {
+            Content = box;
+            box.TextChanged += (sender, e) => { double typed; if (double.TryParse(box.Text, out typed) && typed != value) Value = typed; };
+        }
         public event EventHandler Commanding;
         private double value;
         // The number shown; setting it raises Commanding.
-        public double Value { get { return value; } set { this.value = value; if (Commanding != null) Commanding(this, EventArgs.Empty); } }
+        public double Value { get { return value; } set { this.value = value; if (box.Text != value.ToString()) box.Text = value.ToString(); if (Commanding != null) Commanding(this, EventArgs.Empty); } }
         public double Cur { get { return Value; } set { Value = value; } }
         public double Min { get; set; }
         public double Max { get; set; }

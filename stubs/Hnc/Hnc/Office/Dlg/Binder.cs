@@ -13,7 +13,8 @@ namespace Hnc.Office.Dlg
         // Shows the item's text in the widget; the widget's text event (TextChanged, or Commanding for a password box) writes it back.
         public static void BindEdit(ITextEditable edit, HncParameterSet set, int id, bool isNumber = false) { if (edit == null) return; if (set.ItemExist(id)) edit.Text = set.GetString(id); System.Reflection.EventInfo changed = edit.GetType().GetEvent("TextChanged") ?? edit.GetType().GetEvent("Commanding"); System.Action<object, System.EventArgs> write = (sender, e) => set.SetString(id, edit.Text); if (changed != null) changed.AddEventHandler(edit, System.Delegate.CreateDelegate(changed.EventHandlerType, write.Target, write.Method)); }
         public static void BindEdit(ITextEditable edit, HncParameterSet set, uint id, bool isNumber = false) { BindEdit(edit, set, (int)id, isNumber); }
-        public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, int id, int type) { if (edit == null) return; if (set.ItemExist(id)) edit.Value = set.GetDouble(id); Spin spin = edit as Spin; if (spin != null) spin.Commanding += (sender, e) => set.SetInt(id, type, (int)spin.Value); }
+        // Shows the item's number in the spin and writes the spin's number back: a float item (type 10 or 11) as it is, others whole.
+        public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, int id, int type) { if (edit == null) return; if (set.ItemExist(id)) edit.Value = set.GetDouble(id); Spin spin = edit as Spin; if (spin != null) spin.Commanding += (sender, e) => { if (type == 10 || type == 11) set.SetDouble(id, type, spin.Value); else set.SetInt(id, type, (int)spin.Value); }; }
         public static void BindNumberEdit(INumberEditable edit, HncParameterSet set, uint id, int type) { BindNumberEdit(edit, set, (int)id, type); }
         public static void BindText(ITextable saveText, object set, int arg2) { }
     }

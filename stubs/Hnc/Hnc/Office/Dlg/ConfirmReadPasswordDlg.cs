@@ -1,4 +1,4 @@
-// Stand-in for the vendor office framework's ConfirmReadPasswordDlg: a dialog editing a parameter set, with the item ids of its set.
+// Stand-in for the vendor office framework's ConfirmReadPasswordDlg: asks for the password to open, each item of its set in the layout's control IDC_<item>.
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg
@@ -14,6 +14,13 @@ namespace Hnc.Office.Dlg
             Title,
         }
 
-        public ConfirmReadPasswordDlg(Engine engine) : base(engine, "ConfirmReadPasswordDlg") { }
+        public ConfirmReadPasswordDlg(Engine engine) : base(engine, "common_confirm_read_password_dlg.xml") { }
+        protected override void OnInitDialog()
+        {
+            base.OnInitDialog();
+            // The Title item is the caption.
+            Caption = Set.GetString((int)DlgSet.Title);
+            BindItems(typeof(DlgSet));
+        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the vendor office framework's DocInfoDlg: a dialog editing a parameter set, with the item ids of its set.
+// Stand-in for the vendor office framework's DocInfoDlg: the document's properties, each item of its set in the layout's control IDC_<item>.
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg
@@ -40,6 +40,11 @@ namespace Hnc.Office.Dlg
             WritePasswordExist,
         }
 
-        public DocInfoDlg(Engine engine) : base(engine, "DocInfoDlg") { }
+        public DocInfoDlg(Engine engine) : base(engine, "common_doc_info_dlg.xml") { }
+        protected override void OnInitDialog()
+        {
+            base.OnInitDialog();
+            BindItems(typeof(DlgSet));
+        }
     }
 }

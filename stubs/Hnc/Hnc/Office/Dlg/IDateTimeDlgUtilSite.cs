@@ -9,5 +9,6 @@ namespace Hnc.Office.Dlg
         int GetDateType(int locale);
         string[] GetDateTimeString(int locale, int calType);
         void UpdateCalTypeCombo(int locale, Hnc.Controls.Widgets.Combo calTypeCombo, Hnc.Controls.Engine engine);
+        string GetLanguageName(int locale, Hnc.Controls.Engine engine);
     }
 }

@@ -9,9 +9,21 @@ namespace Hnc.Office.Dlg
 
         public HncParameterSet Set { get; set; }
         public bool IsModeless { get; private set; }
+        // Shows and edits each item of the set (an enum of its ids) in the layout's control IDC_<item>: a check box, or a text or password box.
+        protected void BindItems(System.Type items)
+        {
+            foreach (object item in System.Enum.GetValues(items))
+            {
+                Hnc.Controls.IView control = Find("IDC_" + item, true);
+                if (control is Hnc.Controls.Widgets.ICheckable)
+                    Binder.BindCheck((Hnc.Controls.Widgets.ICheckable)control, Set, (int)item);
+                else
+                    Binder.BindEdit(control as Hnc.Controls.Widgets.ITextEditable, Set, (int)item);
+            }
+        }
         // Shows the dialog without waiting for it to close.
         public void Show() { IsModeless = true; System.Windows.Window window = new System.Windows.Window { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight }; OnInitDialog(); window.Show(); }
-        // The DRM check of a command button: the stand-in has no DRM module, so nothing is blocked.
-        protected virtual bool OnCheckDRMCommand(Hnc.Controls.Widgets.Widget ctrl) { return true; }
+        // The DRM check of a command button: asks the check the actor subscribed (CheckDRMCommand).
+        protected virtual bool OnCheckDRMCommand(Hnc.Controls.Widgets.Widget ctrl) { return base.OnCheckDRMCommand(ctrl); }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Office.Dlg
 {
     public class PrintDlg_HShow : ParameterSetDlg
     {
-        public PrintDlg_HShow(Hnc.Frame.FrameEngine frameEngine, bool isSelectSlides) : base(frameEngine.ControlEngine, "PrintDlg_HShow") { IsSelectSlides = isSelectSlides; }
+        public PrintDlg_HShow(Hnc.Frame.FrameEngine frameEngine, bool isSelectSlides) : base(frameEngine.ControlEngine, "common_print_dlg.xml") { IsSelectSlides = isSelectSlides; }
 
         public bool IsSelectSlides { get; private set; }
     }
