@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Xunit;
 using HslActorUtil = Hsl.Actor.HslActorUtil;
+using Item = Hsl.Dlg.ConfigDlg.ItemId;
 using PdfItem = Hsl.Dlg.SavePDFOptionDlg.DlgSet;
 using Zoom = HncReservedParameterEnum;
 
@@ -98,6 +101,27 @@ namespace Suite.Tests.HslActors
 
             Assert.Equal((uint)Zoom.VT_UINT_ENUM_0, dlgSet.GetUInt(2));
             Assert.Equal((uint)Zoom.VT_UINT_ENUM_8, dlgSet.GetUInt(0));
+        }
+
+        [Fact]
+        public void OptionsConverterIdsAreTheOptionsDialogItems()
+        {
+            // ConfigDlgActor's converter fills and reads the options dialog's set by HDCF ids: an option the dialog shows is
+            // its item there, any other id lies past the dialog's items.
+            Dictionary<string, Item> shown = new Dictionary<string, Item> { { "HDCF_MAX_RECENT_FILE_COUNT", Item.IDC_MenuViewRecentDocument },
+                { "HDCF_SHOW_RECENT_FILE_LIST", Item.IDC_CheckMenuViewRecentDocument }, { "HDCF_OPEN_PATH", Item.IDC_PersonalTemplates },
+                { "HDCF_FONTNAME_PREVIEW", Item.IDC_PreviewFontToolBox }, { "HDCF_RECENT_FONT_NAME", Item.IDC_ViewRecentFont },
+                { "HDCF_MAX_RECENT_FONT_COUNT", Item.IDC_ViewRecentFontCount }, { "HDCF_FONT_CATEGORY_LIST_KIND", Item.IDC_DisplayFontList },
+                { "HDCF_AUTHORINFO_NAME", Item.IDC_Name }, { "HDCF_AUTHORINFO_Department", Item.IDC_Department },
+                { "HDCF_AUTHORINFO_Position", Item.IDC_Manager }, { "HDCF_AUTHORINFO_Affiliation", Item.IDC_Company },
+                { "HDCF_USE_BALLOON_TIP", Item.IDC_BallonTip }, { "HDCF_USE_TOASTMSG", Item.IDC_ToastTip },
+                { "HDCF_RECENTFILE_LAUNCHER_USE", Item.IDC_IsStartLauncher } };
+            int last = Enum.GetValues(typeof(Item)).Cast<int>().Max();
+            FieldInfo[] ids = typeof(global::Hsl.HslDlgModule.SPARM).GetFields().Where(f => f.Name.StartsWith("HDCF_")).ToArray();
+
+            Assert.Equal(shown.Count, ids.Count(f => shown.ContainsKey(f.Name)));
+            Assert.Empty(ids.Where(f => shown.ContainsKey(f.Name) ? (int)f.GetValue(null) != (int)shown[f.Name] : (int)f.GetValue(null) <= last)
+                .Select(f => f.Name));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Reflection.Metadata;
 using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
 using System.Xml.Linq;
+using Hnc.Office.Util;
 using Xunit;
 
 namespace Suite.Tests.Hsl
@@ -94,6 +95,15 @@ namespace Suite.Tests.Hsl
             Assert.Empty(document.Descendants().Where(e => e.Attribute("Command") != null && !e.Ancestors("ContextMenu").Any()
                 && e.Name.LocalName != "Combo" && e.Name.LocalName != "List"
                 && hsl.DerivesWithout((string)e.Attribute("Command") + "Actor", "HslSelectEditableActor", "OnRun")).Select(e => (string)e.Attribute("Command")));
+            // The data an actor reads from the program's folders (${HShow}, ${SharedData}) ships there: a file it names exists,
+            // a folder it names holds files (the auto-fill list, the clip-art categories). Only a build with the LightSize
+            // option looks for the clip-art catalogs (category.ini).
+            Assert.Empty(commands.Where(c => handlers.Contains(c + "Actor")).SelectMany(c => hsl.Literals(c + "Actor")).Distinct()
+                .Where(s => (s.StartsWith("${HShow}") || s.StartsWith("${SharedData}")) && !s.EndsWith("category.ini")).Where(s =>
+                {
+                    string path = PathUtil.PathToAbsolute(s.Replace('\\', Path.DirectorySeparatorChar));
+                    return !File.Exists(path) && !(Directory.Exists(path) && Directory.EnumerateFiles(path, "*", SearchOption.AllDirectories).Any());
+                }));
         }
 
         /// <summary>The top-level types of an assembly by name, read from its metadata.</summary>
@@ -136,6 +146,19 @@ namespace Suite.Tests.Hsl
             private IEnumerable<MethodDefinition> Methods(TypeDefinition type, params string[] names)
             {
                 return type.GetMethods().Select(m => reader.GetMethodDefinition(m)).Where(m => names.Contains(reader.GetString(m.Name)));
+            }
+
+            // The strings (ldstr) of the methods of the type, its bases within the assembly and their nested types.
+            public IEnumerable<string> Literals(string name)
+            {
+                return Chain(name).SelectMany(t => new[] { t }.Concat(t.GetNestedTypes().Select(n => reader.GetTypeDefinition(n))))
+                    .SelectMany(t => t.GetMethods()).Select(m => reader.GetMethodDefinition(m)).Where(m => m.RelativeVirtualAddress != 0)
+                    .SelectMany(m =>
+                    {
+                        byte[] il = pe.GetMethodBody(m.RelativeVirtualAddress).GetILBytes();
+                        return Instructions(il).Where(i => il[i] == 0x72)
+                            .Select(i => reader.GetUserString(MetadataTokens.UserStringHandle(BitConverter.ToInt32(il, i + 1) & 0xFFFFFF)));
+                    });
             }
 
             // A constructor with that many parameters, the first (if named) of that type.

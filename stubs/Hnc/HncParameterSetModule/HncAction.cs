@@ -20,7 +20,9 @@ namespace HncParameterSetModule
         public static readonly Dictionary<int, Func<HncParameterSet, bool>> EngineActions = new Dictionary<int, Func<HncParameterSet, bool>>();
         public HncParameterSet ExecutedSet { get; private set; }
         public bool Execute(HncParameterSet set) { if (ActionId <= 0) return false; ExecutedSet = set; Func<HncParameterSet, bool> run; return EngineActions.TryGetValue(ActionId, out run) ? run(set) : true; }
-        public bool GetDefault(HncParameterSet set) { return set != null; }
+        // Likewise it fills the default set of the actions it has registered here; any other action's default is the set as given.
+        public static readonly Dictionary<int, Func<HncParameterSet, bool>> EngineDefaults = new Dictionary<int, Func<HncParameterSet, bool>>();
+        public bool GetDefault(HncParameterSet set) { if (set == null) return false; Func<HncParameterSet, bool> fill; return EngineDefaults.TryGetValue(ActionId, out fill) ? fill(set) : true; }
         public HncAction(int actionId, int setId) { ActionId = actionId; SetId = setId; }
         private int SetId { get; set; }
         public int GetSetId() { return SetId; }

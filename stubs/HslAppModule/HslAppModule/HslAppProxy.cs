@@ -38,6 +38,8 @@ namespace HslAppModule
             HncAction.EngineActions[ActionExitApp] = ExitApp;
             HncAction.EngineActions[ActionRunShow] = set => RunShow(ActiveFrame);
             HncAction.EngineActions[ActionCurrentShow] = set => RunShow(ActiveFrame);
+            HncAction.EngineDefaults[ActionUserConfig] = GetGlobalSettings;
+            HncAction.EngineActions[ActionUserConfig] = SetGlobalSettings;
             return true;
         }
 
@@ -130,6 +132,45 @@ namespace HslAppModule
                 if (frame.FrameSite != null)
                     frame.FrameSite.CloseForceFrame();
             return frames.Count == 0;
+        }
+        // The options action, its global-settings set and the set's groups by the app's item ids (edit, file, information
+        // with its signature list, font, etc), each group item with its set id.
+        private const int ActionUserConfig = 0xd07f, GlobalSettingSet = 0x4007, ItemInformation = 46, ItemSignatures = 8;
+        private static readonly Dictionary<int, int> settingGroups = new Dictionary<int, int> { { 34, 2 }, { 40, 4 }, { ItemInformation, 6 }, { 42, 5 }, { 38, 3 } };
+        private readonly HncParameterSet globalSettings = CreateGlobalSettings();
+
+        // Until the options are first set, every group is empty (its items read as empty or 0) and the information group
+        // lists no signature.
+        private static HncParameterSet CreateGlobalSettings()
+        {
+            HncParameterSet settings = new HncParameterSet(GlobalSettingSet);
+            foreach (KeyValuePair<int, int> group in settingGroups)
+                settings.SetItemSet(group.Key, new HncParameterSet(group.Value));
+            settings.GetItemSet(ItemInformation).SetItemArray(ItemSignatures, new HncParameterArray(0));
+            return settings;
+        }
+
+        // Answers the global settings with a copy of each group the engine holds.
+        private bool GetGlobalSettings(HncParameterSet set)
+        {
+            foreach (int group in settingGroups.Keys)
+            {
+                HncParameterSet copy = new HncParameterSet();
+                globalSettings.GetItemSet(group).Clone(copy);
+                set.SetItemSet(group, copy);
+            }
+            return true;
+        }
+
+        // Keeps each group the executed set carries, to answer the next opening of the options with.
+        private bool SetGlobalSettings(HncParameterSet set)
+        {
+            if (set == null)
+                return false;
+            foreach (int group in settingGroups.Keys)
+                if (set.GetItemSet(group) != null)
+                    globalSettings.SetItemSet(group, set.GetItemSet(group));
+            return true;
         }
         public int InitSaveFilterIndex() { return default(int); }
         public bool IsNetfficeProtocol(string filePath) { return default(bool); }

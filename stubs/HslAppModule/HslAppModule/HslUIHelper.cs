@@ -181,7 +181,16 @@ namespace HslAppModule
         public HncParameterSetModule.HncParameterSet GetTextFontFaceNameSet(string faceName) { HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(); set.SetString(1, faceName); return set; }
         public int GetGeometryShapeType(int groupIndex, int itemIndex) { return itemIndex; }
         public int ToBorderStyle(int borderType) { return borderType; }
-        public string[] GetProductInfo() { System.Diagnostics.FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location); return new[] { info.ProductName, info.ProductVersion, info.CompanyName, info.FileVersion }; }
+        // The about box's caption (the program's product name, else its name), product (its name and version), copyright (the program's copyright
+        // attribute) and web site, in that order; no web site is named, so it is empty.
+        public string[] GetProductInfo()
+        {
+            System.Reflection.Assembly program = System.Reflection.Assembly.GetEntryAssembly();
+            System.Diagnostics.FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(program.Location);
+            string name = string.IsNullOrEmpty(info.ProductName) ? program.GetName().Name : info.ProductName;
+            System.Reflection.AssemblyCopyrightAttribute copyright = (System.Reflection.AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(program, typeof(System.Reflection.AssemblyCopyrightAttribute));
+            return new[] { name, name + " " + program.GetName().Version, copyright == null ? string.Empty : copyright.Copyright, string.Empty };
+        }
         // The program's folder, the engine's user-settings folder, its theme (template) folder, the default document folder and
         // the folder it keeps the working copies of open documents in.
         public string[] GetProductFolderInfo() { return new[] { System.AppDomain.CurrentDomain.BaseDirectory, System.IO.Path.GetDirectoryName(HslFrameProxy.AutoSaveFolder), HslBasePath.GetFilePath(ScriptResType.theme), Environment.GetFolderPath(Environment.SpecialFolder.Personal), HslFrameProxy.AutoSaveFolder }; }

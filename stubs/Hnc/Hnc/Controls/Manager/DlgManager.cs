@@ -18,7 +18,15 @@ namespace Hnc.Controls.Manager
         public Hnc.Controls.Views.Dialog GetModeless(string name) { Hnc.Controls.Views.Dialog dialog; return modeless.TryGetValue(name, out dialog) ? dialog : null; }
         public List<Hnc.Controls.Views.Dialog> Modals { get; } = new List<Hnc.Controls.Views.Dialog>();
         public void ClearModal() { Modals.Clear(); }
-        // A modeless dialog is kept here while it is open.
-        public Hnc.Controls.Views.Dialog RegisterModeless(Hnc.Controls.Views.Dialog dialog) { if (dialog != null) AddModeless(dialog.XmlName ?? dialog.GetType().Name, dialog); return dialog; }
+        // A modeless dialog is kept here while it is open, under its class name (the dialog name the app's commands look it up by).
+        public Hnc.Controls.Views.Dialog RegisterModeless(Hnc.Controls.Views.Dialog dialog)
+        {
+            if (dialog == null)
+                return null;
+            string name = dialog.GetType().Name;
+            AddModeless(name, dialog);
+            dialog.Closing += (sender, e) => { if (!e.Cancel && GetModeless(name) == dialog) modeless.Remove(name); };
+            return dialog;
+        }
     }
 }

@@ -42,8 +42,18 @@ namespace Hnc.Controls.Views
             return DialogResult;
         }
         public void Close() { if (window != null) window.Close(); }
-        // Shows the dialog without waiting for it to close.
-        public void Show() { window = new Hnc.Controls.Native.DialogImpl { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty }; OnInitDialog(); window.Show(); }
+        // Shows the dialog without waiting for it to close; a dialog already open is brought back in its window.
+        public void Show()
+        {
+            if (open) { window.Show(); window.Activate(); return; }
+            window = new Hnc.Controls.Native.DialogImpl { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight, Title = Caption ?? string.Empty };
+            window.Closing += (sender, e) => { OnClosing(); if (Closing != null) Closing(this, e); };
+            window.Closed += (sender, e) => { open = false; OnClosed(); };
+            OnInitDialog();
+            open = true;
+            window.Show();
+        }
+        private bool open;
         public delegate void DRMEventHandler(object sender, DRMEventArgs e);
         // Raised to ask whether a widget's command may run under the document's rights; with no check subscribed, it may.
         public event DRMEventHandler CheckDRMCommand;

@@ -21,8 +21,8 @@ namespace Hnc.Office.Dlg
                     Binder.BindEdit(control as Hnc.Controls.Widgets.ITextEditable, Set, (int)item);
             }
         }
-        // Shows the dialog without waiting for it to close.
-        public void Show() { IsModeless = true; System.Windows.Window window = new System.Windows.Window { Content = this, SizeToContent = System.Windows.SizeToContent.WidthAndHeight }; OnInitDialog(); window.Show(); }
+        // Shows the dialog without waiting for it to close, in the dialog's own window (which Close closes).
+        public new void Show() { IsModeless = true; base.Show(); }
         // The DRM check of a command button: asks the check the actor subscribed (CheckDRMCommand).
         protected virtual bool OnCheckDRMCommand(Hnc.Controls.Widgets.Widget ctrl) { return base.OnCheckDRMCommand(ctrl); }
     }

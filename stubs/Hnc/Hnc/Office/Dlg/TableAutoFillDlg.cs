@@ -34,8 +34,12 @@ namespace Hnc.Office.Dlg
             Binder.BindSelect(entries, Set, (int)DlgSet.Selection, 8);
             configType.Commanding += (sender, e) => FillEntries(files.GetItemSet(configType.SelectedIndex));
             Binder.BindSelect(configType, Set, (int)DlgSet.ConfigType, 8);
+            // With no file chosen yet, the first file that exists is shown.
+            int first = 0;
+            while (first < files.GetCount() - 1 && !System.IO.File.Exists(files.GetItemSet(first).GetString(CoreDefine.ParameterSetItemId.FilePath)))
+                first++;
             if (!Set.ItemExist((int)DlgSet.ConfigType))
-                configType.SelectedIndex = 0;
+                configType.SelectedIndex = first;
         }
 
         // An entry is a line of the file after its header line, other than blank and comment (';') lines; the first is chosen.

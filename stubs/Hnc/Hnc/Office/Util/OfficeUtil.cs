@@ -12,7 +12,7 @@ namespace Hnc.Office.Util
         public static void DoHomepage(Engine engine) { LastPage = "Homepage"; }
         public static void DoBuyProduct(Engine engine) { LastPage = "BuyProduct"; }
         public static void DoMyPageMeltevan(Engine engine) { LastPage = "MyPage"; }
-        public static void DoUserFeedback(Engine engine, string productVersion) { LastPage = "UserFeedback " + productVersion; }
+        public static void DoUserFeedback(Engine engine, string webSite) { LastPage = "UserFeedback " + webSite; }
         public static void DoBugBoard(Engine engine, string url) { LastPage = url; }
     }
 }
