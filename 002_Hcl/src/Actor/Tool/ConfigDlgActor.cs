@@ -334,7 +334,7 @@ namespace Hcl.Actor.Tool
                 pageViewSet.SetUInt(16386, 6, dlgSet.GetUInt(27));
                 pageViewSet.SetUInt(16387, 6, dlgSet.GetUInt(28));
                 pageViewSet.SetUInt(16388, 6, dlgSet.GetUInt(29));
-                pageViewSet.SetUInt(16389, 6, dlgSet.GetUInt(30));
+                pageViewSet.SetUInt(16389, 8, dlgSet.GetUInt(30));
                 pageViewSet.SetUInt(16390, 6, dlgSet.GetUInt(31));
                 pageViewSet.SetUInt(16393, 6, dlgSet.GetUInt(32));
                 // Item 33 and engine key 16392 travel only from the dialog to the engine.
