@@ -187,7 +187,7 @@ namespace Hcl.Dialog
                 return;
             }
 
-            string text = this.rangesEdit.Text.Substring(1); //rangesEdit.Text = = 이 포함되어 있음.
+            string text = string.IsNullOrEmpty(this.rangesEdit.Text) ? string.Empty : this.rangesEdit.Text.Substring(1); //rangesEdit.Text = = 이 포함되어 있음.
             // Given by ref, so the range text kept is the form this check returns.
             if (DocProxy.CheckRangesString(ref text))
             {
@@ -231,10 +231,11 @@ namespace Hcl.Dialog
                     confirmDlg.Dispose();
                     confirmDlg = null;
                 }
-                // Only the hash is kept; an empty entry stores 0, which removes the password.
+                // Only the hash is kept; an empty entry stores 0, which removes the password, unless
+                // the entry was hidden and left untouched, which keeps the range's password.
                 this.password = DocProxy.HashPassword(tempPassword);
             }
-            else
+            else if (this.isAddMode || this.password == 0)
             {
                 this.password = 0;
             }
@@ -250,6 +251,10 @@ namespace Hcl.Dialog
                     // The confirmed text is put into the hidden field, and OnOK hashes it from
                     // there.
                     this.passwordEdit.Text = dlg.password;
+                    if (dlg.password.Length == 0)
+                    {
+                        this.password = 0;
+                    }
                 }
             }
         }
