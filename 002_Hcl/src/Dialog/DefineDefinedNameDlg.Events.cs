@@ -79,7 +79,7 @@ namespace Hcl.Dialog
             {
                 oldName = this.Set.GetString((int)ItemId.IDC_DefinedName);
                 Caption = Engine.StringManager.GetString("IDS_ManageDefinedNameEditDlg");
-                combo.SelectedIndex = Set.GetInt((int)ItemId.IDC_DefinedNameRange);
+                combo.SelectedIndex = Set.GetInt((int)ItemId.IDC_DefinedNameRange) + 1;
                 combo.IsEnabled = false;
             }
             else if (modeIndex == 2)
