@@ -252,7 +252,7 @@ namespace Hcl.Dialog
                 categoryNames.Add(dlg.NewCategory);
                 categoryNames.RemoveAt(curIndex);
 
-                currentCategoryListv.SelectedIndex = curIndex;
+                currentCategoryListv.SelectedIndex = currentCategoryListv.ItemsCount - 1;
                 UpdateUiByCategorySelectChanged();
             }
 
@@ -408,13 +408,13 @@ namespace Hcl.Dialog
             int pos = orgCategoryIndex[name];
             orgCategoryIndex.Remove(name);
             List<string> keys = orgCategoryIndex.Keys.ToList();
-            // The new value is the entry's place in the key order, not its old value minus one.
+            // Each entry after the removed position moves down by one, independent of key order.
             // For example, if "A"=0, "B"=1 and "C"=2 and "B" is removed, "C" becomes 1 while "A"
             // stays 0.
-            for (int i = 0; i < orgCategoryIndex.Count; i ++)
+            for (int i = 0; i < keys.Count; i ++)
             {
-                if (pos <= orgCategoryIndex.Values.ToList()[i])
-                    orgCategoryIndex[keys[i]] = i;
+                if (pos <= orgCategoryIndex[keys[i]])
+                    orgCategoryIndex[keys[i]] = orgCategoryIndex[keys[i]] - 1;
             }
         }
         #endregion
