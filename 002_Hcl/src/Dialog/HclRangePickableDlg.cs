@@ -95,8 +95,9 @@ namespace Hcl.Dialog
         /// </summary>
         public void OnPick(object pickRangePanel)
         {
-            // Frames are enabled here so the user can select cells on the sheet.
-            this.SetNativeEnabled(true);
+            // Frames are enabled on entering pick mode so the user can select cells on the sheet,
+            // and disabled again on leaving it.
+            this.SetNativeEnabled(!this.IsPickRangeMode);
             Panel mainPanel = this.MainPanel;
             int count = mainPanel.Children.Count;
             if (this.childVisibilties == null)
