@@ -538,9 +538,9 @@ namespace Hcl.Dialog
 								displayText.Text = (String)newDocumentPath.Text;
 						}
 
-						// OK requires both the existing-file text and the new-document path to be
-						// non-empty, whichever file type is chosen.
-						if (existingFile.Text.Length <= 0 || newDocumentPath.Text.Length <= 0)
+						// OK requires the existing-file text or the new-document path to be
+						// non-empty, depending on the chosen file type.
+						if ((selectedFileType.SelectedIndex == 0 && existingFile.Text.Length <= 0) || (selectedFileType.SelectedIndex == 1 && newDocumentPath.Text.Length <= 0))
 							EnableOkBtn(false);
 						else
 							EnableOkBtn(true);
@@ -767,6 +767,7 @@ namespace Hcl.Dialog
 
 						// Display Text도!!
 						displayText.Text = strResult;
+						userEditedDisplayText = false;
 
 						// Marks the prefix as removed by hand so OnChangeEmail won't add it back
 						// while typing continues.
@@ -800,7 +801,10 @@ namespace Hcl.Dialog
 			// The display text mirrors the address until the user types their own display text.
 			// displayText_TextChanged clears that flag again when the display text becomes empty.
 			if (displayText != null && editBox != null && userEditedDisplayText == false)
+			{
 				displayText.Text = (String)editBox.Text;
+				userEditedDisplayText = false;
+			}
 		}
 
 		private void EmailTitle_TextChanged(object sender, RoutedEventArgs e)
@@ -1390,7 +1394,7 @@ namespace Hcl.Dialog
 				if (!String.IsNullOrEmpty(strRange))
 				{
 					string strEmailAdd = strRange;
-					string strEmailTitle = strRange;
+					string strEmailTitle = string.Empty;
 
 					// 들어온 값이 email address 만 있는 경우도 있으니까...  ? 로 구분해서 뒤에가 없으면 앞에것이 이메일 주소가 되어야만 되겠쥬.  
 					// 제목 등이 ? 로 구분되어 들어오면 뒤에 str 과 앞에 str 을 나누어 생각한다.
