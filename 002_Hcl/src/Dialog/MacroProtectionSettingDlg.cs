@@ -122,6 +122,8 @@ namespace Hcl.Dialog
     {
       ListView ProtectionList = Find("IDC_MacroProtectionName", true) as ListView;
       IList<int> selected_list = ProtectionList.SelectedIndexes;
+      if (selected_list.Count == 0)
+        return;
       // Only the first selected row is deleted.
       string registeredObject = ProtectionList.GetItem(selected_list[0],
         (int)NameId.registeredObject, false) as string;
