@@ -33,7 +33,7 @@ namespace Hcl.Dialog
 
         /// <summary>
         /// One inner list per slot, each pair being &lt;descriptor, isAllowMultipleValues&gt;; the
-        /// bool is flipped by SetStatePropMembers and only entries whose value is true appear in
+        /// bool is flipped by SetStatePropMembers and only entries whose value is false appear in
         /// the left list.
         /// </summary>
         private List<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, bool>>> propertyMembersInfo = new List<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, bool>>>(); // <descriptor, isAllowMultipleValues>
@@ -188,7 +188,7 @@ namespace Hcl.Dialog
 
         /// <summary>
         /// Rebuilds the left list from propertyMembersInfo for the selected level, showing only
-        /// members whose flag is true.
+        /// members whose flag is false.
         /// </summary>
         private void ChangeLevels()
         {
@@ -215,7 +215,7 @@ namespace Hcl.Dialog
 
                 foreach (KeyValuePair<string, bool> pair in propertyMembers)
                 {
-                    if (pair.Value)
+                    if (!pair.Value)
                         propMbrs.AddItem(new Hnc.Controls.Data(pair.Key));
                 }
             }
@@ -273,8 +273,7 @@ namespace Hcl.Dialog
         }
 
         /// <summary>
-        /// Items are copied but not removed from the left list, and RemoveAll is never called on it
-        /// here.
+        /// Items are copied to the right list and the left list is then cleared with RemoveAll.
         /// </summary>
         private void OnAllRight(object sender, EventArgs e)
         {
@@ -287,6 +286,8 @@ namespace Hcl.Dialog
 
                 usedPropMbrs.AddItem(new Hnc.Controls.Data(caption));
             }
+
+            propMbrs.RemoveAll();
         }
 
         /// <summary>
