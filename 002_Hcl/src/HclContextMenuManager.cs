@@ -160,11 +160,11 @@ namespace Hcl
                 // whenever a link exists.
                 if (!isHasPic) //无图片
                 {
-                    if (bHasHyperlink && isObjCanEdit != false)
+                    if (bHasHyperlink && isObjCanEdit == false)
                     {
                         menu.HideCommandItem("HyperlinkDlg", true);
                     }
-                    else if (bHasHyperlink && isObjCanEdit == false)
+                    else if (bHasHyperlink && isObjCanEdit != false)
                     {
                         menu.HideCommandItem("HyperlinkDlg", true);
                         menu.HideMenuItem("HCLAID_HYPERLINK_EDIT", true);
@@ -255,9 +255,6 @@ namespace Hcl
                 if (bHasHyperlink) //有链接
                 {
                     menu.HideMenuItem("HCLAID_INSERT_HYPERLINK", true);
-                    menu.HideMenuItem("HCLAID_HYPERLINK_EDIT", true);
-                    menu.HideMenuItem("HCLAID_HYPERLINK_OPEN", true);
-                    menu.HideMenuItem("HCLAID_HYPERLINK_REMOVE", true);
                 }
                 else
                 {
@@ -362,7 +359,7 @@ namespace Hcl
                 bool bCanHyperLink = ((style & (int)eDragDropFlagEx.DRAGDROP_CAN_HYPERLINK) == (int)eDragDropFlagEx.DRAGDROP_CAN_HYPERLINK) ? true : false;
 
                 //对于链接，只显示链接这一项
-                if (bDropLink)
+                if (!bDropLink)
                 {
                     menu.HideMenuItem("IDC_DropLink", true);
                 }
