@@ -172,7 +172,7 @@ namespace Hcl.Widgets
             bool isFiltered = FilterData.GetFilteredColor(ref info[0], ref info[1], ref info[2], ref info[3]);
             bool isCell = (info[3] == 1) ? true : false;
 
-            if (isFiltered)
+            if (isFiltered && isCell == this.IsCellColor)
             {
                 if (isCell)
                 {
@@ -188,6 +188,7 @@ namespace Hcl.Widgets
                     {
                         //BaseColorList获得焦点
                         ((Button)this.DefButton).IsChecked = false;
+                        this.BaseColorList.SelectedIndex = 0;
                         int count = this.BaseColorList.ItemsCount;
                         for (int i = 0; i < count; ++i)
                         {
@@ -207,7 +208,7 @@ namespace Hcl.Widgets
                             }
                         }
                         this.BaseColorList.Focus();
-                        // If no item matched, SelectedItem may be unset before the cast.
+                        // If no item matched, the first item stays selected.
                         this.SelectedColor = (int[])this.BaseColorList.SelectedItem.Tag;
                     }
                 }
@@ -224,6 +225,7 @@ namespace Hcl.Widgets
                     else
                     {
                         //BaseColorList获得焦点
+                        this.BaseColorList.SelectedIndex = 0;
                         int count = this.BaseColorList.ItemsCount;
                         for (int i = 0; i < count; ++i)
                         {
