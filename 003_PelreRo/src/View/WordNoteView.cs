@@ -1209,6 +1209,12 @@ namespace PelreRo.View
                     wordTreeView.SelectedItem = selectItem;
                     selectItem.Focus();
                     wordNoteCtrl.Document.Blocks.Clear();
+                    foreach (KeyValuePair<string, Check> c in Checks)
+                    {
+                        c.Value.Commanding -= new EventHandler(this.check_Commanding);
+                        c.Value.Dispose();
+                    }
+                    Checks.Clear();
                 }
             }
 
