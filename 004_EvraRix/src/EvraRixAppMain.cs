@@ -57,8 +57,15 @@ namespace EvraRix
             Process[] processes = Process.GetProcessesByName(current.ProcessName);
             foreach (Process process in processes)
             {
-                if (process.Id != current.Id && process.MainModule.FileName.ToLower() == current.MainModule.FileName.ToLower())
-                    others.Add(process);
+                try
+                {
+                    if (process.Id != current.Id && process.MainModule.FileName.ToLower() == current.MainModule.FileName.ToLower())
+                        others.Add(process);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // 다른 사용자/세션의 프로세스는 모듈 정보를 읽을 수 없으므로 제외
+                }
             }
 
             return others;
