@@ -49,6 +49,7 @@ namespace CydaTix
 			notifyIcon.Visible = true;
 			// The balloon shows the fixed title only; the notice type does not change what is
 			// shown.
+			notifyIcon.BalloonTipText = CydaTix.Properties.Resources.CydaTix_Title;
 			notifyIcon.ShowBalloonTip(BALLOON_TIMEOUT); // 보여주기만 함
 		}
 	}
