@@ -77,9 +77,22 @@ namespace DrataBex.Agent
 
             foreach (var process in processes)
             {
-                if (process.Id != current.Id && process.MainModule.FileVersionInfo.CompanyName.Equals(current.MainModule.FileVersionInfo.CompanyName))
+                if (process.Id == current.Id)
+                    continue;
+                bool same_company;
+                Version directory_version;
+                try
                 {
-                    Version directory_version = AssemblyName.GetAssemblyName(process.MainModule.FileName).Version;
+                    same_company = string.Equals(process.MainModule.FileVersionInfo.CompanyName, current.MainModule.FileVersionInfo.CompanyName);
+                    directory_version = same_company ? AssemblyName.GetAssemblyName(process.MainModule.FileName).Version : null;
+                }
+                catch (Exception exception)
+                {
+                    Console.WriteLine(exception.ToString());
+                    continue;
+                }
+                if (same_company)
+                {
                     int compare_to = current_version.CompareTo(directory_version);
                     if (compare_to > 0)
                     {
