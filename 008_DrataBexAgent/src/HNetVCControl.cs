@@ -240,11 +240,15 @@ namespace DrataBex.Agent
 
             try
             {
-                // EndInvoke rethrows the worker's exception. Only timeouts are caught here, so
-                // other faults escape on the thread-pool thread.
+                // EndInvoke rethrows the worker's exception. Timeouts and other faults are
+                // caught here so they do not escape on the thread-pool thread.
                 caller.EndInvoke(out cmdStr, ar);
             }
             catch (System.TimeoutException e)
+            {
+                Console.WriteLine("AsyncCallbackImpl: e " + e);
+            }
+            catch (Exception e)
             {
                 Console.WriteLine("AsyncCallbackImpl: e " + e);
             }
