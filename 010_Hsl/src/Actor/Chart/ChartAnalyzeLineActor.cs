@@ -40,14 +40,14 @@ namespace Hsl.Actor.Chart
             HslFrame frame = HslApp.Instance.Current;
             FrameWindow window = frame.FrameWindow;
 
-            // Shows the object property workspace; if it is not found, item stays null and the
-            // Find call just below throws.
+            // Shows the object property workspace; if it is not found, item stays null and no
+            // tab is looked up.
             WorkspaceItem item = window.WorkspaceManager.Find("IDC_ObjectProperty", false) as WorkspaceItem;
             if (item != null)
             {
                 item.VisibilityStatus = Visibility.Show;
             }
-            IView tabView = item.Find("IDC_ShapeProperty", true);
+            IView tabView = item != null ? item.Find("IDC_ShapeProperty", true) : null;
             Tab tab = null;
             if (tabView is Tab)
             {
@@ -312,13 +312,13 @@ namespace Hsl.Actor.Chart
                 HslFrame frame = HslApp.Instance.Current;
                 FrameWindow window = frame.FrameWindow;
 
-                // If the workspace is not found, item is null and the Find call below throws.
+                // If the workspace is not found, item is null and no tab is looked up.
                 WorkspaceItem item = window.WorkspaceManager.Find("IDC_ObjectProperty", false) as WorkspaceItem;
                 if (item != null)
                 {
                     item.VisibilityStatus = Visibility.Show;
                 }
-                IView tabView = item.Find("IDC_ShapeProperty", true);
+                IView tabView = item != null ? item.Find("IDC_ShapeProperty", true) : null;
                 Tab tab = null;
                 if (tabView is Tab)
                 {
