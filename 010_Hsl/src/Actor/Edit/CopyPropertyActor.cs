@@ -17,13 +17,13 @@ namespace Hsl.Actor.Edit
             {
                 return false;
             }
-            // This assigns ActionId permanently, so every later run uses 0x80c2, not only menu
-            // runs.
+            // Menu runs use 0x80c2 for this run only; other runs use the actor's own action.
+            int actionId = (int) this.ActionId;
             if (args.CommandType == CommandType.Menu)
             {
-                base.ActionId = 0x80c2;
+                actionId = 0x80c2;
             }
-            return current.ExecuteAction((int) this.ActionId);
+            return current.ExecuteAction(actionId);
         }
     }
 }
