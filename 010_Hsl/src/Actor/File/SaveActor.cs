@@ -160,11 +160,12 @@ namespace Hsl.Actor.File
                         marker.UnlockDocumentFile(false);
                     }
 
-                    // Writing a read-only document back to its own path only warns and loops for
-                    // another path.
+                    // Writing a read-only document back to its own path warns, then loops for
+                    // another path when the dialog is in use, and fails otherwise.
                     if (marker.IsReadOnlyFile() && (string.Compare(saveFilePath, docFilePath) == 0))
                     {
                         ShowCannotWriteReadOnlyMessage(saveFilePath);
+                        if (!fileDialogFlag) return false;
                     }
                     else
                     {
