@@ -299,7 +299,7 @@ namespace Hsl.Actor.Format
                     if (bulletStyleIndex > BulletDlgActor.BulletStyleCodes.Length)
                     {
                         bulletSet.SetUInt((int)HNC_WORDPROC_DEF.bulletCodeParam, 5, (int)BulletType.BULLET_DLL); //워드 달그림
-                        bulletSet.SetUInt((int)HNC_WORDPROC_DEF.bulletParam, 7, (int)dlgSet.GetUInt(BulletDialogId.IDC_ETT_BULLETNUMBER)); // 값으로 설정
+                        bulletSet.SetUInt((int)HNC_WORDPROC_DEF.bulletParam, 7, WingsBulletCodeToUnicode((int)dlgSet.GetUInt(BulletDialogId.IDC_ETT_BULLETNUMBER))); // 값으로 설정
                         if (dlgSet.ItemExist(BulletDialogId.IDC_BULLET_COMBO_FONTNAME))//bullet font
                         {
                             string typeface = dlgSet.GetString(BulletDialogId.IDC_BULLET_COMBO_FONTNAME);
