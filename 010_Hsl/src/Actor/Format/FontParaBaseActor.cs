@@ -557,6 +557,8 @@ namespace Hsl.Actor.Format
 					textSet.SetUInt(TextColorTypeKey, 9, dlgSet.GetUInt(DlgColorTypeKey));
                 if (dlgSet.ItemExist(DlgColorIndexKey))
                     textSet.SetInt(TextColorIndexKey, 5, dlgSet.GetInt(DlgColorIndexKey));
+                if (dlgSet.ItemExist(DlgLanguageKey))
+                    textSet.SetString(TextLanguageKey, dlgSet.GetString(DlgLanguageKey));
 
                 // 字间距以磅值写回
                 if (dlgSet.ItemExist(DlgCharSpacingKey))
