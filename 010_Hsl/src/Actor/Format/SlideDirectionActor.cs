@@ -53,11 +53,11 @@ namespace Hsl.Actor.Format
 
             if(IsVert)
             {
-                if(h <= w) return false;
+                if(h > w) return false;
             }
             else
             {
-                if(h >= w) return false;
+                if(h <= w) return false;
             }
             SizeType = size;
             SizeWidth = w;
