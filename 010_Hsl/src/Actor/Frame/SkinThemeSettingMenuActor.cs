@@ -38,6 +38,7 @@ namespace Hsl.Actor.Frame
             // choice from an earlier opening does not carry over.
             prevSkinName = args.Engine.PathManager.SkinName;
             selectedSkinName = string.Empty;
+            isSkinChanged = false;
             contextMenu.PlacementTarget = (UIElement)(args.Sender as Button).GetNativeImpl();
             contextMenu.Placement = System.Windows.Controls.Primitives.PlacementMode.Bottom;
             contextMenu.StaysOpen = true;
