@@ -156,6 +156,10 @@ namespace Hsl.Actor
                         OnUpdateEngineSet(engineSet);
                     }
                 }
+                if (bSetSelected && ParameterSetConverter == null)
+                {
+                    Dlg.Set = null;
+                }
                 Dlg.Dispose();
             }
             return ret;
