@@ -51,8 +51,8 @@ namespace Hsl.Actor.Insert
 					if (engineSet.ItemExist((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_open_new_window))
 						dlgSet.SetUInt((int)SetActionDlg.SetActionDlgSetItem.item_open_new_window, 6, engineSet.GetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_open_new_window));
 
-					// The hover flag is copied into the dialog only. ToEngineSet never writes
-					// hyperlink_s_mouse_hover back, so a change made in the dialog is not saved.
+					// The hover flag is copied into the dialog when present. ToEngineSet writes
+					// hyperlink_s_mouse_hover back when the dialog set carries it.
 					if (engineSet.ItemExist((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_mouse_hover))
 						dlgSet.SetUInt((int)SetActionDlg.SetActionDlgSetItem.item_set_slide_encore, 6, engineSet.GetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_mouse_hover));
 				return dlgSet;
@@ -74,6 +74,8 @@ namespace Hsl.Actor.Insert
 					// the item. The reverse step copies it only when present.
 					int hyperlink_s_new_window = (int)dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_open_new_window);
 					engineSet.SetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_open_new_window, 6, hyperlink_s_new_window);
+					if (dlgSet.ItemExist((int)SetActionDlg.SetActionDlgSetItem.item_set_slide_encore))
+						engineSet.SetUInt((int)HncHyperlinkModule.HncHyperlink.hyperlink_s_mouse_hover, 6, dlgSet.GetUInt((int)SetActionDlg.SetActionDlgSetItem.item_set_slide_encore));
 				return engineSet;
 			}
 
