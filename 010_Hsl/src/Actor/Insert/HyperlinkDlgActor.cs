@@ -174,8 +174,8 @@ namespace Hsl.Actor.Insert
                                 string strUrl = setWeb.GetString((int)HslDef.HyperlinkWebPara.URL);
                                 if (strUrl.Contains("?subject="))
                                 {
-                                    dlgSet.SetString((int)HslDlgActor.HslDlgPara.EmailAddr, strUrl.Remove(strUrl.LastIndexOf("?"),strUrl.Length - strUrl.LastIndexOf("?")));
-                                    dlgSet.SetString((int)HslDlgActor.HslDlgPara.EmailTheme, strUrl.Remove(0, strUrl.LastIndexOf("=")+1));
+                                    dlgSet.SetString((int)HslDlgActor.HslDlgPara.EmailAddr, strUrl.Remove(strUrl.IndexOf("?subject=")));
+                                    dlgSet.SetString((int)HslDlgActor.HslDlgPara.EmailTheme, strUrl.Substring(strUrl.IndexOf("?subject=") + "?subject=".Length));
                                 }
                                 else
                                 {
