@@ -216,7 +216,7 @@ namespace Hsl.Actor.Insert
                 int userImgCount = Math.Max(clipartManager.GetItemIdCount(this.Dlg.UserSectionName), 0);
 
                 // 시스템 정보 로딩
-                int sysImgCount = clipartManager.GetItemIdCount(this.Dlg.SysSectionName);
+                int sysImgCount = Math.Max(clipartManager.GetItemIdCount(this.Dlg.SysSectionName), 0);
                 // The user and system items are walked as one range. For example, 2 user and 3
                 // system items give indexes 0 and 1 for the user and 2 to 4 for the system, the
                 // latter read at index i - 2.
