@@ -33,7 +33,7 @@ namespace Hsl.Actor.Launcher
                 // When the app is already up, the launcher closes before the new document is
                 // built. During app loading it closes only afterwards, so the window is never left
                 // empty.
-                if (HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher.IsAppLoading == false
+                if (HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher?.IsAppLoading == false
                     && mainFrame.Launcher != null)
                     mainFrame.Launcher.Close();
 
@@ -43,7 +43,7 @@ namespace Hsl.Actor.Launcher
                 HslFileManager.Instance.NewDocument(true);
                 HslApp.Instance.IsDefaultNewDocument = true;
 
-                if (HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher.IsAppLoading == true
+                if (HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher?.IsAppLoading == true
                     && mainFrame.Launcher != null)
                     mainFrame.Launcher.Close();
 
