@@ -90,8 +90,8 @@ namespace Hsl.Actor.SlideShow
             }
 
             /// <summary>
-            /// Lists the monitors for the dialog, each marked as not main; null entries leave an
-            /// empty slot at their index.
+            /// Lists the monitors for the dialog, each with the engine's main flag; null entries
+            /// leave an empty slot at their index.
             /// </summary>
             public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
             {
@@ -110,9 +110,8 @@ namespace Hsl.Actor.SlideShow
                             HncParameterSetModule.HncParameterSet itemMode = new HncParameterSetModule.HncParameterSet((int)SetViewShowsDlgMonitorInfo.MonitorInfo);
 
                             itemMode.SetString((int)SetViewShowsDlgMonitorInfo.MonitorName, monitorSet.GetString((int)ParametersFields.SLIDE_VIEWSHOW_MONITOR_INFO));
-                            // The engine's main flag is not read here; every monitor starts as not
-                            // main.
-                            itemMode.SetUInt(((int)SetViewShowsDlgMonitorInfo.MonitorIsMain), 6, 0);
+                            // Each monitor starts with the engine's main flag.
+                            itemMode.SetUInt(((int)SetViewShowsDlgMonitorInfo.MonitorIsMain), 6, monitorSet.GetUInt((int)ParametersFields.SLIDE_VIEWSHOW_MONITOR_IS_MAIN));
                             monitorArray.SetItemSet(i, itemMode);
                         }
                         // Set again on every pass of the loop; the result is the same array each
