@@ -54,11 +54,11 @@ namespace Hsl.Actor.Tool
                         new HncParameterSetModule.HncParameterArray(nCount); 
 
                     //타오피스일경우는 표시안함
-                    if ( HslApp.Framework.IsOption("TFOffice"))
+                    if ( HslApp.Framework.IsOption("TFOffice") && nCount > 5)
                     {
                         // With TFOffice, the array is one slot shorter because the entry at index
                         // 5 is skipped below. nAfterCount then keeps the remaining entries packed
-                        // with no gaps. A list of 0 entries would make the size -1.
+                        // with no gaps. A list of five or fewer entries keeps its full size.
                         arrayAfter = new HncParameterSetModule.HncParameterArray(nCount - 1);
                     }
 
