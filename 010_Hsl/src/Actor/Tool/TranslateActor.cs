@@ -81,6 +81,8 @@ namespace Hsl.Actor.Tool
 
             if( false == manager.CheckSelectedLanguagePair() )
             {
+                worker.DoWork -= new DoWorkEventHandler(translateWorker_DoWork);
+                worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(translateWorker_RunWorkerCompleted);
                 return false;
             }
 
@@ -89,6 +91,11 @@ namespace Hsl.Actor.Tool
             if (false == worker.IsBusy)
             {
                 worker.RunWorkerAsync();
+            }
+            else
+            {
+                worker.DoWork -= new DoWorkEventHandler(translateWorker_DoWork);
+                worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(translateWorker_RunWorkerCompleted);
             }
 
             worker = null;
