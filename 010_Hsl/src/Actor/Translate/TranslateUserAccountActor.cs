@@ -17,7 +17,11 @@ namespace Hsl.Actor.Translate
             if (frame == null)
                 return false;
 
-            frame.FrameProxy.GetTranslateManager().RefreshPaidRemainAmount();
+            var translateManager = frame.FrameProxy.GetTranslateManager();
+            if (translateManager == null)
+                return false;
+
+            translateManager.RefreshPaidRemainAmount();
             HslApp.Framework.Update(4096);
 
             return true;
