@@ -27,8 +27,10 @@ namespace Hsl.Actor.Translate
                 return false;
 
             // The old target becomes the new source. FindString can return -1 when it is not
-            // found, and that value is passed on unchanged.
+            // found, and then nothing is changed.
             int index = docLangCombo.FindString(orgTranLangStr);
+            if (index == -1)
+                return false;
             docLangCombo.SelectedIndex = index;
             translateManager.SetDocumentLanguageCode(index);
 
