@@ -396,7 +396,7 @@ namespace Hsl.Actor.Workspace
     }
 
     /// <summary>
-    /// Toggles all shapes in one step. The current "all hidden" state is passed straight back as
+    /// Toggles all shapes in one step. The inverse of the current "all hidden" state is passed as
     /// the new hide flag.
     /// </summary>
     internal class ToggleSelectionShapeActor : HslFrameActor
@@ -418,9 +418,9 @@ namespace Hsl.Actor.Workspace
             }
 
             HslWSSelectObjectBase selectObject = new HslWSSelectObjectBase(workspaceManager.GetSelectObjectBase());
-            // Whatever this returns is passed back unchanged as the new state.
+            // The inverse of this state is passed as the new hide flag.
             bool isAllHidden = selectObject.IsAllShapeHidden();
-            selectObject.ToggleAllShapeHidden(isAllHidden);
+            selectObject.ToggleAllShapeHidden(!isAllHidden);
             return true;
         }
 
