@@ -48,7 +48,7 @@ namespace Hsl.Define {
         /// HSLAID_ADDON_START carry the same value.
         /// </summary>
         public const int HNCAID_ADDON_START = 0xdb00;
-        public const int HNCAID_ADDON_END = 0x0dbf;
+        public const int HNCAID_ADDON_END = 0xdbff;
         /// <summary>
         /// Dynamic block, 0xdc00..0xdfff inclusive, 1024 ids. Its end is the same value as
         /// HNCAID_END.
@@ -230,7 +230,7 @@ namespace Hsl.Define {
         /// Same value as HNCAID_ADDON_START.
         /// </summary>
         public const int HNCAID_ADDONDLL_START = 0xdb00;
-        public const int HNCAID_ADDONDLL_END = 0x0dbf;
+        public const int HNCAID_ADDONDLL_END = 0xdbff;
         /// <summary>
         /// Frame-level range 0x5a00..0x5fff inclusive, 1536 ids, below HNCAID_BASE. It holds the
         /// toolbox tabs (0x5a20..0x5aff), tab-frame buttons (from 0x5b00), window arrange (from
@@ -2502,6 +2502,6 @@ namespace Hsl.Define {
         /// Same value as HNCAID_ADDON_START and HNCAID_ADDONDLL_START.
         /// </summary>
         public const int HSLAID_ADDON_START = 0xdb00;
-        public const int HSLAID_ADDON_END = 0x0dbf;
+        public const int HSLAID_ADDON_END = 0xdbff;
     }
 }
