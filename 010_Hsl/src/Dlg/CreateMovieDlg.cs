@@ -119,6 +119,7 @@ namespace Hsl.Dlg
                 if (!OnCheckDRMCommand(ok))
                     return;
                
+                StoreRecordChoice();
                 base.OnOK();
             }
             
@@ -150,7 +151,17 @@ namespace Hsl.Dlg
             // Marks the request as record-then-show and closes through the base OK, skipping the
             // save-path prompt.
             Set.SetUInt((uint)ItemId.IDC_RecordShow, 6, 1);
+            StoreRecordChoice();
             base.OnOK();
+        }
+
+        private void StoreRecordChoice()
+        {
+            Radio useRecordWidget = Find(ItemId.IDC_UseRecord.ToString(), true) as Radio;
+            if (useRecordWidget == null)
+                return;
+
+            Set.SetUInt((uint)ItemId.IDC_UseRecord, 6, useRecordWidget.IsChecked == true ? 1u : 0u);
         }
 
         private void InitCtrl()
@@ -173,7 +184,8 @@ namespace Hsl.Dlg
             // Recorded timings can only be chosen when the document has recording data, so the
             // "use" radio is disabled otherwise.
             bool isRecordData = Set.GetUInt((uint)ItemId.IDC_IsRecordData) == 0 ? false : true;
-            bool recordNone = Set.GetUInt((uint)ItemId.IDC_UnuseRecord) == 0 ? false : true;
+            // The choice is kept in the use flag, the item the actor hands to the engine.
+            bool recordNone = Set.GetUInt((uint)ItemId.IDC_UseRecord) == 0 ? true : false;
 
             /*由于IsRecordData,IsRecordShow为互斥项,X版只能选择
              * 纯播放的录制选项，录制项不能被选中
