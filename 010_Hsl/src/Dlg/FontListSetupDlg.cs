@@ -575,10 +575,8 @@ namespace Hsl.Dlg
 
                 categoryOfAdd.Name = dlg.NewCategory;
                 // The renamed category is appended at the end of the categories list after its old
-                // slot was removed, so its new index is the map's count. For example, with five
-                // entries, removing one leaves four, and the renamed entry maps to index 4, the
-                // last slot of the list.
-                orgCategoryIndex.Add(dlg.NewCategory, orgCategoryIndex.Count);
+                // slot was removed, so its new index is the list's count before it is added back.
+                orgCategoryIndex.Add(dlg.NewCategory, categories.Count);
                 categories.Add(categoryOfAdd);
                 categoryNames.Add(dlg.NewCategory);
 
@@ -771,18 +769,16 @@ namespace Hsl.Dlg
             int nIndex = orgCategoryIndex[name];
             orgCategoryIndex.Remove(name);
 
-            // The values list is rebuilt on every pass, and keys and values are paired by position
-            // in the dictionary's enumeration order. Every entry whose old index is at or above
-            // the removed one gets its enumeration position as its new index, so the map stays
-            // aligned with the categories list only while both keep the same order.
+            // Every entry whose old index is above the removed one is shifted down by one, so the
+            // map stays aligned with the categories list after its slot is removed.
             List<string> keys = orgCategoryIndex.Keys.ToList<string>();
-            for (int i = 0; i < this.orgCategoryIndex.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                // Only entries at or after the removed index are renumbered. Earlier entries keep
+                // Only entries after the removed index are renumbered. Earlier entries keep
                 // their index.
-                if (nIndex <= this.orgCategoryIndex.Values.ToList<int>()[i])
+                if (nIndex < this.orgCategoryIndex[keys[i]])
                 {
-                    orgCategoryIndex[keys[i]] = i;
+                    orgCategoryIndex[keys[i]] -= 1;
                 }
             }
         }
