@@ -188,10 +188,10 @@ namespace Hsl.Dlg
 				// 영문 글꼴
 				case (int)ItemId.IDC_English:
 					{
-						ret = GetLocalFontName("IDS_LatinTypefaceTitle", "IDS_MajorLatinTypeface", false);
+						ret = GetLocalFontName("IDS_LatinTypefaceTitle", "IDS_MajorLatinTypeface", true);
 						combo.AddItem(new Data(ret.Key, listInfo.GetFontTypeImage(ret.Value), null));
 
-						ret = GetLocalFontName("IDS_LatinTypefaceBody", "IDS_MinorLatinTypeface", false);
+						ret = GetLocalFontName("IDS_LatinTypefaceBody", "IDS_MinorLatinTypeface", true);
 						combo.AddItem(new Data(ret.Key, listInfo.GetFontTypeImage(ret.Value), null));
 
                         // The use-local-font entry exists only without TFOffice. It means the
