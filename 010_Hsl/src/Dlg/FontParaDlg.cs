@@ -530,9 +530,8 @@ namespace Hsl.Dlg
 			}
 			else
 			{
-				// For IDC_NormalizeHeight, GetItemID returns -1, so this write goes to item -1
-				// rather than IDC_NormalizeHeight.
-				Set.SetUInt(GetItemID(check.Id), 9, 0);
+				// For IDC_NormalizeHeight, GetItemID returns -1, so that item is addressed directly.
+				Set.SetUInt(check.Id == ItemId.IDC_NormalizeHeight.ToString() ? (int)ItemId.IDC_NormalizeHeight : GetItemID(check.Id), 9, 0);
 
 				if (check.Id == ItemId.IDC_SmallCapitalization.ToString())
 				{
