@@ -1049,7 +1049,7 @@ namespace Hsl.Dlg
             }
 
             // data reset
-            if (displayTypeCombo.SelectedIndex != -1 && isSetdefaultDateTime == false)
+            if (isSetdefaultDateTime == false)
             {
                 if (Set.ItemExist(GetItemID(displayTypeCombo.Id)))
                 {
