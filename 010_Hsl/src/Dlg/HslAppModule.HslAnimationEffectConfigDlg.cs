@@ -255,7 +255,17 @@ using AttrType = Hnc.Controls.AttrType;
             }
 
             //2.update animation color
+            bool hasDuration = Set.ItemExist((int)ItemId.IDC_Duration);
+            int duration = hasDuration ? (int)Set.GetUInt((int)ItemId.IDC_Duration) : 0;
             base.OnOK();
+            if (hasDuration)
+            {
+                Set.SetUInt((int)ItemId.IDC_Duration, (int)Parameter.VT_ui2, duration);
+            }
+            else
+            {
+                Set.RemoveItem((int)ItemId.IDC_Duration);
+            }
 
             // update ctrl 效果部分
             int effectType = (int)Set.GetUInt((int)ItemId.IDC_EffectType);
@@ -393,12 +403,15 @@ using AttrType = Hnc.Controls.AttrType;
             {
                 case 0:
                     isBold = !isBold;
+                    Set.SetUInt((int)ItemId.IDC_FontStyleBold, (int)Parameter.VT_ui1, isBold ? 1 : 0);
                     break;
                 case 1:
                     isItalic = !isItalic;
+                    Set.SetUInt((int)ItemId.IDC_FontStyleItalic, (int)Parameter.VT_ui1, isItalic ? 1 : 0);
                     break;
                 case 2:
                     isUnderline = !isUnderline;
+                    Set.SetUInt((int)ItemId.IDC_FontStyleUnderline, (int)Parameter.VT_ui1, isUnderline ? 1 : 0);
                     break;
                 default:
                     break;
@@ -1820,9 +1833,13 @@ using AttrType = Hnc.Controls.AttrType;
             HslSoundList list = frame.GetSoundList();
             if (list != null)
             {
-                // The names are assigned only when the frame has a sound list. SetSoundComboCtrl
-                // and SelectOtherSound read this array later.
+                // The names come from the frame's sound list, or are empty when it has none.
+                // SetSoundComboCtrl and SelectOtherSound read this array later.
                 UserSoundNames = list.GetUserSoundNames();
+            }
+            else
+            {
+                UserSoundNames = new string[0];
             }
 
             foreach (string item in UserSoundNames)
@@ -1853,6 +1870,10 @@ using AttrType = Hnc.Controls.AttrType;
             if (list != null)
             {
                 SoundNames = list.GetSoundNames();
+            }
+            else
+            {
+                SoundNames = new string[0];
             }
 
             foreach (string item in SoundNames)
