@@ -1041,9 +1041,9 @@ namespace Hsl.Dlg
             {
                 HncParameterSet pageLayoutSet = new HncParameterSet(12498);
                 path.Clear();
-                // Page layout backgrounds here are resolved against the current working directory,
-                // not the executable folder used for page backgrounds.
-                path.AppendFormat("{0}\\{1}", Environment.CurrentDirectory, pageLayout.BackgroundImagePath);
+                // Page layout backgrounds are resolved under the album maker resource folder
+                // beside the executable, like page backgrounds.
+                path.AppendFormat(@"{0}\Resource\HShow\albummaker\{1}", PathManager.ExeDir, pageLayout.BackgroundImagePath);
                 pageLayoutSet.SetString(28672, path.ToString());
                 pageLayoutSet.SetItemArray(28673, MakeAlbumImageLayoutArray(pageLayout.ImageLayouts, pageLayout.ImageLayouts.Count));
                 pageLayoutSet.SetItemArray(28674, MakeAlbumStickerLayoutArray(pageLayout.StickerLayouts, pageLayout.StickerLayouts.Count));
@@ -1233,6 +1233,10 @@ namespace Hsl.Dlg
 			{
 				CurrentPageIndex = CurrentPageIndex - 1;
             }
+			if ( CurrentPageIndex < 0 && album.Pages.Count > 0 )
+			{
+				CurrentPageIndex = 0;
+			}
 			// The label shows a one-based position, e.g. index 0 of 3 pages reads 1/3.
 			strBuild.AppendFormat( "{0}/{1}", CurrentPageIndex + 1, album.Pages.Count );
 			previewIndex.Caption = strBuild.ToString();
