@@ -195,7 +195,7 @@ namespace Hsl.Dlg
 			for (int j = 0; j < splitStr.Length; j++)
 			{
 				// Char.IsNumber also accepts non-ASCII digits and numeric symbols, which
-				// Convert.ToInt32 may reject with an exception.
+				// int.TryParse below rejects.
 				if (!Char.IsNumber(splitStr[j]))
 				{
 					return false;
@@ -204,9 +204,9 @@ namespace Hsl.Dlg
 
 			// Compare with totalPageCount
 			int totalPageCount = (int)Set.GetUInt((int)ItemId.IDC_TotalPageCount);
-			// A digit string longer than Int32 allows throws OverflowException here.
-			int tempInt = Convert.ToInt32(splitStr);
-			if (tempInt > totalPageCount || tempInt == 0)
+			// A digit string longer than Int32 allows is rejected as invalid.
+			int tempInt;
+			if (!int.TryParse(splitStr, out tempInt) || tempInt > totalPageCount || tempInt == 0)
 			{
 				return false;
 			}
