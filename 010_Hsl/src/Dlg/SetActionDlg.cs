@@ -524,7 +524,7 @@ namespace Hsl.Dlg
                 // appears in the combo.
                 Data addData = new Data(target, null);
                 combo.AddItem(addData);
-                combo.SelectedIndex = 0;
+                combo.SelectedIndex = combo.ItemsSource.Count - 1;
 
             }
         }
@@ -1027,6 +1027,10 @@ namespace Hsl.Dlg
                 {
                     UserSoundNames = list.GetUserSoundNames();
                 }
+                else
+                {
+                    UserSoundNames = new string[0];
+                }
 
                 foreach (string str in UserSoundNames)
                 {
@@ -1050,6 +1054,10 @@ namespace Hsl.Dlg
                 if (list != null)
                 {
                     SoundNames = list.GetSoundNames();
+                }
+                else
+                {
+                    SoundNames = new string[0];
                 }
                 foreach (string str in SoundNames)
                 {
@@ -1400,6 +1408,8 @@ namespace Hsl.Dlg
                 if (!HslPathUtil.IsSoundFileType(fileName))
                 {
                     Engine.Framework.WarningMessageUsingKey("IDS_FileReadError");
+                    combo.SelectedIndex = 0;
+                    return;
                 }
                 // After the external sound is inserted, the combo is rebuilt in full, so the user
                 // and built-in indexes stay consistent with OnSelectComboSound.
