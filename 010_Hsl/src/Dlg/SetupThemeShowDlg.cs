@@ -787,8 +787,11 @@ namespace Hsl.Dlg
                 var soundList = frame.GetSoundList();
                 if (soundList != null)
                 {
-                    // UserSoundNames keeps its previous value when the frame has no sound list.
                     UserSoundNames = soundList.GetUserSoundNames();
+                }
+                else
+                {
+                    UserSoundNames = new string[0];
                 }
 
                 foreach (string name in UserSoundNames)
@@ -814,7 +817,10 @@ namespace Hsl.Dlg
                 {
                     SoundNames = soundList.GetSoundNames();
                 }
-                
+                else
+                {
+                    SoundNames = new string[0];
+                }
 
                 foreach (string name in SoundNames)
                 {
@@ -1858,11 +1864,11 @@ namespace Hsl.Dlg
                 {
                     // file path
                     string filepath = fileDlgInfo.FileName; 
-                    // A file that is not a sound type triggers a warning, yet it is still added
-                    // below.
+                    // A file that is not a sound type triggers a warning and is not added.
                     if (Hsl.Util.HslPathUtil.IsSoundFileType(filepath) == false)
                     {
                         Engine.Framework.WarningMessageUsingKey("IDS_FileReadError", "", 0, null, 0, "");
+                        return;
                     }
 
                     // 사용자 추가 사운드 정보에 추가
