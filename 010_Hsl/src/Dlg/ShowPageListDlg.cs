@@ -111,8 +111,8 @@ namespace Hsl.Dlg
 		}
 
 		/// <summary>
-		/// Fills the list from the title array in the parameter set. Empty titles are skipped, so
-		/// list positions can fall out of step with array positions once any title is blank.
+		/// Fills the list from the title array in the parameter set. Empty titles are listed as blank
+		/// entries, so list positions stay in step with array positions.
 		/// </summary>
 		private void InitSlideTitleList()
 		{
@@ -127,14 +127,13 @@ namespace Hsl.Dlg
 			}
 			HncParameterArray pageList = Set.GetItemArray((int)ItemId.IDC_SlideTitleData);
 			if (pageList == null) return;
-			// The loop stops at count - 1, so the last array entry is never listed; with 5 entries
-			// only indexes 0 to 3 are read.
-			for (int i = pageList.GetCount(), n = 0; n < i - 1; ++n)
+			// Every array entry is listed, so list positions match array positions.
+			for (int i = pageList.GetCount(), n = 0; n < i; ++n)
 			{
 				string pageTitle = pageList.GetString(n);
 				if (string.IsNullOrEmpty(pageTitle))
 				{
-					continue;
+					pageTitle = string.Empty;
 				}
 				list.AddItem(new Hnc.Controls.Data(pageTitle, null, null));
 			}
