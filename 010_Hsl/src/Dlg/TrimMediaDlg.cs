@@ -407,6 +407,10 @@ namespace Hsl.Dlg
                 }
                 spinEnd.Value = time;
                 spinEnd.Max = totalSeconds;
+                if (this.mediaPlayer != null && this.mediaPlayer.videoSlider != null)
+                {
+                    this.mediaPlayer.videoSlider.EndSecondsValue = time;
+                }
             }
         }
 
