@@ -53,13 +53,9 @@ namespace Hsl.Dlg
                 return;
             }
 
-            // Only non-empty text enables OK and is copied into the Main slot; empty text leaves
-            // both as they were.
-            if (edit.Text.Length != 0)
-            {
-                okBtn.IsEnabled = true;
-                this.Set.SetString((int)SetId.Main, edit.Text);
-            }
+            // Only non-empty text enables OK; the current text is always copied into the Main slot.
+            okBtn.IsEnabled = edit.Text.Length != 0;
+            this.Set.SetString((int)SetId.Main, edit.Text);
         }
 
         /// <summary>
