@@ -45,9 +45,11 @@ namespace Hsl.Dlg
 				        // documents. OnOK matches on either value to find the frame again.
 				        string key = !string.IsNullOrEmpty(hslFrame.GetDocumentPath())? hslFrame.GetDocumentPath() : hslFrame.GetDocumentTitle();
 
-				        // Dictionary.Add throws ArgumentException if two frames share a path or
-				        // title.
-				        dicFrameWnd.Add(key, iFrame);
+				        // Only the first frame with a given path or title is added.
+				        if (!dicFrameWnd.ContainsKey(key))
+				        {
+					        dicFrameWnd.Add(key, iFrame);
+				        }
 			        }
 		        }
 	        }
@@ -62,7 +64,7 @@ namespace Hsl.Dlg
             base.OnOK();
 
             // The selected index can reach past the children, so it is checked before indexing.
-            if (list.SelectedIndex < windowList.Children.Count)
+            if (list.SelectedIndex >= 0 && list.SelectedIndex < windowList.Children.Count)
             {
                 WindowListItem item = windowList.Children[list.SelectedIndex];
 
