@@ -1274,7 +1274,7 @@ namespace Hsl
                     // The wait text goes only on the current frame, and only for status 1 with
                     // HFK_VC.
                     frame = HslApp.Instance.Current;
-                    label = frame.FrameWindow.StatusBarPanel.Find("IDC_VoiceStatus", true) as Label;
+                    label = (null != frame) ? frame.FrameWindow.StatusBarPanel.Find("IDC_VoiceStatus", true) as Label : null;
                     if ((null != label) && (status == 1) && functionKey.Equals("HFK_VC"))
                         label.Caption = string.Format("[{0}]", StringManager.GetString("IDS_VoiceControlWait"));
                 }
