@@ -238,19 +238,24 @@ namespace Hsl
             }
 
             bool result = false;
-            // Types missing from m_FilterItems count as open dialogs, as IsOpen shows.
-            if (this.IsOpen(type))
+            try
             {
-                result = this.PopupOpenDialog(type, isMulti, owner, out info);
+                // Types missing from m_FilterItems count as open dialogs, as IsOpen shows.
+                if (this.IsOpen(type))
+                {
+                    result = this.PopupOpenDialog(type, isMulti, owner, out info);
+                }
+                else
+                {
+                    result = this.PopupSaveDialog(type, newFileName, isCommuniting, owner, out info, delegator, htmldelegator, htmlSetTitledelegator);
+                }
             }
-            else
+            finally
             {
-                result = this.PopupSaveDialog(type, newFileName, isCommuniting, owner, out info, delegator, htmldelegator, htmlSetTitledelegator);
-            }
-
-            if (owner == IntPtr.Zero)
-            {
-                HslApp.FrameManager.EnableAllFrames();
+                if (owner == IntPtr.Zero)
+                {
+                    HslApp.FrameManager.EnableAllFrames();
+                }
             }
 
             return result;
