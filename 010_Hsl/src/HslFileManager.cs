@@ -74,10 +74,12 @@ namespace Hsl
                 isFileSerialize = false;
             }
 
-            // On failure the panels keep IsAutoLoad false, because the re-enable steps below are
-            // skipped.
+            // On failure auto-loading of the panels is turned back on before returning.
             if (bOk == false)
             {
+                frame.FrameWindow.ToolBoxPanel.IsAutoLoad = true;
+                frame.FrameWindow.ToolBarPanel.IsAutoLoad = true;
+                frame.FrameWindow.StatusBarPanel.IsAutoLoad = true;
                 return false;
             }
 
