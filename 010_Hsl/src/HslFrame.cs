@@ -295,7 +295,10 @@ namespace Hsl
 				// On leaving the slideshow, the tool area is toggled back only if it was collapsed
 				// before entering, as recorded in isToolAreaExpanded.
 				if (!isToolAreaExpanded)
+				{
 					FrameWindow.ToggleToolArea();
+					isToolAreaExpanded = true;
+				}
 			}
 
 			if (FrameUI != null)
@@ -981,12 +984,12 @@ namespace Hsl
 					KeyEventArgs imeEventArgs = new KeyEventArgs(System.Windows.Input.Keyboard.PrimaryDevice,
 						presentationSource, 0, realKey);
 					e.Handled = FrameWindow.ProcessShortCut(imeEventArgs, (ShortCutMode)shortCutMode, true) != null;
+					return;
 				}
 				#endregion
 			}
 
-			// This runs after the SelectedUIGroup branch too, and it overwrites the Handled value
-			// set there.
+			// This runs for every key not already processed by the IME branches above.
 			e.Handled = FrameWindow.ProcessShortCut(e, (ShortCutMode)shortCutMode, isUseImm) != null;
 
 		}
@@ -1162,7 +1165,8 @@ namespace Hsl
 			{
 				return;
 			}
-			HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
+			if (HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher != null)
+				HslApp.ControlEngine.FrameSite.CurrentFrame.Launcher.Close();
 			HslDropFile.DropFiles(this, fileNames);
 		}
 
@@ -1191,6 +1195,7 @@ namespace Hsl
 			if (!HslApp.Instance.AppProxy.CloseDocument(FrameProxy, 0/*Check dirty flag*/, 0))
 			{
 				e.Cancel = true;
+				isClosing = false;
 			}
 			PauseIdle = false;
 		}
