@@ -66,6 +66,8 @@ namespace Hsl
                     showPreview = null;
                 }
 
+                DestroyWebShowType();
+
                 FrameUI = null;
             }
 
