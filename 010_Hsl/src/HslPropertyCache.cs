@@ -14,6 +14,7 @@ namespace Hsl
         private HncParameterSetModule.HncParameterSet m_CachedBrushSet;
         private HncParameterSetModule.HncParameterSet m_CachedInkBrushSet;
         private HncParameterSetModule.HncParameterSet m_CachedPenBrushSet;
+        private HncParameterSetModule.HncParameterSet m_CachedInkPenBrushSet;
         private HncParameterSetModule.HncParameterSet m_CachedImageEffectsSet;
         private HncParameterSetModule.HncParameterSet m_CachedBackgroundImageEffectsSet;
         private HncParameterSetModule.HncParameterSet m_CachedTransformSet;
@@ -113,11 +114,10 @@ namespace Hsl
                 return m_CachedInkBrushSet;
             }
 
-            // The pen set is shared with GetBrushSet. Whichever method fetches first fills
-            // m_CachedPenBrushSet, and the other then gets that same object.
-            if (m_CachedPenBrushSet != null && isPen)
+            // The ink pen set has its own field, separate from the pen set of GetBrushSet.
+            if (m_CachedInkPenBrushSet != null && isPen)
             {
-                return m_CachedPenBrushSet;
+                return m_CachedInkPenBrushSet;
             }
 
             HslAppModule.HslUIHelper uiHelper = GetCurrentUIHelper();
@@ -129,7 +129,7 @@ namespace Hsl
             HncParameterSetModule.HncParameterSet brushSet = uiHelper.GetInkBrushSet(isPen);
             if (isPen)
             {
-                m_CachedPenBrushSet = brushSet;
+                m_CachedInkPenBrushSet = brushSet;
             }
             else
             {
@@ -311,7 +311,7 @@ namespace Hsl
 
         /// <summary>
         /// The background image effects set is not cleared here; it has its own reset. The pen set
-        /// is disposed once even though both brush getters return it.
+        /// and the ink pen set are each disposed once.
         /// </summary>
         public void ResetPropertyCache()
         {
@@ -331,6 +331,12 @@ namespace Hsl
             {
                 m_CachedPenBrushSet.Dispose();
                 m_CachedPenBrushSet = null;
+            }
+
+            if (m_CachedInkPenBrushSet != null)
+            {
+                m_CachedInkPenBrushSet.Dispose();
+                m_CachedInkPenBrushSet = null;
             }
 
             DisposeAll(m_CachedBevelSet);
