@@ -128,15 +128,17 @@ namespace Hsl
 
         public void ThreadFunc(object state)
         {
+            Dispatcher dispatcher = m_DispatcherRef;
+            if (dispatcher == null) return;
             // Callbacks already on the dispatcher thread are skipped; thread pool ticks always
             // pass this check.
-            if (System.Threading.Thread.CurrentThread != m_DispatcherRef.Thread)
+            if (System.Threading.Thread.CurrentThread != dispatcher.Thread)
             {
                 if (ExecuteTimer != null)
                 {
                     // Invoke blocks the pool thread until the handler has finished on the UI
                     // thread.
-                    m_DispatcherRef.Invoke(DispatcherPriority.Normal, ExecuteTimer);
+                    dispatcher.Invoke(DispatcherPriority.Normal, ExecuteTimer);
                 }
             }
         } // End of ThreadFunc(object state)
