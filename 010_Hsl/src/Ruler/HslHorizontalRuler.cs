@@ -525,7 +525,7 @@ namespace Hsl.Ruler
                 double position = SnapPosition(e.Position);
                 // Uses the same formula as MoveStandardTab, so the value written to the document
                 // matches the preview shown during the drag.
-                double diffPosition = (position - originStandardTabPos) / moveStandardIndex;
+                double diffPosition = moveStandardIndex != 0 ? (position - originStandardTabPos) / moveStandardIndex : 0;
 
                 rulerCtrl.ViewModel.TabStandardMovePos = rulerCtrl.ViewModel.NormalTabSize + diffPosition;
                 //标准定位符不小于最小宽度
@@ -538,7 +538,10 @@ namespace Hsl.Ruler
                 // The clamped DIP width goes through pixels and then logical units at the current
                 // zoom before it is written to the document.
                 int logicalPosition = HslRenderConverter.DeviceToLogical((int)CoordinateUtil.DipToPixel(rulerCtrl.ViewModel.TabStandardMovePos), HslApp.Instance.AppUnit.Dpi, zoom);
-                rulerProxy.ChangeIndentSpaceStep(3/* HMSRGC_TABLE*/, (float)logicalPosition);
+                if (moveStandardIndex != 0)
+                {
+                    rulerProxy.ChangeIndentSpaceStep(3/* HMSRGC_TABLE*/, (float)logicalPosition);
+                }
             }
 
             guidelinePosition = 0;
