@@ -29,6 +29,8 @@ namespace Hsl.Updater.DicSearch
             }
 
             //禁止可以点击时,右键单击无菜单项问题
+            // The handler is static, so this removes the one an earlier updater instance added.
+            dicCtrl.ExecuteContextMenu -= dicCtrl_ExecuteContextMenu;
             dicCtrl.ExecuteContextMenu += dicCtrl_ExecuteContextMenu;
 
             // With no view state, the first column, explanation row and pronunciation row are
@@ -41,7 +43,7 @@ namespace Hsl.Updater.DicSearch
             }
         }
 
-        void dicCtrl_ExecuteContextMenu(object sender, System.EventArgs e)
+        static void dicCtrl_ExecuteContextMenu(object sender, System.EventArgs e)
         {
             DicCtrl dicCtrlSDR = sender as DicCtrl;
             if (null == dicCtrlSDR)
