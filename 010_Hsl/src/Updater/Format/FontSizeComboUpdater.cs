@@ -91,6 +91,7 @@ namespace Hsl.Updater.Format
             KeyValuePair<bool, float> value = uiHelper.GetValue(this.ActionId);
             if (value.Key)
             {
+                spinCombo.IsDontCare = false;
                 spinCombo.Cur = value.Value;
             }
             else
