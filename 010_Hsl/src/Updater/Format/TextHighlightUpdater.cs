@@ -81,7 +81,10 @@ namespace Hsl.Updater.Format
                 HslApp.Instance.AppProperty.SetProperty(HslFrameProperty.HSL_PROPERTY_TEXT_HIGHLIGHT, _colorInfo);
             }
 
-            _button.ColorInfo = _colorInfo;
+            if (_button != null)
+            {
+                _button.ColorInfo = _colorInfo;
+            }
         }
 
     }
