@@ -374,14 +374,15 @@ namespace Hsl.Updater.Format
         /// <returns>是返回true，不是返回false</returns>
         private bool IsUserGroup(Linear linear, List list)
         {
-            // The user group's position follows from the group order: with 2 groups it is taken to
-            // be id 0, with 3 groups id 1 (after the current group). With 1 group, or a null
-            // argument, it is never the user group.
+            // The user group's position follows from the group order: with 2 groups it is the one
+            // whose expander carries the user caption, with 3 groups id 1 (after the current group).
+            // With 1 group, or a null argument, it is never the user group.
             if (null != linear && null != list)
             {
                 if (linear.Count == 2)
                 {
-                    if (list.Id == "0")
+                    Expander expander = list.Parent as Expander;
+                    if (null != expander && expander.Caption == HslApp.StringManager.GetString("IDS_UserDesignFile"))
                         return true;
                 }
                 else if (linear.Count == 3)
