@@ -115,7 +115,14 @@ namespace Hsl.Updater.Shape
                 pPenBrushSet = null;
                 return null;
             }
-            // On success PENFILL is returned while its three parents stay undisposed.
+            // On success PENFILL is returned after its three parents are disposed.
+            pBrushSet.Dispose();
+            pBrushSet = null;
+
+            pSetBrush.Dispose();
+            pSetBrush = null;
+            pPenBrushSet.Dispose();
+            pPenBrushSet = null;
             return pGradBrush;
         }
     }
