@@ -70,9 +70,11 @@ namespace Hsl.Updater.Shape
                 pPenBrushSet = null;
                 return null;
             }
-            // pBrushSet is never disposed; only pSetBrush and pPenBrushSet are released before
+            // pBrushSet, pSetBrush and pPenBrushSet are released before
             // PENFILL is handed to the caller.
             var pPenFill = pBrushSet.GetItemSet((uint)DefaultParameter.PENFILL);
+            pBrushSet.Dispose();
+            pBrushSet = null;
             pSetBrush.Dispose();
             pSetBrush = null;
             pPenBrushSet.Dispose();
