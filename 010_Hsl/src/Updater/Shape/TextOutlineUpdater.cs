@@ -255,7 +255,8 @@ namespace Hsl.Updater.Shape
                 }
                 // The parameter sets for each stop are disposed inside the loop, whether or not a
                 // color was built from them.
-                stopColorEffectSet.Dispose();
+                if (null != stopColorEffectSet)
+                    stopColorEffectSet.Dispose();
                 stopColorEffectSet = null;
                 stopSet.Dispose();
                 stopSet = null;
@@ -273,7 +274,7 @@ namespace Hsl.Updater.Shape
             }
 
             Button addStopButton = widget.Find("IDC_GradationAddStop", true) as Button;
-            if (null != addStopButton)
+            if (null != addStopButton && null != gradationSlider)
             {
                 // Adding is disabled once the count reaches the slider's maximum number of stops.
                 if (gradationSlider.MaxGradientStops <= gradientStopsCount)
@@ -287,7 +288,7 @@ namespace Hsl.Updater.Shape
             }
 
             Button deleteStopButton = widget.Find("IDC_GradationDeleteStop", true) as Button;
-            if (null != deleteStopButton)
+            if (null != deleteStopButton && null != gradationSlider)
             {
                 // Deleting is disabled once the count is at or below the slider's minimum number
                 // of stops.
@@ -307,7 +308,7 @@ namespace Hsl.Updater.Shape
             {
                 // Keep the stop currently selected on the slider. If that index is out of range,
                 // fall back to the first stop.
-                index = gradationSlider.GetSelectedGradientStopIndex();
+                index = null != gradationSlider ? gradationSlider.GetSelectedGradientStopIndex() : 0;
 
                 string gradientStopString = HslApp.StringManager.GetString("IDS_GradientStop", false);
                 // The list is rebuilt with 1-based labels and 0-based data values. Three stops,
@@ -330,7 +331,8 @@ namespace Hsl.Updater.Shape
 
             // The selected index is used to index gradientStops below, so it must lie within
             // 0..count-1.
-            if (gradationStopsCombo.SelectedIndex >= gradientStopsCount || gradationStopsCombo.SelectedIndex < 0)
+            if (null == gradationStopsCombo || gradationStopsCombo.SelectedIndex >= gradientStopsCount || gradationStopsCombo.SelectedIndex < 0
+                || null == gradientStops[gradationStopsCombo.SelectedIndex])
                 return;
 
             Spin gradationPosition = widget.Find("IDC_GradationPosition", true) as Spin;
