@@ -310,7 +310,9 @@ namespace Hsl.Updater.Shape
             if (obUIHelper == null)
                 return;
 
-            (widget as Check).IsEnabled = obUIHelper.GetSelectedChartForm() == -1;
+            Check checkWidget = widget as Check;
+            if (checkWidget != null && gradationType != 3)
+                checkWidget.IsEnabled = obUIHelper.GetSelectedChartForm() == -1;
 
             oParameterSet.Dispose();
             oParameterSet = null;
