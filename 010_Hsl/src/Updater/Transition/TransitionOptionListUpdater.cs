@@ -167,7 +167,10 @@ namespace Hsl.Updater.Transition
                     // current 7 with match at 1 gives 2 + 1 = 3. When 8 is current, the offset
                     // within 8 is not added, so the index is 0.
                     currentDir = this.AddListItem(ref list, ref frame, transitionID);
-                    currentIndex += currentDir;
+                    if (currentIndex == 2)
+                    {
+                        currentIndex += currentDir;
+                    }
 
                     break;
                 case 12:
@@ -235,7 +238,10 @@ namespace Hsl.Updater.Transition
                     // Only 24's in-call index is added, so for 9, 20 and 21 the selection stays at
                     // the first entry of that transition.
                     currentDir = this.AddListItem(ref list, ref frame, transitionID);
-                    currentIndex += currentDir;
+                    if (currentIndex == 4)
+                    {
+                        currentIndex += currentDir;
+                    }
 
                     break;
             }
