@@ -34,7 +34,7 @@ namespace Hsl.Updater.Translate
             int totalAmount = frame.FrameProxy.GetTranslateManager().GetTranslateTotalAmount();
             int remainAmount = frame.FrameProxy.GetTranslateManager().GetTranslateRemainAmount();
 
-            if( (state == (int)TranslateState.None) && (state == (int)TranslateState.Ready))
+            if( (state == (int)TranslateState.None) || (state == (int)TranslateState.Ready))
             {
                 //번역 목표량 표시(Ex. 진행되는 문서 전체의 텍스트량 표시)
                 string totalAmountText = HslApp.StringManager.GetFormatString("IDS_TranslateTotalRemainFormat");
