@@ -36,9 +36,12 @@ namespace Hsl.Updater.View
 					if (currFrame.FrameWindow.Equals(win))
 					{
 						string title = string.IsNullOrEmpty(currFrame.GetDocumentPath()) ? currFrame.GetDocumentTitle() : currFrame.GetDocumentPath();
-						// Dictionary.Add throws if two frames produce the same title, such as two
-						// unsaved documents with equal titles.
-						windows.Add(title, win);
+						// When two frames produce the same title, such as two unsaved documents
+						// with equal titles, the first frame in sorted order is kept.
+						if (!windows.ContainsKey(title))
+						{
+							windows.Add(title, win);
+						}
 					}
 				}
 			}
