@@ -51,6 +51,18 @@ namespace Hsl.Updater.Workspace
             return childCount;
         }
 
+        private void AddNestedCommentItems(HslCommentItem parentItem, HslAppModule.HslCommentItemData parentData)
+        {
+            if (parentData.m_Child == null) return;
+            foreach (HslAppModule.HslCommentItemData childData in parentData.m_Child)
+            {
+                HslCommentItem childItem = new HslCommentItem(childData.m_AuthorIdx, childData.m_CommentIdx, childData.m_Author, childData.m_AuthorInitial, childData.m_CommentColor, childData.m_Text, childData.m_DateTime);
+                parentItem.Items.Add(childItem);
+                AddNestedCommentItems(childItem, childData);
+                childItem.IsExpanded = childData.m_IsExpanded;
+            }
+        }
+
         protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
         {
             HslCommentTreeView ctrl = widget as HslCommentTreeView;
@@ -148,6 +160,7 @@ namespace Hsl.Updater.Workspace
                                     {
                                         HslCommentItem childItem = new HslCommentItem(childData.m_AuthorIdx, childData.m_CommentIdx, childData.m_Author, childData.m_AuthorInitial, childData.m_CommentColor, childData.m_Text, childData.m_DateTime);
                                         item.Items.Add(childItem);
+                                        AddNestedCommentItems(childItem, childData);
                                         childExpandStates.Add(childData.m_IsExpanded);
                                     }
                                 }
