@@ -44,11 +44,11 @@ namespace Hsl.Updater.Workspace
                     childItem.Editable = true;
                     childItem.IsExpanded = true;
                     childItem.Tag = item;
-                    // When the parent is unchecked (hidden), its children are disabled. A null
+                    // When the parent is checked (hidden), its children are disabled. A null
                     // three-state parent leaves the default.
                     if (parentItem.IsChecked != null)
                     {
-                        childItem.IsEnabled = (parentItem.IsChecked.Value);
+                        childItem.IsEnabled = !(parentItem.IsChecked.Value);
                     }
                     if (item.IsSelected == true)
                         selectedIems.Add(childItem);
@@ -224,8 +224,8 @@ namespace Hsl.Updater.Workspace
         }
 
         /// <summary>
-        /// Appends items in preorder. It reverses each child list in place, so it must run once per
-        /// freshly fetched shape list; a second pass would undo the order.
+        /// Appends items in preorder. It reverses the child list of each top-level item in place, so it
+        /// must run once per freshly fetched shape list; a second pass would undo the order.
         /// </summary>
         private void ExpandShapeIdDatas(List<HslShapeIdData> expandItems, List<HslShapeIdData> items)
         {
@@ -235,8 +235,18 @@ namespace Hsl.Updater.Workspace
                 if (item.child != null)
                 {
                     item.child.Reverse();
-                    ExpandShapeIdDatas(expandItems, item.child);
+                    AppendShapeIdDatas(expandItems, item.child);
                 }
+            }
+        }
+
+        private void AppendShapeIdDatas(List<HslShapeIdData> expandItems, List<HslShapeIdData> items)
+        {
+            foreach (HslShapeIdData item in items)
+            {
+                expandItems.Add(item);
+                if (item.child != null)
+                    AppendShapeIdDatas(expandItems, item.child);
             }
         }
     }
