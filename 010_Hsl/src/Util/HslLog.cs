@@ -27,13 +27,24 @@ namespace Hsl.Util
             #region for debug, log
             // Any earlier log is deleted, so each process run starts with an empty file. AutoFlush
             // writes every line at once.
-            if (File.Exists(@"e:\log.txt"))
+            try
             {
-                File.Delete(@"e:\log.txt");
-            }
+                if (File.Exists(@"e:\log.txt"))
+                {
+                    File.Delete(@"e:\log.txt");
+                }
 
-            streamWriter = File.AppendText(@"e:\log.txt");
-            streamWriter.AutoFlush = true;
+                streamWriter = File.AppendText(@"e:\log.txt");
+                streamWriter.AutoFlush = true;
+            }
+            catch (IOException)
+            {
+                streamWriter = null;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                streamWriter = null;
+            }
 
             #endregion
         }
