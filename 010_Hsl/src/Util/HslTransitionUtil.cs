@@ -26,7 +26,7 @@ namespace Hsl.Util
                     strName = HslApp.StringManager.GetString(strName, false);
                 }
 
-                names[i] = strName;
+                names[i] = strName ?? "";
             }
 
             return names;
@@ -43,6 +43,10 @@ namespace Hsl.Util
             {
                 strName = HslApp.StringManager.GetString(strName, false);
             }
+            else
+            {
+                strName = "";
+            }
 
             return strName;
         }
@@ -57,6 +61,10 @@ namespace Hsl.Util
             if (HslTransitionDef.attributeListMap.TryGetValue(attributeID, out strName))
             {
                 strName = HslApp.StringManager.GetString(strName, false);
+            }
+            else
+            {
+                strName = "";
             }
 
             return strName;
