@@ -128,7 +128,7 @@ namespace Hwp.Dlg.Dialogs
                     return;
                 }
 
-                // An existing template must open for reading; an IOException shows the
+                // An existing template must open for reading; an IOException or denied access shows the
                 // open-document message and keeps the dialog open.
                 if (fiOpenPath.Exists) // 파일이 존재할 경우.. xml 템플릿으로 읽을 수 있는 상태인지 확인한다.
                 {
@@ -137,6 +137,12 @@ namespace Hwp.Dlg.Dialogs
                         fiOpenPath.Open(System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read).Close();
                     }
                     catch (System.IO.IOException)
+                    {
+                        Engine.Framework.InfoMessageUsingKey("IDS_XML_ERR_TEMPLATE_PATH_OPENDOC");
+                        e.Cancel = true;
+                        return;
+                    }
+                    catch (UnauthorizedAccessException)
                     {
                         Engine.Framework.InfoMessageUsingKey("IDS_XML_ERR_TEMPLATE_PATH_OPENDOC");
                         e.Cancel = true;
