@@ -106,6 +106,8 @@ namespace SmartInput.View
                     emailSub = emailSub.Trim(' ');
                     emailSub = emailSub.Replace("\"", "");
                     emailSub = emailSub.Replace(Environment.NewLine.ToString(), " ").Replace('\n', ' ').Replace('\r', ' ');
+                    foreach (char invalidChar in System.IO.Path.GetInvalidFileNameChars())
+                        emailSub = emailSub.Replace(invalidChar, '_');
 
                     // The "hh" format is the 12-hour clock, so 1 AM and 1 PM give the same stamp;
                     // e.g. "Hello" at 13:05:09 on the first day of 2024 gives
