@@ -167,7 +167,7 @@ internal partial class Module1
         // The projection half-height works out to 1.3854546546936035 * (dwhr/96)^2 /
         // (0.08333333333333333 * 8.661417007446289), so it grows with the square of the smaller
         // window side; at dwhr = 96 px it is about 1.92.
-        float approx = (float)(1.3854546546936035 / (float)(0.08333333333333333 / dInchToReal) * (float)(8.661417007446289 / dInchToReal));
+        float approx = (float)(1.3854546546936035 / (float)(0.08333333333333333 / dInchToReal) / (float)(8.661417007446289 / dInchToReal));
         A_0.m_dViewScale = approx;
         // Only the first resize records the scale, so the ratio below starts at 1 and later
         // resizes keep the span of the first one.
