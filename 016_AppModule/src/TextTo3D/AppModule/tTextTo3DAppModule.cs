@@ -33,10 +33,12 @@ namespace TextTo3D.AppModule {
 					Module1.ahg(_z);
 					Module1.delete(_z);
 				}
+				m_RenderView = null;
 			}
 			var x = m_ResSite;
 			if (x != null) {
 				Module1.delete(x);
+				m_ResSite = null;
 			}
 			Module1.bla(Module1.blb());
 		}
