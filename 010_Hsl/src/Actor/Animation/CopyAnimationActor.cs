@@ -10,11 +10,12 @@ namespace Hsl.Actor.Animation
             if (frame == null)
                 return false;
 
-            // A Continue command overwrites ActionId with 34361 before the action runs.
+            // Continue runs use 34361 for this run only; other runs use the actor's own action.
+            int actionId = ActionId;
             if (args.CommandType == CommandType.Continue)
-                ActionId = 34361;
+                actionId = 34361;
 
-            return frame.ExecuteAction(ActionId);
+            return frame.ExecuteAction(actionId);
         }
     }
 }
