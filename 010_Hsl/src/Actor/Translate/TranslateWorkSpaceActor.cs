@@ -757,6 +757,10 @@ namespace Hsl.Actor.Translate
 
                 // 문서언어 설정을 바꿔서 번역언어가 바뀌기 때문에, 번역대상으로 번역언어가 설정되어 있는 Index의 문서언어로 문서언어 Index를 설정해준다..
                 int selectDocLangIndex = docLangCombo.FindString(transLangStr);
+                if (-1 == selectDocLangIndex)
+                {
+                    return false;
+                }
 
                 docLangCombo.SelectedIndex = selectDocLangIndex;
                 manager.SetDocumentLanguageCode(selectDocLangIndex);
