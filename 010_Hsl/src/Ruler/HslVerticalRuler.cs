@@ -411,7 +411,7 @@ namespace Hsl.Ruler
                 rulerProxy.SetTabEditing(false);
                 double position = SnapPosition(e.Position);
 
-                double pos = (position - originStandardTabPos) / moveStandardIndex;
+                double pos = moveStandardIndex != 0 ? (position - originStandardTabPos) / moveStandardIndex : 0;
 
                 rulerCtrl.ViewModel.TabStandardMovePos = rulerCtrl.ViewModel.NormalTabSize + pos;
 
@@ -423,7 +423,8 @@ namespace Hsl.Ruler
                 int dipPos = HslRenderConverter.DeviceToLogical((int)Hnc.Controls.CoordinateUtil.DipToPixel(rulerCtrl.ViewModel.TabStandardMovePos, false),
                     HslApp.Instance.AppUnit.Dpi, zoom);
 
-                rulerProxy.ChangeIndentSpaceStep(3, dipPos);
+                if (moveStandardIndex != 0)
+                    rulerProxy.ChangeIndentSpaceStep(3, dipPos);
 
             }
             // guidelinePosition and moveStandardIndex are reset even when there is no proxy, so
