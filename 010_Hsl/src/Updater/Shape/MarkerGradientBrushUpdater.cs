@@ -97,8 +97,11 @@ namespace Hsl.Updater.Shape
                 pPenBrushSet = null;
                 return null;
             }
-            // On success the brush set goes to the caller undisposed, while the two parent sets
-            // stay undisposed too.
+            // On success the brush set goes to the caller, and the two parents are disposed here.
+            pSetBrush.Dispose();
+            pSetBrush = null;
+            pPenBrushSet.Dispose();
+            pPenBrushSet = null;
             return pBrushSet;
         }
     }
