@@ -6,7 +6,9 @@ using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Xunit;
 using HslActorUtil = Hsl.Actor.HslActorUtil;
+using HslDef = Hsl.Define.HslDef;
 using Item = Hsl.Dlg.ConfigDlg.ItemId;
+using LinkItem = Hsl.Actor.HslDlgActor.HslDlgPara;
 using PdfItem = Hsl.Dlg.SavePDFOptionDlg.DlgSet;
 using Zoom = HncReservedParameterEnum;
 
@@ -122,6 +124,32 @@ namespace Suite.Tests.HslActors
             Assert.Equal(shown.Count, ids.Count(f => shown.ContainsKey(f.Name)));
             Assert.Empty(ids.Where(f => shown.ContainsKey(f.Name) ? (int)f.GetValue(null) != (int)shown[f.Name] : (int)f.GetValue(null) <= last)
                 .Select(f => f.Name));
+        }
+
+        [Fact]
+        public void FontDialogLanguageReachesTheEngine()
+        {
+            // Dialog item 31 is the text language; the engine keeps it as item 16399 of its text set, item 16385.
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetString(31, "ko-KR");
+            HncParameterSet engineSet = Converter(typeof(global::Hsl.Actor.Format.FontParaBaseActor), "FontDlgParameterSetConvert", 5).ToEngineSet(dlgSet);
+
+            Assert.Equal("ko-KR", engineSet.GetItemSet(16385).GetString(16399));
+        }
+
+        [Fact]
+        public void EmailLinkSplitsAtTheSubjectMark()
+        {
+            HncParameterSet web = new HncParameterSet(0);
+            web.SetUInt((int)HslDef.HyperlinkWebPara.IsEmail, HncParaType.hnc_bool, 1);
+            web.SetString((int)HslDef.HyperlinkWebPara.URL, "me@example.org?subject=Is 1+1=2?");
+            HncParameterSet engineSet = new HncParameterSet(0);
+            engineSet.SetItemSet((int)HslDef.HyperlinkPara.Web, web);
+
+            HncParameterSet dlgSet = Converter(typeof(global::Hsl.Actor.Insert.HyperlinkDlgActor), "HyperlinkDlgParameterSetConvert", 0).ToDlgSet(engineSet);
+
+            Assert.Equal("me@example.org", dlgSet.GetString((int)LinkItem.EmailAddr));
+            Assert.Equal("Is 1+1=2?", dlgSet.GetString((int)LinkItem.EmailTheme));
         }
 
         [Fact]
