@@ -39,5 +39,15 @@ namespace Suite.Tests.AppModule
             Assert.Equal(0f, view.m_dxSrcRotate);
             Assert.Equal(10, view.m_preXPos);
         }
+
+        [Fact]
+        public void NativeEngine_DisposedTwiceReleasesItsViewOnce()
+        {
+            var engine = new NativeEngine();
+            engine.GetNativeView(System.IntPtr.Zero, 200, 100);
+            engine.Dispose();
+            engine.Dispose();
+            Assert.Null(Module1.g_pApp);
+        }
     }
 }
