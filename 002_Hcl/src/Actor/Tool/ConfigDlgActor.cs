@@ -1,5 +1,6 @@
 namespace Hcl.Actor.Tool
 {
+    using Hcl.Define;
     using Hcl.Dialog;
     using System.Text;
     using Hnc.Office.Dlg;
@@ -170,112 +171,112 @@ namespace Hcl.Actor.Tool
                 HncParameterSet retSet = new HncParameterSet(this.dlgSetId);
 
 
-                // General, 일반 설정 Tab
-                HncParameterSet generalSet = engineSet.GetItemSet(1175);
+                // Display, 표시 설정 Tab
+                HncParameterSet displaySet = engineSet.GetItemSet(SetID.HCLITID_OD_DISPLAY);
                 // Items 0 and 2 are read with GetInt but stored as unsigned, matching the GetInt
                 // reads for them in ToEngineSet.
-                retSet.SetUInt(0, 8, generalSet.GetInt(16405));
-                retSet.SetString(1, generalSet.GetString(16406));
-                retSet.SetUInt(2, 8, generalSet.GetInt(16407));
-                retSet.SetUInt(3, 6, generalSet.GetUInt(16385));
-                retSet.SetUInt(4, 6, generalSet.GetUInt(16386));
-                retSet.SetUInt(5, 6, generalSet.GetUInt(16400));
-                retSet.SetUInt(6, 6, generalSet.GetUInt(16401));
-                retSet.SetUInt(7, 6, generalSet.GetUInt(16403));
-                retSet.SetUInt(8, 6, generalSet.GetUInt(16399));
-                retSet.SetUInt(9, 8, generalSet.GetUInt(16387));
-                retSet.SetUInt(10, 6, generalSet.GetUInt(16395));
-                retSet.SetUInt(11, 6, generalSet.GetUInt(16392));
-                retSet.SetUInt(12, 6, generalSet.GetUInt(16389));
-                retSet.SetUInt(13, 6, generalSet.GetUInt(16394));
-                retSet.SetUInt(14, 6, generalSet.GetUInt(16393));
-                retSet.SetUInt(15, 6, generalSet.GetUInt(16404));
-                retSet.SetUInt(16, 9, generalSet.GetUInt(16397));
-                retSet.SetUInt(17, 6, generalSet.GetUInt(16390));
-                retSet.SetUInt(18, 6, generalSet.GetUInt(16391));
-                retSet.SetUInt(19, 8, generalSet.GetUInt(16388));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_SheetCount, 8, displaySet.GetInt(SetID.HCLITID_OG_SHEET_COUNT));
+                retSet.SetString((int)ConfigDlg.ItemId.ID_FontType, displaySet.GetString(SetID.HCLITID_OG_FONT_TYPE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.ID_FontSize, 8, displaySet.GetInt(SetID.HCLITID_OG_FONT_SIZE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsShowEditBar, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_EDIT_BAR));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsShowStatusBar, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_STATUS_BAR));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsShowCellRow, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_SHOW_CELL_ROW));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsShowCellCol, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_SHOW_CELL_COL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsCirCularRow, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_CIRCULAR_REF));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsShowFunctionTooltip, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_SHOW_FUNCTION_TOOLTIP));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_Memo, 8, displaySet.GetUInt(SetID.HCLITID_OD_IS_MEMO));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsHeading, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_HEADING));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsZero, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_ZERO));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsPageBreak, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_PAGE_BREAK));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsGridLine, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_GRID_LINE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsFormula, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_FORMULA));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsSheetDirectionChange, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_SHEET_DIRECTION_RTOL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.ID_GridLineColor, 9, displaySet.GetUInt(SetID.HCLITID_OD_LINE_COLOR));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsHorzScroll, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_HORZ_SCROLL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsVertScroll, 6, displaySet.GetUInt(SetID.HCLITID_OD_IS_VERT_SCROLL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsSheetTab, 8, displaySet.GetUInt(SetID.HCLITID_OD_IS_SHEET_TAB));
 
-                generalSet.Dispose();
+                displaySet.Dispose();
 
-                HncParameterSet pageViewSet = engineSet.GetItemSet(1176);
+                HncParameterSet editSet = engineSet.GetItemSet(SetID.HCLITID_OD_EDIT);
                 // Items 21 to 24 come from the frame site, not from the engine subset 1176.
                 // Booleans are stored as 1 or 0.
-                retSet.SetUInt(21, 6, HclDlgApp.ControlEngine.FrameSite.IsShowRecentFileList ? 1 : 0);
-                retSet.SetUInt(22, 8, HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount);
-                retSet.SetUInt(23, 6, HclDlgApp.ControlEngine.FrameSite.UseTempFileRecentFileList ? 1 : 0);
-                retSet.SetUInt(24, 8, HclDlgApp.ControlEngine.FrameSite.UseOtherAppRecentFileList ? 1 : 0);
-                retSet.SetUInt(25, 6, pageViewSet.GetUInt(16385));
-                retSet.SetUInt(26, 6, pageViewSet.GetUInt(16391));
-                retSet.SetUInt(27, 6, pageViewSet.GetUInt(16386));
-                retSet.SetUInt(28, 6, pageViewSet.GetUInt(16387));
-                retSet.SetUInt(29, 6, pageViewSet.GetUInt(16388));
-                retSet.SetUInt(30, 8, pageViewSet.GetUInt(16389));
-                retSet.SetUInt(31, 6, pageViewSet.GetUInt(16390));
-                retSet.SetUInt(32, 6, pageViewSet.GetUInt(16393));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsRecentFiles, 6, HclDlgApp.ControlEngine.FrameSite.IsShowRecentFileList ? 1 : 0);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_RecentFileListCount, 8, HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsRecentTempFiles, 6, HclDlgApp.ControlEngine.FrameSite.UseTempFileRecentFileList ? 1 : 0);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_ViewAllDocuments, 8, HclDlgApp.ControlEngine.FrameSite.UseOtherAppRecentFileList ? 1 : 0);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsInCellEditing, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_IN_CELL_EDITING));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsAutoPercent, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_AUTO_PERCENT));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsMoveRange, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_MOVE_RANGE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsMoveRangeWarn, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_MOVE_RANGE_WARN));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsEnterMoves, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_ENTER_MOVES));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_EnterMovesDirection, 8, editSet.GetUInt(SetID.HCLITID_OE_IS_ENTER_MOVES_DIR));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsAutoComplete, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_AUTO_COMPLETE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsEditMergeCellEnter, 6, editSet.GetUInt(SetID.HCLITID_OE_IS_EDIT_MERGECELL_ENTER));
 
-                pageViewSet.Dispose();
+                editSet.Dispose();
 
-                // WordPreview
-                HncParameterSet wordPreviewSet = engineSet.GetItemSet(1177);
-                retSet.SetUInt(34, 6, wordPreviewSet.GetUInt(16393));
-                retSet.SetString(35, wordPreviewSet.GetString(16394));
-                retSet.SetUInt(36, 6, wordPreviewSet.GetUInt(16395));
-                retSet.SetUInt(37, 6, wordPreviewSet.GetUInt(16387));
-                retSet.SetUInt(38, 8, wordPreviewSet.GetUInt(16388));
-                retSet.SetUInt(39, 6, wordPreviewSet.GetUInt(16392));
-                retSet.SetUInt(40, 8, wordPreviewSet.GetUInt(16391));
+                // File
+                HncParameterSet fileSet = engineSet.GetItemSet(SetID.HCLITID_OD_FILE);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsMakeBackupFile, 6, fileSet.GetUInt(SetID.HCLITID_OF_AUTO_SAVE_MAKE_BACKUP_FILE));
+                retSet.SetString((int)ConfigDlg.ItemId.IDC_BackupFileSavePath, fileSet.GetString(16394));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsTempFilesMsg, 6, fileSet.GetUInt(SetID.HCLITID_OG_IS_TEMP_FILES_MSG));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsDefaultExcelSave, 6, fileSet.GetUInt(SetID.HCLITID_OF_IS_DEFAULT_EXCEL_SAVE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_DefaultExcelSaveType, 8, fileSet.GetUInt(SetID.HCLITID_OF_DEFAULT_EXCEL_SAVE_TYPE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsAutoSave, 6, fileSet.GetUInt(SetID.HCLITID_OF_AUTO_SAVE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_AutoSaveInterval, 8, fileSet.GetUInt(SetID.HCLITID_OF_AUTO_SAVE_INTERVAL));
 
-                wordPreviewSet.Dispose();
+                fileSet.Dispose();
 
                 // Dialog items 42 to 45 take engine keys in a different order (16387, 16386,
                 // 16385, 16388). The reverse mapping in ToEngineSet must pair them the same way.
-                HncParameterSet Transfer = engineSet.GetItemSet(1179);
-                retSet.SetUInt(42, 6, Transfer.GetUInt(16387));
-                retSet.SetUInt(43, 6, Transfer.GetUInt(16386));
-                retSet.SetUInt(44, 8, Transfer.GetUInt(16385));
-                retSet.SetUInt(45, 6, Transfer.GetUInt(16388));
-                Transfer.Dispose();
+                HncParameterSet fontSet = engineSet.GetItemSet(SetID.HCLSETID_OPTIONS_FONT);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsFontPreView, 6, fontSet.GetUInt(SetID.HCLITID_OFT_FONT_PREVIEW));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsRecentFontView, 6, fontSet.GetUInt(SetID.HCLITID_OFT_RECENT_FONT_LIST_VIEW));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_RecentFontViewCount, 8, fontSet.GetUInt(SetID.HCLITID_OFT_RECENT_FONT_LIST));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_FontCategoryView, 6, fontSet.GetUInt(SetID.HCLITID_OFT_FONT_CATEGORYVIEW));
+                fontSet.Dispose();
 
-                HncParameterSet printSet = engineSet.GetItemSet(1173);
-                retSet.SetUInt(47, 8, printSet.GetUInt(16385));
-                retSet.SetUInt(48, 6, printSet.GetUInt(16386));
-                retSet.SetUInt(49, 8, printSet.GetUInt(16387));
-                retSet.SetDouble(50, 11, printSet.GetDouble(16388));
-                retSet.SetUInt(51, 6, printSet.GetUInt(16389));
-                retSet.SetUInt(52, 6, printSet.GetUInt(16390));
-                retSet.SetUInt(53, 6, printSet.GetUInt(16392));
-                retSet.SetUInt(54, 6, printSet.GetUInt(16391));
-                retSet.SetUInt(55, 6, printSet.GetUInt(16393));
-                retSet.SetUInt(56, 6, printSet.GetUInt(16394));
+                HncParameterSet calcSet = engineSet.GetItemSet(SetID.HCLITID_OD_CALC);
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_AutoRecalc, 8, calcSet.GetUInt(SetID.HCLITID_OC_AUTO_RECALC));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsIterCalc, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_ITER_CALC));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_MaxIterCount, 8, calcSet.GetUInt(SetID.HCLITID_OC_MAX_ITER_COUNT));
+                retSet.SetDouble((int)ConfigDlg.ItemId.IDC_MaxChangeCount, 11, calcSet.GetDouble(SetID.HCLITID_OC_MAX_CHANGE_VALUE));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsRecalcNow, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_RECALC_NOW));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsRecalcAll, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_RECALC_ALL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsUseAutoFill, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_USEAUTOFILL));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsUseDate1904, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_USEDATE1904));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsUseAutoExpandFormula, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_USEAUTOEXPANDFORMULA));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsExpandFormulaToRight, 6, calcSet.GetUInt(SetID.HCLITID_OC_IS_EXPANDFORMULA_TORIGHT));
                 // Item 57 is not filled here. Item 58 holds engine key 16397.
-                retSet.SetUInt(58, 6, printSet.GetUInt(16397));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_ChkAutoUpdateExternRef, 6, calcSet.GetUInt(SetID.HCLITID_OC_CHK_AUTOUPDATE_EXTERN_REF));
 
-                printSet.Dispose();
+                calcSet.Dispose();
 
-                // PageViewColor
-                HncParameterSet pageViewColorSet = engineSet.GetItemSet(1174);
-                // The colour array is handed over as an item array. Item 62 is not filled here;
+                // Custom
+                HncParameterSet customSet = engineSet.GetItemSet(SetID.HCLITID_OD_CUSTOM);
+                // The custom list is handed over as an item array. Item 62 is not filled here;
                 // ToEngineSet reads it and writes engine key 16387.
-                retSet.SetItemArray(59, pageViewColorSet.GetItemArray(16385));
-                retSet.SetInt(60, 5, pageViewColorSet.GetInt(16386));
+                retSet.SetItemArray((int)ConfigDlg.ItemId.ID_CustomItems, customSet.GetItemArray(SetID.HCLITID_OC_CUSTOM_ITEMS));
+                retSet.SetInt((int)ConfigDlg.ItemId.ID_FixedItemCount, 5, customSet.GetInt(SetID.HCLITID_OC_FIXED_ITEM_COUNT));
 
                 // Item 61 comes from engine key 16389 and is not written back by ToEngineSet.
-                retSet.SetString(61, pageViewColorSet.GetString(16389));
+                retSet.SetString((int)ConfigDlg.ItemId.ID_RefString, customSet.GetString(SetID.HCLITID_OC_REF_STRING));
 
-                pageViewColorSet.Dispose();
+                customSet.Dispose();
 
-                // FileLink
-                HncParameterSet fileLinkDlgSet = engineSet.GetItemSet(1180);
+                // Etc
+                HncParameterSet etcSet = engineSet.GetItemSet(SetID.HCLSETID_OPTIONS_ETC);
                 // Items 63 and 68 use type code 2 here but type code 6 in ToEngineSet.
-                retSet.SetUInt(63, 2, fileLinkDlgSet.GetUInt(16386));
-                retSet.SetUInt(64, 6, fileLinkDlgSet.GetUInt(16389));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsLivePrivew, 2, etcSet.GetUInt(SetID.HCLITID_OD_IS_USE_ACTION_PREVIEW));
+                retSet.SetUInt((int)ConfigDlg.ItemId.IDC_IsMalwareBlock, 6, etcSet.GetUInt(SetID.HCLITID_OG_ENABLE_MALWARE_BLOCKER));
 
-                retSet.SetString(65, fileLinkDlgSet.GetString(16390));
+                retSet.SetString((int)ConfigDlg.ItemId.IDC_PDFDriver, etcSet.GetString(SetID.HCLITID_OG_PDF_DRIVER_NAME));
 
-                retSet.SetString(66, fileLinkDlgSet.GetString(16387));
-                retSet.SetString(67, fileLinkDlgSet.GetString(16388));
-                retSet.SetUInt(68, 2, fileLinkDlgSet.GetUInt(16385));
-                fileLinkDlgSet.Dispose();
+                retSet.SetString((int)ConfigDlg.ItemId.IDC_StartFileFolder, etcSet.GetString(16387));
+                retSet.SetString((int)ConfigDlg.ItemId.IDC_UserName, etcSet.GetString(SetID.HCLITID_OG_USER_NAME));
+                retSet.SetUInt((int)ConfigDlg.ItemId.ID_isOverlaySelection, 2, etcSet.GetUInt(SetID.HCLITID_OETC_OVERLAY_SELECTION));
+                etcSet.Dispose();
 
                 return retSet;
             }
@@ -286,136 +287,136 @@ namespace Hcl.Actor.Tool
             /// </summary>
             public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
             {
-                HncParameterSet engineSet = new HncParameterSet((int)this.engineSetId);
+                HncParameterSet engineSet = new HncParameterSet(this.engineSetId);
 
-                /// General 일반 설정.
+                /// Display 표시 설정.
                 /// 
-                HncParameterSet setGeneral = new HncParameterSet(1175);
+                HncParameterSet displaySet = new HncParameterSet(SetID.HCLSETID_OPTIONS_DISPLAY);
                 // Items 0 and 2 are read with GetInt and written as unsigned.
-                setGeneral.SetUInt(16405, 8, dlgSet.GetInt(0));
-                setGeneral.SetString(16406, dlgSet.GetString(1));
-                setGeneral.SetUInt(16407, 8, dlgSet.GetInt(2));
-                setGeneral.SetUInt(16385, 6, dlgSet.GetUInt(3));
-                setGeneral.SetUInt(16386, 6, dlgSet.GetUInt(4));
-                setGeneral.SetUInt(16400, 6, dlgSet.GetUInt(5));
-                setGeneral.SetUInt(16401, 6, dlgSet.GetUInt(6));
-                setGeneral.SetUInt(16403, 6, dlgSet.GetUInt(7));
-                setGeneral.SetUInt(16399, 6, dlgSet.GetUInt(8));
-                setGeneral.SetUInt(16387, 8, dlgSet.GetUInt(9));
-                setGeneral.SetUInt(16395, 6, dlgSet.GetUInt(10));
-                setGeneral.SetUInt(16392, 6, dlgSet.GetUInt(11));
-                setGeneral.SetUInt(16389, 6, dlgSet.GetUInt(12));
-                setGeneral.SetUInt(16394, 6, dlgSet.GetUInt(13));
-                setGeneral.SetUInt(16393, 6, dlgSet.GetUInt(14));
-                setGeneral.SetUInt(16404, 6, dlgSet.GetUInt(15));
-                setGeneral.SetUInt(16397, 9, dlgSet.GetUInt(16));
-                setGeneral.SetUInt(16390, 6, dlgSet.GetUInt(17));
-                setGeneral.SetUInt(16391, 6, dlgSet.GetUInt(18));
-                setGeneral.SetUInt(16388, 8, dlgSet.GetUInt(19));
+                displaySet.SetUInt(SetID.HCLITID_OG_SHEET_COUNT, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_SheetCount));
+                displaySet.SetString(SetID.HCLITID_OG_FONT_TYPE, dlgSet.GetString((int)ConfigDlg.ItemId.ID_FontType));
+                displaySet.SetUInt(SetID.HCLITID_OG_FONT_SIZE, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.ID_FontSize));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_EDIT_BAR, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsShowEditBar));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_STATUS_BAR, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsShowStatusBar));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_SHOW_CELL_ROW, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsShowCellRow));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_SHOW_CELL_COL, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsShowCellCol));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_CIRCULAR_REF, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsCirCularRow));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_SHOW_FUNCTION_TOOLTIP, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsShowFunctionTooltip));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_MEMO, 8, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_Memo));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_HEADING, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsHeading));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_ZERO, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsZero));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_PAGE_BREAK, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsPageBreak));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_GRID_LINE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsGridLine));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_FORMULA, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsFormula));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_SHEET_DIRECTION_RTOL, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsSheetDirectionChange));
+                displaySet.SetUInt(SetID.HCLITID_OD_LINE_COLOR, 9, dlgSet.GetUInt((int)ConfigDlg.ItemId.ID_GridLineColor));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_HORZ_SCROLL, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsHorzScroll));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_VERT_SCROLL, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsVertScroll));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_SHEET_TAB, 8, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsSheetTab));
                 // Item 20 is read here and sent to engine key 16398, but ToDlgSet never fills it,
                 // so its value comes only from the dialog side.
-                setGeneral.SetUInt(16398, 6, dlgSet.GetUInt(20));
+                displaySet.SetUInt(SetID.HCLITID_OD_IS_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageDisplay));
 
-                engineSet.SetItemSet(setGeneral.GetSetID(), setGeneral);
-                setGeneral.Dispose();
+                engineSet.SetItemSet(displaySet.GetSetID(), displaySet);
+                displaySet.Dispose();
 
-                HncParameterSet pageViewSet = new HncParameterSet(1176);
+                HncParameterSet editSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_EDIT);
                 // Setting the recent-file options changes the frame site immediately, while the
                 // converter runs. They are not carried in the returned engine set. Any nonzero
                 // value counts as true.
-                HclDlgApp.ControlEngine.FrameSite.IsShowRecentFileList = (dlgSet.GetInt(21) != 0) ? true : false;
+                HclDlgApp.ControlEngine.FrameSite.IsShowRecentFileList = (dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsRecentFiles) != 0) ? true : false;
                 // The count is copied as it stands, with no range check.
-                HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount = (int)dlgSet.GetUInt(22);
-                HclDlgApp.ControlEngine.FrameSite.UseTempFileRecentFileList = (dlgSet.GetInt(23) != 0) ? true : false;
-                HclDlgApp.ControlEngine.FrameSite.UseOtherAppRecentFileList = (dlgSet.GetUInt(24) != 0) ? true : false;
+                HclDlgApp.ControlEngine.FrameSite.MaxRecentFileCount = (int)dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_RecentFileListCount);
+                HclDlgApp.ControlEngine.FrameSite.UseTempFileRecentFileList = (dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsRecentTempFiles) != 0) ? true : false;
+                HclDlgApp.ControlEngine.FrameSite.UseOtherAppRecentFileList = (dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_ViewAllDocuments) != 0) ? true : false;
 
-                pageViewSet.SetUInt(16385, 6, dlgSet.GetUInt(25));
-                pageViewSet.SetUInt(16391, 6, dlgSet.GetUInt(26));
-                pageViewSet.SetUInt(16386, 6, dlgSet.GetUInt(27));
-                pageViewSet.SetUInt(16387, 6, dlgSet.GetUInt(28));
-                pageViewSet.SetUInt(16388, 6, dlgSet.GetUInt(29));
-                pageViewSet.SetUInt(16389, 8, dlgSet.GetUInt(30));
-                pageViewSet.SetUInt(16390, 6, dlgSet.GetUInt(31));
-                pageViewSet.SetUInt(16393, 6, dlgSet.GetUInt(32));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_IN_CELL_EDITING, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsInCellEditing));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_AUTO_PERCENT, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsAutoPercent));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_MOVE_RANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsMoveRange));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_MOVE_RANGE_WARN, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsMoveRangeWarn));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_ENTER_MOVES, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsEnterMoves));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_ENTER_MOVES_DIR, 8, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_EnterMovesDirection));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_AUTO_COMPLETE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsAutoComplete));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_EDIT_MERGECELL_ENTER, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsEditMergeCellEnter));
                 // Item 33 and engine key 16392 travel only from the dialog to the engine.
-                pageViewSet.SetUInt(16392, 6, dlgSet.GetUInt(33));
+                editSet.SetUInt(SetID.HCLITID_OE_IS_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageEdit));
 
-                engineSet.SetItemSet(pageViewSet.GetSetID(), pageViewSet);
-                pageViewSet.Dispose();
+                engineSet.SetItemSet(editSet.GetSetID(), editSet);
+                editSet.Dispose();
 
-                /// WordPreview
+                /// File
                 /// 
-                HncParameterSet wordPreviewSet = new HncParameterSet(1177);
-                wordPreviewSet.SetUInt(16393, 6, dlgSet.GetInt(34));
-                wordPreviewSet.SetString(16394, dlgSet.GetString(35));
-                wordPreviewSet.SetUInt(16395, 6, dlgSet.GetInt(36));
-                wordPreviewSet.SetUInt(16387, 6, dlgSet.GetInt(37));
-                wordPreviewSet.SetUInt(16388, 8, dlgSet.GetInt(38));
-                wordPreviewSet.SetUInt(16392, 6, dlgSet.GetInt(39));
-                wordPreviewSet.SetUInt(16391, 8, dlgSet.GetInt(40));
+                HncParameterSet fileSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_FILE);
+                fileSet.SetUInt(SetID.HCLITID_OF_AUTO_SAVE_MAKE_BACKUP_FILE, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsMakeBackupFile));
+                fileSet.SetString(16394, dlgSet.GetString((int)ConfigDlg.ItemId.IDC_BackupFileSavePath));
+                fileSet.SetUInt(SetID.HCLITID_OG_IS_TEMP_FILES_MSG, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsTempFilesMsg));
+                fileSet.SetUInt(SetID.HCLITID_OF_IS_DEFAULT_EXCEL_SAVE, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsDefaultExcelSave));
+                fileSet.SetUInt(SetID.HCLITID_OF_DEFAULT_EXCEL_SAVE_TYPE, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_DefaultExcelSaveType));
+                fileSet.SetUInt(SetID.HCLITID_OF_AUTO_SAVE, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsAutoSave));
+                fileSet.SetUInt(SetID.HCLITID_OF_AUTO_SAVE_INTERVAL, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_AutoSaveInterval));
                 // Item 41 and engine key 16390 travel only from the dialog to the engine.
-                wordPreviewSet.SetUInt(16390, 6, dlgSet.GetUInt(41));
+                fileSet.SetUInt(SetID.HCLITID_OF_IS_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageFile));
 
-                engineSet.SetItemSet(wordPreviewSet.GetSetID(), wordPreviewSet);
-                wordPreviewSet.Dispose();
+                engineSet.SetItemSet(fileSet.GetSetID(), fileSet);
+                fileSet.Dispose();
 
-                HncParameterSet Transfer = new HncParameterSet(1179);
-                Transfer.SetUInt(16387, 6, dlgSet.GetInt(42));
-                Transfer.SetUInt(16386, 6, dlgSet.GetInt(43));
-                Transfer.SetUInt(16385, 8, dlgSet.GetInt(44));
-                Transfer.SetUInt(16388, 6, dlgSet.GetInt(45));
+                HncParameterSet fontSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_FONT);
+                fontSet.SetUInt(SetID.HCLITID_OFT_FONT_PREVIEW, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsFontPreView));
+                fontSet.SetUInt(SetID.HCLITID_OFT_RECENT_FONT_LIST_VIEW, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsRecentFontView));
+                fontSet.SetUInt(SetID.HCLITID_OFT_RECENT_FONT_LIST, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_RecentFontViewCount));
+                fontSet.SetUInt(SetID.HCLITID_OFT_FONT_CATEGORYVIEW, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_FontCategoryView));
                 // Item 46 and engine key 16389 travel only from the dialog to the engine.
-                Transfer.SetUInt(16389, 6, dlgSet.GetUInt(46));
+                fontSet.SetUInt(SetID.HCLITID_OFT_IS_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageFont));
 
-                engineSet.SetItemSet(Transfer.GetSetID(), Transfer);
-                Transfer.Dispose();
+                engineSet.SetItemSet(fontSet.GetSetID(), fontSet);
+                fontSet.Dispose();
 
-                HncParameterSet printSet = new HncParameterSet(1173);
-                printSet.SetUInt(16385, 8, dlgSet.GetInt(47));
-                printSet.SetUInt(16386, 6, dlgSet.GetInt(48));
-                printSet.SetUInt(16387, 8, dlgSet.GetInt(49));
-                printSet.SetDouble(16388, 11, dlgSet.GetDouble(50));
-                printSet.SetUInt(16389, 6, dlgSet.GetInt(51));
-                printSet.SetUInt(16390, 6, dlgSet.GetInt(52));
-                printSet.SetUInt(16392, 6, dlgSet.GetInt(53));
-                printSet.SetUInt(16391, 6, dlgSet.GetInt(54));
-                // Item 69 sits among the print items and maps to engine key 16395. Like items 57
-                // and 58, it has no counterpart in ToDlgSet.
-                printSet.SetUInt(16395, 6, dlgSet.GetInt(69));
-                printSet.SetUInt(16393, 6, dlgSet.GetInt(55));
-                printSet.SetUInt(16394, 6, dlgSet.GetInt(56));
-                printSet.SetUInt(16397, 6, dlgSet.GetInt(58));
-                printSet.SetUInt(16396, 6, dlgSet.GetUInt(57));
+                HncParameterSet calcSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_CALC);
+                calcSet.SetUInt(SetID.HCLITID_OC_AUTO_RECALC, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_AutoRecalc));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_ITER_CALC, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsIterCalc));
+                calcSet.SetUInt(SetID.HCLITID_OC_MAX_ITER_COUNT, 8, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_MaxIterCount));
+                calcSet.SetDouble(SetID.HCLITID_OC_MAX_CHANGE_VALUE, 11, dlgSet.GetDouble((int)ConfigDlg.ItemId.IDC_MaxChangeCount));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_RECALC_NOW, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsRecalcNow));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_RECALC_ALL, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsRecalcAll));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_USEAUTOFILL, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsUseAutoFill));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_USEDATE1904, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsUseDate1904));
+                // Item 69 sits among the calc items and maps to engine key 16395. Like item 57, it
+                // has no counterpart in ToDlgSet.
+                calcSet.SetUInt(SetID.HCLITID_OC_CHANGE_USEDATE1904, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsUseDate1904Changed));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_USEAUTOEXPANDFORMULA, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsUseAutoExpandFormula));
+                calcSet.SetUInt(SetID.HCLITID_OC_IS_EXPANDFORMULA_TORIGHT, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_IsExpandFormulaToRight));
+                calcSet.SetUInt(SetID.HCLITID_OC_CHK_AUTOUPDATE_EXTERN_REF, 6, dlgSet.GetInt((int)ConfigDlg.ItemId.IDC_ChkAutoUpdateExternRef));
+                calcSet.SetUInt(SetID.HCLITID_OC_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageCalc));
 
-                engineSet.SetItemSet(printSet.GetSetID(), printSet);
-                printSet.Dispose();
+                engineSet.SetItemSet(calcSet.GetSetID(), calcSet);
+                calcSet.Dispose();
 
-                /// PageViewColor
+                /// Custom
                 /// 
-                HncParameterSet pageViewColorSet = new HncParameterSet(1174);
-                pageViewColorSet.SetItemArray(16385, dlgSet.GetItemArray(59));
+                HncParameterSet customSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_CUSTOM);
+                customSet.SetItemArray(SetID.HCLITID_OC_CUSTOM_ITEMS, dlgSet.GetItemArray((int)ConfigDlg.ItemId.ID_CustomItems));
                 // Item 62 goes to engine key 16387. Engine keys 16386 and 16389, which ToDlgSet
                 // reads, are not written back.
-                pageViewColorSet.SetUInt(16387, 6, dlgSet.GetUInt(62));
+                customSet.SetUInt(SetID.HCLITID_OC_IS_CHANGE, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsChageCustom));
 
-                engineSet.SetItemSet(pageViewColorSet.GetSetID(), pageViewColorSet);
-                pageViewColorSet.Dispose();
+                engineSet.SetItemSet(customSet.GetSetID(), customSet);
+                customSet.Dispose();
 
-                /// FileLink
+                /// Etc
                 /// 
-                HncParameterSet fileLinkDlgSet = new HncParameterSet(1180);
-                fileLinkDlgSet.SetUInt(16386, 6, dlgSet.GetUInt(63));
-                fileLinkDlgSet.SetUInt(16389, 6, dlgSet.GetUInt(64));
+                HncParameterSet etcSet = new HncParameterSet(SetID.HCLSETID_OPTIONS_ETC);
+                etcSet.SetUInt(SetID.HCLITID_OD_IS_USE_ACTION_PREVIEW, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsLivePrivew));
+                etcSet.SetUInt(SetID.HCLITID_OG_ENABLE_MALWARE_BLOCKER, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.IDC_IsMalwareBlock));
 
-                fileLinkDlgSet.SetString(16390, dlgSet.GetString(65));
+                etcSet.SetString(SetID.HCLITID_OG_PDF_DRIVER_NAME, dlgSet.GetString((int)ConfigDlg.ItemId.IDC_PDFDriver));
 
-                fileLinkDlgSet.SetString(16387, dlgSet.GetString(66));
-                fileLinkDlgSet.SetString(16388, dlgSet.GetString(67));
+                etcSet.SetString(16387, dlgSet.GetString((int)ConfigDlg.ItemId.IDC_StartFileFolder));
+                etcSet.SetString(SetID.HCLITID_OG_USER_NAME, dlgSet.GetString((int)ConfigDlg.ItemId.IDC_UserName));
                 // Item 68 goes back to engine key 16385, the key ToDlgSet read it from.
-                fileLinkDlgSet.SetUInt(16385, 6, dlgSet.GetUInt(68));
+                etcSet.SetUInt(SetID.HCLITID_OETC_OVERLAY_SELECTION, 6, dlgSet.GetUInt((int)ConfigDlg.ItemId.ID_isOverlaySelection));
 
-                engineSet.SetItemSet(fileLinkDlgSet.GetSetID(), fileLinkDlgSet);
-                fileLinkDlgSet.Dispose();
+                engineSet.SetItemSet(etcSet.GetSetID(), etcSet);
+                etcSet.Dispose();
 
                 return engineSet;
             }
