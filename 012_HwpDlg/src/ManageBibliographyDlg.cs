@@ -734,44 +734,44 @@ namespace Hwp.Dlg
 			if (true == newBibliography.ShowDialog())
 			{
 				// 리스트 박스에 추가한다.
-				HncParameterSetModule.HncParameterArray array1 = null;
-				int beforeAddItemCount1 = 0;
+				HncParameterSetModule.HncParameterArray localArray = null;
+				int localItemCount = 0;
 				if (this.Set.ItemExist((int)ManageBibliographyDlg.EnumChoice.localBibliography))
 				{
-					array1 = this.Set.GetItemArray((int)ManageBibliographyDlg.EnumChoice.localBibliography);
-					beforeAddItemCount1 = array1.GetCount();
+					localArray = this.Set.GetItemArray((int)ManageBibliographyDlg.EnumChoice.localBibliography);
+					localItemCount = localArray.GetCount();
 				}
 				else
 				{
-					array1 = new HncParameterSetModule.HncParameterArray(0);
-					this.Set.SetItemArray((int)ManageBibliographyDlg.EnumChoice.localBibliography, array1);
+					localArray = new HncParameterSetModule.HncParameterArray(0);
+					this.Set.SetItemArray((int)ManageBibliographyDlg.EnumChoice.localBibliography, localArray);
 				}
 				newSet.SetUInt((int)lsPARAM.lsPARAM_bibChange, 8, (int)ManageBibliographyDlg.ChangeValue.insert);
 				// The record is stored in the local array with the tag entered in the dialog;
 				// SetPreTagName lets that dialog see the tags in use.
-				array1.SetItemSet(beforeAddItemCount1, newSet);
+				localArray.SetItemSet(localItemCount, newSet);
 
 				this.ListSetting((int)ManageBibliographyDlg.EnumChoice.localBibliography);
 
 
-				HncParameterSetModule.HncParameterArray array2 = null;
-				int beforeAddItemCount2 = 0;
+				HncParameterSetModule.HncParameterArray docArray = null;
+				int docItemCount = 0;
 				if (this.Set.ItemExist((int)ManageBibliographyDlg.EnumChoice.documentBibliography))
 				{
-					array2 = this.Set.GetItemArray((int)ManageBibliographyDlg.EnumChoice.documentBibliography);
-					beforeAddItemCount2 = array2.GetCount();
+					docArray = this.Set.GetItemArray((int)ManageBibliographyDlg.EnumChoice.documentBibliography);
+					docItemCount = docArray.GetCount();
 				}
 				else
 				{
-					array2 = new HncParameterSetModule.HncParameterArray(0);
-					this.Set.SetItemArray((int)ManageBibliographyDlg.EnumChoice.documentBibliography, array2);
+					docArray = new HncParameterSetModule.HncParameterArray(0);
+					this.Set.SetItemArray((int)ManageBibliographyDlg.EnumChoice.documentBibliography, docArray);
 				}
 				// The document copy is a separate set so the two arrays do not share one object,
 				// and it gets a new tag through ChangeTagName.
 				HncParameterSetModule.HncParameterSet adder = new HncParameterSetModule.HncParameterSet((int)ManageBibliographyDlg.EnumChoice.bibliography);
 				adder.Merge(newSet);
 				ChangeTagName(adder);
-				array2.SetItemSet(beforeAddItemCount2, adder);
+				docArray.SetItemSet(docItemCount, adder);
 				this.ListSetting((int)ManageBibliographyDlg.EnumChoice.documentBibliography);
 			}
 		}

@@ -163,37 +163,37 @@ namespace Hsl.Dlg
 				// Clears the picture on every selected object by applying an empty path. One
 				// failure anywhere shows a single error, and the grid is refreshed only when every
 				// object succeeded.
-				HslAxObjectPropertyContainer hslAxObjectPropertyContainer = axObjectPropertys[selectedIndexs[0]];
-				if (hslAxObjectPropertyContainer == null)
+				HslAxObjectPropertyContainer firstContainer = axObjectPropertys[selectedIndexs[0]];
+				if (firstContainer == null)
 				{
 					return;
 				}
-				bool flag = false;
+				bool applyFailed = false;
 				foreach (int selectedIndex in selectedIndexs)
 				{
-					HslAxObjectPropertyContainer hslAxObjectPropertyContainer2 = axObjectPropertys[selectedIndex];
-					if (hslAxObjectPropertyContainer == null)
+					HslAxObjectPropertyContainer container = axObjectPropertys[selectedIndex];
+					if (firstContainer == null)
 					{
 						break;
 					}
-					HslAxAttrItem property = hslAxObjectPropertyContainer2.GetProperty(attrItem.Caption);
+					HslAxAttrItem property = container.GetProperty(attrItem.Caption);
 					if (property == null)
 					{
 						break;
 					}
 					if (property.ApplyPicture(""))
 					{
-						if (!hslAxObjectPropertyContainer2.SetProperty(property))
+						if (!container.SetProperty(property))
 						{
-							flag = true;
+							applyFailed = true;
 						}
 					}
 					else
 					{
-						flag = true;
+						applyFailed = true;
 					}
 				}
-				if (flag)
+				if (applyFailed)
 				{
 					ShowErrorMessage("IDS_ATTRIBUTE_PICTURE_ERROR");
 				}
@@ -238,8 +238,8 @@ namespace Hsl.Dlg
 			{
 				// The first selected object gates the dialog. Its chosen file is then applied to
 				// every selected object that has a property with the same caption.
-				HslAxObjectPropertyContainer hslAxObjectPropertyContainer3 = axObjectPropertys[selectedIndexs[0]];
-				if (hslAxObjectPropertyContainer3 == null)
+				HslAxObjectPropertyContainer firstContainer = axObjectPropertys[selectedIndexs[0]];
+				if (firstContainer == null)
 				{
 					return;
 				}
@@ -253,32 +253,32 @@ namespace Hsl.Dlg
 				{
 					return;
 				}
-				bool flag2 = false;
-				foreach (int selectedIndex2 in selectedIndexs)
+				bool applyFailed = false;
+				foreach (int selectedIndex in selectedIndexs)
 				{
-					HslAxObjectPropertyContainer hslAxObjectPropertyContainer4 = axObjectPropertys[selectedIndex2];
-					if (hslAxObjectPropertyContainer3 == null)
+					HslAxObjectPropertyContainer container = axObjectPropertys[selectedIndex];
+					if (firstContainer == null)
 					{
 						break;
 					}
-					HslAxAttrItem property3 = hslAxObjectPropertyContainer4.GetProperty(attrItem.Caption);
-					if (property3 == null)
+					HslAxAttrItem property = container.GetProperty(attrItem.Caption);
+					if (property == null)
 					{
 						break;
 					}
-					if (property3.ApplyPicture(outFiles.FileName))
+					if (property.ApplyPicture(outFiles.FileName))
 					{
-						if (!hslAxObjectPropertyContainer4.SetProperty(property3))
+						if (!container.SetProperty(property))
 						{
-							flag2 = true;
+							applyFailed = true;
 						}
 					}
 					else
 					{
-						flag2 = true;
+						applyFailed = true;
 					}
 				}
-				if (flag2)
+				if (applyFailed)
 				{
 					ShowErrorMessage("IDS_ATTRIBUTE_PICTURE_ERROR");
 				}
@@ -290,8 +290,8 @@ namespace Hsl.Dlg
 			}
 			case HslAxAttrItemType.eAXI_FONT:
 			{
-				HslAxObjectPropertyContainer hslAxObjectPropertyContainer = axObjectPropertys[selectedIndexs[0]];
-				if (hslAxObjectPropertyContainer == null)
+				HslAxObjectPropertyContainer firstContainer = axObjectPropertys[selectedIndexs[0]];
+				if (firstContainer == null)
 				{
 					return;
 				}
@@ -305,18 +305,18 @@ namespace Hsl.Dlg
 					{
 						foreach (int selectedIndex in selectedIndexs)
 						{
-							HslAxObjectPropertyContainer hslAxObjectPropertyContainer2 = axObjectPropertys[selectedIndex];
-							if (hslAxObjectPropertyContainer == null)
+							HslAxObjectPropertyContainer container = axObjectPropertys[selectedIndex];
+							if (firstContainer == null)
 							{
 								break;
 							}
-							HslAxAttrItem property = hslAxObjectPropertyContainer2.GetProperty(attrItem.Caption);
+							HslAxAttrItem property = container.GetProperty(attrItem.Caption);
 							if (property == null)
 							{
 								break;
 							}
 							property.SetFont(fontDesc);
-							if (!hslAxObjectPropertyContainer2.SetProperty(property))
+							if (!container.SetProperty(property))
 							{
 								ShowErrorMessage("IDS_AX_PUT_PROPERTY_WARNING");
 							}
@@ -362,11 +362,11 @@ namespace Hsl.Dlg
 				}
 				string caption = attrItem.Caption;
 				string oldName = HslApp.StringManager.GetString("IDS_AX_NAME_PROPERTY_CAPTION");
-				bool flag = false;
+				bool isNameCaption = false;
 				// Renaming through the name caption also retitles the combo entry afterwards.
 				if (oldName == caption)
 				{
-					flag = true;
+					isNameCaption = true;
 				}
 				HslAxAttrItem property = hslAxObjectPropertyContainer.GetProperty(caption);
 				if (property == null)
@@ -398,14 +398,14 @@ namespace Hsl.Dlg
 				}
 				case ItemType.ITEM_TYPE_FLOAT:
 				{
-					double number2 = property.GetFloat();
-					obj = number2;
+					double number = property.GetFloat();
+					obj = number;
 					if (attrItem.Data is string)
 					{
-						double result2 = 0.0;
-						if (double.TryParse(attrItem.Data as string, out result2))
+						double result = 0.0;
+						if (double.TryParse(attrItem.Data as string, out result))
 						{
-							property.SetFloat(result2);
+							property.SetFloat(result);
 						}
 					}
 					else if (attrItem.Data is double)
@@ -435,8 +435,8 @@ namespace Hsl.Dlg
 				}
 				case ItemType.ITEM_TYPE_COMBOBOOL:
 				{
-					bool flag2 = property.GetBool();
-					obj = flag2;
+					bool boolValue = property.GetBool();
+					obj = boolValue;
 					// Bool rows keep 0 or 1 as an int, see MakeAttrItem.
 					property.SetBool((int)attrItem.Data != 0);
 					break;
@@ -486,7 +486,7 @@ namespace Hsl.Dlg
 						}
 					}
 				}
-				if (flag)
+				if (isNameCaption)
 				{
 					Data selectedItem = shapeCombo.GetSelectedItem();
 					if (selectedItem != null)
@@ -639,9 +639,9 @@ namespace Hsl.Dlg
 				}
 			}
 			string nameCaption = HslApp.StringManager.GetString("IDS_AX_NAME_PROPERTY_CAPTION");
-			List<AttrItem> list = new List<AttrItem>();
-			List<AttrItem> list2 = new List<AttrItem>();
-			bool flag = true;
+			List<AttrItem> commonItems = new List<AttrItem>();
+			List<AttrItem> missingItems = new List<AttrItem>();
+			bool isFirstObject = true;
 			foreach (int selectedIndex in selectedIndexs)
 			{
 				HslAxObjectPropertyContainer hslAxObjectPropertyContainer = axObjectPropertys[selectedIndex];
@@ -652,7 +652,7 @@ namespace Hsl.Dlg
 				int count = hslAxObjectPropertyContainer.GetCount();
 				// The first object seeds the row list, and each later object is compared against
 				// it.
-				if (flag)
+				if (isFirstObject)
 				{
 					for (int i = 0; i < count; i++)
 					{
@@ -664,35 +664,35 @@ namespace Hsl.Dlg
 						AttrItem attrItem = new AttrItem();
 						if (MakeAttrItem(property.GetName(), attrItem, property))
 						{
-							list.Add(attrItem);
+							commonItems.Add(attrItem);
 						}
 					}
-					flag = false;
+					isFirstObject = false;
 					continue;
 				}
-				List<AttrItem> list3 = new List<AttrItem>();
+				List<AttrItem> objectItems = new List<AttrItem>();
 				for (int j = 0; j < count; j++)
 				{
-					HslAxAttrItem property2 = hslAxObjectPropertyContainer.GetProperty(j);
-					if (property2 != null)
+					HslAxAttrItem property = hslAxObjectPropertyContainer.GetProperty(j);
+					if (property != null)
 					{
-						AttrItem attrItem2 = new AttrItem();
-						if (MakeAttrItem(property2.GetName(), attrItem2, property2))
+						AttrItem attrItem = new AttrItem();
+						if (MakeAttrItem(property.GetName(), attrItem, property))
 						{
-							list3.Add(attrItem2);
+							objectItems.Add(attrItem);
 						}
 					}
 				}
-				foreach (AttrItem item in list)
+				foreach (AttrItem item in commonItems)
 				{
-					bool flag2 = false;
+					bool matched = false;
 					// The name and "MouseIcon" rows are never compared and are always dropped when
-					// more than one object is selected, since flag2 stays false for them.
+					// more than one object is selected, since matched stays false for them.
 					if (item.Caption != nameCaption && item.Caption != "MouseIcon")
 					{
-						foreach (AttrItem item2 in list3)
+						foreach (AttrItem otherItem in objectItems)
 						{
-							if (!(item.Caption == item2.Caption))
+							if (!(item.Caption == otherItem.Caption))
 							{
 								continue;
 							}
@@ -700,7 +700,7 @@ namespace Hsl.Dlg
 							// marks it without comparing values.
 							if (!item.IsDontCare && item != null)
 							{
-								if (item.DataType != item2.DataType)
+								if (item.DataType != otherItem.DataType)
 								{
 									item.IsDontCare = true;
 									break;
@@ -708,13 +708,13 @@ namespace Hsl.Dlg
 								switch (item.DataType)
 								{
 								case ItemType.ITEM_TYPE_INTEGER:
-									if (item.Data != null && (int)item.Data != (int)item2.Data)
+									if (item.Data != null && (int)item.Data != (int)otherItem.Data)
 									{
 										item.IsDontCare = true;
 									}
 									break;
 								case ItemType.ITEM_TYPE_FLOAT:
-									if (item.Data != null && (double)item.Data != (double)item2.Data)
+									if (item.Data != null && (double)item.Data != (double)otherItem.Data)
 									{
 										item.IsDontCare = true;
 									}
@@ -722,7 +722,7 @@ namespace Hsl.Dlg
 								case ItemType.ITEM_TYPE_COMBO:
 								{
 									ComboData comboData = item.Data as ComboData;
-									ComboData otherComboData = item2.Data as ComboData;
+									ComboData otherComboData = otherItem.Data as ComboData;
 									if (comboData != null && otherComboData != null && comboData.SelectedIndex != otherComboData.SelectedIndex)
 									{
 										item.IsDontCare = true;
@@ -730,19 +730,19 @@ namespace Hsl.Dlg
 									break;
 								}
 								case ItemType.ITEM_TYPE_COMBOBOOL:
-									if (item.Data != null && (int)item.Data != (int)item2.Data)
+									if (item.Data != null && (int)item.Data != (int)otherItem.Data)
 									{
 										item.IsDontCare = true;
 									}
 									break;
 								case ItemType.ITEM_TYPE_STRING:
-									if (item.Data != null && (string)item.Data != (string)item2.Data)
+									if (item.Data != null && (string)item.Data != (string)otherItem.Data)
 									{
 										item.IsDontCare = true;
 									}
 									break;
 								case ItemType.ITEM_TYPE_COLOR:
-									if (item.Data != null && (System.Windows.Media.Color)item.Data != (System.Windows.Media.Color)item2.Data)
+									if (item.Data != null && (System.Windows.Media.Color)item.Data != (System.Windows.Media.Color)otherItem.Data)
 									{
 										item.IsDontCare = true;
 									}
@@ -750,8 +750,8 @@ namespace Hsl.Dlg
 								case ItemType.ITEM_TYPE_DLGBTN:
 								{
 									UserData userData = item.Data as UserData;
-									UserData userData2 = item2.Data as UserData;
-									if (userData != null && userData2 != null && userData.Text != userData2.Text)
+									UserData otherUserData = otherItem.Data as UserData;
+									if (userData != null && otherUserData != null && userData.Text != otherUserData.Text)
 									{
 										item.IsDontCare = true;
 									}
@@ -759,33 +759,33 @@ namespace Hsl.Dlg
 								}
 								}
 							}
-							flag2 = true;
+							matched = true;
 							break;
 						}
 					}
 					// Captions missing from this object are collected and removed once the loop
-					// ends. list2 is never cleared between objects, which is harmless because
+					// ends. missingItems is never cleared between objects, which is harmless because
 					// Remove ignores items no longer present.
-					if (!flag2)
+					if (!matched)
 					{
-						list2.Add(item);
+						missingItems.Add(item);
 					}
 				}
-				list3.Clear();
-				list3 = null;
-				foreach (AttrItem item3 in list2)
+				objectItems.Clear();
+				objectItems = null;
+				foreach (AttrItem missingItem in missingItems)
 				{
-					list.Remove(item3);
+					commonItems.Remove(missingItem);
 				}
 			}
-			list2.Clear();
-			list2 = null;
-			foreach (AttrItem item4 in list)
+			missingItems.Clear();
+			missingItems = null;
+			foreach (AttrItem item in commonItems)
 			{
-				attributeGrid.AddItem(item4);
+				attributeGrid.AddItem(item);
 			}
-			list.Clear();
-			list = null;
+			commonItems.Clear();
+			commonItems = null;
 		}
 		/// <summary>
 		/// Maps an item type to a grid row, storing the source item in Tag for later writes.

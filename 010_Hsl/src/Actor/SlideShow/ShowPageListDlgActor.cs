@@ -32,10 +32,10 @@ namespace Hsl.Actor.SlideShow
             public HncParameterSet ToDlgSet(HncParameterSet engineSet)
             {
                 HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
-                var array = engineSet.GetItemArray((int)HslDef.HslParameterArrayId.HSL_PARAM_ARRAY_NEXTPAGE);
-                HncParameterArray array2 = new HncParameterArray(array.GetCount());
-                array.Clone(array2);
-                dlgSet.SetItemArray((int)HslDef.HslPptProperty.HSL_NEXTPAGE_NEXTLIST, array2);
+                var engineArray = engineSet.GetItemArray((int)HslDef.HslParameterArrayId.HSL_PARAM_ARRAY_NEXTPAGE);
+                HncParameterArray dlgArray = new HncParameterArray(engineArray.GetCount());
+                engineArray.Clone(dlgArray);
+                dlgSet.SetItemArray((int)HslDef.HslPptProperty.HSL_NEXTPAGE_NEXTLIST, dlgArray);
 
                 // The current page is stored as UInt8, so values above 255 do not fit.
                 dlgSet.SetUInt((int)HslDef.HslPptProperty.HSL_NEXTPAGE_CURRENT, (int)HncParameterSet.ValueType.UInt8, (int)engineSet.GetUInt((int)HslDef.HslParSetItemId.HSL_PARID_NEXTPAGE_CURRENT));

@@ -66,13 +66,13 @@ namespace Hsl.Updater.Animation
             // missing item counts as off.
             if (animationadditionset.ItemExist(28682))
             {
-                int num = (int)animationadditionset.GetUInt(28682);
-                if (num != 0)
+                int firstFlag = (int)animationadditionset.GetUInt(28682);
+                if (firstFlag != 0)
                 {
                     if (animationadditionset.ItemExist(28683))
                     {
-                        int num1 = (int)animationadditionset.GetUInt(28693);
-                        if (num1 != 0)
+                        int secondFlag = (int)animationadditionset.GetUInt(28693);
+                        if (secondFlag != 0)
                         {
                             optionLinear.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                         }

@@ -121,17 +121,17 @@ namespace Hsl.Updater.Format
             // 添加用户设置的字体类型
             if (typeCount > 0)
             {
-                Expander expander = new Expander(HslApp.ControlEngine);
-                expander.Caption = HslApp.StringManager.GetString("IDS_UserDesignFile");
-                expander.ContainerType = ContainerType.StatusHorzModel;
+                Expander userExpander = new Expander(HslApp.ControlEngine);
+                userExpander.Caption = HslApp.StringManager.GetString("IDS_UserDesignFile");
+                userExpander.ContainerType = ContainerType.StatusHorzModel;
 
-                List list1 = new List(HslApp.ControlEngine, null);
-                list1.Id = group.ToString();
-                list1.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
-                list1.ColCount = (int)m_ColCount;
-                list1.Style = ListItemStyle.IconText;
-                list1.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
-                list1.ContainerType = ContainerType.StatusHorzModel;
+                List userList = new List(HslApp.ControlEngine, null);
+                userList.Id = group.ToString();
+                userList.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
+                userList.ColCount = (int)m_ColCount;
+                userList.Style = ListItemStyle.IconText;
+                userList.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
+                userList.ContainerType = ContainerType.StatusHorzModel;
 
                 for (int i = 0; i < typeCount; ++i)
                 {
@@ -144,27 +144,27 @@ namespace Hsl.Updater.Format
 
                     //添加自画注册回调函数
                     data.Image.RequestSource += new System.Windows.RoutedEventHandler(Image_RequestSource);
-                    list1.AddItem(data);
+                    userList.AddItem(data);
                 }
 
-                expander.Child = list1;
-                linear.Add(expander);
+                userExpander.Child = userList;
+                linear.Add(userExpander);
                 ++group;
             }
 
             // 添加内嵌字体类型
-            Expander expander2 = new Expander(HslApp.ControlEngine);
-            expander2.Caption = HslApp.StringManager.GetString("IDS_DefaultDesignFile");
-            expander2.ContainerType = ContainerType.StatusHorzModel;
+            Expander defaultExpander = new Expander(HslApp.ControlEngine);
+            defaultExpander.Caption = HslApp.StringManager.GetString("IDS_DefaultDesignFile");
+            defaultExpander.ContainerType = ContainerType.StatusHorzModel;
 
-            List list2 = new List(HslApp.ControlEngine, null);
+            List defaultList = new List(HslApp.ControlEngine, null);
             // Gets id 0 when there are no user schemes, otherwise id 1.
-            list2.Id = group.ToString();
-            list2.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
-            list2.ColCount = (int)m_ColCount;
-            list2.Style = ListItemStyle.IconText;            
-            list2.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
-            list2.ContainerType = ContainerType.StatusHorzModel;
+            defaultList.Id = group.ToString();
+            defaultList.CommandRef = HslApp.CommandManager.GetCommand("ThemeFontList");
+            defaultList.ColCount = (int)m_ColCount;
+            defaultList.Style = ListItemStyle.IconText;            
+            defaultList.ExecuteContextMenu += new EventHandler(ThemeFontList_ExecuteContextMenu);
+            defaultList.ContainerType = ContainerType.StatusHorzModel;
 
             for (int i = 0; i < defaultTypeCount; ++i)
             {
@@ -176,11 +176,11 @@ namespace Hsl.Updater.Format
 
                 //添加自画注册回调函数
                 data.Image.RequestSource += new System.Windows.RoutedEventHandler(Image_RequestSource);
-                list2.AddItem(data);
+                defaultList.AddItem(data);
             }
 
-            expander2.Child = list2;
-            linear.Add(expander2);
+            defaultExpander.Child = defaultList;
+            linear.Add(defaultExpander);
         }
 
         private void ThemeFontList_ExecuteContextMenu(object sender, EventArgs e)
