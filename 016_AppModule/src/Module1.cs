@@ -144,7 +144,7 @@ internal partial class Module1
         return g.doc;
     }
 
-    internal static void Resize(RenderView A_0, int width, int height)
+    internal static void Resize(RenderView view, int width, int height)
     {
         glViewport(0, 0, width, height);
         // The viewport above keeps the real size; height is clamped only so the aspect ratio below
@@ -160,7 +160,7 @@ internal partial class Module1
         float view_z;
         // The depth range depends on the largest of +x and |min z|, doubled; if the bounding box
         // is not filled in yet these fields hold whatever they last held.
-        float dxReferDiagonal = A_0.m_dxSrcMax > Math.Abs(A_0.m_dzSrcMin) ? A_0.m_dxSrcMax : Math.Abs(A_0.m_dzSrcMin);
+        float dxReferDiagonal = view.m_dxSrcMax > Math.Abs(view.m_dzSrcMin) ? view.m_dxSrcMax : Math.Abs(view.m_dzSrcMin);
         float dLengthToSide = dxReferDiagonal * 2.0f;
         int dwhr = width >= height ? height : width;
         float dInchToReal = dwhr / 96f;	//-- px를 inch로 변환
@@ -168,29 +168,29 @@ internal partial class Module1
         // (0.08333333333333333 * 8.661417007446289), so it grows with the square of the smaller
         // window side; at dwhr = 96 px it is about 1.92.
         float approx = (float)(1.3854546546936035 / (float)(0.08333333333333333 / dInchToReal) / (float)(8.661417007446289 / dInchToReal));
-        A_0.m_dViewScale = approx;
+        view.m_dViewScale = approx;
         // Only the first resize records the scale, so the ratio below starts at 1 and later
         // resizes keep the span of the first one.
-        if (A_0.m_bInitViewScale == 0)
+        if (view.m_bInitViewScale == 0)
         {
-            A_0.m_dLastViewScale = approx;
-            A_0.m_bInitViewScale = 1;
+            view.m_dLastViewScale = approx;
+            view.m_bInitViewScale = 1;
         }
         // The last scale over the current one; with dwhr doubled the current scale grows fourfold,
         // so this ratio falls to 0.25.
-        float dUserViewScale = (float)((double)A_0.m_dLastViewScale / approx);
+        float dUserViewScale = (float)((double)view.m_dLastViewScale / approx);
         // Landscape windows widen x by the aspect ratio and apply the user scale; portrait ones
         // shrink y by it and leave the user scale out.
         if (width > height)
         {
-            view_z = A_0.m_dViewInstance;
-            glOrtho(-(double)dWhr * A_0.m_dViewScale * dUserViewScale, (double)A_0.m_dViewScale * dWhr * dUserViewScale, -(double)A_0.m_dViewScale * dUserViewScale, (double)A_0.m_dViewScale * dUserViewScale,
-                -(double)dLengthToSide * view_z * A_0.m_dViewScale * dUserViewScale, (double)view_z * dLengthToSide * A_0.m_dViewScale * dUserViewScale);
+            view_z = view.m_dViewInstance;
+            glOrtho(-(double)dWhr * view.m_dViewScale * dUserViewScale, (double)view.m_dViewScale * dWhr * dUserViewScale, -(double)view.m_dViewScale * dUserViewScale, (double)view.m_dViewScale * dUserViewScale,
+                -(double)dLengthToSide * view_z * view.m_dViewScale * dUserViewScale, (double)view_z * dLengthToSide * view.m_dViewScale * dUserViewScale);
         }
         else
         {
-            view_z = A_0.m_dViewInstance;
-            glOrtho(-1.0 * A_0.m_dViewScale, A_0.m_dViewScale, -1.0 / dWhr * A_0.m_dViewScale, 1.0 / dWhr * A_0.m_dViewScale, -(double)dLengthToSide * view_z * A_0.m_dViewScale, (double)view_z * dLengthToSide * A_0.m_dViewScale);
+            view_z = view.m_dViewInstance;
+            glOrtho(-1.0 * view.m_dViewScale, view.m_dViewScale, -1.0 / dWhr * view.m_dViewScale, 1.0 / dWhr * view.m_dViewScale, -(double)dLengthToSide * view_z * view.m_dViewScale, (double)view_z * dLengthToSide * view.m_dViewScale);
         }
 
         glMatrixMode(GL_MODELVIEW);
@@ -201,27 +201,25 @@ internal partial class Module1
     /// Needs at least one mesh at index 0 and num no larger than the array; the first mesh seeds
     /// all six bounds so an empty set has no defined box.
     /// </summary>
-    internal static void mesh_maxmin(RenderView A_0, Meshs meshs)
+    internal static void mesh_maxmin(RenderView view, Meshs meshs)
     {
-        Vertex3D LSMax = meshs.mesh[0].pMax;
-        A_0.m_dxSrcMax = LSMax.x;
-        Vertex3D LSMin = meshs.mesh[0].pMin;
-        A_0.m_dxSrcMin = LSMin.x;
-        A_0.m_dySrcMax = meshs.mesh[0].pMax.y;
-        A_0.m_dySrcMin = meshs.mesh[0].pMin.y;
-        A_0.m_dzSrcMax = meshs.mesh[0].pMax.z;
-        A_0.m_dzSrcMin = meshs.mesh[0].pMin.z;
+        view.m_dxSrcMax = meshs.mesh[0].pMax.x;
+        view.m_dxSrcMin = meshs.mesh[0].pMin.x;
+        view.m_dySrcMax = meshs.mesh[0].pMax.y;
+        view.m_dySrcMin = meshs.mesh[0].pMin.y;
+        view.m_dzSrcMax = meshs.mesh[0].pMax.z;
+        view.m_dzSrcMin = meshs.mesh[0].pMin.z;
 
         for (int i = 1; i < meshs.num; i++)
         {
             // 각 최대, 최소를 구함
             Outline mesh = meshs.mesh[i];
-            A_0.m_dxSrcMax = A_0.m_dxSrcMax > mesh.pMax.x ? A_0.m_dxSrcMax : mesh.pMax.x;
-            A_0.m_dxSrcMin = A_0.m_dxSrcMin < mesh.pMin.x ? A_0.m_dxSrcMin : mesh.pMin.x;
-            A_0.m_dySrcMax = A_0.m_dySrcMax > mesh.pMax.y ? A_0.m_dySrcMax : mesh.pMax.y;
-            A_0.m_dySrcMin = A_0.m_dySrcMin < mesh.pMin.y ? A_0.m_dySrcMin : mesh.pMin.y;
-            A_0.m_dzSrcMax = A_0.m_dzSrcMax > mesh.pMax.z ? A_0.m_dzSrcMax : mesh.pMax.z;
-            A_0.m_dzSrcMin = A_0.m_dzSrcMin < mesh.pMin.z ? A_0.m_dzSrcMin : mesh.pMin.z;
+            view.m_dxSrcMax = view.m_dxSrcMax > mesh.pMax.x ? view.m_dxSrcMax : mesh.pMax.x;
+            view.m_dxSrcMin = view.m_dxSrcMin < mesh.pMin.x ? view.m_dxSrcMin : mesh.pMin.x;
+            view.m_dySrcMax = view.m_dySrcMax > mesh.pMax.y ? view.m_dySrcMax : mesh.pMax.y;
+            view.m_dySrcMin = view.m_dySrcMin < mesh.pMin.y ? view.m_dySrcMin : mesh.pMin.y;
+            view.m_dzSrcMax = view.m_dzSrcMax > mesh.pMax.z ? view.m_dzSrcMax : mesh.pMax.z;
+            view.m_dzSrcMin = view.m_dzSrcMin < mesh.pMin.z ? view.m_dzSrcMin : mesh.pMin.z;
         }
     }
 

@@ -26,18 +26,15 @@ namespace TextTo3D.AppModule {
 		/// site.
 		/// </summary>
 		private unsafe void ReleaseNativeResources() {
-			var z = m_RenderView;
-			if (z != null) {
-				{
-					var _z = z;
-					Module1.ahg(_z);
-					Module1.delete(_z);
-				}
+			var renderView = m_RenderView;
+			if (renderView != null) {
+				Module1.ahg(renderView);
+				Module1.delete(renderView);
 				m_RenderView = null;
 			}
-			var x = m_ResSite;
-			if (x != null) {
-				Module1.delete(x);
+			var resSite = m_ResSite;
+			if (resSite != null) {
+				Module1.delete(resSite);
 				m_ResSite = null;
 			}
 			Module1.bla(Module1.blb());
