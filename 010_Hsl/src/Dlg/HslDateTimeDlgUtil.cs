@@ -258,64 +258,64 @@ namespace Hsl.Dlg
                     break;
 
                 case 2052://KLAngCHS_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_C1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_C1_Type;
                     break;
 
                 case 1028://KLAngCHT_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_T1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_T1_Type;
                     break;
 
                 case 1025://KLAngArab_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_A1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_A1_Type;
                     break;
 
                 case 1031://KLAngGerm_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_G1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_G1_Type;
                     break;
 
                 case 1046://KLAngPortBrazil_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_PB1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_PB1_Type;
                     break;
 
                 case 1034://KLAngPortPortugal_Locale
                 case 3082://KLAngSpan_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_S1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_S1_Type;
                     break;
 
                 case 1049://KLAngRussian_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_R1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_R1_Type;
                     break;
 
                 case 1065://KLAngFar_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_FR1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_FR1_Type;
                     break;
 
                 case 1043://KLAngDutc_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_DT1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_DT1_Type;
                     break;
 
                 case 1036://KLAngFranc_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_F1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_F1_Type;
                     break;
 
                 case 2057://KLAngBritish_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_B1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_B1_Type;
                     break;
 
                 case 1040://KLAngItal_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_I1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_I1_Type;
                     break;
 
                 case 1045://KLAngPolish_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_P1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_P1_Type;
                     break;
 
                 case 1066://KLAngViet_Locale
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_V1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_V1_Type;
                     break;
 
                 default:
-                    eType = (int)(int)HSLDateTimeManager.DateType.HSL_K1_Type;
+                    eType = (int)HSLDateTimeManager.DateType.HSL_K1_Type;
                     break;
             }
 

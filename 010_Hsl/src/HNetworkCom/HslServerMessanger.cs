@@ -950,7 +950,7 @@ namespace Hsl.HNetworkCom
                 currentFrame.FrameWindow.Dispatcher.BeginInvoke((Action)(() =>
                 {
                     HncParameterSet colorParamSet = ParameterSetUtil.ToColorParameterSet(colorInfo);
-                    res = currentFrame.ExecuteSetAction((int)(int)WrdActionInterfaceID.ACTIONID_DRAW_PEN_COLOR, colorParamSet);
+                    res = currentFrame.ExecuteSetAction((int)WrdActionInterfaceID.ACTIONID_DRAW_PEN_COLOR, colorParamSet);
                     colorParamSet.Dispose();
                     colorParamSet = null;
                 }), DispatcherPriority.Background, new object[] { });

@@ -105,7 +105,7 @@ namespace SmartInput.View
                     emailSub = emailSub.Trim('\t');
                     emailSub = emailSub.Trim(' ');
                     emailSub = emailSub.Replace("\"", "");
-                    emailSub = emailSub.Replace(Environment.NewLine.ToString(), " ").Replace('\n', ' ').Replace('\r', ' ');
+                    emailSub = emailSub.Replace(Environment.NewLine, " ").Replace('\n', ' ').Replace('\r', ' ');
                     foreach (char invalidChar in System.IO.Path.GetInvalidFileNameChars())
                         emailSub = emailSub.Replace(invalidChar, '_');
 
