@@ -814,7 +814,7 @@ namespace Hsl
             }
             else
             {
-                //I63411 문제 : html 저장으로 파일명변경시 html도 같이 변경되도록 하기 위해.
+                //html 저장으로 파일명변경시 html도 같이 변경되도록 하기 위해.
                 dlg.FileOkClick += new FileOkClickHandler(dlg_FileOkClick);
             }
 
@@ -1277,7 +1277,7 @@ namespace Hsl
                 true,
                 false));
 
-            //I67633 문제 : 테마보기에서 export로 원하는 쇼(문서)로 저장한다.
+            //테마보기에서 export로 원하는 쇼(문서)로 저장한다.
             m_FilterItems.Add(Type.ThemeShowCustom, new HslFileInfo(
                 string.Empty,
                 "IDS_LoadImageFilter",
@@ -1399,7 +1399,7 @@ namespace Hsl
                 true,
                 false));
 
-            //I69921 문제: 도장 - 모바일 쇼 첨부 - 폴더를 선택해 보세요 > [취소] 눌려도 기록됨
+            //문제: 도장 - 모바일 쇼 첨부 - 폴더를 선택해 보세요 > [취소] 눌려도 기록됨
             m_FilterItems.Add(Type.ImageStamp, new HslFileInfo(
                 path,
                 "IDS_LoadImageFilter",

@@ -1911,7 +1911,7 @@ namespace Hsl
 
 		/// <summary>
 		/// 암호를 저장할지 결정. (문서암호화를 말함, ISSF)
-		/// API 호출 : rev.7646@OFPOW-3637
+		/// API 호출
 		/// 커스터마이징 기능, 최초 초기화에서 사용 제어.
 		/// 값 설정은 시트 이벤트를 통해 사용가능하지만 실사용예는 없음.
 		/// </summary>	
@@ -1968,7 +1968,7 @@ namespace Hsl
 			HslMarker marker = null;
 			//널 마커 설정은 제약사항에 의한 유연한 설정 방법임
 			//널 마커 설정에 대한 상세정보 및 action 에서 set.IsDefaults 를 사용해서 Set 값을
-			//더하고 있으면 문제 되는 상황은 : rev.8636@OFPOW-5434
+			//더하고 있으면 문제 되는 상황
 			if (!IsNullMarker(actionID))
 			{
 				marker = GetMarker();

@@ -107,7 +107,7 @@ namespace Hsl.Dlg
 			// Each control is looked up in order. The first one missing stops setup, which leaves
 			// translateManager set but the combos unfilled and any later fields null.
 			this.documentLangCombo = this.Find("IDC_DOCUMENT_LANGUAGE", true) as Combo;
-			//#10107 탐색기 번역 워크스페이스 해결 
+			//탐색기 번역 워크스페이스 해결 
 			if (this.documentLangCombo == null)
 				return;
 			this.documentLangCombo.BindCommanding += new EventHandler(this.documentLangCombo_BindCommanding);
@@ -146,7 +146,7 @@ namespace Hsl.Dlg
 		{
 			NetfficeUtilProxy netffice = new NetfficeUtilProxy();
 			EnableWebState serverExistCheck = HelpUtil.CheckEnableWeb(HslApp.ControlEngine, netffice.GetNetfficeDriveUrl(), "IDS_InternetCheck", "IDS_AppName");
-			if (serverExistCheck == EnableWebState.Invalid) //#12185 목록 동기화에서 네트워크 오류 메시지 출력이 누락됨  
+			if (serverExistCheck == EnableWebState.Invalid) //목록 동기화에서 네트워크 오류 메시지 출력이 누락됨  
 			{
 				string message = HslApp.ControlEngine.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED");
 				HslApp.ControlEngine.Framework.WarningMessage(message, HslApp.ControlEngine.StringManager.AppName, 0);
@@ -171,7 +171,7 @@ namespace Hsl.Dlg
 				if (!CheckEnableWeb())
 					return;
 
-				//#13678 번역서비스에 로그인 상태가 아닐 경우 메시지 박스 출력후 번역근거/레이어 화면 전환  
+				//번역서비스에 로그인 상태가 아닐 경우 메시지 박스 출력후 번역근거/레이어 화면 전환  
 				HslFrame frame = HslApp.Instance.Current;//#15941  번역문서의 세션이 만료될 경우에 메시지 처리  
 				if (frame != null)
 					frame.CheckTranslatorValidSession();
@@ -186,7 +186,7 @@ namespace Hsl.Dlg
 						this.isInitialize = false;
 
 					this.InitializeCombo(this.documentLangCombo, this.translateLangCombo);
-					//#16569 에디터와 endpoint 간 통신에 문제가 생길 시, 번역하기를 선택할 수 있는 문제 수정.
+					//에디터와 endpoint 간 통신에 문제가 생길 시, 번역하기를 선택할 수 있는 문제 수정.
 					if (translateManager.CheckTranslateNetworkState() == false)
 					{
 						HslApp.Framework.WarningMessage(HslApp.StringManager.GetString("IDS_TRANS_STATUS_NETWORK_CONNECTION_FAILED"), "", 0);
@@ -293,7 +293,7 @@ namespace Hsl.Dlg
 				return;
 
 			bool isResizing = false;
-			if (frame != null)  //#4800 번역 문서로 변환 중에 번역문서 팝업 호출하면 죽는 현상
+			if (frame != null)  //번역 문서로 변환 중에 번역문서 팝업 호출하면 죽는 현상
 				isResizing = frame.IsResizingStarted;
 			// The session check is deferred to the dispatcher and skipped while the frame is
 			// resizing.

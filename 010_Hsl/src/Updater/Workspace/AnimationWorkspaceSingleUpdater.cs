@@ -646,7 +646,7 @@ namespace Hsl.Updater.Workspace
                     listWidget.SetSelectedIndex(selectItems);
                     // After a timing change the list scroll is set again from the ruler's
                     // horizontal offset, and the flag is reset so this runs only once.
-                    if (listWidget.IsChagedTime && listWidget.GetRuler() != null)// 处理20501 时间滚动条向右滚动不了的问题
+                    if (listWidget.IsChagedTime && listWidget.GetRuler() != null)// 处理时间滚动条向右滚动不了的问题
                     {
                         double timeOffset = listWidget.GetRuler().GetRulerScroll().HorizontalOffset;
                         listWidget.UpdateScrollPosByOffset(timeOffset);
