@@ -253,8 +253,8 @@ namespace Hcl.Dialog
             ICheckable pivotImportLocation = this.Find("IDC_Option", true) as ICheckable;
             if (pivotImportLocation != null)
             {
-                // The argument order here (5 first) differs from the SetInt calls that put the id
-                // first.
+                // Item 5 is IDC_Option, the checkbox's own item; ID_CreatePivot's value, 9, is the
+                // UInt32 type code here, not an item id.
                 Set.SetUInt(5, (uint)ItemId.ID_CreatePivot, (pivotImportLocation.IsChecked ?? false) ? 1u : 0u);
 
             }
