@@ -8,8 +8,8 @@ namespace Hcl
 {
 	/// <summary>
 	/// 상호간의 이벤트 방식의 delegate, Func, Action 모두 = 이 아닌 += 방식으로 적용해야 합니다.<br/>
-	/// These methods remove each handler from their own copy of the delegate, so they cannot clear the caller's
-	/// event; the dialogs set their events to null instead.<br/>
+	/// These methods take the caller's delegate variable by ref and remove each of its handlers, so the variable
+	/// is left null and the targets are released.<br/>
 	/// <param name="handler">Action, Func 지정자</param>
 	/// </summary>
 	public static class ExtensionMethods
@@ -17,9 +17,9 @@ namespace Hcl
 		#region [ Action ]
 		/// <summary>
 		/// A null handler is ignored. The invocation list is copied first, and each of its entries
-		/// is then removed from this method's own handler variable.
+		/// is then removed from the caller's handler variable.
 		/// </summary>
-		public static void Dispose( this Action<HncParameterSet> handler )
+		public static void Dispose( ref Action<HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -41,7 +41,7 @@ namespace Hcl
 		/// This is the same pattern as the Action overload: do nothing on null, then remove each
 		/// entry from the copied invocation list.
 		/// </summary>
-		public static void Dispose( this Func<HncParameterSet, bool> handler )
+		public static void Dispose( ref Func<HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -59,9 +59,9 @@ namespace Hcl
 		#region [ GetDocFunc ]
 		/// <summary>
 		/// This has the same body as the other overloads. Each delegate type needs its own overload
-		/// because extension methods bind by exact type.
+		/// because a ref parameter takes only its exact type.
 		/// </summary>
-		public static void Dispose( this Func<HclAppModule.HclDocProxy> handler )
+		public static void Dispose( ref Func<HclAppModule.HclDocProxy> handler )
 		{
 			if ( handler == null )
 			{
@@ -80,7 +80,7 @@ namespace Hcl
 		/// <summary>
 		/// Uses the same remove-each-entry pattern for the formula analyzer function signature.
 		/// </summary>
-		public static void Dispose( this Func<int, int, int, HclAppModule.CHclFormulaAnalyzerProxy> handler )
+		public static void Dispose( ref Func<int, int, int, HclAppModule.CHclFormulaAnalyzerProxy> handler )
 		{
 			if ( handler == null )
 			{
@@ -100,7 +100,7 @@ namespace Hcl
 		/// The cell-format overloads below differ only in their return type. They follow the same
 		/// pattern.
 		/// </summary>
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatValue> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatValue> handler )
 		{
 			if ( handler == null )
 			{
@@ -116,7 +116,7 @@ namespace Hcl
 		#endregion [ GetCFValueFunc ]
 
 		#region [ GetCFAlignmentFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatAlignment> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatAlignment> handler )
 		{
 			if ( handler == null )
 			{
@@ -132,7 +132,7 @@ namespace Hcl
 		#endregion [ GetCFAlignmentFunc ]
 
 		#region [ GetCFCharShapeFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatCharShape> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatCharShape> handler )
 		{
 			if ( handler == null )
 			{
@@ -148,7 +148,7 @@ namespace Hcl
 		#endregion [ GetCFCharShapeFunc ]
 
 		#region [ GetCFCharShapeExtFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatCharShapeExt> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatCharShapeExt> handler )
 		{
 			if ( handler == null )
 			{
@@ -164,7 +164,7 @@ namespace Hcl
 		#endregion [ GetCFCharShapeExtFunc ]
 
 		#region [ GetCFBorderFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatBorder> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatBorder> handler )
 		{
 			if ( handler == null )
 			{
@@ -180,7 +180,7 @@ namespace Hcl
 		#endregion [ GetCFBorderFunc ]
 
 		#region [ GetCFPatternFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatPattern> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatPattern> handler )
 		{
 			if ( handler == null )
 			{
@@ -196,7 +196,7 @@ namespace Hcl
 		#endregion [ GetCFPatternFunc ]
 
 		#region [ GetCFProtectFunc ]
-		public static void Dispose( this Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatProtect> handler )
+		public static void Dispose( ref Func<Actor.CellFormat.ShowCellFormatDlgActor.CellFormatProtect> handler )
 		{
 			if ( handler == null )
 			{
@@ -216,7 +216,7 @@ namespace Hcl
 		/// This signature is a Func taking an int. It is a separate overload from the one that
 		/// takes a parameter set.
 		/// </summary>
-		public static void Dispose( this Func<int, HncParameterSet> handler )
+		public static void Dispose( ref Func<int, HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -232,7 +232,7 @@ namespace Hcl
 		#endregion [ GetDefaultSetFunc ]
 
 		#region [ GetDefaultSetFuncFromSet ]
-		public static void Dispose( this Func<HncParameterSet, HncParameterSet> handler )
+		public static void Dispose( ref Func<HncParameterSet, HncParameterSet> handler )
 		{
 			if ( handler == null )
 			{
@@ -248,7 +248,7 @@ namespace Hcl
 		#endregion [ GetDefaultSetFuncFromSet ]
 
 		#region [ GetModifyFuncFromSet ]
-		public static void Dispose( this Func<int, HncParameterSet, bool> handler )
+		public static void Dispose( ref Func<int, HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -264,7 +264,7 @@ namespace Hcl
 		#endregion [ GetModifyFuncFromSet ]
 
 		#region [ GetNewFunctionDefinitionFunc ]
-		public static void Dispose( this Func<string, HncParameterSet, bool> handler )
+		public static void Dispose( ref Func<string, HncParameterSet, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -284,7 +284,7 @@ namespace Hcl
 		/// This overload is for a function that returns a list of string and int pairs. It follows
 		/// the same pattern.
 		/// </summary>
-		public static void Dispose( this Func<List<Tuple<string, int>>> handler )
+		public static void Dispose( ref Func<List<Tuple<string, int>>> handler )
 		{
 			if ( handler == null )
 			{
@@ -304,7 +304,7 @@ namespace Hcl
 		/// This is a two-argument Action overload, and its body is the same as the single-argument
 		/// Action version.
 		/// </summary>
-		public static void Dispose( this Action<string, HncParameterArray> handler )
+		public static void Dispose( ref Action<string, HncParameterArray> handler )
 		{
 			if ( handler == null )
 			{
@@ -320,7 +320,7 @@ namespace Hcl
 		#endregion [ Action2 ]
 
 		#region [ GetFuncExecuteFuncFromSet ]
-		public static void Dispose( this Func<HncParameterSet, int, bool> handler )
+		public static void Dispose( ref Func<HncParameterSet, int, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -336,7 +336,7 @@ namespace Hcl
 		#endregion [ GetFuncExecuteFuncFromSet ]
 
 		#region [ DefineFunctionArgumentInfoFunc ]
-		public static void Dispose( this Func<int, HncParameterSet, bool, bool> handler )
+		public static void Dispose( ref Func<int, HncParameterSet, bool, bool> handler )
 		{
 			if ( handler == null )
 			{
@@ -358,7 +358,7 @@ namespace Hcl
 		/// This is the WPF routed event handler overload. It uses the same null check and removal
 		/// loop.
 		/// </summary>
-		public static void Dispose( this RoutedEventHandler handler )
+		public static void Dispose( ref RoutedEventHandler handler )
 		{
 			if ( handler == null )
 			{

@@ -344,9 +344,8 @@ namespace Hcl.Dialog
             newDlg.SetOwner(this);
             newDlg.name = this.listView.GetItem(nSelIdx, 0, false) as string;
             newDlg.ranges = this.listView.GetItem(nSelIdx, 1, false) as string;
-            // The stored hash goes into column 2 as a UInt16 but is read back "as string"; the
-            // conversion works only when the cell holds a string, and null converts to 0.
-            newDlg.password = System.Convert.ToUInt16(this.listView.GetItem(nSelIdx, 2, false) as string);
+            // Column 2 holds the stored hash as a UInt16.
+            newDlg.password = System.Convert.ToUInt16(this.listView.GetItem(nSelIdx, 2, false));
 
             if (newDlg.ShowDialog() == true)
             {
@@ -445,9 +444,9 @@ namespace Hcl.Dialog
             {
                 var name = this.listView.GetItem(i, 0, false) as string;
                 var range = this.listView.GetItem(i, 1, false) as string;
-                // A null or empty column 2 converts to 0; 0 is what this dialog uses for a range
-                // with no password.
-                var hashPassword = System.Convert.ToUInt16(this.listView.GetItem(i, 2, false) as string);
+                // Column 2 holds the hash as a UInt16; 0 is what this dialog uses for a range with
+                // no password.
+                var hashPassword = System.Convert.ToUInt16(this.listView.GetItem(i, 2, false));
 
                 var itemSet = new HncParameterSetModule.HncParameterSet(i);
                 itemSet.SetString(RangeNameId, name);

@@ -852,11 +852,8 @@ namespace Hcl.Dialog
                 return;
             }
 
-            // The Tag is read before the item is removed.
-            int tagsrc = System.Convert.ToInt32(m_SeriesList.SelectedItem.Tag);
-
             m_SeriesList.RemoveItemAt(index);
-            DeleteSeriesData(tagsrc);
+            DeleteSeriesData(index);
 
             // After a delete, the same position is selected, or the one before it if the last item
             // went, or none if the list is empty. E.g. with 3 items, deleting position 2 leaves 2

@@ -32,9 +32,9 @@ namespace Hcl.Actor.Data
                 }
             }
 
-            // optSet stays null when the action has no parameters, so this line needs HasParam to
-            // be true.
-            HncParameterSetModule.HncParameterSet dlgSet = optSet.GetItemSet((int)DLG_ID.DI_ID_SortByCustomDlg);
+            // optSet stays null when the action has no parameters; there is then no sub set and
+            // null is returned below.
+            HncParameterSetModule.HncParameterSet dlgSet = optSet == null ? null : optSet.GetItemSet((int)DLG_ID.DI_ID_SortByCustomDlg);
             if (dlgSet == null)
             {
                 if (optSet != null)
