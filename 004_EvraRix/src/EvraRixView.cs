@@ -383,8 +383,11 @@ namespace EvraRix
                     index2++;
                 }
 
-                // Restores the selection to the same file at its new position in the sorted view.
+                // Restores the selection to the same file at its new position in the sorted view,
+                // without the handler, which would toggle the file's check box.
+                curListView.SelectionChanged -= this.listView_SelectionChanged;
                 curListView.SelectedIndex = index2;
+                curListView.SelectionChanged += this.listView_SelectionChanged;
             }
 		}
 		
