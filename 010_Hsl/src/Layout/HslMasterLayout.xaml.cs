@@ -248,12 +248,12 @@ namespace Hsl.Layout
             // NormalViewProperty.
             bool toggle = (m_LayoutManager.NormalViewProperty.VerticalBarState == HslNormalViewProperty.HslSplitterBarState.eSplitterMinimized) ? true : false;
 
+            SetSideRegion(false);
+
             if (toggle == true)
                 SetMinimized();
             else
                 SetRestore();
-
-            SetSideRegion(false);
 
             if (m_ThumbnailView != null)
                 m_ThumbnailView.ResetView();

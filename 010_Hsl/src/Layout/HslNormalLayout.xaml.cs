@@ -209,18 +209,18 @@ namespace Hsl.Layout
 
         public void ResetLayout()
         {
-            // The pane is collapsed or reopened first, then the sizes are reapplied from the
-            // stored ratios, and the thumbnail view is reset last.
+            // The sizes are reapplied from the stored ratios first, then the pane is collapsed
+            // or reopened, and the thumbnail view is reset last.
             bool isMinimized = (m_LayoutManager.NormalViewProperty.VerticalBarState == HslNormalViewProperty.HslSplitterBarState.eSplitterMinimized) ? true : false;
+
+            //측면 영역 상태 - 축소일 경우 열려있을때의 사이즈
+            SetSideRegion(false);
 
             //측면 영역 상태 - 축소, 확대 상태
             if (isMinimized == true)
                 SetMinimized();
             else
                 RestoreThumbnailView();
-
-            //측면 영역 상태 - 축소일 경우 열려있을때의 사이즈
-            SetSideRegion(false);
 
             //비고 영역 상태 
             SetRowHeightRatio(false);
