@@ -11,6 +11,7 @@ using Item = Hsl.Dlg.ConfigDlg.ItemId;
 using LinkItem = Hsl.Actor.HslDlgActor.HslDlgPara;
 using PdfItem = Hsl.Dlg.SavePDFOptionDlg.DlgSet;
 using Zoom = HncReservedParameterEnum;
+using HtmlItem = Hsl.SaveHtmlActor.SaveHtmlOptionDlgItem;
 
 namespace Suite.Tests.HslActors
 {
@@ -150,6 +151,23 @@ namespace Suite.Tests.HslActors
 
             Assert.Equal("me@example.org", dlgSet.GetString((int)LinkItem.EmailAddr));
             Assert.Equal("Is 1+1=2?", dlgSet.GetString((int)LinkItem.EmailTheme));
+        }
+
+        [Fact]
+        public void WebPageTitleDialogShowsAndSavesTheTitleNotThePath()
+        {
+            IParameterSetConverter converter = Converter(typeof(global::Hsl.Actor.File.SaveHtmlTitleDlgActor), "SaveHtmlTitleDlgParameterSetConvert", 5);
+            HncParameterSet engineSet = new HncParameterSet(5);
+            engineSet.SetString(HtmlItem.FilePath, "deck.htm");
+            engineSet.SetString(HtmlItem.PageTitle, "Deck");
+
+            HncParameterSet dlgSet = converter.ToDlgSet(engineSet);
+            Assert.Equal("Deck", dlgSet.GetString(0));
+            dlgSet.SetString(0, "Quarterly");
+            HncParameterSet result = converter.ToEngineSet(dlgSet);
+
+            Assert.Equal("Quarterly", result.GetString(HtmlItem.PageTitle));
+            Assert.False(result.ItemExist(HtmlItem.FilePath));
         }
 
         [Fact]

@@ -223,9 +223,9 @@ namespace Hsl.HNetworkCom
                     break;
 
                 case SHOW_CTRL_INFO_DOC:
-                    // GetCurrentFrame can return null, which would throw here before the
-                    // FrameWindow check.
-                    if(this.GetCurrentFrame().FrameWindow != null && this.GetCurrentFrame().FrameWindow.Launcher != null)
+                    // With no current frame there is no launcher to check, and the reply carries
+                    // no document.
+                    if(this.GetCurrentFrame() != null && this.GetCurrentFrame().FrameWindow != null && this.GetCurrentFrame().FrameWindow.Launcher != null)
                     {
                         // While the launcher is showing, only a ready notice is sent instead of
                         // document info.
@@ -1019,7 +1019,7 @@ namespace Hsl.HNetworkCom
         {
             int count = _GetSlideCount(true);
 
-            String[] table = new String[count];
+            String[] table = new String[Math.Max(count, 0)];
 
             for (int i = 0; i < count; i++)
             {
@@ -1248,8 +1248,7 @@ namespace Hsl.HNetworkCom
                 return hslFrame.GetSlidePageCount();
             }
 
-            // Returns -1 when there is no frame; GetGUIDTable would then throw when sizing its
-            // array.
+            // Returns -1 when there is no frame; GetGUIDTable then gives an empty table.
             return -1;
         }
     }    

@@ -608,8 +608,8 @@ namespace Hsl.Actor.Animation
                     timingSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_IS_AUTOMATIC, 6, dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_REWIND));
                 if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENSTOP))
                     timingSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_NUMBER_HIDE_WHEN_STOPPED, 9, dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENSTOP));
-                if (timingSet.ItemExist(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_INDEX_HIDE_WHEN_NEXT))
-                    dlgSet.SetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT, 6, timingSet.GetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_INDEX_HIDE_WHEN_NEXT));
+                if (dlgSet.ItemExist(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT))
+                    timingSet.SetUInt(Hsl.Define.HslAnimationDef.ANI_PARAM_TIMING_INDEX_HIDE_WHEN_NEXT, 6, dlgSet.GetUInt(Hsl.Define.HslAnimationDef.DefEffectConfigDlgParamId.DLG_PARAM_EFFECTCONFIG_TIMING_HIDEWHENNEXT));
                 // A hide-when-next shape is resolved only when the flag equals 1 and a shape index
                 // exists. The page index is turned back into a shape id, which starts at 0 before
                 // the lookup.

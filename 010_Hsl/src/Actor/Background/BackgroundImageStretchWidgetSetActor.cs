@@ -59,7 +59,7 @@ namespace Hsl.Actor.Background
             pTalretecParameterSetPicture.SetItemSet(0xA00C, pTalretecParameterSetScale);
             pTalretecParameterSetPicture.SetUInt(0xA006, 6, 1);
 
-            HncParameterSet pTalretecParameterSetInfo = new HncParameterSet(this.SetId);
+            HncParameterSet pTalretecParameterSetInfo = new HncParameterSet(0x8014);
             pTalretecParameterSetInfo.SetItemSet(0xA006, pTalretecParameterSetPicture);
             pTalretecParameterSetInfo.SetUInt(0xA002, 6, 3);
 

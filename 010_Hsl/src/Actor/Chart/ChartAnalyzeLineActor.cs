@@ -105,8 +105,11 @@ namespace Hsl.Actor.Chart
             //仅选中一个数据系列时，不弹专用对话框
             if (isLineForm == false && is3DColumnForm == false && helper.GetChartSeriesCount() > 1)
             {
-                 // The dialog result is ignored, so cancelling still applies the trendline.
-                 this.ShowSelectSeriesDlg(set, true);              
+                 // A cancelled picker ends the command here without applying the trendline.
+                 if (this.ShowSelectSeriesDlg(set, true) == false)
+                 {
+                     return false;
+                 }
             }
             bool bRet = true;
 

@@ -367,11 +367,11 @@ namespace Hsl.Actor.File
             {
                 HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 
-                if (engineSet.ItemExist((int)SaveHtmlActor.SaveHtmlOptionDlgItem.FilePath))
+                if (engineSet.ItemExist((int)SaveHtmlActor.SaveHtmlOptionDlgItem.PageTitle))
                 {
-                    // The dialog's page title is filled from the engine's FilePath item, and
+                    // The dialog's page title is filled from the engine's PageTitle item, and
                     // ToEngineSet writes it back to the same item.
-                    dlgSet.SetString((int)SaveHtmlTitleDlg.DlgSet.PageTitle, engineSet.GetString((int)SaveHtmlActor.SaveHtmlOptionDlgItem.FilePath));
+                    dlgSet.SetString((int)SaveHtmlTitleDlg.DlgSet.PageTitle, engineSet.GetString((int)SaveHtmlActor.SaveHtmlOptionDlgItem.PageTitle));
                 }
 
                 return dlgSet;
@@ -383,7 +383,7 @@ namespace Hsl.Actor.File
 
                 if (dlgSet.ItemExist((int)SaveHtmlTitleDlg.DlgSet.PageTitle))
                 {
-                    engineSet.SetString((int)SaveHtmlActor.SaveHtmlOptionDlgItem.FilePath, dlgSet.GetString((int)SaveHtmlTitleDlg.DlgSet.PageTitle));
+                    engineSet.SetString((int)SaveHtmlActor.SaveHtmlOptionDlgItem.PageTitle, dlgSet.GetString((int)SaveHtmlTitleDlg.DlgSet.PageTitle));
                 }
 
                 return engineSet;

@@ -359,6 +359,10 @@ class InkObjectPositionXActor : HslNumberEditableActor
         {
             m_Type = 1;
         }
+        else
+        {
+            m_Type = 0;
+        }
         return base.OnRun(args);
     }
 
@@ -404,6 +408,10 @@ class InkObjectPositionYActor : HslNumberEditableActor
         if (combo.SelectedIndex == 1)
         {
             m_Type = 1;
+        }
+        else
+        {
+            m_Type = 0;
         }
         return base.OnRun(args);
     }

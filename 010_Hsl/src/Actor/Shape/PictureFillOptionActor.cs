@@ -174,9 +174,9 @@ namespace Hsl.Actor.Shape
             // The base class may remap the group and item indices before the set is built.
             OnModifyIndex(sender as Widget, sender.Id, ref groupIndex, ref itemIndex);
 
-            // The raw sender is passed as the widget, so a typed value is read only when the
-            // sender itself is a SpinCombo.
-            HncParameterSet parameterSet = OnGetParameterSet(groupIndex, itemIndex, args.Sender);
+            // The select control found above is passed as the widget, so a typed value is read
+            // from it also when the run comes from a menu item.
+            HncParameterSet parameterSet = OnGetParameterSet(groupIndex, itemIndex, sender as Widget);
             if (parameterSet != null)
             {
                 frame.ExecuteSetAction(ActionId, parameterSet);

@@ -121,13 +121,13 @@ namespace Hsl.Actor.SlideShow
                 dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_FROMX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTX));
                 dlgSet.SetInt((int)HslDef.HslSetupShowProperty.HSL_PROPERTY_SHOWTYPE, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE));
                 dlgSet.SetUInt((int)HslDef.HslScreenProperty.HSL_SCREEN_DEVICENO, (int)HncParameterSet.ValueType.UInt8, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY));
-                // The target extents depend on the show type. Type 1 adds the NEXTW and NEXTH
-                // sizes to NEXTY. Any other type derives TOY from NEXTY + NEXTX - 1; for example,
-                // 5 and 3 give 7.
+                // The target extents depend on the show type. Type 1 takes the NEXTW and NEXTH
+                // sizes as they are, as ToEngineSet stores them back. Any other type derives TOY
+                // from NEXTY + NEXTX - 1; for example, 5 and 3 give 7.
                 if (engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_SHOWTYPE) == 1)
                 {
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW));
-                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTY) + engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOX, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTW));
+                    dlgSet.SetInt((int)HslDef.HslPPTProperty.HSL_PPT_TOY, (int)HncParameterSet.ValueType.Int32, engineSet.GetInt((int)HslDef.HslPPTProperty.HSL_PPT_NEXTH));
                 }
                 else
                 {

@@ -20,12 +20,12 @@ namespace Hsl.Actor.Tool
 
         /// <summary>
         /// With no current frame the helper stays null, and the null-guarded calls then return
-        /// their unknown or empty values.
+        /// their unknown or empty values. A helper still in use is kept.
         /// </summary>
         public void SetSite()
         {
             HslFrame frame = HslApp.Instance.Current;
-            if (frame == null)
+            if (frame == null || spellingHelper != null)
                 return;
             spellingHelper = new HslSpellingHelper(frame.FrameProxy);
         }
@@ -38,7 +38,7 @@ namespace Hsl.Actor.Tool
         public void OnSkip(bool isReStart)
         {
             HslFrame frame = HslApp.Instance.Current;
-            if (frame == null)
+            if (frame == null || spellingHelper == null)
                 return;
             
             //设置标志位
@@ -53,7 +53,7 @@ namespace Hsl.Actor.Tool
         public void OnSkipAll()
         {
             HslFrame frame = HslApp.Instance.Current;
-            if (frame == null)
+            if (frame == null || spellingHelper == null)
                 return;
 
             //设置标志位
@@ -65,7 +65,7 @@ namespace Hsl.Actor.Tool
         public void OnReplace(string replaceWord)
         {
             HslFrame frame = HslApp.Instance.Current;
-            if (frame == null)
+            if (frame == null || spellingHelper == null)
                 return;
 
             //设置标志位
@@ -77,7 +77,7 @@ namespace Hsl.Actor.Tool
         public void OnReplaceAll(string replaceWord)
         {
             HslFrame frame = HslApp.Instance.Current;
-            if (frame == null)
+            if (frame == null || spellingHelper == null)
                 return;
 
             //设置标志位
@@ -95,8 +95,8 @@ namespace Hsl.Actor.Tool
 
         public void OnStartFromCeiling()
         {
-            // Unlike most members, this calls the helper with no null check.
-            spellingHelper.OnStartFromCeiling();
+            if (spellingHelper != null)
+                spellingHelper.OnStartFromCeiling();
         }
 
         public void OnCheckOtherArea()
@@ -216,6 +216,11 @@ namespace Hsl.Actor.Tool
             Dialog dlg = HslApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
             if (dlg != null)
             {
+                // A helper that OnExit released, or that no frame gave, is bound again before the
+                // dialog shows.
+                SpellingDlg shownDlg = dlg as SpellingDlg;
+                if (shownDlg != null && shownDlg.spellingSite is SpellingDlgSite)
+                    ((SpellingDlgSite)shownDlg.spellingSite).SetSite();
                 dlg.Show();
                 return false;
             }

@@ -29,7 +29,7 @@ namespace Hnc.Office.Dlg
         }
         public SpellingDlg(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine.ControlEngine, "common_spelling_dlg.xml") { }
         public ISpellDlgSite Site { get; private set; }
-        public void Init(ISpellDlgSite site) { Site = site; }
+        public void Init(ISpellDlgSite site) { Site = site; spellingSite = site; }
         // The buttons act through the site, then the dialog shows the site's next error word and its suggestions.
         protected override void OnInitDialog()
         {
