@@ -397,9 +397,7 @@ namespace Hcl
                 {
                     menu.EnableMenuItem("IDC_DropLink", false);
                 }
-                // When the hyperlink bit is set, reference and hyperlink are disabled. This is the
-                // opposite sense to the other capability bits.
-                if (bCanHyperLink)
+                if (!bCanHyperLink)
                 {
                     menu.EnableMenuItem("IDC_DropReference", false);
                     menu.EnableMenuItem("IDC_DropHyperlink", false);

@@ -156,9 +156,11 @@ namespace Hcl.Actor.Tool
             // 갱신 작업 수행
             HncParameterSet set = this.Dlg.Set;
             // The set is rebuilt from defaults and read again so the list shown no longer has the
-            // deleted object.
+            // deleted object; the level chosen in the dialog is kept.
+            int level = this.SelectedSecurityLevel;
             this.OnGetDefault(set);
             this.OnUpdateDlgSet(set);
+            this.SelectedSecurityLevel = level;
             (this.Dlg as HclDialog.MacroProtectionSettingDlg).UpdateRegisteredObjectList();
             set = null;
         }
