@@ -171,6 +171,18 @@ namespace Suite.Tests.HslActors
         }
 
         [Fact]
+        public void DiagramPlaceholderCommandAsksForADiagramPlaceholder()
+        {
+            // The type CreatePlaceholderActor puts in the engine set follows the command's own action id.
+            System.Type actor = typeof(global::Hsl.HslCommandParser).Assembly.GetType("Hsl.Actor.Master.CreateDiagramPlaceholderActor");
+            object instance = Activator.CreateInstance(actor, true);
+            object id = actor.GetProperty("RealActionID", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instance);
+            object type = actor.BaseType.GetMethod("GetObjectType", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(instance, new[] { id });
+
+            Assert.Equal(HslDef.ST_PlaceholderType.ST_PlaceholderType_dgm, type);
+        }
+
+        [Fact]
         public void UnitConversionIsAtEmusPerInch()
         {
             Assert.Equal(914400.0, HslActorUtil.CmToLogical(2.5396825), 3);

@@ -336,6 +336,7 @@ namespace Hsl.Define
             ST_PlaceholderType_body,
             ST_PlaceholderType_chart,
             ST_PlaceholderType_clipArt,
+            ST_PlaceholderType_dgm,
             ST_PlaceholderType_media,
             ST_PlaceholderType_obj,
             ST_PlaceholderType_pic,

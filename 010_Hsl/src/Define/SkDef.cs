@@ -11,24 +11,27 @@ namespace Hsl
         public const int HSLENUM_BRUSH_SOLID = 4;
         public const int HSLENUM_BRUSH_TEXTURE = 5;
         public const int HSLENUM_BRUSH_VARY = 6;
+        // Tile alignment and mirror values as the picture-fill panel reads them back: alignment
+        // 0 to 8 in grid order, and mirror values sharing the stretch-style item, where 1 means
+        // stretch.
         public static class HSLTilePicAlignmentEnum
         {
-            public const int HSLENUM_ALIGN_BOTTOM = 1;
-            public const int HSLENUM_ALIGN_CENTER = 2;
+            public const int HSLENUM_ALIGN_BOTTOM = 7;
+            public const int HSLENUM_ALIGN_CENTER = 4;
             public const int HSLENUM_ALIGN_LEFT = 3;
-            public const int HSLENUM_ALIGN_LEFTBOTTOM = 4;
-            public const int HSLENUM_ALIGN_LEFTTOP = 5;
-            public const int HSLENUM_ALIGN_RIGHT = 6;
-            public const int HSLENUM_ALIGN_RIGHTBOTTOM = 7;
-            public const int HSLENUM_ALIGN_RIGHTTOP = 8;
-            public const int HSLENUM_ALIGN_TOP = 9;
+            public const int HSLENUM_ALIGN_LEFTBOTTOM = 6;
+            public const int HSLENUM_ALIGN_LEFTTOP = 0;
+            public const int HSLENUM_ALIGN_RIGHT = 5;
+            public const int HSLENUM_ALIGN_RIGHTBOTTOM = 8;
+            public const int HSLENUM_ALIGN_RIGHTTOP = 2;
+            public const int HSLENUM_ALIGN_TOP = 1;
         }
         public static class HSLTilePicFlipModeEnum
         {
-            public const int HSLTILEPIC_FLIP_H = 1;
-            public const int HSLTILEPIC_FLIP_HW = 2;
-            public const int HSLTILEPIC_FLIP_NONE = 3;
-            public const int HSLTILEPIC_FLIP_W = 4;
+            public const int HSLTILEPIC_FLIP_H = 3;
+            public const int HSLTILEPIC_FLIP_HW = 4;
+            public const int HSLTILEPIC_FLIP_NONE = 0;
+            public const int HSLTILEPIC_FLIP_W = 2;
         }
         public const int HSL_ACTION_SHAPE_FILL = 7;
         public const int HSL_ACTION_SHAPE_LINE = 8;

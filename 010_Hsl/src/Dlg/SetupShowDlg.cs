@@ -661,8 +661,10 @@ namespace Hsl.Dlg
                         combo.SelectedIndex = this.m_Stamp2Index;
                     }
                 }
-                
-                this.Set.SetString(pathID, stampPath);
+                else
+                {
+                    this.Set.SetString(pathID, stampPath);
+                }
             }
             else
             {
@@ -699,6 +701,8 @@ namespace Hsl.Dlg
             Check heightCheck = this.Find(ItemId.IDC_LockAspectRatio2.ToString(), true) as Check;
             Spin spinTemp = null;
             int itemID = 0;
+            // The image of the stamp whose size changed. Its proportion is the one the lock keeps.
+            string imagePath = null;
 
             // The handler needs both lock checkboxes. If either is missing from the layout, size
             // linking is skipped for both stamps.
@@ -707,19 +711,21 @@ namespace Hsl.Dlg
                 return;
             }
 
-            // With aspect lock on, changing one side copies the same number to the other side. The
-            // two sides stay equal rather than in proportion, so a 120 width makes the height 120.
+            // With aspect lock on, changing one side sets the other side in the stamp image's
+            // proportion.
             if ((bool)widthCheck.IsChecked)
             {
                 if (spin.Id == ItemId.IDC_StampWidth.ToString())
                 {
                     spinTemp = this.Find(ItemId.IDC_StampHeight.ToString(), true) as Spin;
                     itemID = (int)ItemId.IDC_StampHeight;
+                    imagePath = this.m_Stamp1Path;
                 }
                 else if (spin.Id == ItemId.IDC_StampHeight.ToString())
                 {
                     spinTemp = this.Find(ItemId.IDC_StampWidth.ToString(), true) as Spin;
                     itemID = (int)ItemId.IDC_StampWidth;
+                    imagePath = this.m_Stamp1Path;
                 }
 
             }
@@ -732,17 +738,28 @@ namespace Hsl.Dlg
                 {
                     spinTemp = this.Find(ItemId.IDC_StampHeight2.ToString(), true) as Spin;
                     itemID = (int)ItemId.IDC_StampHeight2;
+                    imagePath = this.m_Stamp2Path;
                 }
                 else if (spin.Id == ItemId.IDC_StampHeight2.ToString())
                 {
                     spinTemp = this.Find(ItemId.IDC_StampWidth2.ToString(), true) as Spin;
                     itemID = (int)ItemId.IDC_StampWidth2;
+                    imagePath = this.m_Stamp2Path;
                 }
             }
 
             if (spinTemp != null)
             {
-                spinTemp.Value = spin.Value;
+                // For a 200 by 100 stamp, a width of 120 makes the height 60. An image without a
+                // size keeps the two sides equal.
+                Image imageStamp = new Image(this.Engine, imagePath);
+                double ratio = 1;
+                if (imageStamp.Width > 0 && imageStamp.Height > 0)
+                {
+                    ratio = (itemID == (int)ItemId.IDC_StampHeight || itemID == (int)ItemId.IDC_StampHeight2)
+                        ? imageStamp.Height / imageStamp.Width : imageStamp.Width / imageStamp.Height;
+                }
+                spinTemp.Value = Math.Round(spin.Value * ratio);
                 // The partner spin is also written into the set because changing Value from code
                 // may not go through the binder.
                 this.Set.SetInt(itemID, (int)NumberType.TypeInt32,

@@ -232,8 +232,10 @@ namespace Hsl.Dlg
 			}
 
 			// Changing the source language always resets the target to the first entry. The saved
-			// target below is therefore that entry, not the previous choice.
+			// target below is therefore that entry, not the previous choice, and the manager is
+			// given it as well.
 			this.translateLangCombo.SelectedIndex = 0;
+			this.translateManager.SetTranslateLanguageCode(0);
 
 			HslApp.RecentManager.SetTranslateLanguage("HShow", "SourceLanguage", this.documentLangCombo.Text);
 			HslApp.RecentManager.SetTranslateLanguage("HShow", "TargetLanguage", this.translateLangCombo.Text);

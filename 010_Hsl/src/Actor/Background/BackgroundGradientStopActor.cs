@@ -47,7 +47,7 @@ namespace Hsl.Actor.Background
             {
                 return false;
             }
-            HncParameterSet paramSetGradient = new HncParameterSet(40964);
+            HncParameterSet paramSetGradient = new HncParameterSet(32785);
             if (paramSetGradient == null)
             {
                 return false;

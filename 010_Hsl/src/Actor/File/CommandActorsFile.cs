@@ -262,18 +262,17 @@ namespace Hsl.Actor.File
                 int nPageType = PageType_All;
                 int nCustomShowPageId = 0;
                 string customShowPageName = string.Empty;
-                // Custom show names are copied only when stored dialog info exists; otherwise the
-                // array keeps count empty entries.
+                // Custom show names come from the frame, whether or not stored dialog info exists.
+                for (int i = 0; i < count; i++)
+                {
+                    customShowPageNames.SetString(i, frame.GetCustomShowsName(i));
+                }
+
                 if (this.EngineSet != null)
                 {
                     HncParameterSet dlgInfoSet = this.EngineSet.GetItemSet((int)SaveHtmlActor.FileDialogItem.DlgInfoSet);
                     if (dlgInfoSet != null)
                     {
-                        for (int i = 0; i < count; i++)
-                        {
-                            customShowPageNames.SetString(i, frame.GetCustomShowsName(i));
-                        }
-
                         // 页码范围类型
                         nPageType = (int)dlgInfoSet.GetUInt((int)SaveHtmlActor.FileDialogItem.PageType);
 
@@ -525,11 +524,13 @@ namespace Hsl.Actor.File
                 NetfficeUtilProxy netficeUtil = new NetfficeUtilProxy();
                 if (!netficeUtil.IsUsable())
                 {
+                    frame.AutoSave.Resume();
                     return 0;
                 }
 
                 if (!netficeUtil.InitProtocolModule())
                 {
+                    frame.AutoSave.Resume();
                     return 0;
                 }
 

@@ -92,6 +92,10 @@ namespace Hsl.Actor.Master {
 				case 34133:			/// 生成图表占位符
 					retVal = HslDef.ST_PlaceholderType.ST_PlaceholderType_chart;
 					break;
+
+				case 34138:			/// 生成图示占位符
+					retVal = HslDef.ST_PlaceholderType.ST_PlaceholderType_dgm;
+					break;
 			}
 			return retVal;
 		}

@@ -231,6 +231,7 @@ namespace Hsl.Updater.Shape
 			}
 			if (!ps.ItemExist(40964))
 			{
+				ps.Dispose();
 				return null;
 			}
 			return ps;
@@ -267,6 +268,7 @@ namespace Hsl.Updater.Shape
 			}
 			if (!ps.ItemExist(40964))
 			{
+				ps.Dispose();
 				return null;
 			}
 			return ps;
@@ -344,16 +346,21 @@ namespace Hsl.Updater.Shape
 				return;
 			}
 
-			// These early exits drop ps without disposing it, and the normal path does the same
-			// after SetRecentBrush.
+			// The early exits dispose ps only when it is the text fill fetched above; the base
+			// GetParameterSet hands out the property cache's own set. The normal path hands ps to
+			// SetRecentBrush.
 			if (!ps.ItemExist(40965))
 			{
+				if (isTextTab)
+					ps.Dispose();
 				ps = null;
 				return;
 			}
 			var paramHatch = ps.GetItemSet(40965);
 			if (paramHatch == null)
 			{
+				if (isTextTab)
+					ps.Dispose();
 				ps = null;
 				return;
 			}
@@ -366,6 +373,8 @@ namespace Hsl.Updater.Shape
 			{
 				paramHatch.Dispose();
 				paramHatch = null;
+				if (isTextTab)
+					ps.Dispose();
 				ps = null;
 				return;
 			}
@@ -565,14 +574,20 @@ namespace Hsl.Updater.Shape
 				return ;
 			}
 
+			// As in the pattern editor, only the text fill fetched above is disposed on these
+			// exits.
 			if (!ps.ItemExist(40966))
 			{
+				if (isTextTab)
+					ps.Dispose();
 				ps = null;
 				return ;
 			}
 			var paramPicture = ps.GetItemSet(40966);
 			if (paramPicture == null)
 			{
+				if (isTextTab)
+					ps.Dispose();
 				ps = null;
 				return ;
 			}

@@ -14,8 +14,8 @@ namespace Hnc.Controls.Widgets
         }
         public event EventHandler Commanding;
         private double value;
-        // The number shown; setting it raises Commanding.
-        public double Value { get { return value; } set { this.value = value; if (box.Text != value.ToString()) box.Text = value.ToString(); if (Commanding != null) Commanding(this, EventArgs.Empty); } }
+        // The number shown; setting it to another number raises Commanding.
+        public double Value { get { return value; } set { bool changed = this.value != value; this.value = value; if (box.Text != value.ToString()) box.Text = value.ToString(); if (changed && Commanding != null) Commanding(this, EventArgs.Empty); } }
         public double Cur { get { return Value; } set { Value = value; } }
         public double Min { get; set; }
         public double Max { get; set; }
